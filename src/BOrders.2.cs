@@ -1,0 +1,1820 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Data.SqlClient;
+using System.Linq;
+
+namespace EldaRia
+{
+    public static class BOrders
+    {
+
+        public static void InsertPOrderHeader(string OrderNumber, string SupplierNumber, string SupplierName,
+            string AccountNumber, string Address1, string Address2, string Address3, string Address4, string AddressCode,
+            string User, string Type, double SubTotal, double Discount, double Exclusive, double VAT, double Inclusive,
+            string Notes, string WarehouseShortName, int NoVat, string SCurrency, string StockList, DateTime RequiredDate)
+        {
+            // The connectionStrings section is re-read from disk on every call, so an edited
+            // config file takes effect without restarting. The cost is a file read per database
+            // call.
+            ConfigurationManager.RefreshSection("connectionStrings");
+            string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            try
+            {
+                using (var sqlConnection = new SqlConnection(connectionString))
+                {
+                    sqlConnection.Open();
+                    // The INSERT is positional, with no column list. The values must match the
+                    // OrderHeader column count and order exactly, and a change to the table's
+                    // columns breaks this statement. GETDATE() stamps the header with the database
+                    // server's clock, not the client's. The literal 0s and '' fill the columns
+                    // this method does not take as arguments.
+                    string cmdText = "INSERT INTO OrderHeader VALUES (@OrderNumber,@SupplierNumber,@SupplierName,@AccountNumber, @Address1,@Address2,@Address3, @Address4,@AddressCode,@User,@Type,GETDATE(),@SubTotal,@Discount,@Exclusive,@VAT,@Inclusive,@Notes,0,0 ,@WarehouseShortName,@NoVat,0,@RequiredDate,0,'',0,0,@SCurrency,0,0,0,0,@StockList,0,0,0,0,0,0,0,0)";
+                    var cmd = new SqlCommand(cmdText, sqlConnection)
+                    {
+                        CommandType = System.Data.CommandType.Text
+                    };
+                    // The address and identity fields here are passed as given, without the
+                    // null-to-"" substitution used for the later fields.
+                    cmd.Parameters.AddWithValue("@OrderNumber", OrderNumber);
+                    cmd.Parameters.AddWithValue("@SupplierNumber", SupplierNumber);
+                    cmd.Parameters.AddWithValue("@SupplierName", SupplierName);
+                    cmd.Parameters.AddWithValue("@AccountNumber", AccountNumber);
+                    cmd.Parameters.AddWithValue("@Address1", Address1);
+                    cmd.Parameters.AddWithValue("@Address2", Address2);
+                    cmd.Parameters.AddWithValue("@Address3", Address3);
+                    cmd.Parameters.AddWithValue("@Address4", Address4);
+                    cmd.Parameters.AddWithValue("@AddressCode", AddressCode);
+                    // Null strings are sent as "" because AddWithValue with a null value leaves
+                    // the parameter without a value, and SQL Server then rejects the command.
+                    cmd.Parameters.AddWithValue("@User", User ?? "");
+                    cmd.Parameters.AddWithValue("@Type", Type ?? "");
+                    cmd.Parameters.AddWithValue("@SubTotal", SubTotal);
+                    cmd.Parameters.AddWithValue("@Discount", Discount);
+                    cmd.Parameters.AddWithValue("@Exclusive", Exclusive);
+                    cmd.Parameters.AddWithValue("@VAT", VAT);
+                    cmd.Parameters.AddWithValue("@Inclusive", Inclusive);
+                    cmd.Parameters.AddWithValue("@Notes", Notes ?? "");
+                    cmd.Parameters.AddWithValue("@WarehouseShortName", WarehouseShortName ?? "");
+                    cmd.Parameters.AddWithValue("@NoVat", NoVat);
+                    cmd.Parameters.AddWithValue("@RequiredDate", RequiredDate);
+                    cmd.Parameters.AddWithValue("@SCurrency", SCurrency ?? "");
+                    cmd.Parameters.AddWithValue("@StockList", StockList ?? "");
+                    // A SqlException from this insert is swallowed by the catch below, so the
+                    // caller cannot tell whether the header row was written.
+                    cmd.ExecuteNonQuery();
+                    sqlConnection.Close();
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+        }
+
+        public static void InsertPOrderLine(string OrderNumber, string PartNumber, string Description, double Quantity,
+            double IntPrice, double IntTotal, double Price, double Total, int MovementQty, string Warehouse,
+            string InventoryType, double Qty, string BONumber)
+        {
+            ConfigurationManager.RefreshSection("connectionStrings");
+            string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            try
+            {
+                using (var sqlConnection = new SqlConnection(connectionString))
+                {
+                    sqlConnection.Open();
+                    // The INSERT is positional, like the header insert. The ten arguments, the
+                    // literal 0s in the middle and the trailing 14 must line up with the OrderLine
+                    // column order.
+                    string cmdText = "INSERT INTO OrderLine VALUES (@OrderNumber,@PartNumber,@Description,@Quantity,@IntPrice,@IntTotal,@Price,@Total,@MovementQty,@Warehouse,0,0,@InventoryType,@Qty,@BONumber,14)";
+                    var cmd = new SqlCommand(cmdText, sqlConnection)
+                    {
+                        CommandType = System.Data.CommandType.Text
+                    };
+                    cmd.Parameters.AddWithValue("@OrderNumber", OrderNumber ?? "");
+                    cmd.Parameters.AddWithValue("@PartNumber", PartNumber ?? "");
+                    cmd.Parameters.AddWithValue("@Description", Description ?? "");
+                    cmd.Parameters.AddWithValue("@Quantity", Quantity);
+                    cmd.Parameters.AddWithValue("@IntPrice", IntPrice);
+                    cmd.Parameters.AddWithValue("@IntTotal", IntTotal);
+                    cmd.Parameters.AddWithValue("@Price", Price);
+                    cmd.Parameters.AddWithValue("@Total", Total);
+                    cmd.Parameters.AddWithValue("@MovementQty", MovementQty);
+                    cmd.Parameters.AddWithValue("@Warehouse", Warehouse ?? "");
+                    cmd.Parameters.AddWithValue("@InventoryType", InventoryType ?? "");
+                    cmd.Parameters.AddWithValue("@Qty", Qty);
+                    cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
+                    cmd.ExecuteNonQuery();
+                    sqlConnection.Close();
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+        }
+
+        public static double GetInventoryStandardCost(string ItemCode)
+        {
+            // No row, a NULL StandardCost, or a SqlException all give 0.0, so a zero result does
+            // not show which case occurred. With duplicate part rows, the last one read wins.
+            double StandardCost = 0.0;
+            ConfigurationManager.RefreshSection("connectionStrings");
+            string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            try
+            {
+                using (var sqlConnection = new SqlConnection(connectionString))
+                {
+                    sqlConnection.Open();
+                    string cmdText = "SELECT StandardCost from Inventory where Partnumber = @ItemCode";
+                    var cmd = new SqlCommand(cmdText, sqlConnection)
+                    {
+                        CommandType = System.Data.CommandType.Text
+                    };
+                    cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
+                    SqlDataReader reader = cmd.ExecuteReader();
+                    while (reader.Read())
+                    {
+                        if (reader.GetValue(0) == DBNull.Value)
+                        {
+                            StandardCost = 0.0;
+                        }
+                        else
+                        {
+                            StandardCost = Convert.ToDouble(reader.GetValue(0));
+                        }
+                    }
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+
+            return StandardCost;
+        }
+
+        public static string GetItemWarehouse(string ItemCode)
+        {
+            string wareHouse = "";
+
+            ConfigurationManager.RefreshSection("connectionStrings");
+            string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            try
+            {
+                using (var sqlConnection = new SqlConnection(connectionString))
+                {
+                    sqlConnection.Open();
+                    string cmdText = "SELECT WareHouse from InventoryWarehouse where Partnumber = @ItemCode";
+                    var cmd = new SqlCommand(cmdText, sqlConnection)
+                    {
+                        CommandType = System.Data.CommandType.Text
+                    };
+                    cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
+                    SqlDataReader reader = cmd.ExecuteReader();
+                    int i = 0;
+                    while (reader.Read())
+                    {
+                        // Only the first row is kept when a part is stocked in several warehouses.
+                        // No ORDER BY is given, so which warehouse counts as first is up to the
+                        // database. No row gives "".
+                        if (i == 0)
+                        {
+                            wareHouse = reader.GetValue(0).ToString();
+                        }
+                        i++;
+                    }
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+
+            return wareHouse;
+        }
+
+        public static string GetItemType(string ItemCode)
+        {
+            string itemType = "";
+
+            ConfigurationManager.RefreshSection("connectionStrings");
+            string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            try
+            {
+                using (var sqlConnection = new SqlConnection(connectionString))
+                {
+                    sqlConnection.Open();
+                    string cmdText = "SELECT InventoryType from Inventory where Partnumber = @ItemCode";
+                    var cmd = new SqlCommand(cmdText, sqlConnection)
+                    {
+                        CommandType = System.Data.CommandType.Text
+                    };
+                    cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
+                    SqlDataReader reader = cmd.ExecuteReader();
+                    int i = 0;
+                    while (reader.Read())
+                    {
+                        // Only the first row is kept. No row or a SqlException gives "".
+                        if (i == 0)
+                        {
+                            itemType = reader.GetValue(0).ToString();
+                        }
+                        i++;
+                    }
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+
+            return itemType;
+        }
+
+        public static string GetSupplier(string ItemCode)
+        {
+            // "0" is the not-found value. It is returned for no row, a NULL Supplier, or a
+            // SqlException, so callers must treat "0" as no supplier.
+            string Supplier = "0";
+
+            ConfigurationManager.RefreshSection("connectionStrings");
+            string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            try
+            {
+                using (var sqlConnection = new SqlConnection(connectionString))
+                {
+                    sqlConnection.Open();
+                    string cmdText = "SELECT Supplier FROM Inventory  WHERE PartNumber = @ItemCode";
+                    var cmd = new SqlCommand(cmdText, sqlConnection)
+                    {
+                        CommandType = System.Data.CommandType.Text
+                    };
+                    cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
+                    SqlDataReader reader = cmd.ExecuteReader();
+                    while (reader.Read())
+                    {
+                        if (reader.GetValue(0) == DBNull.Value)
+                        {
+                            Supplier = "0";
+                        }
+                        else
+                        {
+                            Supplier = reader.GetValue(0).ToString();
+                        }
+                    }
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+
+            return Supplier;
+        }
+
+        public static string GetCustomerNumber(string BONumber)
+        {
+            // "0" is returned when no back-order header matches. A NULL CustomerNumber becomes ""
+            // through ToString, not "0".
+            string customerNumber = "0";
+
+            ConfigurationManager.RefreshSection("connectionStrings");
+            string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            try
+            {
+                using (var sqlConnection = new SqlConnection(connectionString))
+                {
+                    sqlConnection.Open();
+                    string cmdText = "SELECT CustomerNumber from InventoryBackOrder where BONumber = @BONumber";
+                    var cmd = new SqlCommand(cmdText, sqlConnection)
+                    {
+                        CommandType = System.Data.CommandType.Text
+                    };
+                    cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
+                    SqlDataReader reader = cmd.ExecuteReader();
+                    while (reader.Read())
+                    {
+                        customerNumber = reader.GetValue(0).ToString();
+                    }
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+
+            return customerNumber;
+        }
+
+        /// <summary>
+        /// "0" means no open order was found. Only headers of Type 'EXTERNAL' for this supplier and
+        /// stock list match. If several match, the last row read is returned, and without an ORDER
+        /// BY which one that is remains undefined.
+        /// </summary>
+        public static string SupplierPONumber(string SuppNumber, string StockList)
+        {
+            ///Get Supplier Order Number if the Supplier Order exists for Supplier
+            string POrderNumber = "0";
+
+            ConfigurationManager.RefreshSection("connectionStrings");
+            string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            try
+            {
+                using (var sqlConnection = new SqlConnection(connectionString))
+                {
+                    sqlConnection.Open();
+
+                    string cmdText = "SELECT OrderNumber FROM OrderHeader WHERE SupplierNumber = @SuppNumber AND Type = 'EXTERNAL' AND StockList = @StockList";
+                    var cmd = new SqlCommand(cmdText, sqlConnection)
+                    {
+                        CommandType = System.Data.CommandType.Text
+                    };
+                    cmd.Parameters.AddWithValue("@SuppNumber", SuppNumber ?? "");
+                    cmd.Parameters.AddWithValue("@StockList", StockList ?? "");
+                    SqlDataReader reader = cmd.ExecuteReader();
+                    while (reader.Read())
+                    {
+                        if (reader.GetValue(0) == DBNull.Value)
+                        {
+                            POrderNumber = "0";
+                        }
+                        else
+                        {
+                            POrderNumber = reader.GetValue(0).ToString();
+                        }
+                    }
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+
+            return POrderNumber;
+        }
+
+        public static void UpdateInventoryBackOrderLineSupplierID(string ItemCode, string SupplierID, string BONumber)
+        {
+            try
+            {
+                ConfigurationManager.RefreshSection("connectionStrings");
+                string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+                try
+                {
+                    using (var sqlConnection = new SqlConnection(connectionString))
+                    {
+                        sqlConnection.Open();
+                        // Every line of this back order with this part number is updated, so
+                        // duplicate lines for one part all get the same SupplierID. No match
+                        // updates nothing and raises no error.
+                        string cmdText = "UPDATE InventoryBackOrderLine SET [SupplierID] =  @SupplierID where PartNumber = @ItemCode AND BONumber = @BONumber";
+                        var cmd = new SqlCommand(cmdText, sqlConnection)
+                        {
+                            CommandType = System.Data.CommandType.Text
+                        };
+                        cmd.Parameters.AddWithValue("@SupplierID", SupplierID ?? "");
+                        cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
+                        cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
+                        cmd.ExecuteNonQuery();
+                        sqlConnection.Close();
+                    }
+                }
+                catch (SqlException ex)
+                {
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+        }
+
+        public static void UpdateInventoryBackOrderLineSupplierIDAlias(string ItemCode, string SupplierID, string BONumber)
+        {
+            try
+            {
+                ConfigurationManager.RefreshSection("connectionStrings");
+                string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+                try
+                {
+                    using (var sqlConnection = new SqlConnection(connectionString))
+                    {
+                        sqlConnection.Open();
+                        // The Alias methods match on AliasItemcode instead of PartNumber. The
+                        // caller must choose the variant that matches how the line was stored.
+                        string cmdText = "UPDATE InventoryBackOrderLine SET [SupplierID] =  @SupplierID where AliasItemcode = @ItemCode AND BONumber = @BONumber";
+                        var cmd = new SqlCommand(cmdText, sqlConnection)
+                        {
+                            CommandType = System.Data.CommandType.Text
+                        };
+                        cmd.Parameters.AddWithValue("@SupplierID", SupplierID ?? "");
+                        cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
+                        cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
+                        cmd.ExecuteNonQuery();
+                        sqlConnection.Close();
+                    }
+                }
+                catch (SqlException ex)
+                {
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+        }
+
+        public static void UpdateInventoryBackOrderLinePOrdered(string ItemCode, string BONumber)
+        {
+            try
+            {
+                ConfigurationManager.RefreshSection("connectionStrings");
+                string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+                try
+                {
+                    using (var sqlConnection = new SqlConnection(connectionString))
+                    {
+                        sqlConnection.Open();
+                        // Ordered = 1 marks the line as ordered.
+                        // UpdateInventoryBackOrderLineNOTPOrdered sets it back to 0.
+                        string cmdText = "UPDATE InventoryBackOrderLine SET Ordered = 1 where PartNumber = @ItemCode AND BONumber = @BONumber";
+                        var cmd = new SqlCommand(cmdText, sqlConnection)
+                        {
+                            CommandType = System.Data.CommandType.Text
+                        };
+                        cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
+                        cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
+                        cmd.ExecuteNonQuery();
+                        sqlConnection.Close();
+                    }
+                }
+                catch (SqlException ex)
+                {
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+        }
+
+        public static void UpdateInventoryBackOrderLinePOrderCreated(string ItemCode, string BONumber)
+        {
+            try
+            {
+                ConfigurationManager.RefreshSection("connectionStrings");
+                string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+                try
+                {
+                    using (var sqlConnection = new SqlConnection(connectionString))
+                    {
+                        sqlConnection.Open();
+                        // OrderPlacedDate is reset to now on every call, so calling this again
+                        // moves the date forward.
+                        string cmdText = "UPDATE InventoryBackOrderLine SET OrderPlaced = 1, OrderPlacedDate = GETDATE() where PartNumber = @ItemCode AND BONumber = @BONumber";
+                        var cmd = new SqlCommand(cmdText, sqlConnection)
+                        {
+                            CommandType = System.Data.CommandType.Text
+                        };
+                        cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
+                        cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
+                        cmd.ExecuteNonQuery();
+                        sqlConnection.Close();
+                    }
+                }
+                catch (SqlException ex)
+                {
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+        }
+
+        public static void UpdateInventoryBackOrderLinePOrderedAlias(string ItemCode, string BONumber)
+        {
+            try
+            {
+                ConfigurationManager.RefreshSection("connectionStrings");
+                string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+                try
+                {
+                    using (var sqlConnection = new SqlConnection(connectionString))
+                    {
+                        sqlConnection.Open();
+                        string cmdText = "UPDATE InventoryBackOrderLine SET Ordered = 1 where AliasItemcode = @ItemCode AND BONumber = @BONumber";
+                        var cmd = new SqlCommand(cmdText, sqlConnection)
+                        {
+                            CommandType = System.Data.CommandType.Text
+                        };
+                        cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
+                        cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
+                        cmd.ExecuteNonQuery();
+                        sqlConnection.Close();
+                    }
+                }
+                catch (SqlException ex)
+                {
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+        }
+
+        public static void UpdateInventoryBackOrderLinePOrderCreatedAlias(string ItemCode, string BONumber)
+        {
+            try
+            {
+                ConfigurationManager.RefreshSection("connectionStrings");
+                string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+                try
+                {
+                    using (var sqlConnection = new SqlConnection(connectionString))
+                    {
+                        sqlConnection.Open();
+                        string cmdText = "UPDATE InventoryBackOrderLine SET OrderPlaced = 1, OrderPlacedDate = GETDATE() where AliasItemcode = @ItemCode AND BONumber = @BONumber";
+                        var cmd = new SqlCommand(cmdText, sqlConnection)
+                        {
+                            CommandType = System.Data.CommandType.Text
+                        };
+                        cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
+                        cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
+                        cmd.ExecuteNonQuery();
+                        sqlConnection.Close();
+                    }
+                }
+                catch (SqlException ex)
+                {
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+        }
+
+        public static void UpdateInventoryBackOrderLineNOTPOrdered(string ItemCode, string BONumber)
+        {
+            try
+            {
+                ConfigurationManager.RefreshSection("connectionStrings");
+                string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+                try
+                {
+                    using (var sqlConnection = new SqlConnection(connectionString))
+                    {
+                        sqlConnection.Open();
+                        // Reverses UpdateInventoryBackOrderLinePOrdered for the same part and
+                        // back-order match.
+                        string cmdText = "UPDATE InventoryBackOrderLine SET Ordered = 0 where PartNumber = @ItemCode AND BONumber = @BONumber";
+                        var cmd = new SqlCommand(cmdText, sqlConnection)
+                        {
+                            CommandType = System.Data.CommandType.Text
+                        };
+                        cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
+                        cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
+                        cmd.ExecuteNonQuery();
+                        sqlConnection.Close();
+                    }
+                }
+                catch (SqlException ex)
+                {
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+        }
+
+        public static void UpdateInventoryBackOrderLineNOTPOrderedAlias(string ItemCode, string BONumber)
+        {
+            try
+            {
+                ConfigurationManager.RefreshSection("connectionStrings");
+                string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+                try
+                {
+                    using (var sqlConnection = new SqlConnection(connectionString))
+                    {
+                        sqlConnection.Open();
+                        string cmdText = "UPDATE InventoryBackOrderLine SET Ordered = 0 where AliasItemcode = @ItemCode AND BONumber = @BONumber";
+                        var cmd = new SqlCommand(cmdText, sqlConnection)
+                        {
+                            CommandType = System.Data.CommandType.Text
+                        };
+                        cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
+                        cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
+                        cmd.ExecuteNonQuery();
+                        sqlConnection.Close();
+                    }
+                }
+                catch (SqlException ex)
+                {
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+        }
+
+        public static void UpdateInventoryBackOrderLineInvoiced(string ItemCode, string BONumber, string InvoiceNumber, double InvQty)
+        {
+            try
+            {
+                ConfigurationManager.RefreshSection("connectionStrings");
+                string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+                try
+                {
+                    using (var sqlConnection = new SqlConnection(connectionString))
+                    {
+                        sqlConnection.Open();
+                        // InvoiceQty accumulates while InvoiceNumber keeps only the latest
+                        // invoice. For example, invoicing 2 and then 3 leaves InvoiceQty 5 and the
+                        // second invoice number. Each call also resets DeliverDate to now. A NULL
+                        // InvoiceQty in the table stays NULL after the addition.
+                        string cmdText = "UPDATE InventoryBackOrderLine SET Invoiced = 1 , InvoiceNumber = @InvoiceNumber, InvoiceQty = InvoiceQty + @InvQty , CustDelivered = 1, DeliverDate = GETDATE() where PartNumber = @ItemCode AND BONumber = @BONumber";
+                        var cmd = new SqlCommand(cmdText, sqlConnection)
+                        {
+                            CommandType = System.Data.CommandType.Text
+                        };
+                        cmd.Parameters.AddWithValue("@InvoiceNumber", InvoiceNumber ?? "");
+                        cmd.Parameters.AddWithValue("@InvQty", InvQty);
+                        cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
+                        cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
+                        cmd.ExecuteNonQuery();
+                        sqlConnection.Close();
+                    }
+                }
+                catch (SqlException ex)
+                {
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+        }
+
+        public static void UpdateInventoryBackOrderLineInvoicedAlias(string ItemCode, string BONumber, string InvoiceNumber, double InvQty)
+        {
+            try
+            {
+                ConfigurationManager.RefreshSection("connectionStrings");
+                string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+                try
+                {
+                    using (var sqlConnection = new SqlConnection(connectionString))
+                    {
+                        sqlConnection.Open();
+                        // This accumulates InvoiceQty like the PartNumber version, but matches on
+                        // AliasItemcode instead.
+                        string cmdText = "UPDATE InventoryBackOrderLine SET Invoiced = 1 , InvoiceNumber = @InvoiceNumber, InvoiceQty = InvoiceQty + @InvQty , CustDelivered = 1, DeliverDate = GETDATE() where AliasItemcode = @ItemCode AND BONumber = @BONumber";
+                        var cmd = new SqlCommand(cmdText, sqlConnection)
+                        {
+                            CommandType = System.Data.CommandType.Text
+                        };
+                        cmd.Parameters.AddWithValue("@InvoiceNumber", InvoiceNumber ?? "");
+                        cmd.Parameters.AddWithValue("@InvQty", InvQty);
+                        cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
+                        cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
+                        cmd.ExecuteNonQuery();
+                        sqlConnection.Close();
+                    }
+                }
+                catch (SqlException ex)
+                {
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+        }
+
+        public static void UpdateInventoryBackOrderLinePOrderNumber(string ItemCode, string BONumber, string POrderNumber)
+        {
+            try
+            {
+                ConfigurationManager.RefreshSection("connectionStrings");
+                string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+                try
+                {
+                    using (var sqlConnection = new SqlConnection(connectionString))
+                    {
+                        sqlConnection.Open();
+                        // Every matching line gets the new PONumber, replacing any earlier one.
+                        string cmdText = "UPDATE InventoryBackOrderLine SET PONumber = @POrderNumber where PartNumber = @ItemCode AND BONumber = @BONumber";
+                        var cmd = new SqlCommand(cmdText, sqlConnection)
+                        {
+                            CommandType = System.Data.CommandType.Text
+                        };
+                        cmd.Parameters.AddWithValue("@POrderNumber", POrderNumber ?? "");
+                        cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
+                        cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
+                        cmd.ExecuteNonQuery();
+                        sqlConnection.Close();
+                    }
+                }
+                catch (SqlException ex)
+                {
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+        }
+
+        public static void UpdateInventoryBackOrderLinePOrderNumberAlias(string ItemCode, string BONumber, string POrderNumber)
+        {
+            try
+            {
+                ConfigurationManager.RefreshSection("connectionStrings");
+                string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+                try
+                {
+                    using (var sqlConnection = new SqlConnection(connectionString))
+                    {
+                        sqlConnection.Open();
+                        string cmdText = "UPDATE InventoryBackOrderLine SET PONumber = @POrderNumber where AliasItemcode = @ItemCode AND BONumber = @BONumber";
+                        var cmd = new SqlCommand(cmdText, sqlConnection)
+                        {
+                            CommandType = System.Data.CommandType.Text
+                        };
+                        cmd.Parameters.AddWithValue("@POrderNumber", POrderNumber ?? "");
+                        cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
+                        cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
+                        cmd.ExecuteNonQuery();
+                        sqlConnection.Close();
+                    }
+                }
+                catch (SqlException ex)
+                {
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+        }
+
+        public static void UpdateInventoryBackOrderClosed(string BONumber)
+        {
+            try
+            {
+                ConfigurationManager.RefreshSection("connectionStrings");
+                string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+                try
+                {
+                    using (var sqlConnection = new SqlConnection(connectionString))
+                    {
+                        sqlConnection.Open();
+                        // ClosedDate is reset to now on every call, including for a back order
+                        // that is already closed.
+                        string cmdText = "UPDATE InventoryBackOrder SET Closed = 1 , ClosedDate = GETDATE() where BONumber = @BONumber";
+                        var cmd = new SqlCommand(cmdText, sqlConnection)
+                        {
+                            CommandType = System.Data.CommandType.Text
+                        };
+                        cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
+
+                        cmd.ExecuteNonQuery();
+                        sqlConnection.Close();
+                    }
+                }
+                catch (SqlException ex)
+                {
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+        }
+
+        public static void UpdateInventoryBackOrderCompleted(string BONumber, int Completed)
+        {
+            try
+            {
+                ConfigurationManager.RefreshSection("connectionStrings");
+                string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+                try
+                {
+                    using (var sqlConnection = new SqlConnection(connectionString))
+                    {
+                        sqlConnection.Open();
+                        // Completed is written as given. CheckBOCompleted passes only 0 or 1.
+                        string cmdText = "UPDATE InventoryBackOrder SET Completed = @Completed  where BONumber = @BONumber";
+                        var cmd = new SqlCommand(cmdText, sqlConnection)
+                        {
+                            CommandType = System.Data.CommandType.Text
+                        };
+                        cmd.Parameters.AddWithValue("@Completed", Completed);
+                        cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
+
+                        cmd.ExecuteNonQuery();
+                        sqlConnection.Close();
+                    }
+                }
+                catch (SqlException ex)
+                {
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+        }
+
+
+        public static void UpdateInventoryBackOrderLinePOrderPlaced(string ItemCode, string BONumber, DateTime ExpectedDate)
+        {
+            try
+            {
+                ConfigurationManager.RefreshSection("connectionStrings");
+                string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+                try
+                {
+                    using (var sqlConnection = new SqlConnection(connectionString))
+                    {
+                        sqlConnection.Open();
+                        // This sets the same columns as UpdateInventoryBackOrderLinePOrderCreated
+                        // and also records ExpectedDate. OrderPlacedDate uses the server clock,
+                        // while ExpectedDate uses the caller's DateTime.
+                        string cmdText = "UPDATE InventoryBackOrderLine SET OrderPlaced = 1, OrderPlacedDate = GETDATE(), ExpectedDate = @ExpectedDate where PartNumber = @ItemCode AND BONumber = @BONumber";
+                        var cmd = new SqlCommand(cmdText, sqlConnection)
+                        {
+                            CommandType = System.Data.CommandType.Text
+                        };
+                        cmd.Parameters.AddWithValue("@ExpectedDate", ExpectedDate);
+                        cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
+                        cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
+                        cmd.ExecuteNonQuery();
+                        sqlConnection.Close();
+                    }
+                }
+                catch (SqlException ex)
+                {
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+        }
+
+        public static void UpdateInventoryBackOrderLinePOrderPlacedAlias(string ItemCode, string BONumber, DateTime ExpectedDate)
+        {
+            try
+            {
+                ConfigurationManager.RefreshSection("connectionStrings");
+                string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+                try
+                {
+                    using (var sqlConnection = new SqlConnection(connectionString))
+                    {
+                        sqlConnection.Open();
+                        string cmdText = "UPDATE InventoryBackOrderLine SET OrderPlaced = 1, OrderPlacedDate = GETDATE(), ExpectedDate = @ExpectedDate where AliasItemcode = @ItemCode AND BONumber = @BONumber";
+                        var cmd = new SqlCommand(cmdText, sqlConnection)
+                        {
+                            CommandType = System.Data.CommandType.Text
+                        };
+                        cmd.Parameters.AddWithValue("@ExpectedDate", ExpectedDate);
+                        cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
+                        cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
+                        cmd.ExecuteNonQuery();
+                        sqlConnection.Close();
+                    }
+                }
+                catch (SqlException ex)
+                {
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+        }
+
+        public static double GetBOrderLineRecQty(string ItemCode, string BONumber)
+        {
+            double RecQty = 0;
+
+            ConfigurationManager.RefreshSection("connectionStrings");
+            string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            try
+            {
+                using (var sqlConnection = new SqlConnection(connectionString))
+                {
+                    sqlConnection.Open();
+                    string cmdText = "SELECT ReceivedQty FROM InventoryBackOrderLine WHERE PartNumber = @ItemCode AND BONumber = @BONumber";
+                    var cmd = new SqlCommand(cmdText, sqlConnection)
+                    {
+                        CommandType = System.Data.CommandType.Text
+                    };
+                    cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
+                    cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
+                    SqlDataReader reader = cmd.ExecuteReader();
+                    while (reader.Read())
+                    {
+                        RecQty = Convert.ToDouble(reader.GetValue(0).ToString());
+                    }
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+
+            return RecQty;
+        }
+
+        public static double GetBOrderLineRecQtyAlias(string ItemCode, string BONumber)
+        {
+            double RecQty = 0;
+
+            ConfigurationManager.RefreshSection("connectionStrings");
+            string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            try
+            {
+                using (var sqlConnection = new SqlConnection(connectionString))
+                {
+                    sqlConnection.Open();
+                    string cmdText = "SELECT ReceivedQty FROM InventoryBackOrderLine WHERE AliasItemcode = @ItemCode AND BONumber = @BONumber";
+                    var cmd = new SqlCommand(cmdText, sqlConnection)
+                    {
+                        CommandType = System.Data.CommandType.Text
+                    };
+                    cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
+                    cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
+                    SqlDataReader reader = cmd.ExecuteReader();
+                    while (reader.Read())
+                    {
+                        // The same rules as the PartNumber version apply, matched on
+                        // AliasItemcode: NULL throws FormatException, no row gives 0, and the last
+                        // row wins.
+                        RecQty = Convert.ToDouble(reader.GetValue(0).ToString());
+                    }
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+
+            return RecQty;
+        }
+
+        public static double GetBOrderLineOutstandingQty(string ItemCode, string BONumber)
+        {
+            double OutQty = 0;
+
+            ConfigurationManager.RefreshSection("connectionStrings");
+            string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            try
+            {
+                using (var sqlConnection = new SqlConnection(connectionString))
+                {
+                    sqlConnection.Open();
+                    string cmdText = "SELECT OutstandingQty FROM InventoryBackOrderLine WHERE PartNumber = @ItemCode AND BONumber = @BONumber";
+                    var cmd = new SqlCommand(cmdText, sqlConnection)
+                    {
+                        CommandType = System.Data.CommandType.Text
+                    };
+                    cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
+                    cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
+                    SqlDataReader reader = cmd.ExecuteReader();
+                    while (reader.Read())
+                    {
+                        OutQty = Convert.ToDouble(reader.GetValue(0).ToString());
+                    }
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+
+            return OutQty;
+        }
+
+        public static double GetBOrderLineOutstandingQtyAlias(string ItemCode, string BONumber)
+        {
+            double OutQty = 0;
+
+            ConfigurationManager.RefreshSection("connectionStrings");
+            string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            try
+            {
+                using (var sqlConnection = new SqlConnection(connectionString))
+                {
+                    sqlConnection.Open();
+                    string cmdText = "SELECT OutstandingQty FROM InventoryBackOrderLine WHERE AliasItemcode = @ItemCode AND BONumber = @BONumber";
+                    var cmd = new SqlCommand(cmdText, sqlConnection)
+                    {
+                        CommandType = System.Data.CommandType.Text
+                    };
+                    cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
+                    cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
+                    SqlDataReader reader = cmd.ExecuteReader();
+                    while (reader.Read())
+                    {
+                        // The same rules as GetBOrderLineOutstandingQty apply, matched on
+                        // AliasItemcode.
+                        OutQty = Convert.ToDouble(reader.GetValue(0).ToString());
+                    }
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+
+            return OutQty;
+        }
+
+        public static void UpdateInventoryBackOrderLineGRVed(string ItemCode, string BONumber, double RecQty, double OutQty, string GRVNumber)
+        {
+            try
+            {
+                ConfigurationManager.RefreshSection("connectionStrings");
+                string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+                try
+                {
+                    using (var sqlConnection = new SqlConnection(connectionString))
+                    {
+                        sqlConnection.Open();
+                        // ReceivedQty and OutstandingQty are overwritten with the values passed
+                        // in, not added to. The caller must pass running totals. For example,
+                        // after receiving 4 of 10 and then 3 more, pass RecQty 7 and OutQty 3.
+                        // GRVNumber keeps only the latest number.
+                        string cmdText = "UPDATE InventoryBackOrderLine SET GRVed = 1, ReceivedQty = @RecQty, GRVDate = GETDATE(), GRVNumber = @GRVNumber, OutstandingQty = @OutQty  where PartNumber = @ItemCode AND BONumber = @BONumber";
+                        var cmd = new SqlCommand(cmdText, sqlConnection)
+                        {
+                            CommandType = System.Data.CommandType.Text
+                        };
+                        cmd.Parameters.AddWithValue("@RecQty", RecQty);
+                        cmd.Parameters.AddWithValue("@GRVNumber", GRVNumber ?? "");
+                        cmd.Parameters.AddWithValue("@OutQty", OutQty);
+                        cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
+                        cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
+                        cmd.ExecuteNonQuery();
+                        sqlConnection.Close();
+                    }
+                }
+                catch (SqlException ex)
+                {
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+        }
+
+        public static void UpdateInventoryBackOrderLineGRVedAlias(string ItemCode, string BONumber, double RecQty, double OutQty, string GRVNumber)
+        {
+            try
+            {
+                ConfigurationManager.RefreshSection("connectionStrings");
+                string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+                try
+                {
+                    using (var sqlConnection = new SqlConnection(connectionString))
+                    {
+                        sqlConnection.Open();
+                        // This overwrites with absolute values like the PartNumber version,
+                        // matched on AliasItemcode.
+                        string cmdText = "UPDATE InventoryBackOrderLine SET GRVed = 1, ReceivedQty = @RecQty, GRVDate = GETDATE(), GRVNumber = @GRVNumber, OutstandingQty = @OutQty  where AliasItemcode = @ItemCode AND BONumber = @BONumber";
+                        var cmd = new SqlCommand(cmdText, sqlConnection)
+                        {
+                            CommandType = System.Data.CommandType.Text
+                        };
+                        cmd.Parameters.AddWithValue("@RecQty", RecQty);
+                        cmd.Parameters.AddWithValue("@GRVNumber", GRVNumber ?? "");
+                        cmd.Parameters.AddWithValue("@OutQty", OutQty);
+                        cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
+                        cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
+                        cmd.ExecuteNonQuery();
+                        sqlConnection.Close();
+                    }
+                }
+                catch (SqlException ex)
+                {
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+        }
+
+        public static void UpdateOrderLineQtyNULL(string ItemCode, string BONumber, string OrderNumber, double BOQty)
+        {
+            try
+            {
+                ConfigurationManager.RefreshSection("connectionStrings");
+                string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+                try
+                {
+                    using (var sqlConnection = new SqlConnection(connectionString))
+                    {
+                        // The update runs on this inner connection.
+                        using (var sqlConnection2 = new SqlConnection(connectionString))
+                        {
+                            sqlConnection2.Open();
+                            // BOQty is replaced outright, not added to. UpdateOrderLineQty is the
+                            // accumulating variant. BONumber is overwritten with the latest back
+                            // order on every matching order line.
+                            string cmdText = "UPDATE OrderLine SET BOQty = @BOQty, BONumber = @BONumber  where PartNumber = @ItemCode AND OrderNumber = @OrderNumber";
+                            var cmd = new SqlCommand(cmdText, sqlConnection2)
+                            {
+                                CommandType = System.Data.CommandType.Text
+                            };
+                            cmd.Parameters.AddWithValue("@BOQty", BOQty);
+                            cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
+                            cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
+                            cmd.Parameters.AddWithValue("@OrderNumber", OrderNumber ?? "");
+                            cmd.ExecuteNonQuery();
+                            sqlConnection2.Close();
+                        }
+                    }
+                }
+                catch (SqlException ex)
+                {
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+        }
+
+        public static void UpdateOrderLineQtyNULLAlias(string ItemCode, string BONumber, string OrderNumber, double BOQty)
+        {
+            try
+            {
+                ConfigurationManager.RefreshSection("connectionStrings");
+                string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+                try
+                {
+                    using (var sqlConnection = new SqlConnection(connectionString))
+                    {
+                        using (var sqlConnection2 = new SqlConnection(connectionString))
+                        {
+                            sqlConnection2.Open();
+                            // This replaces BOQty outright, matched on AliasItemcode.
+                            string cmdText = "UPDATE OrderLine SET BOQty = @BOQty, BONumber = @BONumber  where AliasItemcode = @ItemCode AND OrderNumber = @OrderNumber";
+                            var cmd = new SqlCommand(cmdText, sqlConnection2)
+                            {
+                                CommandType = System.Data.CommandType.Text
+                            };
+                            cmd.Parameters.AddWithValue("@BOQty", BOQty);
+                            cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
+                            cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
+                            cmd.Parameters.AddWithValue("@OrderNumber", OrderNumber ?? "");
+                            cmd.ExecuteNonQuery();
+                            sqlConnection2.Close();
+                        }
+                    }
+                }
+                catch (SqlException ex)
+                {
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+        }
+
+        public static void UpdateOrderLineQty(string ItemCode, string BONumber, string OrderNumber, double BOQty)
+        {
+            try
+            {
+                ConfigurationManager.RefreshSection("connectionStrings");
+                string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+                double oldBOQty = 0;
+                try
+                {
+                    using (var sqlConnection = new SqlConnection(connectionString))
+                    {
+                        sqlConnection.Open();
+                        // The read sits in its own try that catches every Exception, so a failed
+                        // or unparsable read never stops the update below. The update then runs
+                        // with oldBOQty at 0.
+                        try
+                        {
+                            string cmdText = "SELECT BOQty FROM OrderLine where PartNumber = @ItemCode AND OrderNumber = @OrderNumber";
+                            var cmd = new SqlCommand(cmdText, sqlConnection)
+                            {
+                                CommandType = System.Data.CommandType.Text
+                            };
+                            cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
+                            cmd.Parameters.AddWithValue("@OrderNumber", OrderNumber ?? "");
+                            SqlDataReader reader = cmd.ExecuteReader();
+                            while (reader.Read())
+                            {
+                                if (!(reader.GetValue(0) == DBNull.Value))
+                                    oldBOQty = Convert.ToDouble(reader.GetValue(0).ToString());
+                            }
+                            // This closes the first connection, and with it the open reader,
+                            // before the update opens a second connection. The read and the write
+                            // are separate round trips with no transaction between them.
+                            sqlConnection.Close();
+                        }
+                        catch (Exception ex)
+                        {
+                        }
+                        // The new back-order quantity adds to whatever is already on the order
+                        // line rather than replacing it. For example, an existing BOQty of 3 plus
+                        // a BOQty argument of 2 stores 5. If the read finds no row, a NULL, or
+                        // fails, oldBOQty stays 0 and the stored value becomes just the argument.
+                        double NewBOQty = oldBOQty + BOQty;
+                        using (var sqlConnection2 = new SqlConnection(connectionString))
+                        {
+                            sqlConnection2.Open();
+                            // Every OrderLine row with this part on the order receives the same
+                            // total, computed from the last row read above.
+                            string cmdText = "UPDATE OrderLine SET BOQty = @NewBOQty, BONumber = @BONumber  where PartNumber = @ItemCode AND OrderNumber = @OrderNumber";
+                            var cmd = new SqlCommand(cmdText, sqlConnection2)
+                            {
+                                CommandType = System.Data.CommandType.Text
+                            };
+                            cmd.Parameters.AddWithValue("@NewBOQty", NewBOQty);
+                            cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
+                            cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
+                            cmd.Parameters.AddWithValue("@OrderNumber", OrderNumber ?? "");
+                            cmd.ExecuteNonQuery();
+                            sqlConnection2.Close();
+                        }
+                    }
+                }
+                catch (SqlException ex)
+                {
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+        }
+
+        public static void UpdateOrderLineQtyAlias(string ItemCode, string BONumber, string OrderNumber, double BOQty)
+        {
+            try
+            {
+                ConfigurationManager.RefreshSection("connectionStrings");
+                string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+                double oldBOQty = 0;
+                try
+                {
+                    using (var sqlConnection = new SqlConnection(connectionString))
+                    {
+                        sqlConnection.Open();
+                        // Any exception during the read is swallowed here, so the update below
+                        // still runs.
+                        try
+                        {
+                            string cmdText = "SELECT BOQty FROM OrderLine where AliasItemcode = @ItemCode AND OrderNumber = @OrderNumber";
+                            var cmd = new SqlCommand(cmdText, sqlConnection)
+                            {
+                                CommandType = System.Data.CommandType.Text
+                            };
+                            cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
+                            cmd.Parameters.AddWithValue("@OrderNumber", OrderNumber ?? "");
+                            SqlDataReader reader = cmd.ExecuteReader();
+                            while (reader.Read())
+                            {
+                                if (!(reader.GetValue(0) == DBNull.Value))
+                                    oldBOQty = Convert.ToDouble(reader.GetValue(0).ToString());
+                            }
+                            sqlConnection.Close();
+                        }
+                        catch (Exception ex)
+                        {
+                        }
+                        // This uses the same accumulation as UpdateOrderLineQty, matched on
+                        // AliasItemcode. For example, an existing 4 plus an argument of 1.5 stores
+                        // 5.5. A missing or unreadable old value counts as 0.
+                        double NewBOQty = oldBOQty + BOQty;
+                        using (var sqlConnection2 = new SqlConnection(connectionString))
+                        {
+                            sqlConnection2.Open();
+                            string cmdText = "UPDATE OrderLine SET BOQty = @NewBOQty, BONumber = @BONumber  where AliasItemcode = @ItemCode AND OrderNumber = @OrderNumber";
+                            var cmd = new SqlCommand(cmdText, sqlConnection2)
+                            {
+                                CommandType = System.Data.CommandType.Text
+                            };
+                            cmd.Parameters.AddWithValue("@NewBOQty", NewBOQty);
+                            cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
+                            cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
+                            cmd.Parameters.AddWithValue("@OrderNumber", OrderNumber ?? "");
+                            cmd.ExecuteNonQuery();
+                            sqlConnection2.Close();
+                        }
+                    }
+                }
+                catch (SqlException ex)
+                {
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+        }
+
+
+        public static void InsertPOrderLineBO(string OrderNumber, string PartNumber, double BOQty, string BONumber)
+        {
+            ConfigurationManager.RefreshSection("connectionStrings");
+            string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            try
+            {
+                using (var sqlConnection = new SqlConnection(connectionString))
+                {
+                    sqlConnection.Open();
+                    // The insert into OrderLineBO is positional. The trailing 0,0 fill the two
+                    // columns after BONumber, which IsPOrderLineBOPONotified and
+                    // IsPOrderLineBOGRVNotified later read as booleans.
+                    string cmdText = "INSERT INTO OrderLineBO VALUES (@OrderNumber,@PartNumber,@BOQty,@BONumber,0,0)";
+                    var cmd = new SqlCommand(cmdText, sqlConnection)
+                    {
+                        CommandType = System.Data.CommandType.Text
+                    };
+                    cmd.Parameters.AddWithValue("@OrderNumber", OrderNumber ?? "");
+                    cmd.Parameters.AddWithValue("@PartNumber", PartNumber ?? "");
+                    cmd.Parameters.AddWithValue("@BOQty", BOQty);
+                    cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
+                    cmd.ExecuteNonQuery();
+                    sqlConnection.Close();
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+        }
+
+        public static void InsertPOrderLineBOAlias(string OrderNumber, string AliasItemCode, double BOQty, string BONumber)
+        {
+            ConfigurationManager.RefreshSection("connectionStrings");
+            string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            try
+            {
+                using (var sqlConnection = new SqlConnection(connectionString))
+                {
+                    sqlConnection.Open();
+                    // The alias code goes into the same column that InsertPOrderLineBO fills with
+                    // the part number.
+                    string cmdText = "INSERT INTO OrderLineBO VALUES (@OrderNumber,@AliasItemCode,@BOQty,@BONumber,0,0)";
+                    var cmd = new SqlCommand(cmdText, sqlConnection)
+                    {
+                        CommandType = System.Data.CommandType.Text
+                    };
+                    cmd.Parameters.AddWithValue("@OrderNumber", OrderNumber ?? "");
+                    cmd.Parameters.AddWithValue("@AliasItemCode", AliasItemCode ?? "");
+                    cmd.Parameters.AddWithValue("@BOQty", BOQty);
+                    cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
+                    cmd.ExecuteNonQuery();
+                    sqlConnection.Close();
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+        }
+
+        public static void DeletePOrderLineBO(string BONumber)
+        {
+            ConfigurationManager.RefreshSection("connectionStrings");
+            string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            try
+            {
+                using (var sqlConnection = new SqlConnection(connectionString))
+                {
+                    sqlConnection.Open();
+                    // Removes every OrderLineBO row for the back order, across all purchase
+                    // orders.
+                    string cmdText = "DELETE FROM OrderLineBO WHERE BONumber = @BONumber";
+                    var cmd = new SqlCommand(cmdText, sqlConnection)
+                    {
+                        CommandType = System.Data.CommandType.Text
+                    };
+                    cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
+                    cmd.ExecuteNonQuery();
+                    sqlConnection.Close();
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+        }
+
+        public static bool IsPOrderLineBOPONotified(string BONumber, string OrderNumber)
+        {
+            bool PONotified = false;
+
+            ConfigurationManager.RefreshSection("connectionStrings");
+            string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            try
+            {
+                using (var sqlConnection = new SqlConnection(connectionString))
+                {
+                    sqlConnection.Open();
+                    string cmdText = "SELECT PONotified FROM OrderLineBO WHERE BONumber = @BONumber AND OrderNumber = @OrderNumber";
+                    var cmd = new SqlCommand(cmdText, sqlConnection)
+                    {
+                        CommandType = System.Data.CommandType.Text
+                    };
+                    cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
+                    cmd.Parameters.AddWithValue("@OrderNumber", OrderNumber ?? "");
+                    SqlDataReader reader = cmd.ExecuteReader();
+                    while (reader.Read())
+                    {
+                        // GetBoolean throws on a NULL column. Only SqlException is caught, so that
+                        // exception reaches the caller. With several matching rows, the last one
+                        // read decides the result. No row gives false.
+                        PONotified = reader.GetBoolean(0);
+                    }
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+
+            return PONotified;
+        }
+
+        public static bool IsPOrderLineBOGRVNotified(string BONumber, string OrderNumber)
+        {
+            bool GRVNotified = false;
+
+            ConfigurationManager.RefreshSection("connectionStrings");
+            string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            try
+            {
+                using (var sqlConnection = new SqlConnection(connectionString))
+                {
+                    sqlConnection.Open();
+                    string cmdText = "SELECT GRVNotified FROM OrderLineBO WHERE BONumber = @BONumber AND OrderNumber = @OrderNumber";
+                    var cmd = new SqlCommand(cmdText, sqlConnection)
+                    {
+                        CommandType = System.Data.CommandType.Text
+                    };
+                    cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
+                    cmd.Parameters.AddWithValue("@OrderNumber", OrderNumber ?? "");
+                    SqlDataReader reader = cmd.ExecuteReader();
+                    while (reader.Read())
+                    {
+                        // The same reading rules as IsPOrderLineBOPONotified apply: NULL throws,
+                        // the last row wins, and no row gives false.
+                        GRVNotified = reader.GetBoolean(0);
+                    }
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+
+            return GRVNotified;
+        }
+
+        public static void UpdatePOrderLineBOPONotified(string BONumber, string OrderNumber)
+        {
+            try
+            {
+                ConfigurationManager.RefreshSection("connectionStrings");
+                string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+                try
+                {
+                    using (var sqlConnection = new SqlConnection(connectionString))
+                    {
+                        sqlConnection.Open();
+                        // Sets the flag on every OrderLineBO row with this back order and purchase
+                        // order pair.
+                        string cmdText = "UPDATE OrderLineBO Set PONotified = 1 where BONumber = @BONumber AND OrderNumber = @OrderNumber";
+                        var cmd = new SqlCommand(cmdText, sqlConnection)
+                        {
+                            CommandType = System.Data.CommandType.Text
+                        };
+                        cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
+                        cmd.Parameters.AddWithValue("@OrderNumber", OrderNumber ?? "");
+                        cmd.ExecuteNonQuery();
+                        sqlConnection.Close();
+                    }
+                }
+                catch (SqlException ex)
+                {
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+        }
+
+        public static void UpdatePOrderLineBOGRVNotified(string BONumber, string OrderNumber)
+        {
+            ConfigurationManager.RefreshSection("connectionStrings");
+            string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            try
+            {
+                using (var sqlConnection = new SqlConnection(connectionString))
+                {
+                    sqlConnection.Open();
+                    // This method has a single try, unlike its PONotified counterpart, but a
+                    // SqlException is swallowed the same way.
+                    string cmdText = "UPDATE OrderLineBO Set GRVNotified = 1 where BONumber = @BONumber AND OrderNumber = @OrderNumber";
+                    var cmd = new SqlCommand(cmdText, sqlConnection)
+                    {
+                        CommandType = System.Data.CommandType.Text
+                    };
+                    cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
+                    cmd.Parameters.AddWithValue("@OrderNumber", OrderNumber ?? "");
+                    cmd.ExecuteNonQuery();
+                    sqlConnection.Close();
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+        }
+
+        public static string GetOrderNotes(string OrderNumber)
+        {
+            string Notes = "";
+
+            ConfigurationManager.RefreshSection("connectionStrings");
+            string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            try
+            {
+                using (var sqlConnection = new SqlConnection(connectionString))
+                {
+                    sqlConnection.Open();
+                    string cmdText = "SELECT Notes  FROM OrderHeader WHERE OrderNumber = @OrderNumber";
+                    var cmd = new SqlCommand(cmdText, sqlConnection)
+                    {
+                        CommandType = System.Data.CommandType.Text
+                    };
+                    cmd.Parameters.AddWithValue("@OrderNumber", OrderNumber ?? "");
+                    SqlDataReader reader = cmd.ExecuteReader();
+                    while (reader.Read())
+                    {
+                        // With several header rows, the last one read wins. A NULL Notes becomes
+                        // "" through ToString, the same as no row.
+                        Notes = reader.GetValue(0).ToString();
+                    }
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+
+            return Notes;
+        }
+
+        public static void UpdateOrderHeaderType(string OrderNumber, string Notes)
+        {
+            try
+            {
+                ConfigurationManager.RefreshSection("connectionStrings");
+                string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+                try
+                {
+                    using (var sqlConnection = new SqlConnection(connectionString))
+                    {
+                        sqlConnection.Open();
+                        string cmdText = "";
+                        // GetOrderNotes opens its own connection while this one stays open, so
+                        // each call briefly holds two connections. A failed read returns "", which
+                        // takes the no-notes branch.
+                        string n = GetOrderNotes(OrderNumber);
+                        if (n == "")
+                        {
+                            // Both branches set Type to 'BORDER'. They differ only in the Notes
+                            // value bound below.
+                            cmdText = "UPDATE OrderHeader SET [Type] = 'BORDER', Notes = @Notes where OrderNumber = @OrderNumber";
+                        }
+                        else
+                        {
+                            // Existing notes are kept, and the new text goes on a new line after
+                            // them. For example, existing "A" and argument "B" store "A\r\nB".
+                            // With no existing notes, only the argument is stored.
+                            Notes = n + "\r\n" + Notes;
+                            cmdText = "UPDATE OrderHeader SET [Type] = 'BORDER', Notes = @Notes where OrderNumber = @OrderNumber";
+                        }
+
+                        var cmd = new SqlCommand(cmdText, sqlConnection)
+                        {
+                            CommandType = System.Data.CommandType.Text
+                        };
+                        cmd.Parameters.AddWithValue("@Notes", Notes ?? "");
+                        cmd.Parameters.AddWithValue("@OrderNumber", OrderNumber ?? "");
+                        cmd.ExecuteNonQuery();
+                        sqlConnection.Close();
+                    }
+                }
+                catch (SqlException ex)
+                {
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+        }
+
+        public static void UpdateOrderHeaderTypeNONE(string OrderNumber, string Notes)
+        {
+            // A null Notes argument throws NullReferenceException here, before any database work,
+            // and it is not caught.
+            Notes = Notes.Replace("'", "''");
+            try
+            {
+                ConfigurationManager.RefreshSection("connectionStrings");
+                string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+                try
+                {
+                    using (var sqlConnection = new SqlConnection(connectionString))
+                    {
+                        sqlConnection.Open();
+                        string cmdText = "";
+
+
+                        // Type and Notes are both reset to empty strings for the order, whatever
+                        // Notes argument is passed.
+                        cmdText = "UPDATE OrderHeader SET [Type] = '', Notes = '' where OrderNumber = @OrderNumber";
+
+                        var cmd = new SqlCommand(cmdText, sqlConnection)
+                        {
+                            CommandType = System.Data.CommandType.Text
+                        };
+                        cmd.Parameters.AddWithValue("@OrderNumber", OrderNumber ?? "");
+                        cmd.ExecuteNonQuery();
+                        sqlConnection.Close();
+                    }
+                }
+                catch (SqlException ex)
+                {
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+        }
+
+        public static void CheckBOCompleted(string BONumber)
+        {
+            ConfigurationManager.RefreshSection("connectionStrings");
+            string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            try
+            {
+                using (var sqlConnection = new SqlConnection(connectionString))
+                {
+                    sqlConnection.Open();
+                    string cmdText = "SELECT RequiredQty, InvoiceQty FROM InventoryBackOrderLine WHERE BONumber = @BONumber";
+                    var cmd = new SqlCommand(cmdText, sqlConnection)
+                    {
+                        CommandType = System.Data.CommandType.Text
+                    };
+                    cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
+                    SqlDataReader reader = cmd.ExecuteReader();
+                    bool Completed = false;
+                    double ReqQty = 0;
+                    double InvoiceQty = 0;
+                    while (reader.Read())
+                    {
+                        ReqQty += Convert.ToDouble(reader.GetValue(0));
+                        InvoiceQty += Convert.ToDouble(reader.GetValue(1));
+                    }
+                    // The connection is closed before the status write because
+                    // UpdateInventoryBackOrderCompleted opens its own connection.
+                    sqlConnection.Close();
+
+                    // The back order is complete only when total invoiced equals total required,
+                    // summed over all its lines, using exact double equality. For example,
+                    // required 10 and 5 across two lines (15) against invoiced 10 and 5 marks it
+                    // complete. Invoiced 10 and 4.9 does not. A BONumber with no lines gives 0 ==
+                    // 0, so it is marked complete.
+                    if (InvoiceQty == ReqQty)
+                    {
+                        Completed = true;
+                    }
+                    else
+                    {
+                        Completed = false;
+                    }
+                    // true/false become 1/0 for the Completed column. Any SqlException from this
+                    // call is swallowed inside that method, not here.
+                    UpdateInventoryBackOrderCompleted(BONumber, Convert.ToInt32(Completed));
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+        }
+
+        public static bool CheckBOAllGRVed(string BONumber)
+        {
+
+            bool idle = false;
+
+            ConfigurationManager.RefreshSection("connectionStrings");
+            string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            try
+            {
+                using (var sqlConnection = new SqlConnection(connectionString))
+                {
+                    sqlConnection.Open();
+                    // Only lines still not fully invoiced (InvoiceQty < RequiredQty) are
+                    // considered. Fully invoiced lines can never count toward the result.
+                    string cmdText = "SELECT GRVed, RequiredQty, ReceivedQty, InvoiceQty FROM InventoryBackOrderLine WHERE BONumber = @BONumber AND InvoiceQty < RequiredQty";
+                    var cmd = new SqlCommand(cmdText, sqlConnection)
+                    {
+                        CommandType = System.Data.CommandType.Text
+                    };
+                    cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
+                    SqlDataReader reader = cmd.ExecuteReader();
+                    int GRCount = 0;
+                    while (reader.Read())
+                    {
+                        // Convert.ToInt32 accepts the bit column as a bool, so GRVed compares as 1
+                        // or 0.
+                        int GRVed = Convert.ToInt32(reader.GetValue(0));
+                        double ReqQty = Convert.ToDouble(reader.GetValue(1));
+                        double RecQty = Convert.ToDouble(reader.GetValue(2));
+                        double InQty = Convert.ToDouble(reader.GetValue(3));
+                        // A line counts when it has been received, received something, did not
+                        // receive more than required, and has received more than has been
+                        // invoiced. For example, Req 10, Rec 6, Inv 2 counts. Req 10, Rec 6, Inv 6
+                        // does not, and Req 10, Rec 12 does not.
+                        if (GRVed == 1 && RecQty > 0 && RecQty <= ReqQty && InQty < ReqQty && RecQty > InQty)
+                        { GRCount = GRCount + 1; }
+                    }
+                    sqlConnection.Close();
+
+                    // true means at least one line has received stock waiting to be invoiced. No
+                    // such lines, or a SqlException, gives false.
+                    if (GRCount > 0)
+                    {
+                        idle = true;
+                    }
+                    else
+                    {
+                        idle = false;
+                    }
+                }
+            }
+            catch (SqlException ex)
+            {
+            }
+
+            return idle;
+        }
+
+        public static bool CancelBO(string BONumber, string CancelledBy)
+        {
+            bool success = false;
+            try
+            {
+                // MelvinixDataContext takes its connection from its own configuration, not from the
+                // connection string read in the ADO.NET methods above.
+                using (MelvinixDataContext db = new MelvinixDataContext())
+                {
+                    // LINQ to SQL's ExecuteCommand turns {0} and {1} into SQL parameters, so the
+                    // values are not spliced into the text. The Cancelled flag is written first,
+                    // then CloseBO sets Closed in a separate context and command. The two writes
+                    // are not in one transaction.
+                    db.ExecuteCommand("UPDATE InventoryBackOrder SET Cancelled = 1, CancelledBy = {0} WHERE BONumber = {1}", CancelledBy ?? "", BONumber ?? "");
+                    // Closing always follows cancelling. A cancelled back order therefore also
+                    // gets Closed = 1 and a ClosedDate, unless CloseBO throws.
+                    CloseBO(BONumber);
+                }
+                success = true;
+            }
+            catch (Exception ex)
+            {
+                // Unlike the ADO.NET methods in this class, failures are rethrown to the caller.
+                // In practice the method returns true or throws, never false.
+                throw;
+            }
+
+            return success;
+        }
+
+        public static bool CloseBO(string BONumber)
+        {
+            bool success = false;
+            try
+            {
+                using (MelvinixDataContext db = new MelvinixDataContext())
+                {
+                    // Sets the same columns as UpdateInventoryBackOrderClosed, but through the
+                    // data context and with exceptions propagating.
+                    db.ExecuteCommand("UPDATE InventoryBackOrder SET Closed = 1, ClosedDate = GETDATE()  WHERE BONumber = {0}", BONumber ?? "");
+                }
+                success = true;
+            }
+            catch (Exception ex)
+            {
+                // A failure propagates to the caller, so this returns true or throws.
+                throw;
+            }
+
+            return success;
+        }
+
+        public static List<BOList> GetBONumbers()
+        {
+            // This initial list is replaced by the query result on return.
+            List<BOList> BOList = new List<BOList>();
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                // ToList runs the query before the context is disposed at the end of the using
+                // block. Returning the list from inside the block is valid. Rows come in the order
+                // the database returns them.
+                return BOList = db.InventoryBackOrders.Select(T => new BOList { BONumber = T.BONumber }).ToList();
+            }
+        }
+
+        /// <summary>
+        /// This holds a single BONumber per row, as projected by GetBONumbers.
+        /// </summary>
+        public class BOList
+        {
+            public string BONumber { get; set; }
+        }
+    }
+
+}

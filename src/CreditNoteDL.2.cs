@@ -1,0 +1,198 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Configuration;
+using System.Data;
+using System.Data.SqlClient;
+using System.Data.Linq;
+using System.Data.Common;
+
+namespace EldaRia
+{
+    /// <summary>
+    /// Helpers that write credit-note lines and serials and read credit note and exchange numbers,
+    /// through ADO.NET and LINQ to SQL.
+    /// </summary>
+    public static class CreditNoteDL
+    {
+
+        /// <summary>
+        /// Writes one credit-note line; the SQL errors are swallowed, so a failed insert leaves no
+        /// trace for the caller.
+        /// </summary>
+        public static void CreditNoteLineInsert(string CreditNoteNumber, string ItemCode, string Description, double InvoiceQty, double Qty, 
+            double UnitPrice, double Total, double CreditQty, string Warehouse, string SerialNumber)
+        {
+            ConfigurationManager.RefreshSection("connectionStrings");
+            var strConnection = ConfigurationManager.ConnectionStrings
+                    ["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+
+            try
+            {
+                using (SqlConnection conn = new SqlConnection(strConnection))
+                {
+                   
+                    conn.Open();
+                    // The bracketed [Unit Price] column name contains a space.
+                    string strExecute = "INSERT INTO CreditNoteLine (CreditNoteNumber, PartNumber, Description, InvoiceQty, Quantity, [Unit Price], "
+                        + "Total, CreditQty, Warehouse, Serialnumber) "
+                        + "VALUES (@CreditNoteNumber, @ItemCode ,  @Description , @InvoiceQty,@Qty , @UnitPrice, "
+                        + "@Total, @CreditQty,@Warehouse,@SerialNumber)";
+                    
+                    SqlCommand cmd = new SqlCommand(strExecute, conn);
+                    cmd.CommandType = CommandType.Text;
+                    cmd.Parameters.AddWithValue("@CreditNoteNumber", CreditNoteNumber);
+                    cmd.Parameters.AddWithValue("@ItemCode", ItemCode);
+                    cmd.Parameters.AddWithValue("@Description", Description);
+                    cmd.Parameters.AddWithValue("@InvoiceQty", InvoiceQty);
+                    cmd.Parameters.AddWithValue("@Qty", Qty);
+                    cmd.Parameters.AddWithValue("@UnitPrice", UnitPrice);
+                    cmd.Parameters.AddWithValue("@Total", Total);
+                    cmd.Parameters.AddWithValue("@CreditQty", CreditQty);
+                    cmd.Parameters.AddWithValue("@Warehouse", Warehouse);
+                    cmd.Parameters.AddWithValue("@SerialNumber", SerialNumber);
+                   
+                    cmd.ExecuteNonQuery();
+                    conn.Close();
+                }
+            }
+            catch (SqlException) { }
+
+        }
+
+        public static void CreditNoteSerialsInsert(string CreditNoteNumber, string ItemCode, string Warehouse, string SerialNumber)
+        {
+            ConfigurationManager.RefreshSection("connectionStrings");
+            var strConnection = ConfigurationManager.ConnectionStrings
+                    ["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            try
+            {
+                using (SqlConnection conn = new SqlConnection(strConnection))
+                {
+                    conn.Open();
+                    // Relies on the table's column order: item, warehouse, serial, credit note.
+                    string strExecute = "INSERT INTO CreditNoteSerials VALUES (@ItemCode , @Warehouse , @SerialNumber , @CreditNoteNumber)";
+
+                    SqlCommand cmd = new SqlCommand(strExecute, conn);
+                    cmd.CommandType = CommandType.Text;
+                    cmd.Parameters.AddWithValue("@ItemCode", ItemCode);
+                    cmd.Parameters.AddWithValue("@Warehouse", Warehouse);
+                    cmd.Parameters.AddWithValue("@SerialNumber", SerialNumber);
+                    cmd.Parameters.AddWithValue("@CreditNoteNumber", CreditNoteNumber);
+                   
+                    cmd.ExecuteNonQuery();
+                    conn.Close();
+                }
+            }
+            catch (SqlException) { }
+        }
+
+        /// <summary>
+        /// When an invoice holds several serials for the same part, only the last one read is
+        /// returned.
+        /// </summary>
+        public static string GetInvoiceSerialItemNumber(string InvoiceNumber, string PartNumber)
+        {
+            string serial = "";
+            ConfigurationManager.RefreshSection("connectionStrings");
+            var strConnection = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            try
+            {
+                using (SqlConnection conn = new SqlConnection(strConnection))
+                {
+                    conn.Open();
+                    string strExecute = "SELECT SerialNumber FROM InvoiceSerials WHERE InvoiceNumber = @InvoiceNumber AND PartNumber = @PartNumber ";
+
+                    SqlCommand cmd = new SqlCommand(strExecute, conn);
+                    cmd.CommandType = CommandType.Text;
+                    cmd.Parameters.AddWithValue("@InvoiceNumber", InvoiceNumber);
+                    cmd.Parameters.AddWithValue("@PartNumber", PartNumber);
+                    SqlDataReader dr = cmd.ExecuteReader();
+                    while (dr.Read())
+                    {
+                        serial = (dr.GetValue(0).ToString());
+                    }
+
+
+                }
+            }
+            catch (SqlException) { }
+            return serial;
+        }        
+
+        /// <summary>
+        /// Sets the invoice number on every line of the credit note; the outer catch only sees
+        /// exceptions that escape the inner one.
+        /// </summary>
+        public static void UpdateCreditNoteLinsInvoiceNumber(string CreditNoteNumber, string InvoiceNumber)
+        {
+            try
+            {
+                 ConfigurationManager.RefreshSection("connectionStrings");
+                 var strConnection = ConfigurationManager.ConnectionStrings
+                         ["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+                 try
+                 {
+                     using (SqlConnection conn = new SqlConnection(strConnection))
+                     {
+
+                         conn.Open();
+                         string strExecute = "UPDATE CreditNoteLine SET InvoiceNumber = @InvoiceNumber WHERE CreditNoteNumber = @CreditNoteNumber";
+
+                         SqlCommand cmd = new SqlCommand(strExecute, conn);
+                         cmd.CommandType = CommandType.Text;
+                         cmd.Parameters.AddWithValue("@InvoiceNumber", InvoiceNumber);
+                         cmd.Parameters.AddWithValue("@CreditNoteNumber", CreditNoteNumber);
+
+                         cmd.ExecuteNonQuery();
+                         conn.Close();
+                     }
+                 }
+                 catch (SqlException) { }
+            }
+            catch (SqlException) { }
+        }
+
+        /// <summary>
+        /// Database errors are not caught here, unlike in the ADO.NET methods, so they reach the
+        /// caller; the list is materialised before the context is disposed.
+        /// </summary>
+        public static List<CredNoteList> GetCreditNoteNumbers()
+        {
+            List<CredNoteList> result = new List<CredNoteList>();
+
+            using (MelvinixDataContext Conn = new MelvinixDataContext())
+            {
+
+                var v = from b in Conn.CreditNoteHeaders
+                        select new CredNoteList { CredNoteNumber = b.CreditNoteNumber };
+
+                return result = v.ToList<CredNoteList>();
+            }
+        }
+
+        public static List<CredExchList> GetCreditExchNumbers()
+        {
+            List<CredExchList> result = new List<CredExchList>();
+
+            using (MelvinixDataContext Conn = new MelvinixDataContext())
+            {
+
+                var v = from b in Conn.CreditExchangeHeaders
+                        select new CredExchList { CredExchangeNumber = b.CreditExchangeNumber };
+
+                return result = v.ToList<CredExchList>();
+            }
+        }
+        
+        #region Lists
+        public class CredNoteList
+        {
+            public string CredNoteNumber { get; set; }
+        }
+        public class CredExchList
+        {
+            public string CredExchangeNumber { get; set; }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,260 @@
+using EldaRia.Customer_Orders.DataClasses;
+using System;
+using System.Collections.Generic;
+using System.Data.Linq;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+
+namespace EldaRia
+{
+    public static partial class InventoryDLLINQ
+    {
+        #region INVENTORYWAREHOUSE
+
+        #region GETITEMS
+        /// <summary>
+        /// A Division of "*" or "" means all warehouses. A Filter of "*" or "" means no group, type
+        /// or brand restriction. Matching ignores case and surrounding spaces.
+        /// </summary>
+        public static List<InvWarehouseItem> GetInventoryWarehouseItemList(String Division, FilterType FT, String Filter)
+        {
+            try
+            {
+                using (MelvinixDataContext DC = new MelvinixDataContext())
+                {
+                    var Item1 = PredicateBuilder.True<Inventory>();
+                    var Item2 = PredicateBuilder.True<InventoryWarehouse>();
+                    List<InvWarehouseItem> ItemList = new List<InvWarehouseItem>();
+
+                    if (Division != "*" && Division != "")
+                        Item2 = Item2.And(I => I.WareHouse.ToUpper().Trim() == Division.ToUpper().Trim());
+
+
+                    // Any FilterType other than Group, Type or Brand applies no item filter.
+                    switch (FT)
+                    {
+                        case FilterType.Group:
+                            if (Filter != "*" && Filter != "")
+                                Item1 = Item1.And(I => I.InventoryGroup.ToUpper().Trim() == Filter.ToUpper().Trim());
+                            break;
+                        case FilterType.Type:
+                            if (Filter != "*" && Filter != "")
+                                Item1 = Item1.And(I => I.InventoryType.ToUpper().Trim() == Filter.ToUpper().Trim());
+                            break;
+                        case FilterType.Brand:
+                            if (Filter != "*" && Filter != "")
+                                Item1 = Item1.And(I => I.InventoryCategory.ToUpper().Trim() == Filter.ToUpper().Trim());
+                            break;
+                    }
+                    ItemList = new List<InvWarehouseItem>();
+                    // This is an inner join on PartNumber, so warehouse rows with no inventory
+                    // record are dropped. Items flagged Deleted are also excluded. Results are
+                    // sorted by item code.
+                    ItemList = DC.InventoryWarehouses.Where(Item2)
+                        .Join(DC.Inventories.Where(Item1), InvWH => InvWH.PartNumber, Inv => Inv.PartNumber, (InvWH, Inv) => new { InvWH, Inv })
+                        .Where(h => h.Inv.Deleted == false)
+                        .Select(x => new InvWarehouseItem()
+                        {
+                            ItemCode = x.Inv.PartNumber,
+                            Warehouse = x.InvWH.WareHouse,
+                            Description = x.Inv.Description,
+                            OnHandQty = (double)x.InvWH.OnHandQty,
+                            ConsOnHandQty = x.InvWH.ConsOHQty
+                        }).OrderBy(x => x.ItemCode).ToList();
+                    return ItemList;
+                }
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// This overload always treats Filter as an inventory group.
+        /// </summary>
+        public static List<InvWarehouseItem> GetInventoryWarehouseItemList(String Division, String Filter)
+        {
+            try
+            {
+                using (MelvinixDataContext DC = new MelvinixDataContext())
+                {
+                    var Item1 = PredicateBuilder.True<Inventory>();
+                    var Item2 = PredicateBuilder.True<InventoryWarehouse>();
+                    List<InvWarehouseItem> ItemList = new List<InvWarehouseItem>();
+
+                    if (Division != "*" && Division != "")
+                        Item2 = Item2.And(I => I.WareHouse.ToUpper().Trim() == Division.ToUpper().Trim());
+                    if (Filter != "*" && Filter != "")
+                        Item1 = Item1.And(I => I.InventoryGroup.ToUpper().Trim() == Filter.ToUpper().Trim());
+
+                    ItemList = new List<InvWarehouseItem>();
+                    ItemList = DC.InventoryWarehouses.Where(Item2)
+                        .Join(DC.Inventories.Where(Item1), InvWH => InvWH.PartNumber, Inv => Inv.PartNumber, (InvWH, Inv) => new { InvWH, Inv })
+                        .Where(h => h.Inv.Deleted == false)
+                        .Select(x => new InvWarehouseItem()
+                        {
+                            ItemCode = x.Inv.PartNumber,
+                            Warehouse = x.InvWH.WareHouse,
+                            Description = x.Inv.Description,
+                            OnHandQty = (double)x.InvWH.OnHandQty,
+                            ConsOnHandQty = x.InvWH.ConsOHQty
+                        }).OrderBy(x => x.ItemCode).ToList();
+                    return ItemList;
+                }
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Returns true when either the item code or the barcode already exists, comparing without
+        /// regard to case or surrounding spaces. Any exception during the lookup leaves the result
+        /// false.
+        /// </summary>
+        public static bool CheckForInventoryDuplicate(String ItemCode, String Barcode)
+        {
+            bool Result = false;
+            try
+            {
+                using (MelvinixDataContext DC = new MelvinixDataContext())
+                {
+                    bool Item1 = (from I in DC.Inventories.Where(I => I.PartNumber.Trim().ToUpper() == ItemCode.Trim().ToUpper())
+                                  select I).FirstOrDefault() != null ? true : false;
+                    bool Item2 = (from I in DC.Inventories.Where(I => I.Barcode.Trim().ToUpper() == Barcode.Trim().ToUpper())
+                                  select I).FirstOrDefault() != null ? true : false;
+
+                    if (Item1 || Item2)
+                        Result = true;
+                }
+            }
+            catch (Exception)
+            {
+
+            }
+            return Result;
+        }
+        #endregion
+        #region SNAPSHOT
+
+        public static List<InvSnapshot> CreateInventorySnapshot()
+        {
+            List<InvSnapshot> ResultList = new List<InvSnapshot>();
+            using (MelvinixDataContext DC = new MelvinixDataContext())
+            {
+                List<InvWarehouseItem> InvWH = new List<InvWarehouseItem>();
+                // Passing "*" for both arguments lists every warehouse and every group.
+                InvWH = GetInventoryWarehouseItemList("*", "*");
+                foreach (InvWarehouseItem item in InvWH)
+                {
+                    // Rows where both on-hand and consignment quantities are zero are left out, so
+                    // a snapshot only records holdings that actually exist.
+                    if (item.OnHandQty != 0 || item.ConsOnHandQty != 0)
+                    {
+                        InvSnapshot Snap = new InvSnapshot();
+                        // This opens a separate data context and query for every stocked row. The
+                        // item code comes from the join with Inventories, so a matching inventory
+                        // row is expected here.
+                        SnapshotInvItem Inv = GetSnapshotInvItem(item.ItemCode);
+                        Snap.ItemCode = item.ItemCode;
+                        Snap.Barcode = Inv.Barcode;
+                        Snap.Description = Inv.Description;
+                        Snap.Warehouse = item.Warehouse;
+                        Snap.InvGroup = Inv.InventoryGroup;
+                        Snap.InvType = Inv.InventoryType;
+                        Snap.InvCategory = Inv.InventoryCategory;
+                        Snap.ConsOHQty = item.ConsOnHandQty;
+                        Snap.OHQty = (double)item.OnHandQty;
+                        Snap.LRCost = (double)Inv.LRCost;
+                        Snap.UnitPrice = (double)Inv.SellingPrice;
+                        ResultList.Add(Snap);
+                    }
+                }
+                // The list is serialized even when it is empty, but a row is only inserted when
+                // there is at least one holding. A day with no stock therefore leaves no snapshot
+                // row.
+                XmlSerializer serializer = new XmlSerializer(typeof(List<InvSnapshot>));
+                MemoryStream stream = new MemoryStream();
+                serializer.Serialize(stream, ResultList);
+
+                if(ResultList.Count > 0)
+                {
+                    // GetBuffer hands back the stream's whole internal array, which can be longer
+                    // than the serialized Length, so the stored bytes may extend past the XML
+                    // itself.
+                    var XMLBytes = stream.GetBuffer();
+                    var InvSnap = new InvSnapShot();
+                    // Only the calendar date is kept, with the time at midnight.
+                    // GetInventorySnapshot matches on exact equality, so callers must pass a date
+                    // with no time part to find this row.
+                    InvSnap.DateAndTime = DateTime.Now.Date;
+                    InvSnap.StoredData = XMLBytes;
+                    DC.InvSnapShots.InsertOnSubmit(InvSnap);
+                    DC.SubmitChanges();
+                }
+
+                stream.Dispose();
+                Thread.Sleep(1000);
+            }
+            return ResultList;
+        }
+
+        /// <summary>
+        /// Unlike the list queries, this matches PartNumber exactly, with no trimming or case
+        /// folding. It returns null when no row matches.
+        /// </summary>
+        public static SnapshotInvItem GetSnapshotInvItem(String ItemCode)
+        {
+            SnapshotInvItem item = new SnapshotInvItem();
+            using(MelvinixDataContext DC = new MelvinixDataContext())
+            {
+                item = DC.Inventories
+                    .Where(Inv => Inv.PartNumber == ItemCode)
+                    .Select(Inv => new SnapshotInvItem
+                    {
+                        ItemCode = ItemCode,
+                        Barcode = Inv.Barcode,
+                        Description = Inv.Description,
+                        InventoryGroup = Inv.InventoryGroup,
+                        InventoryType = Inv.InventoryType,
+                        InventoryCategory = Inv.InventoryCategory,
+                        SellingPrice = Convert.ToDouble(Inv.UnitPrice),
+                        LRCost = Convert.ToDouble(Inv.LastReceivedCost)
+                    }).FirstOrDefault();
+            }
+            return item;
+        }
+
+        public static List<InvSnapshot> GetInventorySnapshot(DateTime Date)
+        {
+            List<InvSnapshot> InvSnapshotItem = new List<InvSnapshot>();
+            using(MelvinixDataContext DC = new MelvinixDataContext())
+            {
+                InvSnapShot InvSnap = new InvSnapShot();
+                // Exact DateTime equality, so a value such as 14:30 on the right day never matches
+                // a stored midnight date. If several snapshots share a date, only the first one
+                // returned is used.
+                InvSnap = DC.InvSnapShots.Where(x => x.DateAndTime == Date).FirstOrDefault();
+                XmlSerializer Serializer = new XmlSerializer(typeof(List<InvSnapshot>));
+                // When no snapshot exists for the date, or it holds no data, the method returns an
+                // empty list rather than null.
+                if (InvSnap != null && InvSnap.StoredData != null)
+                {
+                    using(MemoryStream MS = new MemoryStream(InvSnap.StoredData.ToArray()))
+                    {
+                        InvSnapshotItem = (List<InvSnapshot>) Serializer.Deserialize(MS);
+                    }
+                }
+            }
+            return InvSnapshotItem;
+        }
+
+        #endregion
+        #endregion
+    }
+}

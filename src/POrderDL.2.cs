@@ -1,0 +1,375 @@
+using EldaRia;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Configuration;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+
+namespace EldaRia
+{
+    /// <summary>
+    /// Data-access helpers for purchase order lines (OrderLine) and headers (OrderHeader). Each
+    /// ADO.NET method opens its own connection and runs one statement, so a sequence of calls is
+    /// not atomic.
+    /// </summary>
+    public static class POrderDL
+    {
+        /// <summary>
+        /// Removes the line for one part on one order. A null argument is sent as an empty string,
+        /// so it matches only rows whose column is empty. Any SqlException is swallowed, so a
+        /// caller cannot tell a failed delete from one that matched no rows.
+        /// </summary>
+        public static void DeleteFromPOLine(string ItemCode, string OrderNumber)
+        {
+            // Reloads the connectionStrings section from the config file before each read, so an
+            // edited connection string takes effect without restarting the process.
+            ConfigurationManager.RefreshSection("connectionStrings");
+            string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+
+            try
+            {
+                using (SqlConnection con = new SqlConnection(connectionString))
+                {
+                    con.Open();
+                    string command = "DELETE FROM OrderLine WHERE  OrderNumber = @OrderNumber AND PartNumber = @PartNumber";
+                    SqlCommand Cmd = new SqlCommand(command, con);
+                    Cmd.CommandType = CommandType.Text;
+                    Cmd.Parameters.AddWithValue("@OrderNumber", OrderNumber ?? string.Empty);
+                    Cmd.Parameters.AddWithValue("@PartNumber", ItemCode ?? string.Empty);
+                    Cmd.ExecuteNonQuery();
+                    con.Close();
+                }
+            }
+            catch (SqlException exp)
+            {
+
+            }
+        }
+
+        /// <summary>
+        /// Removes every line of the order. The header row is left in place, so the order still
+        /// appears in GetPONumbers.
+        /// </summary>
+        public static void DeleteFromPOLineALL(string OrderNumber)
+        {
+            ConfigurationManager.RefreshSection("connectionStrings");
+            string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+
+            try
+            {
+                using (SqlConnection con = new SqlConnection(connectionString))
+                {
+                    con.Open();
+                    string command = "DELETE FROM OrderLine WHERE  OrderNumber = @OrderNumber";
+                    SqlCommand Cmd = new SqlCommand(command, con);
+                    Cmd.CommandType = CommandType.Text;
+                    Cmd.Parameters.AddWithValue("@OrderNumber", OrderNumber ?? string.Empty);
+                    Cmd.ExecuteNonQuery();
+                    con.Close();
+                }
+            }
+            catch (SqlException exp)
+            {
+
+            }
+        }
+
+        /// <summary>
+        /// Adds one line with the totals exactly as passed in. Nothing here checks that Total
+        /// equals Quantity times Price. UpdatePOLinePricing recomputes both totals from the stored
+        /// columns. The arguments are not null-coalesced as in the other methods.
+        /// </summary>
+        public static void InsertPOLine(string OrderNumber, string ItemCode, string Description, double Quantity, double IntPrice,
+                                        double IntTotal, double Price, double Total, double MovementQty, string Warehouse, bool GRVComplete, double GRVQty, string InventoryType, double BOQty, string BONumber)
+        {
+            ConfigurationManager.RefreshSection("connectionStrings");
+            string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+
+            try
+            {
+                using (SqlConnection con = new SqlConnection(connectionString))
+                {
+                    con.Open();
+                    string command = "INSERT INTO OrderLine (OrderNumber, PartNumber, Description, Quantity, IntPrice, IntTotal, Price, Total, MovementQty, Warehouse, GRVComplete, GRVQty, InventoryType, BOQty,BONumber) " +
+                                      "VALUES (@OrderNumber,@PartNumber,@Description,@Quantity,@IntPrice,@IntTotal,@Price,@Total,@MovementQty,@Warehouse,@GRVComplete,@GRVQty,@InventoryType,@BOQty,@BONumber)";
+                    SqlCommand Cmd = new SqlCommand(command, con);
+                    Cmd.CommandType = CommandType.Text;
+
+                    // ItemCode is stored in the PartNumber column. The other methods filter on
+                    // that column.
+                    Cmd.Parameters.AddWithValue("@OrderNumber", OrderNumber);
+                    Cmd.Parameters.AddWithValue("@PartNumber", ItemCode);
+                    Cmd.Parameters.AddWithValue("@Description", Description);
+                    Cmd.Parameters.AddWithValue("@Quantity", Quantity);
+                    Cmd.Parameters.AddWithValue("@IntPrice", IntPrice);
+                    Cmd.Parameters.AddWithValue("@IntTotal", IntTotal);
+                    Cmd.Parameters.AddWithValue("@Price", Price);
+                    Cmd.Parameters.AddWithValue("@Total", Total);
+                    Cmd.Parameters.AddWithValue("@MovementQty", MovementQty);
+                    Cmd.Parameters.AddWithValue("@Warehouse", Warehouse);
+                    Cmd.Parameters.AddWithValue("@GRVComplete", GRVComplete);
+                    Cmd.Parameters.AddWithValue("@GRVQty", GRVQty);
+                    Cmd.Parameters.AddWithValue("@InventoryType", InventoryType);
+                    Cmd.Parameters.AddWithValue("@BOQty", BOQty);
+                    Cmd.Parameters.AddWithValue("@BONumber", BONumber);
+
+
+
+
+                    Cmd.ExecuteNonQuery();
+                    con.Close();
+                }
+            }
+            catch (SqlException exp)
+            {
+
+            }
+        }
+
+
+        /// <summary>
+        /// Returns true when at least one line exists for the order and part. It also returns false
+        /// when the query fails, because the SqlException is swallowed. A failed lookup is
+        /// therefore indistinguishable from "not present".
+        /// </summary>
+        public static bool IsInPOLine(string OrderNumber, string ItemCode)
+        {
+            bool Found = false;
+
+            ConfigurationManager.RefreshSection("connectionStrings");
+            string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            try
+            {
+                using (SqlConnection con = new SqlConnection(connectionString))
+                {
+                    con.Open();
+                    string command = "SELECT PartNumber FROM OrderLine WHERE  OrderNumber = @OrderNumber AND PartNumber = @PartNumber";
+                    SqlCommand Cmd = new SqlCommand(command, con);
+                    Cmd.CommandType = CommandType.Text;
+                    Cmd.Parameters.AddWithValue("@OrderNumber", OrderNumber ?? string.Empty);
+                    Cmd.Parameters.AddWithValue("@PartNumber", ItemCode ?? string.Empty);
+
+                    SqlDataReader dr = Cmd.ExecuteReader();
+
+                    Found = false;
+
+                    // Reading through every row has the same effect as checking for a first row.
+                    // Duplicate order and part lines still give true.
+                    while (dr.Read())
+                    {
+                        Found = true;
+                    }
+                }
+            }
+            catch (SqlException exp)
+            {
+
+            }
+            return Found;
+        }
+
+
+        /// <summary>
+        /// Adds exactly one to the stored Quantity of the matching line or lines. Totals are not
+        /// touched, so call UpdatePOLinePricing afterwards to keep them consistent. For example,
+        /// Quantity 3 becomes 4 while Total still reflects 3.
+        /// </summary>
+        public static void UpdatePOLineQty(string OrderNumber, string ItemCode)
+        {
+            ConfigurationManager.RefreshSection("connectionStrings");
+            string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+
+            try
+            {
+                using (SqlConnection con = new SqlConnection(connectionString))
+                {
+                    con.Open();
+                    string command = "UPDATE OrderLine SET Quantity = Quantity + 1  WHERE OrderNumber = @OrderNumber AND PartNumber = @PartNumber";
+                    SqlCommand Cmd = new SqlCommand(command, con);
+                    Cmd.CommandType = CommandType.Text;
+                    Cmd.Parameters.AddWithValue("@OrderNumber", OrderNumber ?? string.Empty);
+                    Cmd.Parameters.AddWithValue("@PartNumber", ItemCode ?? string.Empty);
+                    Cmd.ExecuteNonQuery();
+                    con.Close();
+                }
+            }
+            catch (SqlException exp)
+            {
+
+            }
+        }
+
+        /// <summary>
+        /// Recomputes both totals from stored values. For example, Quantity 4 at Price 2.5 and
+        /// IntPrice 2 gives Total 10 and IntTotal 8. Run this after any change to Quantity or to
+        /// either price.
+        /// </summary>
+        public static void UpdatePOLinePricing(string OrderNumber, string ItemCode)
+        {
+            // The outer catch only covers SqlException, like the inner one. The configuration
+            // lookup throws other exception types, which still propagate.
+            try
+            {
+                ConfigurationManager.RefreshSection("connectionStrings");
+                string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+
+                try
+                {
+                    using (SqlConnection con = new SqlConnection(connectionString))
+                    {
+                        con.Open();
+                        string command = "UPDATE OrderLine SET Total = Quantity * Price ,IntTotal = Quantity * IntPrice  WHERE OrderNumber = @OrderNumber AND PartNumber = @PartNumber";
+                        SqlCommand Cmd = new SqlCommand(command, con);
+                        Cmd.CommandType = CommandType.Text;
+                        Cmd.Parameters.AddWithValue("@OrderNumber", OrderNumber ?? string.Empty);
+                        Cmd.Parameters.AddWithValue("@PartNumber", ItemCode ?? string.Empty);
+                        Cmd.ExecuteNonQuery();
+                        con.Close();
+                    }
+                }
+                catch (SqlException exp)
+                {
+
+                }
+            }
+            catch (SqlException exp)
+            {
+
+            }
+        }
+
+
+        /// <summary>
+        /// Marks the header as closed. The lines are not changed.
+        /// </summary>
+        public static void UpdatePOClosed(string OrderNumber)
+        {
+            try
+            {
+                ConfigurationManager.RefreshSection("connectionStrings");
+                string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+
+                try
+                {
+                    using (SqlConnection con = new SqlConnection(connectionString))
+                    {
+                        con.Open();
+                        string command = "UPDATE OrderHeader SET Closed = 1  WHERE OrderNumber = @OrderNumber";
+                        SqlCommand Cmd = new SqlCommand(command, con);
+                        Cmd.CommandType = CommandType.Text;
+                        Cmd.Parameters.AddWithValue("@OrderNumber", OrderNumber ?? string.Empty);
+                        Cmd.ExecuteNonQuery();
+                        con.Close();
+                    }
+                }
+                catch (SqlException exp)
+                {
+
+                }
+            }
+            catch (SqlException exp)
+            {
+
+            }
+        }
+
+        /// <summary>
+        /// Resets the goods-received fields of every line on the order to zero and not complete. It
+        /// pairs with UpdatePONOGRV, which resets the header. The two run on separate connections,
+        /// so a failure between them can leave lines and header disagreeing.
+        /// </summary>
+        public static void UpdatePOLineNOGRV(string OrderNumber)
+        {
+            ConfigurationManager.RefreshSection("connectionStrings");
+            string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+
+            try
+            {
+                using (SqlConnection con = new SqlConnection(connectionString))
+                {
+                    con.Open();
+                    string command = "UPDATE OrderLine SET MovementQty = 0, GRVComplete = 0, GRVQty = 0   WHERE OrderNumber = @OrderNumber";
+                    SqlCommand Cmd = new SqlCommand(command, con);
+                    Cmd.CommandType = CommandType.Text;
+                    Cmd.Parameters.AddWithValue("@OrderNumber", OrderNumber ?? string.Empty);
+                    Cmd.ExecuteNonQuery();
+                    con.Close();
+                }
+            }
+            catch (SqlException exp)
+            {
+
+            }
+        }
+
+        /// <summary>
+        /// Reopens the order header. It clears Closed, GRV, GRVCount and Completed, so the order
+        /// appears again in GetPONumbersIncomplete.
+        /// </summary>
+        public static void UpdatePONOGRV(string OrderNumber)
+        {
+            ConfigurationManager.RefreshSection("connectionStrings");
+            string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+
+            try
+            {
+                using (SqlConnection con = new SqlConnection(connectionString))
+                {
+                    con.Open();
+                    string command = "UPDATE OrderHeader SET Closed = 0, GRV = 0, GRVCount = 0 , Completed = 0  WHERE OrderNumber = @OrderNumber";
+                    SqlCommand Cmd = new SqlCommand(command, con);
+                    Cmd.CommandType = CommandType.Text;
+                    Cmd.Parameters.AddWithValue("@OrderNumber", OrderNumber ?? string.Empty);
+                    Cmd.ExecuteNonQuery();
+                    con.Close();
+                }
+            }
+            catch (SqlException exp)
+            {
+
+            }
+        }
+
+
+
+        /// <summary>
+        /// Single-property row type used to bind lists of order numbers.
+        /// </summary>
+        public class POList
+        {
+            public string PONumbers { get; set; }
+        }
+        /// <summary>
+        /// Lists every order number, including closed and completed ones, sorted as strings.
+        /// Sorting as strings means "10" comes before "9".
+        /// </summary>
+        public static List<POList> GetPONumbers()
+        {
+            List<POList> POrders = new List<POList>();
+            using (var db = new MelvinixDataContext())
+            {
+                POrders = db.OrderHeaders.Select(T => new POList() { PONumbers = T.OrderNumber }).OrderBy(x => x.PONumbers).ToList();
+                return POrders;
+            }
+        }
+
+        /// <summary>
+        /// Lists orders not yet marked Completed for one supplier, sorted as strings. A null
+        /// SupplierNumber is passed straight into the LINQ to SQL comparison.
+        /// </summary>
+        public static List<POList> GetPONumbersIncomplete(string SupplierNumber)
+        {
+            List<POList> POrders = new List<POList>();
+            using (var db = new MelvinixDataContext())
+            {
+                POrders = db.OrderHeaders.Where(T => T.Completed == false && T.SupplierNumber == SupplierNumber).Select(T => new POList() { PONumbers = T.OrderNumber }).OrderBy(x => x.PONumbers).ToList();
+                return POrders;
+            }
+        }
+
+
+
+
+    }
+}

@@ -1,0 +1,241 @@
+using System;
+using System.Linq;
+using System.Data;
+using System.Data.SqlClient;
+using System.Configuration;
+using System.ComponentModel;
+
+namespace EldaRia
+{
+    public static class UserInfo
+    {
+        public class UserItem
+        {
+            public string UserName { get; set; }
+            public string UserID { get; set; }
+            public string Password { get; set; }
+        }
+        public class UserPrinters
+        { 
+            public string UserName { get; set; }
+            public string DefaultPrinter { get; set; }
+            public string ReceiptPrinter { get; set; }
+            public string LabelPrinter { get; set; }
+        }
+        public static string GetUserEMail(int UserID)
+        {
+            string dvUnitCost = "";
+            ConfigurationManager.RefreshSection("connectionStrings");
+            string sConnStr = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            try
+            {
+                using (SqlConnection cnn = new SqlConnection(sConnStr))
+                {
+                    cnn.Open();
+                    string sSQL = @"SELECT EMail from USERS " + " WHERE  [UserID] = @UserID";
+                    SqlCommand cmd = new SqlCommand(sSQL, cnn);
+                    cmd.CommandType = CommandType.Text;
+                    cmd.Parameters.AddWithValue("@UserID", UserID);
+                    SqlDataReader rs = cmd.ExecuteReader();
+                    while (rs.Read())
+                    {
+                        dvUnitCost = rs.GetValue(0).ToString();
+                    }
+                }
+            }
+            catch (SqlException ex)
+            { }
+            return dvUnitCost;
+        }
+        public static string GetUserDefaultWareHouse(int UserID)
+        {
+            string strUserDefaultWareHouse = "";
+            ConfigurationManager.RefreshSection("connectionStrings");
+            string sConnStr = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            try
+            {
+                using (SqlConnection cnn = new SqlConnection(sConnStr))
+                {
+                    cnn.Open();
+                    string sSQL = @"SELECT DefaultWareHouse from USERS " + " WHERE  [UserID] = @UserID";
+                    SqlCommand cmd = new SqlCommand(sSQL, cnn);
+                    cmd.CommandType = CommandType.Text;
+                    cmd.Parameters.AddWithValue("@UserID", UserID);
+                    SqlDataReader rs = cmd.ExecuteReader();
+                    while (rs.Read())
+                    {
+                        strUserDefaultWareHouse = rs.GetValue(0).ToString();
+                    }
+                }
+            }
+            catch (SqlException ex)
+            { }
+            return strUserDefaultWareHouse;
+        }
+        public static string GetUserNames(int UserID)
+        {
+            string strUserNames = "";
+            ConfigurationManager.RefreshSection("connectionStrings");
+            string sConnStr = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            try
+            {
+                using (SqlConnection cnn = new SqlConnection(sConnStr))
+                {
+                    cnn.Open();
+                    string sSQL = @"SELECT Firstname, Surname from USERS " + " WHERE  [UserID] = @UserID";
+                    SqlCommand cmd = new SqlCommand(sSQL, cnn);
+                    cmd.CommandType = CommandType.Text;
+                    cmd.Parameters.AddWithValue("@UserID", UserID);
+                    SqlDataReader rs = cmd.ExecuteReader();
+                    while (rs.Read())
+                    {
+                        string sFirtName = rs.GetValue(0).ToString();
+                        string sSurname = rs.GetValue(1).ToString();
+                        strUserNames = sFirtName + " " + sSurname;
+                    }
+                }
+            }
+            catch (SqlException ex)
+            { }
+            return strUserNames;
+        }
+        public static double GetUserCommissionPerc(string UserName)
+        {
+            double CommissionPerc = 0.0;
+            ConfigurationManager.RefreshSection("connectionStrings");
+            string sConnStr = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            try
+            {
+                using (SqlConnection cnn = new SqlConnection(sConnStr))
+                {
+                    cnn.Open();
+                    string sSQL = @"SELECT CommissionPerc from USERS " + " WHERE  [Username] = @UserName";
+                    SqlCommand cmd = new SqlCommand(sSQL, cnn);
+                    cmd.CommandType = CommandType.Text;
+                    cmd.Parameters.AddWithValue("@UserName", (object)UserName ?? string.Empty);
+                    SqlDataReader rs = cmd.ExecuteReader();
+                    while (rs.Read())
+                    {
+                        if (rs.GetValue(0) == System.DBNull.Value)
+                        {
+                            CommissionPerc = 0.0;
+                        }
+                        else
+                        {
+                            CommissionPerc = Convert.ToDouble(rs.GetValue(0));
+                        }
+                    }
+                }
+            }
+            catch (SqlException ex)
+            { }
+            return CommissionPerc;
+        }
+        public static BindingList<UserItem> GetUserNamesList(string strConnString)
+        {
+            BindingList<UserItem> UserItems = new BindingList<UserItem>();
+
+            try
+            {
+                using (SqlConnection cnn = new SqlConnection(strConnString))
+                {
+                    cnn.Open();
+                    string sSQL = @"SELECT UserName, UserID, Password from USERS ORDER BY UserName";
+                    SqlCommand cmd = new SqlCommand(sSQL, cnn);
+                    cmd.CommandType = CommandType.Text;
+                    SqlDataReader rs = cmd.ExecuteReader();
+                    while (rs.Read())
+                    {
+                        string strUserName = rs["UserName"].ToString();
+                        string strUserID = rs["UserID"].ToString();
+                        string strPassword = rs["Password"].ToString();
+                        UserItems.Add(new UserItem { UserName = strUserName, UserID = strUserID, Password = strPassword });
+                    }
+                }
+            }
+            catch (SqlException ex)
+            {
+
+            }
+            return UserItems;
+        }
+        public static UserPrinters GetUserPrinters(string UserName, string CPUID)
+        {
+            UserPrinters clItem = new UserPrinters();
+
+            try
+            {
+                using (var ctx = new MelvinixDataContext())
+                {
+                    clItem = ctx.DefaultPrinters.Where(Printers => Printers.CPUID == CPUID && Printers.UserName == UserName).Select(Printers => new UserPrinters { UserName = Printers.UserName, DefaultPrinter = Printers.DefaultPrinter1, ReceiptPrinter = Printers.ReceiptPrinter, LabelPrinter = Printers.LabelPrinter }).FirstOrDefault();
+
+                }
+                return clItem;
+            }
+            catch (Exception ex)
+            {
+                return clItem;
+            }
+        }
+        public static string GetUserLabelPrinter(string UserName)
+        {
+            string RetVal = "";
+            string CPUID = melvinix.PubClass.ProcessorID + melvinix.PubClass.TillName;
+            UserPrinters clItem = new UserPrinters();
+
+            try
+            {
+                using (var ctx = new MelvinixDataContext())
+                {
+                    clItem = ctx.DefaultPrinters.Where(Printers => Printers.CPUID == CPUID && Printers.UserName == UserName).Select(Printers => new UserPrinters { UserName = Printers.UserName, DefaultPrinter = Printers.DefaultPrinter1, ReceiptPrinter = Printers.ReceiptPrinter, LabelPrinter = Printers.LabelPrinter }).FirstOrDefault();
+                    RetVal = clItem.LabelPrinter;
+                }
+                return RetVal;
+            }
+            catch (Exception ex)
+            {
+                return RetVal;
+            }
+        }
+        public static string GetUserRecieptPrinter(string UserName)
+        {
+            string RetVal = "";
+            string CPUID = melvinix.PubClass.ProcessorID + melvinix.PubClass.TillName;
+            UserPrinters clItem = new UserPrinters();
+
+            try
+            {
+                using (var ctx = new MelvinixDataContext())
+                {
+                    clItem = ctx.DefaultPrinters.Where(Printers => Printers.CPUID == CPUID && Printers.UserName == UserName).Select(Printers => new UserPrinters { UserName = Printers.UserName, DefaultPrinter = Printers.DefaultPrinter1, ReceiptPrinter = Printers.ReceiptPrinter, LabelPrinter = Printers.LabelPrinter }).FirstOrDefault();
+                    RetVal = clItem.ReceiptPrinter;
+                }
+                return RetVal;
+            }
+            catch (Exception ex)
+            {
+                return RetVal;
+            }
+        }
+        public static string GetUserA4Printer(string UserName)
+        {
+            string RetVal = "";
+            string CPUID = melvinix.PubClass.ProcessorID + melvinix.PubClass.TillName;
+            UserPrinters clItem = new UserPrinters();
+
+            try
+            {
+                using (var ctx = new MelvinixDataContext())
+                {
+                    clItem = ctx.DefaultPrinters.Where(Printers => Printers.CPUID == CPUID && Printers.UserName == UserName).Select(Printers => new UserPrinters { UserName = Printers.UserName, DefaultPrinter = Printers.DefaultPrinter1, ReceiptPrinter = Printers.ReceiptPrinter, LabelPrinter = Printers.LabelPrinter }).FirstOrDefault();
+                    RetVal = clItem.DefaultPrinter;
+                }
+                return RetVal;
+            }
+            catch (Exception ex)
+            {
+                return RetVal;
+            }
+        }
+    }    
+}
