@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace EldaRia
 {
-    public static class BOrders
+    public static partial class BOrders
     {
 
         public static void InsertPOrderHeader(string OrderNumber, string SupplierNumber, string SupplierName,
@@ -112,44 +112,6 @@ namespace EldaRia
             }
         }
 
-        public static double GetInventoryStandardCost(string ItemCode)
-        {
-            // No row, a NULL StandardCost, or a SqlException all give 0.0, so a zero result does
-            // not show which case occurred. With duplicate part rows, the last one read wins.
-            double StandardCost = 0.0;
-            ConfigurationManager.RefreshSection("connectionStrings");
-            string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-            try
-            {
-                using (var sqlConnection = new SqlConnection(connectionString))
-                {
-                    sqlConnection.Open();
-                    string cmdText = "SELECT StandardCost from Inventory where Partnumber = @ItemCode";
-                    var cmd = new SqlCommand(cmdText, sqlConnection)
-                    {
-                        CommandType = System.Data.CommandType.Text
-                    };
-                    cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
-                    SqlDataReader reader = cmd.ExecuteReader();
-                    while (reader.Read())
-                    {
-                        if (reader.GetValue(0) == DBNull.Value)
-                        {
-                            StandardCost = 0.0;
-                        }
-                        else
-                        {
-                            StandardCost = Convert.ToDouble(reader.GetValue(0));
-                        }
-                    }
-                }
-            }
-            catch (SqlException ex)
-            {
-            }
-
-            return StandardCost;
-        }
 
         public static string GetItemWarehouse(string ItemCode)
         {
@@ -267,38 +229,6 @@ namespace EldaRia
             return Supplier;
         }
 
-        public static string GetCustomerNumber(string BONumber)
-        {
-            // "0" is returned when no back-order header matches. A NULL CustomerNumber becomes ""
-            // through ToString, not "0".
-            string customerNumber = "0";
-
-            ConfigurationManager.RefreshSection("connectionStrings");
-            string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-            try
-            {
-                using (var sqlConnection = new SqlConnection(connectionString))
-                {
-                    sqlConnection.Open();
-                    string cmdText = "SELECT CustomerNumber from InventoryBackOrder where BONumber = @BONumber";
-                    var cmd = new SqlCommand(cmdText, sqlConnection)
-                    {
-                        CommandType = System.Data.CommandType.Text
-                    };
-                    cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
-                    SqlDataReader reader = cmd.ExecuteReader();
-                    while (reader.Read())
-                    {
-                        customerNumber = reader.GetValue(0).ToString();
-                    }
-                }
-            }
-            catch (SqlException ex)
-            {
-            }
-
-            return customerNumber;
-        }
 
         /// <summary>
         /// "0" means no open order was found. Only headers of Type 'EXTERNAL' for this supplier and
@@ -777,239 +707,13 @@ namespace EldaRia
             }
         }
 
-        public static void UpdateInventoryBackOrderCompleted(string BONumber, int Completed)
-        {
-            try
-            {
-                ConfigurationManager.RefreshSection("connectionStrings");
-                string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-                try
-                {
-                    using (var sqlConnection = new SqlConnection(connectionString))
-                    {
-                        sqlConnection.Open();
-                        // Completed is written as given. CheckBOCompleted passes only 0 or 1.
-                        string cmdText = "UPDATE InventoryBackOrder SET Completed = @Completed  where BONumber = @BONumber";
-                        var cmd = new SqlCommand(cmdText, sqlConnection)
-                        {
-                            CommandType = System.Data.CommandType.Text
-                        };
-                        cmd.Parameters.AddWithValue("@Completed", Completed);
-                        cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
-
-                        cmd.ExecuteNonQuery();
-                        sqlConnection.Close();
-                    }
-                }
-                catch (SqlException ex)
-                {
-                }
-            }
-            catch (SqlException ex)
-            {
-            }
-        }
 
 
-        public static void UpdateInventoryBackOrderLinePOrderPlaced(string ItemCode, string BONumber, DateTime ExpectedDate)
-        {
-            try
-            {
-                ConfigurationManager.RefreshSection("connectionStrings");
-                string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-                try
-                {
-                    using (var sqlConnection = new SqlConnection(connectionString))
-                    {
-                        sqlConnection.Open();
-                        // This sets the same columns as UpdateInventoryBackOrderLinePOrderCreated
-                        // and also records ExpectedDate. OrderPlacedDate uses the server clock,
-                        // while ExpectedDate uses the caller's DateTime.
-                        string cmdText = "UPDATE InventoryBackOrderLine SET OrderPlaced = 1, OrderPlacedDate = GETDATE(), ExpectedDate = @ExpectedDate where PartNumber = @ItemCode AND BONumber = @BONumber";
-                        var cmd = new SqlCommand(cmdText, sqlConnection)
-                        {
-                            CommandType = System.Data.CommandType.Text
-                        };
-                        cmd.Parameters.AddWithValue("@ExpectedDate", ExpectedDate);
-                        cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
-                        cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
-                        cmd.ExecuteNonQuery();
-                        sqlConnection.Close();
-                    }
-                }
-                catch (SqlException ex)
-                {
-                }
-            }
-            catch (SqlException ex)
-            {
-            }
-        }
 
-        public static void UpdateInventoryBackOrderLinePOrderPlacedAlias(string ItemCode, string BONumber, DateTime ExpectedDate)
-        {
-            try
-            {
-                ConfigurationManager.RefreshSection("connectionStrings");
-                string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-                try
-                {
-                    using (var sqlConnection = new SqlConnection(connectionString))
-                    {
-                        sqlConnection.Open();
-                        string cmdText = "UPDATE InventoryBackOrderLine SET OrderPlaced = 1, OrderPlacedDate = GETDATE(), ExpectedDate = @ExpectedDate where AliasItemcode = @ItemCode AND BONumber = @BONumber";
-                        var cmd = new SqlCommand(cmdText, sqlConnection)
-                        {
-                            CommandType = System.Data.CommandType.Text
-                        };
-                        cmd.Parameters.AddWithValue("@ExpectedDate", ExpectedDate);
-                        cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
-                        cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
-                        cmd.ExecuteNonQuery();
-                        sqlConnection.Close();
-                    }
-                }
-                catch (SqlException ex)
-                {
-                }
-            }
-            catch (SqlException ex)
-            {
-            }
-        }
 
-        public static double GetBOrderLineRecQty(string ItemCode, string BONumber)
-        {
-            double RecQty = 0;
 
-            ConfigurationManager.RefreshSection("connectionStrings");
-            string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-            try
-            {
-                using (var sqlConnection = new SqlConnection(connectionString))
-                {
-                    sqlConnection.Open();
-                    string cmdText = "SELECT ReceivedQty FROM InventoryBackOrderLine WHERE PartNumber = @ItemCode AND BONumber = @BONumber";
-                    var cmd = new SqlCommand(cmdText, sqlConnection)
-                    {
-                        CommandType = System.Data.CommandType.Text
-                    };
-                    cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
-                    cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
-                    SqlDataReader reader = cmd.ExecuteReader();
-                    while (reader.Read())
-                    {
-                        RecQty = Convert.ToDouble(reader.GetValue(0).ToString());
-                    }
-                }
-            }
-            catch (SqlException ex)
-            {
-            }
 
-            return RecQty;
-        }
 
-        public static double GetBOrderLineRecQtyAlias(string ItemCode, string BONumber)
-        {
-            double RecQty = 0;
-
-            ConfigurationManager.RefreshSection("connectionStrings");
-            string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-            try
-            {
-                using (var sqlConnection = new SqlConnection(connectionString))
-                {
-                    sqlConnection.Open();
-                    string cmdText = "SELECT ReceivedQty FROM InventoryBackOrderLine WHERE AliasItemcode = @ItemCode AND BONumber = @BONumber";
-                    var cmd = new SqlCommand(cmdText, sqlConnection)
-                    {
-                        CommandType = System.Data.CommandType.Text
-                    };
-                    cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
-                    cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
-                    SqlDataReader reader = cmd.ExecuteReader();
-                    while (reader.Read())
-                    {
-                        // The same rules as the PartNumber version apply, matched on
-                        // AliasItemcode: NULL throws FormatException, no row gives 0, and the last
-                        // row wins.
-                        RecQty = Convert.ToDouble(reader.GetValue(0).ToString());
-                    }
-                }
-            }
-            catch (SqlException ex)
-            {
-            }
-
-            return RecQty;
-        }
-
-        public static double GetBOrderLineOutstandingQty(string ItemCode, string BONumber)
-        {
-            double OutQty = 0;
-
-            ConfigurationManager.RefreshSection("connectionStrings");
-            string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-            try
-            {
-                using (var sqlConnection = new SqlConnection(connectionString))
-                {
-                    sqlConnection.Open();
-                    string cmdText = "SELECT OutstandingQty FROM InventoryBackOrderLine WHERE PartNumber = @ItemCode AND BONumber = @BONumber";
-                    var cmd = new SqlCommand(cmdText, sqlConnection)
-                    {
-                        CommandType = System.Data.CommandType.Text
-                    };
-                    cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
-                    cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
-                    SqlDataReader reader = cmd.ExecuteReader();
-                    while (reader.Read())
-                    {
-                        OutQty = Convert.ToDouble(reader.GetValue(0).ToString());
-                    }
-                }
-            }
-            catch (SqlException ex)
-            {
-            }
-
-            return OutQty;
-        }
-
-        public static double GetBOrderLineOutstandingQtyAlias(string ItemCode, string BONumber)
-        {
-            double OutQty = 0;
-
-            ConfigurationManager.RefreshSection("connectionStrings");
-            string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-            try
-            {
-                using (var sqlConnection = new SqlConnection(connectionString))
-                {
-                    sqlConnection.Open();
-                    string cmdText = "SELECT OutstandingQty FROM InventoryBackOrderLine WHERE AliasItemcode = @ItemCode AND BONumber = @BONumber";
-                    var cmd = new SqlCommand(cmdText, sqlConnection)
-                    {
-                        CommandType = System.Data.CommandType.Text
-                    };
-                    cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
-                    cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
-                    SqlDataReader reader = cmd.ExecuteReader();
-                    while (reader.Read())
-                    {
-                        // The same rules as GetBOrderLineOutstandingQty apply, matched on
-                        // AliasItemcode.
-                        OutQty = Convert.ToDouble(reader.GetValue(0).ToString());
-                    }
-                }
-            }
-            catch (SqlException ex)
-            {
-            }
-
-            return OutQty;
-        }
 
         public static void UpdateInventoryBackOrderLineGRVed(string ItemCode, string BONumber, double RecQty, double OutQty, string GRVNumber)
         {
@@ -1298,35 +1002,6 @@ namespace EldaRia
         }
 
 
-        public static void InsertPOrderLineBO(string OrderNumber, string PartNumber, double BOQty, string BONumber)
-        {
-            ConfigurationManager.RefreshSection("connectionStrings");
-            string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-            try
-            {
-                using (var sqlConnection = new SqlConnection(connectionString))
-                {
-                    sqlConnection.Open();
-                    // The insert into OrderLineBO is positional. The trailing 0,0 fill the two
-                    // columns after BONumber, which IsPOrderLineBOPONotified and
-                    // IsPOrderLineBOGRVNotified later read as booleans.
-                    string cmdText = "INSERT INTO OrderLineBO VALUES (@OrderNumber,@PartNumber,@BOQty,@BONumber,0,0)";
-                    var cmd = new SqlCommand(cmdText, sqlConnection)
-                    {
-                        CommandType = System.Data.CommandType.Text
-                    };
-                    cmd.Parameters.AddWithValue("@OrderNumber", OrderNumber ?? "");
-                    cmd.Parameters.AddWithValue("@PartNumber", PartNumber ?? "");
-                    cmd.Parameters.AddWithValue("@BOQty", BOQty);
-                    cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
-                    cmd.ExecuteNonQuery();
-                    sqlConnection.Close();
-                }
-            }
-            catch (SqlException ex)
-            {
-            }
-        }
 
         public static void InsertPOrderLineBOAlias(string OrderNumber, string AliasItemCode, double BOQty, string BONumber)
         {
@@ -1512,38 +1187,6 @@ namespace EldaRia
             }
         }
 
-        public static string GetOrderNotes(string OrderNumber)
-        {
-            string Notes = "";
-
-            ConfigurationManager.RefreshSection("connectionStrings");
-            string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-            try
-            {
-                using (var sqlConnection = new SqlConnection(connectionString))
-                {
-                    sqlConnection.Open();
-                    string cmdText = "SELECT Notes  FROM OrderHeader WHERE OrderNumber = @OrderNumber";
-                    var cmd = new SqlCommand(cmdText, sqlConnection)
-                    {
-                        CommandType = System.Data.CommandType.Text
-                    };
-                    cmd.Parameters.AddWithValue("@OrderNumber", OrderNumber ?? "");
-                    SqlDataReader reader = cmd.ExecuteReader();
-                    while (reader.Read())
-                    {
-                        // With several header rows, the last one read wins. A NULL Notes becomes
-                        // "" through ToString, the same as no row.
-                        Notes = reader.GetValue(0).ToString();
-                    }
-                }
-            }
-            catch (SqlException ex)
-            {
-            }
-
-            return Notes;
-        }
 
         public static void UpdateOrderHeaderType(string OrderNumber, string Notes)
         {
@@ -1634,114 +1277,7 @@ namespace EldaRia
             }
         }
 
-        public static void CheckBOCompleted(string BONumber)
-        {
-            ConfigurationManager.RefreshSection("connectionStrings");
-            string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-            try
-            {
-                using (var sqlConnection = new SqlConnection(connectionString))
-                {
-                    sqlConnection.Open();
-                    string cmdText = "SELECT RequiredQty, InvoiceQty FROM InventoryBackOrderLine WHERE BONumber = @BONumber";
-                    var cmd = new SqlCommand(cmdText, sqlConnection)
-                    {
-                        CommandType = System.Data.CommandType.Text
-                    };
-                    cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
-                    SqlDataReader reader = cmd.ExecuteReader();
-                    bool Completed = false;
-                    double ReqQty = 0;
-                    double InvoiceQty = 0;
-                    while (reader.Read())
-                    {
-                        ReqQty += Convert.ToDouble(reader.GetValue(0));
-                        InvoiceQty += Convert.ToDouble(reader.GetValue(1));
-                    }
-                    // The connection is closed before the status write because
-                    // UpdateInventoryBackOrderCompleted opens its own connection.
-                    sqlConnection.Close();
 
-                    // The back order is complete only when total invoiced equals total required,
-                    // summed over all its lines, using exact double equality. For example,
-                    // required 10 and 5 across two lines (15) against invoiced 10 and 5 marks it
-                    // complete. Invoiced 10 and 4.9 does not. A BONumber with no lines gives 0 ==
-                    // 0, so it is marked complete.
-                    if (InvoiceQty == ReqQty)
-                    {
-                        Completed = true;
-                    }
-                    else
-                    {
-                        Completed = false;
-                    }
-                    // true/false become 1/0 for the Completed column. Any SqlException from this
-                    // call is swallowed inside that method, not here.
-                    UpdateInventoryBackOrderCompleted(BONumber, Convert.ToInt32(Completed));
-                }
-            }
-            catch (SqlException ex)
-            {
-            }
-        }
-
-        public static bool CheckBOAllGRVed(string BONumber)
-        {
-
-            bool idle = false;
-
-            ConfigurationManager.RefreshSection("connectionStrings");
-            string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-            try
-            {
-                using (var sqlConnection = new SqlConnection(connectionString))
-                {
-                    sqlConnection.Open();
-                    // Only lines still not fully invoiced (InvoiceQty < RequiredQty) are
-                    // considered. Fully invoiced lines can never count toward the result.
-                    string cmdText = "SELECT GRVed, RequiredQty, ReceivedQty, InvoiceQty FROM InventoryBackOrderLine WHERE BONumber = @BONumber AND InvoiceQty < RequiredQty";
-                    var cmd = new SqlCommand(cmdText, sqlConnection)
-                    {
-                        CommandType = System.Data.CommandType.Text
-                    };
-                    cmd.Parameters.AddWithValue("@BONumber", BONumber ?? "");
-                    SqlDataReader reader = cmd.ExecuteReader();
-                    int GRCount = 0;
-                    while (reader.Read())
-                    {
-                        // Convert.ToInt32 accepts the bit column as a bool, so GRVed compares as 1
-                        // or 0.
-                        int GRVed = Convert.ToInt32(reader.GetValue(0));
-                        double ReqQty = Convert.ToDouble(reader.GetValue(1));
-                        double RecQty = Convert.ToDouble(reader.GetValue(2));
-                        double InQty = Convert.ToDouble(reader.GetValue(3));
-                        // A line counts when it has been received, received something, did not
-                        // receive more than required, and has received more than has been
-                        // invoiced. For example, Req 10, Rec 6, Inv 2 counts. Req 10, Rec 6, Inv 6
-                        // does not, and Req 10, Rec 12 does not.
-                        if (GRVed == 1 && RecQty > 0 && RecQty <= ReqQty && InQty < ReqQty && RecQty > InQty)
-                        { GRCount = GRCount + 1; }
-                    }
-                    sqlConnection.Close();
-
-                    // true means at least one line has received stock waiting to be invoiced. No
-                    // such lines, or a SqlException, gives false.
-                    if (GRCount > 0)
-                    {
-                        idle = true;
-                    }
-                    else
-                    {
-                        idle = false;
-                    }
-                }
-            }
-            catch (SqlException ex)
-            {
-            }
-
-            return idle;
-        }
 
         public static bool CancelBO(string BONumber, string CancelledBy)
         {
@@ -1795,26 +1331,7 @@ namespace EldaRia
             return success;
         }
 
-        public static List<BOList> GetBONumbers()
-        {
-            // This initial list is replaced by the query result on return.
-            List<BOList> BOList = new List<BOList>();
-            using (MelvinixDataContext db = new MelvinixDataContext())
-            {
-                // ToList runs the query before the context is disposed at the end of the using
-                // block. Returning the list from inside the block is valid. Rows come in the order
-                // the database returns them.
-                return BOList = db.InventoryBackOrders.Select(T => new BOList { BONumber = T.BONumber }).ToList();
-            }
-        }
 
-        /// <summary>
-        /// This holds a single BONumber per row, as projected by GetBONumbers.
-        /// </summary>
-        public class BOList
-        {
-            public string BONumber { get; set; }
-        }
     }
 
 }

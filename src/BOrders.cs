@@ -18,7 +18,7 @@ using System.Linq;
 
 namespace EldaRia
 {
-    public static class BOrders
+    public static partial class BOrders
     {
         #region Retrieve
 

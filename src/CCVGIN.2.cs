@@ -11,7 +11,7 @@ namespace EldaRia
     /// Static data-access helpers for transfer documents. Each call opens its own connection, runs
     /// one statement and closes it, so no two calls share a transaction.
     /// </summary>
-    public static class CCVGIN
+    public static partial class CCVGIN
     {
 
            /// <summary>
@@ -26,7 +26,7 @@ namespace EldaRia
             // config file is picked up without restarting the process.
             ConfigurationManager.RefreshSection("connectionStrings");
             ConfigurationManager.RefreshSection("connectionStrings");
-            string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            string connectionString = DbConfig.MainConnectionString;
 
             try
             {
@@ -75,7 +75,7 @@ namespace EldaRia
            double Price, double Total, string Warehouse, string Type,string SerialNumber)
            {
                ConfigurationManager.RefreshSection("connectionStrings");
-               string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+               string connectionString = DbConfig.MainConnectionString;
 
                try
                {
@@ -117,7 +117,7 @@ namespace EldaRia
            public static void GRVLineUpdateShortSupply(string GRVNumber, string ItemCode)
            {
                ConfigurationManager.RefreshSection("connectionStrings");
-               string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+               string connectionString = DbConfig.MainConnectionString;
                try
                {
                    using (SqlConnection cnn = new SqlConnection(connectionString))
@@ -146,7 +146,7 @@ namespace EldaRia
            public static void GRVLineUpdateNotONotR(string GRVNumber, string ItemCode)
            {
                ConfigurationManager.RefreshSection("connectionStrings");
-               string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+               string connectionString = DbConfig.MainConnectionString;
                try
                {
                    using (SqlConnection cnn = new SqlConnection(connectionString))
@@ -175,7 +175,7 @@ namespace EldaRia
             public static void CCVLineUpdateDispatched(string CCVNumber, string ItemCode)
            {
                ConfigurationManager.RefreshSection("connectionStrings");
-               string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+               string connectionString = DbConfig.MainConnectionString;
                try
                {
                    using (SqlConnection cnn = new SqlConnection(connectionString))
@@ -204,7 +204,7 @@ namespace EldaRia
             public static void CCVLineUpdateReceived(string CCVNumber, string ItemCode)
             {
                 ConfigurationManager.RefreshSection("connectionStrings");
-                string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+                string connectionString = DbConfig.MainConnectionString;
                 try
                 {
                     using (SqlConnection cnn = new SqlConnection(connectionString))
@@ -233,7 +233,7 @@ namespace EldaRia
            public static void CCVHeaderUpdateTransactionClosed(string CCVNumber)
            {
                ConfigurationManager.RefreshSection("connectionStrings");
-               string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+               string connectionString = DbConfig.MainConnectionString;
                try
                {
                    using (SqlConnection cnn = new SqlConnection(connectionString))
@@ -261,7 +261,7 @@ namespace EldaRia
             public static void CCVHeaderUpdateGINRequired(string CCVNumber)
            {
                ConfigurationManager.RefreshSection("connectionStrings");
-               string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+               string connectionString = DbConfig.MainConnectionString;
                try
                {
                    using (SqlConnection cnn = new SqlConnection(connectionString))
@@ -289,7 +289,7 @@ namespace EldaRia
            public static void CCVHeaderUpdateDISPNoteRequired(string CCVNumber)
            {
                ConfigurationManager.RefreshSection("connectionStrings");
-               string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+               string connectionString = DbConfig.MainConnectionString;
                try
                {
                    using (SqlConnection cnn = new SqlConnection(connectionString))
@@ -317,7 +317,7 @@ namespace EldaRia
            public static void CCVHeaderUpdateDISPNotePrinted(string CCVNumber)
            {
                ConfigurationManager.RefreshSection("connectionStrings");
-               string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+               string connectionString = DbConfig.MainConnectionString;
                try
                {
                    using (SqlConnection cnn = new SqlConnection(connectionString))
@@ -345,7 +345,7 @@ namespace EldaRia
             string CCVNumber, int FARegID)
         {
             ConfigurationManager.RefreshSection("connectionStrings");
-            string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            string connectionString = DbConfig.MainConnectionString;
             try
             {
                 using (SqlConnection cnn = new SqlConnection(connectionString))
@@ -386,7 +386,7 @@ namespace EldaRia
                bool IsIn = false;
 
                ConfigurationManager.RefreshSection("connectionStrings");
-               string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+               string connectionString = DbConfig.MainConnectionString;
                try
                {
                    using (SqlConnection cnn = new SqlConnection(connectionString))
@@ -428,7 +428,7 @@ namespace EldaRia
                bool IsIn = false;
 
                ConfigurationManager.RefreshSection("connectionStrings");
-               string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+               string connectionString = DbConfig.MainConnectionString;
                try
                {
                    using (SqlConnection cnn = new SqlConnection(connectionString))
@@ -467,7 +467,7 @@ namespace EldaRia
             public static void UpdateCCVLineQty(string CCVNumber, string ItemCode)
         {
             ConfigurationManager.RefreshSection("connectionStrings");
-            string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            string connectionString = DbConfig.MainConnectionString;
             try
             {
                 using (SqlConnection cnn = new SqlConnection(connectionString))
@@ -497,7 +497,7 @@ namespace EldaRia
            public static void UpdateCCVLineQty(string CCVNumber, string ItemCode, double Qty)
            {
                ConfigurationManager.RefreshSection("connectionStrings");
-               string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+               string connectionString = DbConfig.MainConnectionString;
                try
                {
                    using (SqlConnection cnn = new SqlConnection(connectionString))
@@ -528,7 +528,7 @@ namespace EldaRia
             public static void UpdateCCVLinePricing(string CCVNumber, string ItemCode, double UnitPrice)
            {
                ConfigurationManager.RefreshSection("connectionStrings");
-               string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+               string connectionString = DbConfig.MainConnectionString;
                try
                {
                    using (SqlConnection cnn = new SqlConnection(connectionString))
@@ -562,7 +562,7 @@ namespace EldaRia
             try
             {
                 ConfigurationManager.RefreshSection("connectionStrings");
-                string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+                string connectionString = DbConfig.MainConnectionString;
                 try
                 {
                     using (SqlConnection cnn = new SqlConnection(connectionString))
@@ -598,7 +598,7 @@ namespace EldaRia
             public static void DeleteCCVSerials(string CCVNumber,string PartNumber)
            {
                ConfigurationManager.RefreshSection("connectionStrings");
-               string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+               string connectionString = DbConfig.MainConnectionString;
                try
                {
                    using (SqlConnection cnn = new SqlConnection(connectionString))
@@ -626,7 +626,7 @@ namespace EldaRia
            public static void DeleteCCVSerialsALL(string CCVNumber)
            {
                ConfigurationManager.RefreshSection("connectionStrings");
-               string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+               string connectionString = DbConfig.MainConnectionString;
                try
                {
                    using (SqlConnection cnn = new SqlConnection(connectionString))
@@ -647,29 +647,6 @@ namespace EldaRia
                }
            }
 
-            /// <summary>
-            /// Lists the number of every header, in no guaranteed order. Unlike the SQL helpers
-            /// above, database errors here are not caught.
-            /// </summary>
-            public static List<CCVList> GetCCVNumbers()
-        {
-            List<CCVList> D = new List<CCVList>();
-            using (FeroxDataContext Db = new FeroxDataContext())
-            {
 
-                D = (from T in Db.CCVHeaders
-                     select new CCVList
-                     {
-                         CCVNumber = T.CCVNumber
-                     }).ToList();
-
-                return D;
-            }
-        }
-
-        public class CCVList
-        {
-            public string CCVNumber { get; set; }
-        }
     }
 }

@@ -9,7 +9,7 @@ using System.Linq;
 
 namespace EldaRia
 {
-    public static class CCVGIN
+    public static partial class CCVGIN
     {
         #region Update
 

@@ -17,7 +17,7 @@ using System.Linq;
 
 namespace EldaRia
 {
-    public static class Consignment
+    public static partial class Consignment
     {
         /// <summary>
         /// Members are stored as their names through ToString() and matched the same way in every
@@ -32,7 +32,9 @@ namespace EldaRia
             CONSINV,
             TRANSFER,
             PAYMENT,
-            CCV
+            CCV,
+            IBT,
+            IBTCons
         }
 
         /// <summary>

@@ -12,7 +12,7 @@ namespace EldaRia
     /// Helpers that write credit-note lines and serials and read credit note and exchange numbers,
     /// through ADO.NET and LINQ to SQL.
     /// </summary>
-    public static class CreditNoteDL
+    public static partial class CreditNoteDL
     {
 
         /// <summary>
@@ -152,47 +152,9 @@ namespace EldaRia
             catch (SqlException) { }
         }
 
-        /// <summary>
-        /// Database errors are not caught here, unlike in the ADO.NET methods, so they reach the
-        /// caller; the list is materialised before the context is disposed.
-        /// </summary>
-        public static List<CredNoteList> GetCreditNoteNumbers()
-        {
-            List<CredNoteList> result = new List<CredNoteList>();
 
-            using (MelvinixDataContext Conn = new MelvinixDataContext())
-            {
-
-                var v = from b in Conn.CreditNoteHeaders
-                        select new CredNoteList { CredNoteNumber = b.CreditNoteNumber };
-
-                return result = v.ToList<CredNoteList>();
-            }
-        }
-
-        public static List<CredExchList> GetCreditExchNumbers()
-        {
-            List<CredExchList> result = new List<CredExchList>();
-
-            using (MelvinixDataContext Conn = new MelvinixDataContext())
-            {
-
-                var v = from b in Conn.CreditExchangeHeaders
-                        select new CredExchList { CredExchangeNumber = b.CreditExchangeNumber };
-
-                return result = v.ToList<CredExchList>();
-            }
-        }
         
         #region Lists
-        public class CredNoteList
-        {
-            public string CredNoteNumber { get; set; }
-        }
-        public class CredExchList
-        {
-            public string CredExchangeNumber { get; set; }
-        }
         #endregion
     }
 }

@@ -12,7 +12,7 @@ using System.Linq;
 
 namespace EldaRia
 {
-    public static class CreditNoteDL
+    public static partial class CreditNoteDL
     {
         public const string CashSalesCustomer = "502";
 

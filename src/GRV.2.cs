@@ -10,7 +10,7 @@ namespace EldaRia
     /// connection and runs one statement, so two calls are never in one transaction. If a later
     /// call fails, earlier changes stay in place.
     /// </summary>
-    public static class GRV
+    public static partial class GRV
     {
         /// <summary>
         /// Qty is stored in the BackOrder column, not a column named for quantity. Discount and
@@ -335,196 +335,8 @@ namespace EldaRia
 
 
         }
-        /// <summary>
-        /// Sets ImportCostsDone on the header so import costs are not applied to the same GRV
-        /// twice. The flag is only ever set to 1 here.
-        /// </summary>
-        public static void UpdateGRVImportCostsDone(string GRVNumber)
-        {
-            try
-            {
-                System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-                string connZ = System.Configuration.ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-                try
-                {
-                    using (SqlConnection con = new SqlConnection(connZ))
-                    {
-                        //update grv Costs
-                        con.Open();
-                        string queryStringInv = "UPDATE GRVHeader SET ImportCostsDone = 1  WHERE GRVNumber = @GRVNumber";
-
-                        SqlCommand commandInv = new SqlCommand(queryStringInv, con);
-
-                        commandInv.CommandType = System.Data.CommandType.Text;
-
-                        commandInv.Parameters.AddWithValue("@GRVNumber", (object)GRVNumber ?? DBNull.Value);
-
-                        commandInv.ExecuteNonQuery();
-
-                        con.Close();
-                    }
-                }
-                catch (SqlException ex)
-                {
-                   
-                }
-            }
-            catch (SqlException ex)
-            {
-               
-            }
-
-        }
-
-        /// <summary>
-        /// Two fallbacks give different results. An unknown part returns 0.0, while a part whose
-        /// StandardCost is NULL returns 1.0. A cost of 1.0 therefore may mean "no cost recorded".
-        /// </summary>
-        public static double GetStandardCost(string ItemCode)
-        {
-            var StandardCost = 0.0;
-            System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-            String connZ = System.Configuration.ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
 
 
-            try
-            {
-                using (SqlConnection con = new SqlConnection(connZ))
-                {
-
-                    //Select
-                    con.Open();
-                    string queryString1 = "SELECT StandardCost FROM Inventory WHERE PartNumber = @PartNumber";
-
-                    SqlCommand command = new SqlCommand(queryString1, con);
-
-                    command.CommandType = System.Data.CommandType.Text;
-
-                    command.Parameters.AddWithValue("@PartNumber", (object)ItemCode ?? DBNull.Value);
-
-                    SqlDataReader reader = command.ExecuteReader();
-
-                    while (reader.Read())
-                    {
-                        // A NULL cost gives 1.0 rather than 0, which keeps a divisor or multiplier
-                        // that uses this cost from becoming zero.
-                        if (reader.GetValue(0) == DBNull.Value)
-                        {
-                            StandardCost = 1.0;
-                        }
-                        else
-                        {
-                            // Parsing the string form uses the current culture, so the decimal
-                            // separator follows the machine's settings.
-                            StandardCost = Convert.ToDouble(reader.GetValue(0).ToString());
-                        }
-
-
-
-                    }
-
-                }
-
-
-            }
-            catch (SqlException ex)
-            {
-              
-
-            }
-
-            return StandardCost;
-
-
-        }
-
-        /// <summary>
-        /// StandardCost and LastReceivedCost are both set to the same ITotal. Read the old standard
-        /// cost with GetStandardCost before calling this if it is needed for history.
-        /// </summary>
-        public static void UpdateInventoryCosts(double ITotal, double iCost, double ImportCostPerc, string ItemCode)
-        {
-            try
-            {
-                System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-                string connZ = System.Configuration.ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-                try
-                {
-                    using (SqlConnection con = new SqlConnection(connZ))
-                    {
-                        //update Inventory Costs
-                        con.Open();
-                        string queryStringInv = "UPDATE Inventory" +
-                            " SET StandardCost = @ITotal, LastReceivedCost = @ITotal, InternationalCost = @ICost, ImportDutyPercentage =  @ImportCostPerc WHERE PartNumber = @PartNumber";
-
-                        SqlCommand commandInv = new SqlCommand(queryStringInv, con);
-
-                        commandInv.CommandType = System.Data.CommandType.Text;
-
-                        commandInv.Parameters.AddWithValue("@ITotal", ITotal);
-                        commandInv.Parameters.AddWithValue("@ICost", iCost);
-                        commandInv.Parameters.AddWithValue("@ImportCostPerc", ImportCostPerc);
-                        commandInv.Parameters.AddWithValue("@PartNumber", (object)ItemCode ?? DBNull.Value);
-
-                        commandInv.ExecuteNonQuery();
-
-                        con.Close();
-                    }
-                }
-                catch (SqlException ex)
-                {
-                   
-                }
-            }
-            catch (SqlException ex)
-            {
-               
-            }
-        }
-        /// <summary>
-        /// CurrentCost should be the cost read before UpdateInventoryCosts runs. Once the update
-        /// has run, the stored cost already equals ITotal, and the history row would show no
-        /// change.
-        /// </summary>
-        public static void InsertInventoryImpCostHistory(string GRVNumber, string ItemCode, double StandardCost, double ITotal, double iCost, double IExc, double ImportCostPerc,  string UserName)
-        {
-
-
-            System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-            String connZ = System.Configuration.ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-            try
-            {
-                using (SqlConnection con = new SqlConnection(connZ))
-                {
-                    //Insert
-                    con.Open();
-                    string queryString1 = "INSERT INTO InventoryImpCostHistory " +
-                        "(PartNumber, CurrentCost, NewCost, IntCost, ExchRate, ImportCostPerc, TransDate,UserName ) " +
-                        "VALUES (@PartNumber,@CurrentCost,@NewCost,@IntCost,@ExchRate,@ImportCostPerc ,GETDATE() ,@UserName )";
-
-
-                    SqlCommand command = new SqlCommand(queryString1, con);
-
-                    command.CommandType = System.Data.CommandType.Text;
-
-                    command.Parameters.AddWithValue("@PartNumber", (object)ItemCode ?? DBNull.Value);
-                    command.Parameters.AddWithValue("@CurrentCost", StandardCost);
-                    command.Parameters.AddWithValue("@NewCost", ITotal);
-                    command.Parameters.AddWithValue("@IntCost", iCost);
-                    command.Parameters.AddWithValue("@ExchRate", IExc);
-                    command.Parameters.AddWithValue("@ImportCostPerc", ImportCostPerc);
-                    command.Parameters.AddWithValue("@UserName", (object)UserName ?? DBNull.Value);
-
-                    command.ExecuteNonQuery();
-
-                    con.Close();
-                }
-            }
-            catch (SqlException ex)
-            {
-               
-            }
-        }
         /// <summary>
         /// Creates a placeholder order header. Notes is 'CCV', every total, count and flag is 0,
         /// and the currency is 'R'. OrderDate and EDDate take the server's current time. A
@@ -554,9 +366,9 @@ namespace EldaRia
                     command.Parameters.AddWithValue("@OrderNumber", (object)OrderNumber ?? DBNull.Value);
                     command.Parameters.AddWithValue("@SupplierNumber", (object)SupplierNumber ?? DBNull.Value);
                     command.Parameters.AddWithValue("@SupplierName", (object)SupplierName ?? DBNull.Value);
-                    // The order is recorded under the user name held in melvinix.PubClass.PUserName
+                    // The order is recorded under the user name held in AppSession.UserName
                     // at the time of the call.
-                    command.Parameters.AddWithValue("@User", (object)melvinix.PubClass.PUserName ?? DBNull.Value);
+                    command.Parameters.AddWithValue("@User", (object)AppSession.UserName ?? DBNull.Value);
                     command.Parameters.AddWithValue("@IsInternational", IsInternational);
 
                     command.ExecuteNonQuery();
@@ -570,95 +382,7 @@ namespace EldaRia
             }
         }
 
-        /// <summary>
-        /// Falls back to the current local time when no AccountsPayable row exists, when SupInvDate
-        /// is NULL, or when the query fails. A returned date is therefore not proof that an invoice
-        /// exists. If several rows match, the last one wins.
-        /// </summary>
-        public static DateTime GetSupInvDate(string GRVNumber)
-        {
-            DateTime SupplierInvDate = DateTime.Now;
 
-            System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-            String connZ = System.Configuration.ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-
-
-            try
-            {
-                using (SqlConnection con = new SqlConnection(connZ))
-                {
-
-                    //Select
-                    con.Open();
-                    string queryString1 = "SELECT SupInvDate FROM AccountsPayable WHERE GRVNumber = @GRVNumber";
-
-                    SqlCommand command = new SqlCommand(queryString1, con);
-
-                    command.CommandType = System.Data.CommandType.Text;
-
-                    command.Parameters.AddWithValue("@GRVNumber", (object)GRVNumber ?? DBNull.Value);
-
-                    SqlDataReader reader = command.ExecuteReader();
-
-                    while (reader.Read())
-                    {
-
-                        if (reader.GetValue(0) == DBNull.Value)
-                        {
-
-                            SupplierInvDate = DateTime.Now;
-
-                        }
-                        else
-                        {
-                            // The round trip through a string depends on the current culture to
-                            // parse the date back. It also drops any part of the value that the
-                            // string form does not show.
-                            SupplierInvDate = Convert.ToDateTime(reader.GetValue(0).ToString());
-                        }
-
-
-                    }
-
-                }
-
-
-            }
-            catch (SqlException ex)
-            {
-               
-            }
-
-            return SupplierInvDate;
-
-
-        }
-
-        /// <summary>
-        /// ToList runs the query before the data context is disposed at the end of the using block.
-        /// Returning the IQueryable itself would fail once the context has closed.
-        /// </summary>
-        public static System.Collections.Generic.List<GRVList> GetGRVNumbers()
-        {
-            var items = new System.Collections.Generic.List<GRVList>();
-            using (var db = new MelvinixDataContext())
-            {
-
-                return items = db.GRVHeaders.Select(T => new GRVList() { GRVNumber = T.GRVNumber }).ToList();
-
-
-
-
-            }
-
-        }
-        /// <summary>
-        /// Holds only the GRV number, so the list stays light for populating pickers.
-        /// </summary>
-        public class GRVList
-        {
-            public string GRVNumber { get; set; }
-        }
 
     }
 }

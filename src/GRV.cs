@@ -18,7 +18,7 @@ using System.Data;
 
 namespace EldaRia
 {
-    public static class GRV
+    public static partial class GRV
     {
         /// <summary>
         /// Removes every GRVLine row for the given GRV number; a number with no lines affects

@@ -7,13 +7,9 @@ using System.Configuration;
 
 namespace EldaRia
 {
-     public static class InvoiceDL
+     public static partial class InvoiceDL
     {
 
-        public class InvoiceList
-        {
-            public string InvoiceNumber { get; set; }
-        }
 
         /// <summary>
         /// Returns the cash customer account from Parameters. If there are several rows, the last
@@ -335,87 +331,7 @@ namespace EldaRia
     
 
 
-        /// <summary>
-        /// Rows in this file hold the member names as text. The numbers are not written by the code
-        /// shown.
-        /// </summary>
-        public enum TransType
-        {
-            INVOICE = 1,
-            GRV = 2,
-            CREDIT = 3,
-            FACINT = 4,
-            CCV = 5,
-            IBT = 6,
-            CCVCANCEL = 7,
-            IBTCANCEL = 8
-        
-        };
 
-        /// <summary>
-        /// Records one serial movement. A caller can pass its own open connection so the insert
-        /// runs alongside its other work. That connection is left open for the caller. Unlike the
-        /// other methods here, SQL errors are passed on to the caller.
-        /// </summary>
-        public static void SerialTransactionInsert(
-            string warehouse,
-            string serialNumber,
-            TransType transT,
-            string itemCode,
-            string pUser,
-            string transNumber,
-            SqlConnection externalConn = null)
-        {
-            SqlConnection conn = externalConn;
-            bool isNewConnection = false;
-
-            try
-            {
-                // When no connection is passed in, the connection string is read without
-                // RefreshSection, so it may be a cached value.
-                if (conn == null)
-                {
-                    // Only create new connection if one wasn't provided
-                    string strConnString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-                    conn = new SqlConnection(strConnString);
-                    conn.Open();
-                    isNewConnection = true;
-                }
-
-                // Safe parameterized query
-                string sql = @"INSERT INTO SerialTransaction 
-                       (Warehouse, SerialNumber, TransactionType, PartNumber, [User], [TransDate], TransactionNumber) 
-                       VALUES (@Warehouse, @SerialNumber, @TransType, @ItemCode, @User, GETDATE(), @TransNumber)";
-
-                using (SqlCommand cmd = new SqlCommand(sql, conn))
-                {
-                    cmd.Parameters.AddWithValue("@Warehouse", warehouse);
-                    cmd.Parameters.AddWithValue("@SerialNumber", serialNumber);
-                    // The enum name is stored (for example "INVOICE"), not its number. Renaming a
-                    // member changes which rows later lookups match.
-                    cmd.Parameters.AddWithValue("@TransType", transT.ToString());
-                    cmd.Parameters.AddWithValue("@ItemCode", itemCode);
-                    cmd.Parameters.AddWithValue("@User", pUser);
-                    cmd.Parameters.AddWithValue("@TransNumber", transNumber);
-
-
-                    cmd.ExecuteNonQuery();
-
-                }
-            }
-            catch (SqlException)
-            {
-                throw;
-            }             
-            finally
-            {
-                // Only dispose connection if we created it
-                if (isNewConnection && conn != null)
-                {
-                    conn.Dispose();
-                }
-            }
-        }
 
         public static void SerialTransactionDelete(string Warehouse, string SerialNumber, TransType TransT)
         {
@@ -506,51 +422,6 @@ namespace EldaRia
 
         }
 
-        /// <summary>
-        /// Falls back to the current time when the invoice is missing. Callers cannot tell that
-        /// case from a real date.
-        /// </summary>
-        public static DateTime GetInvoiceDate(string InvoiceNumber)
-        {
-            DateTime strAccNo = DateTime.Now;
-
-            ConfigurationManager.RefreshSection("connectionStrings");
-
-            string strConnString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-
-            try
-            {
-
-                using (SqlConnection conn = new SqlConnection(strConnString))
-                {
-                    conn.Open();
-
-
-                    string sql = "SELECT InvoiceDate FROM InvoiceHeader WHERE InvoiceNumber = @InvoiceNumber";
-                    SqlCommand cmd = new SqlCommand(sql, conn);
-                    cmd.CommandType = System.Data.CommandType.Text;
-                    cmd.Parameters.AddWithValue("@InvoiceNumber", InvoiceNumber ?? "");
-
-                    SqlDataReader rdr = cmd.ExecuteReader();
-                    while (rdr.Read())
-                    {
-                        // The value goes through a string, so parsing follows the current
-                        // culture's date format.
-                        strAccNo = Convert.ToDateTime(rdr.GetValue(0).ToString());
-
-                    }
-
-
-                }
-            }
-            catch (SqlException)
-            {
-              
-            }
-
-
-            return strAccNo;
-        }
 
         /// <summary>
         /// Sets the cancel flag and replaces Notes outright. The earlier notes are not kept.
@@ -603,123 +474,7 @@ namespace EldaRia
 
         }
 
-        /// <summary>
-        /// Returns true whenever the statement runs, even when no invoice matched.
-        /// </summary>
-        public static bool UpdateInvoiceSalesPerson(string InvoiceNumber, string SalesPerson)
-        {
 
-            bool retValue = false;
-
-
-            try
-            {
-
-
-                ConfigurationManager.RefreshSection("connectionStrings");
-
-                string strConnString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-
-                try
-                {
-
-                    using (SqlConnection conn = new SqlConnection(strConnString))
-                    {
-                        conn.Open();
-
-
-                        string sql = "UPDATE InvoiceHeader SET Salesman = @SalesPerson WHERE  InvoiceNumber = @InvoiceNumber";
-                        SqlCommand cmd = new SqlCommand(sql, conn);
-                        cmd.CommandType = System.Data.CommandType.Text;
-                        cmd.Parameters.AddWithValue("@SalesPerson", SalesPerson ?? "");
-                        cmd.Parameters.AddWithValue("@InvoiceNumber", InvoiceNumber ?? "");
-
-                        cmd.ExecuteNonQuery();
-
-                        conn.Close();
-
-                        // The row count from ExecuteNonQuery is not checked, so true does not
-                        // prove a row changed.
-                        retValue = true;
-
-                    }
-                }
-                catch (SqlException )
-                {
-                    retValue = false;
-                  
-                }
-
-            }
-            catch (SqlException )
-            {
-                retValue = false;
-               
-            }
-
-            return retValue;
-
-
-
-        }
-
-        /// <summary>
-        /// Like UpdateInvoiceSalesPerson, this returns true even when no credit note matched.
-        /// </summary>
-        public static bool UpdateCreditNotetSalesPerson(string CreditNoteNumber, string SalesPerson)
-        {
-
-            bool retValue = false;
-
-
-            try
-            {
-
-
-                ConfigurationManager.RefreshSection("connectionStrings");
-
-                string strConnString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-
-                try
-                {
-
-                    using (SqlConnection conn = new SqlConnection(strConnString))
-                    {
-                        conn.Open();
-
-
-                        string sql = "UPDATE CreditNoteHeader SET Salesman = @SalesPerson WHERE  CreditNoteNumber = @CreditNoteNumber";
-                        SqlCommand cmd = new SqlCommand(sql, conn);
-                        cmd.CommandType = System.Data.CommandType.Text;
-                        cmd.Parameters.AddWithValue("@SalesPerson", SalesPerson ?? "");
-                        cmd.Parameters.AddWithValue("@CreditNoteNumber", CreditNoteNumber ?? "");
-
-                        cmd.ExecuteNonQuery();
-
-                        conn.Close();
-
-                        retValue = true;
-
-                    }
-                }
-                catch (SqlException)
-                {
-                    retValue = false;
-
-                }
-
-            }
-            catch (SqlException)
-            {
-                retValue = false;
-
-            }
-
-            return retValue;
-
-
-
-        }
 
         public static void UpdateInvoiceNotes(string InvoiceNumber, string Notes)
         {
@@ -1038,47 +793,6 @@ namespace EldaRia
 
         }
 
-        /// <summary>
-        /// If the item has several serials on the invoice, the last row read is returned, and row
-        /// order is not fixed.
-        /// </summary>
-        public static string GetInvoiceSerialItemNumber(string InvoiceNumber, string PartNumber)
-        {
-            string retVal = "";
-
-            ConfigurationManager.RefreshSection("connectionStrings");
-
-            string strConnString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-
-            try
-            {
-
-                using (SqlConnection conn = new SqlConnection(strConnString))
-                {
-                    conn.Open();
-
-                    string sql = "SELECT SerialNumber FROM InvoiceSerials " +
-                                "WHERE InvoiceNumber = @InvoiceNumber AND PartNumber = @PartNumber ";
-                    SqlCommand cmd = new SqlCommand(sql, conn);
-                    cmd.CommandType = System.Data.CommandType.Text;
-                    cmd.Parameters.AddWithValue("@InvoiceNumber", InvoiceNumber ?? "");
-                    cmd.Parameters.AddWithValue("@PartNumber", PartNumber ?? "");
-
-                    SqlDataReader rdr = cmd.ExecuteReader();
-                    while (rdr.Read())
-                    {
-                        retVal = rdr.GetValue(0).ToString();
-                    }
-
-                }
-            }
-            catch (SqlException)
-            {
-              
-            }
-            return retVal;
-
-        }
 
         /// <summary>
         /// Adds to the stored CommCredits. UpdateInvoiceCommCreditsIns replaces it instead.
@@ -1259,55 +973,6 @@ namespace EldaRia
             }
         }
 
-        /// <summary>
-        /// A NULL TransactionClosed, a missing invoice or a SQL error all read as not closed.
-        /// </summary>
-        public static bool IsInvoiceClosed(string InvoiceNumber)
-        {
-            bool transclosed = false;
-
-            ConfigurationManager.RefreshSection("connectionStrings");
-
-            string strConnString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-
-
-
-            try
-            {
-
-                using (SqlConnection conn = new SqlConnection(strConnString))
-                {
-                    conn.Open();
-
-
-                    string sql = "SELECT TransactionClosed FROM InvoiceHeader WHERE  InvoiceNumber = @InvoiceNumber";
-                    SqlCommand cmd = new SqlCommand(sql, conn);
-                    cmd.CommandType = System.Data.CommandType.Text;
-                    cmd.Parameters.AddWithValue("@InvoiceNumber", InvoiceNumber ?? "");
-
-                    SqlDataReader rdr = cmd.ExecuteReader();
-                    while (rdr.Read())
-                    {
-                       
-                        if (rdr.GetValue(0) != System.DBNull.Value)
-                        {
-
-                            transclosed  = Convert.ToBoolean(rdr.GetValue(0));
-
-                        }
-                       
-
-                    }
-                }
-            }
-            catch (SqlException )
-            {
-              
-            }
-
-            return transclosed;
-
-        }
 
         /// <summary>
         /// Works out commission for each invoice closed between DateFrom and DateTo for one
@@ -1614,141 +1279,7 @@ namespace EldaRia
  
         }
 
-        /// <summary>
-        /// Inserts a line with CreditQty starting at 0 and the tax percentage stored in TAX.
-        /// </summary>
-        public static void InsertInvoiceLine(string InvoiceNumber,
-                                           string ItemCode,
-                                           string Description,
-                                           double Quantity,
-                                           double UnitPrice,
-                                           double Total,
-                                           double Discount,
-                                           double DiscountedTotal,
-                                           double CostPrice,
-                                           double LastReceivedCost,
-                                           string Warehouse,
-                                           string SerialNumber,
-                                            double IntUnitPrice,
-                                            double IntTotal,
-                                           double IntDiscountedTotal, int IsConsignment, double TaxPerc)
-        {
 
-
-            ConfigurationManager.RefreshSection("connectionStrings");
-
-            string strConnString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-
-            try
-            {
-
-                using (SqlConnection conn = new SqlConnection(strConnString))
-                {
-                    conn.Open();
-
-
-                    string sql = "INSERT INTO InvoiceLine (InvoiceNumber, PartNumber, Description, Quantity, UnitPrice, Total, Discount, [Discounted Total], CostPrice, LastReceivedCost, Warehouse, CreditQty, Serialnumber, IntUnitPrice, IntTotal,IntDiscountedTotal, IsConsignment, TAX) " +
-                             "VALUES (@InvoiceNumber, @ItemCode, @Description, @Quantity, @UnitPrice, @Total, @Discount, @DiscountedTotal, @CostPrice, @LastReceivedCost, @Warehouse, 0, @SerialNumber, @IntUnitPrice, @IntTotal, @IntDiscountedTotal, @IsConsignment, @TaxPerc)";
-
-                    SqlCommand cmd = new SqlCommand(sql, conn);
-                    cmd.CommandType = System.Data.CommandType.Text;
-                    cmd.Parameters.AddWithValue("@InvoiceNumber", InvoiceNumber ?? "");
-                    cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
-                    cmd.Parameters.AddWithValue("@Description", Description ?? "");
-                    cmd.Parameters.AddWithValue("@Quantity", Quantity);
-                    cmd.Parameters.AddWithValue("@UnitPrice", UnitPrice);
-                    cmd.Parameters.AddWithValue("@Total", Total);
-                    cmd.Parameters.AddWithValue("@Discount", Discount);
-                    cmd.Parameters.AddWithValue("@DiscountedTotal", DiscountedTotal);
-                    cmd.Parameters.AddWithValue("@CostPrice", CostPrice);
-                    cmd.Parameters.AddWithValue("@LastReceivedCost", LastReceivedCost);
-                    cmd.Parameters.AddWithValue("@Warehouse", Warehouse ?? "");
-                    cmd.Parameters.AddWithValue("@SerialNumber", SerialNumber ?? "");
-                    cmd.Parameters.AddWithValue("@IntUnitPrice", IntUnitPrice);
-                    cmd.Parameters.AddWithValue("@IntTotal", IntTotal);
-                    cmd.Parameters.AddWithValue("@IntDiscountedTotal", IntDiscountedTotal);
-                    cmd.Parameters.AddWithValue("@IsConsignment", IsConsignment);
-                    cmd.Parameters.AddWithValue("@TaxPerc", TaxPerc);
-
-                    cmd.ExecuteNonQuery();
-
-                    conn.Close();
-                 
-
-                }
-            }
-            catch (SqlException )
-            {
-               
-            }
-
-        }
-
-        /// <summary>
-        /// This overload uses the caller's connection string as given, skips the config lookup and
-        /// writes no TAX value.
-        /// </summary>
-        public static void InsertInvoiceLine(string InvoiceNumber,
-                                               string ItemCode,
-                                               string Description,
-                                               double Quantity,
-                                               double UnitPrice,
-                                               double Total,
-                                               double Discount,
-                                               double DiscountedTotal,
-                                               double CostPrice,
-                                               double LastReceivedCost,
-                                               string Warehouse,
-                                               string SerialNumber,
-                                                double IntUnitPrice,
-                                                double IntTotal,
-                                               double IntDiscountedTotal, int IsConsignment, string strConnString)
-        {
-
-
-            try
-            {
-
-                using (SqlConnection conn = new SqlConnection(strConnString))
-                {
-                    conn.Open();
-
-
-                    string sql = "INSERT INTO InvoiceLine (InvoiceNumber, PartNumber, Description, Quantity, UnitPrice, Total, Discount, [Discounted Total], CostPrice, LastReceivedCost, Warehouse, CreditQty, Serialnumber, IntUnitPrice, IntTotal,IntDiscountedTotal, IsConsignment) " +
-                             "VALUES (@InvoiceNumber, @ItemCode, @Description, @Quantity, @UnitPrice, @Total, @Discount, @DiscountedTotal, @CostPrice, @LastReceivedCost, @Warehouse, 0, @SerialNumber, @IntUnitPrice, @IntTotal, @IntDiscountedTotal, @IsConsignment)";
-
-                    SqlCommand cmd = new SqlCommand(sql, conn);
-                    cmd.CommandType = System.Data.CommandType.Text;
-                    cmd.Parameters.AddWithValue("@InvoiceNumber", InvoiceNumber ?? "");
-                    cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
-                    cmd.Parameters.AddWithValue("@Description", Description ?? "");
-                    cmd.Parameters.AddWithValue("@Quantity", Quantity);
-                    cmd.Parameters.AddWithValue("@UnitPrice", UnitPrice);
-                    cmd.Parameters.AddWithValue("@Total", Total);
-                    cmd.Parameters.AddWithValue("@Discount", Discount);
-                    cmd.Parameters.AddWithValue("@DiscountedTotal", DiscountedTotal);
-                    cmd.Parameters.AddWithValue("@CostPrice", CostPrice);
-                    cmd.Parameters.AddWithValue("@LastReceivedCost", LastReceivedCost);
-                    cmd.Parameters.AddWithValue("@Warehouse", Warehouse ?? "");
-                    cmd.Parameters.AddWithValue("@SerialNumber", SerialNumber ?? "");
-                    cmd.Parameters.AddWithValue("@IntUnitPrice", IntUnitPrice);
-                    cmd.Parameters.AddWithValue("@IntTotal", IntTotal);
-                    cmd.Parameters.AddWithValue("@IntDiscountedTotal", IntDiscountedTotal);
-                    cmd.Parameters.AddWithValue("@IsConsignment", IsConsignment);
-
-                    cmd.ExecuteNonQuery();
-
-                    conn.Close();
-                 
-
-                }
-            }
-            catch (SqlException )
-            {
-               
-            }
-
-        }
 
         /// <summary>
         /// True if at least one line for the item exists. It does not say how many.
@@ -1978,96 +1509,7 @@ namespace EldaRia
 
         }
 
-        /// <summary>
-        /// Every serial row with this serial on the invoice moves to the new part number, whatever
-        /// part it had before.
-        /// </summary>
-        public static void UpdateInvoiceSerialsPartNumber(string PartNumber, string SerialNumber, string InvoiceNumber)
-        {
 
-            try
-            {
-
-
-                ConfigurationManager.RefreshSection("connectionStrings");
-
-                string strConnString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-
-                try
-                {
-
-                    using (SqlConnection conn = new SqlConnection(strConnString))
-                    {
-                        conn.Open();
-
-
-                        string sql = "UPDATE InvoiceSerials SET PartNumber  = @PartNumber " +
-                                    "WHERE  SerialNumber = @SerialNumber AND InvoiceNumber = @InvoiceNumber";
-                        SqlCommand cmd = new SqlCommand(sql, conn);
-                        cmd.CommandType = System.Data.CommandType.Text;
-                        cmd.Parameters.AddWithValue("@PartNumber", PartNumber ?? "");
-                        cmd.Parameters.AddWithValue("@SerialNumber", SerialNumber ?? "");
-                        cmd.Parameters.AddWithValue("@InvoiceNumber", InvoiceNumber ?? "");
-
-                        cmd.ExecuteNonQuery();
-
-                        conn.Close();
-
-                    }
-                }
-                catch (SqlException )
-                {
-                   
-                }
-
-            }
-            catch (SqlException )
-            {
-                
-
-            }
-        }
-
-        public static void UpdateInvoiceLineItemCode(string InvoiceNumber,string SerialNumber, string ItemCode)
-        {
-
-
-
-            ConfigurationManager.RefreshSection("connectionStrings");
-
-            string strConnString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-
-
-
-            try
-            {
-
-                using (SqlConnection conn = new SqlConnection(strConnString))
-                {
-                    conn.Open();
-
-
-                    // Every line on the invoice carrying this serial gets the new part number.
-                    string sql = "UPDATE InvoiceLine SET PartNumber = @ItemCode WHERE Serialnumber = @SerialNumber AND InvoiceNumber = @InvoiceNumber";
-                    SqlCommand cmd = new SqlCommand(sql, conn);
-                    cmd.CommandType = System.Data.CommandType.Text;
-                    cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
-                    cmd.Parameters.AddWithValue("@SerialNumber", SerialNumber ?? "");
-                    cmd.Parameters.AddWithValue("@InvoiceNumber", InvoiceNumber ?? "");
-
-                    cmd.ExecuteNonQuery();
-
-                    conn.Close();
-                  
-
-                }
-            }
-            catch (SqlException)
-            {
-               
-            }
-
-        }
 
         public static string GetReceiptTermsCond()
         {
@@ -2110,48 +1552,6 @@ namespace EldaRia
 
         }
 
-        // get list of Invoice numbers 
-        public static List<InvoiceList> GetInvoiceNumbers()
-        {
-            List<InvoiceList> retval = new List<InvoiceList>();
 
-            using (MelvinixDataContext dbcontext = new MelvinixDataContext())
-            {
-
-                // No order is given, so the list comes back in whatever order the database
-                // returns.
-                retval = (from T in dbcontext.InvoiceHeaders select new InvoiceList
-                          {
-                              InvoiceNumber = T.InvoiceNumber
-                          }).ToList();
-
-
-
-            }
-
-            return retval;
-        }
-
-        public static List<InvoiceList> GetInvoiceNumbers(string CustomerNumber)
-        {
-            List<InvoiceList> retval = new List<InvoiceList>();
-
-            using (MelvinixDataContext dbcontext = new MelvinixDataContext())
-            {
-
-                retval = (from T in dbcontext.InvoiceHeaders
-                          where T.CustomerNumber == CustomerNumber
-                          orderby T.InvoiceNumber
-                          select new InvoiceList
-                          {
-                              InvoiceNumber = T.InvoiceNumber
-                          }).ToList();
-
-
-
-            }
-
-            return retval;
-        }
     }
 }

@@ -16,7 +16,7 @@ using System.Linq;
 
 namespace EldaRia
 {
-	public static class InvoiceDL
+	public static partial class InvoiceDL
 	{
 		/// <summary>
 		/// Result row for GetInvoiceNumbers, carrying only the invoice number.

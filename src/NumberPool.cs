@@ -28,7 +28,7 @@ namespace EldaRia
     /// a number), CHECKED OUT (the number string carries the marker ",INUSE") or EMPTY
     /// (holds "0").
     /// </summary>
-    public static class NumberPool
+    public static partial class NumberPool
     {
         /// <summary>
         /// Number of slot columns per pool row. ReadSlotsLocked reads ordinals 1 up to this value

@@ -13,7 +13,7 @@ namespace EldaRia
     /// ADO.NET method opens its own connection and runs one statement, so a sequence of calls is
     /// not atomic.
     /// </summary>
-    public static class POrderDL
+    public static partial class POrderDL
     {
         /// <summary>
         /// Removes the line for one part on one order. A null argument is sent as an empty string,
@@ -333,40 +333,7 @@ namespace EldaRia
 
 
 
-        /// <summary>
-        /// Single-property row type used to bind lists of order numbers.
-        /// </summary>
-        public class POList
-        {
-            public string PONumbers { get; set; }
-        }
-        /// <summary>
-        /// Lists every order number, including closed and completed ones, sorted as strings.
-        /// Sorting as strings means "10" comes before "9".
-        /// </summary>
-        public static List<POList> GetPONumbers()
-        {
-            List<POList> POrders = new List<POList>();
-            using (var db = new MelvinixDataContext())
-            {
-                POrders = db.OrderHeaders.Select(T => new POList() { PONumbers = T.OrderNumber }).OrderBy(x => x.PONumbers).ToList();
-                return POrders;
-            }
-        }
 
-        /// <summary>
-        /// Lists orders not yet marked Completed for one supplier, sorted as strings. A null
-        /// SupplierNumber is passed straight into the LINQ to SQL comparison.
-        /// </summary>
-        public static List<POList> GetPONumbersIncomplete(string SupplierNumber)
-        {
-            List<POList> POrders = new List<POList>();
-            using (var db = new MelvinixDataContext())
-            {
-                POrders = db.OrderHeaders.Where(T => T.Completed == false && T.SupplierNumber == SupplierNumber).Select(T => new POList() { PONumbers = T.OrderNumber }).OrderBy(x => x.PONumbers).ToList();
-                return POrders;
-            }
-        }
 
 
 

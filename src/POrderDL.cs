@@ -13,7 +13,7 @@ using System.Data.SqlClient;
 
 namespace EldaRia
 {
-    public static class POrderDL
+    public static partial class POrderDL
     {
         public class POList
         {

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Configuration;
 using System.Linq;
 using EldaRia;
-using FeroxDMS;
 
 namespace EldaRia
 {
@@ -14,17 +13,8 @@ namespace EldaRia
     /// SqlException, so a failed call looks the same to the caller as one that found or changed
     /// nothing.
     /// </summary>
-    public static class QuoteDL
+    public static partial class QuoteDL
     {
-        /// <summary>
-        /// The numeric values are explicit, so reordering the members does not change them.
-        /// </summary>
-        public enum TransType
-        {
-            INVOICE = 1,
-            GRV = 2,
-            CREDIT = 3
-        }
 
         #region Methods
 
@@ -36,8 +26,7 @@ namespace EldaRia
             // RefreshSection forces the next read to come from the config file on disk, so an
             // edited connection string takes effect without restarting the application.
             ConfigurationManager.RefreshSection("connectionStrings");
-            string ConString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"]
-            .ConnectionString;
+            string ConString = DbConfig.MainConnectionString;
             try
             {
                 using (SqlConnection connection = new SqlConnection(ConString))
@@ -70,8 +59,7 @@ namespace EldaRia
         public static void DeleteFromQuoteLineALL(string QuoteNumber)
         {
             ConfigurationManager.RefreshSection("connectionStrings");
-            string ConString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"]
-            .ConnectionString;
+            string ConString = DbConfig.MainConnectionString;
             try
             {
                 using (SqlConnection connection = new SqlConnection(ConString))
@@ -103,8 +91,7 @@ namespace EldaRia
             // cannot be told apart from a zero total.
             double Inclusive = 0.00;
             ConfigurationManager.RefreshSection("connectionStrings");
-            string ConString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"]
-            .ConnectionString;
+            string ConString = DbConfig.MainConnectionString;
             try
             {
                 using (SqlConnection connection = new SqlConnection(ConString))
@@ -142,8 +129,7 @@ namespace EldaRia
             // the caller cannot tell a real date from the fallback.
             DateTime Date = System.DateTime.Now;
             ConfigurationManager.RefreshSection("connectionStrings");
-            string ConString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"]
-            .ConnectionString;
+            string ConString = DbConfig.MainConnectionString;
             try
             {
                 using (SqlConnection connection = new SqlConnection(ConString))
@@ -173,42 +159,6 @@ namespace EldaRia
         #endregion
 
         #region UpdateInvoicePaid
-        /// <summary>Updates paid status.</summary>
-        public static void UpdateInvoicePaid(string InvoiceNumber)
-        {
-            // Only SqlException is caught at either level, so configuration errors such as a
-            // missing connection string name still reach the caller.
-            try
-            {
-                ConfigurationManager.RefreshSection("connectionStrings");
-                string ConString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"]
-                .ConnectionString;
-                try
-                {
-                    using (SqlConnection connection = new SqlConnection(ConString))
-                    {
-                        connection.Open();
-                        // Setting Paid to 1 again on an already paid invoice changes nothing, so
-                        // repeating the call is harmless.
-                        string sql = "UPDATE InvoiceHeader SET Paid  = 1 WHERE  InvoiceNumber = @InvoiceNumber";
-
-                        SqlCommand command = new SqlCommand(sql, connection);
-                        command.CommandType = CommandType.Text;
-                        command.Parameters.AddWithValue("@InvoiceNumber", InvoiceNumber);
-
-                        command.ExecuteNonQuery();
-
-                        connection.Close();
-                    }
-                }
-                catch (SqlException)
-                {
-                }
-            }
-            catch (SqlException)
-            {
-            }
-        }
         #endregion
 
         #region UpdateInvoiceCancelled
@@ -218,8 +168,7 @@ namespace EldaRia
             try
             {
                 ConfigurationManager.RefreshSection("connectionStrings");
-                string ConString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"]
-                .ConnectionString;
+                string ConString = DbConfig.MainConnectionString;
                 try
                 {
                     using (SqlConnection connection = new SqlConnection(ConString))
@@ -257,8 +206,7 @@ namespace EldaRia
             try
             {
                 ConfigurationManager.RefreshSection("connectionStrings");
-                string ConString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"]
-                .ConnectionString;
+                string ConString = DbConfig.MainConnectionString;
                 try
                 {
                     using (SqlConnection connection = new SqlConnection(ConString))
@@ -295,8 +243,7 @@ namespace EldaRia
             try
             {
                 ConfigurationManager.RefreshSection("connectionStrings");
-                string ConString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"]
-                .ConnectionString;
+                string ConString = DbConfig.MainConnectionString;
                 try
                 {
                     using (SqlConnection connection = new SqlConnection(ConString))
@@ -331,41 +278,6 @@ namespace EldaRia
 #endregion
 
         #region UpdateQuotationInvoiced
-        /// <summary>Updates a quote as invoiced.</summary>
-        public static void UpdateQuoteInvoiced(string QuoteNumber, string InvoiceNumber, int Invoiced)
-        {
-            try
-            {
-                ConfigurationManager.RefreshSection("connectionStrings");
-                string ConString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"]
-                .ConnectionString;
-                try
-                {
-                    using (SqlConnection connection = new SqlConnection(ConString))
-                    {
-                        connection.Open();
-                        // TransactionClosed is always set to 1, even when Invoiced is passed as 0.
-                        string sql = "UPDATE QuoteHeader SET Invoiced  = @Invoiced, InvoiceNumber  = @InvoiceNumber, TransactionClosed = 1  WHERE  QuoteNumber = @QuoteNumber";
-
-                        SqlCommand command = new SqlCommand(sql, connection);
-                        command.CommandType = CommandType.Text;
-                        command.Parameters.AddWithValue("@Invoiced", Invoiced);
-                        command.Parameters.AddWithValue("@InvoiceNumber", InvoiceNumber);
-                        command.Parameters.AddWithValue("@QuoteNumber", QuoteNumber);
-
-                        command.ExecuteNonQuery();
-
-                        connection.Close();
-                    }
-                }
-                catch (SqlException)
-                {
-                }
-            }
-            catch (SqlException)
-            {
-            }
-        }
         #endregion
 
         #region UpdateInvoiceTransClosed
@@ -375,8 +287,7 @@ namespace EldaRia
             try
             {
                 ConfigurationManager.RefreshSection("connectionStrings");
-                string ConString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"]
-                .ConnectionString;
+                string ConString = DbConfig.MainConnectionString;
                 try
                 {
                     using (SqlConnection connection = new SqlConnection(ConString))
@@ -406,50 +317,6 @@ namespace EldaRia
         #endregion
 
         #region InsertQuoteLine
-        /// <summary>Inserts a new quotation line.</summary>
-        public static void InsertQuoteLine(string QuoteNumber, string ItemCode, string Description,
-                                            Double Quantity, Double UnitPrice,
-                                             Double Total, Double Discount, Double DiscountedTotal,
-                                             Double CostPrice, Double LastReceivedCost, string Warehouse)
-        {
-            ConfigurationManager.RefreshSection("connectionStrings");
-            string ConString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"]
-            .ConnectionString;
-            try
-            {
-                using (SqlConnection connection = new SqlConnection(ConString))
-                {
-                    connection.Open();
-                    // Nothing checks for an existing row first; callers use IsInQuoteLine and
-                    // UpdateQuoteLineQty to avoid adding the same part twice.
-                    string sql = "INSERT INTO QuoteLine (QuoteNumber, PartNumber, Description, Quantity, UnitPrice, Total, Discount, DiscountedTotal, CostPrice, LastReceivedCost, Warehouse) VALUES " +
-                                  "(@QuoteNumber,@ItemCode ,@Description ,@Quantity,@UnitPrice,@Total,@Discount," +
-                                  "@DiscountedTotal, @CostPrice,@LastReceivedCost,@Warehouse)";
-
-                    SqlCommand command = new SqlCommand(sql, connection);
-                    command.CommandType = CommandType.Text;
-                    command.Parameters.AddWithValue("@QuoteNumber", QuoteNumber);
-                    command.Parameters.AddWithValue("@ItemCode", ItemCode);
-                    command.Parameters.AddWithValue("@Description", Description);
-                    // Total and DiscountedTotal are stored exactly as passed and are not checked
-                    // against Quantity and UnitPrice here.
-                    command.Parameters.AddWithValue("@Quantity", Quantity);
-                    command.Parameters.AddWithValue("@UnitPrice", UnitPrice);
-                    command.Parameters.AddWithValue("@Total", Total);
-                    command.Parameters.AddWithValue("@Discount", Discount);
-                    command.Parameters.AddWithValue("@DiscountedTotal", DiscountedTotal);
-                    command.Parameters.AddWithValue("@CostPrice", CostPrice);
-                    command.Parameters.AddWithValue("@LastReceivedCost", LastReceivedCost);
-                    command.Parameters.AddWithValue("@Warehouse", Warehouse);
-                    command.ExecuteNonQuery();
-
-                    connection.Close();
-                }
-            }
-            catch (SqlException)
-            {
-            }
-        }
         #endregion
 
         #region IsInQuoteLine
@@ -460,8 +327,7 @@ namespace EldaRia
             // can lead the caller to insert a duplicate line.
             Boolean DataExists = false;
             ConfigurationManager.RefreshSection("connectionStrings");
-            string ConString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"]
-            .ConnectionString;
+            string ConString = DbConfig.MainConnectionString;
             try
             {
                 using (SqlConnection connection = new SqlConnection(ConString))
@@ -494,8 +360,7 @@ namespace EldaRia
         public static void UpdateQuoteLineQty(string QuoteNumber, string ItemCode)
         {
             ConfigurationManager.RefreshSection("connectionStrings");
-            string ConString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"]
-            .ConnectionString;
+            string ConString = DbConfig.MainConnectionString;
             try
             {
                 using (SqlConnection connection = new SqlConnection(ConString))
@@ -528,8 +393,7 @@ namespace EldaRia
             try
             {
                 ConfigurationManager.RefreshSection("connectionStrings");
-                string ConString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"]
-                .ConnectionString;
+                string ConString = DbConfig.MainConnectionString;
                 try
                 {
                     using (SqlConnection connection = new SqlConnection(ConString))
@@ -560,33 +424,9 @@ namespace EldaRia
         #endregion
 
         #region QuoteList
-        /// <summary>
-        /// Carries only the quote number, for binding lists.
-        /// </summary>
-        public class QuoteList
-        {
-            public string QuoteNumber { get; set; }
-        }
         #endregion
 
         #region GetQuotationNumbers
-        /// <summary>
-        ///  Gets all quotation numbers.
-        /// </summary>
-        public static List<QuoteList> GetQuotationNumbers()
-        {
-            List<QuoteList> QuoteList = new List<QuoteList>();
-
-            using (FeroxDataContext db = new FeroxDataContext())
-            {
-                // ToList runs the query before the data context is disposed, and a database error
-                // is not caught here.
-                return QuoteList = db.QuoteHeaders.Select(T => new QuoteList
-                {
-                    QuoteNumber = T.QuoteNumber,
-                }).ToList();
-            }
-        }
         #endregion
 
         #endregion

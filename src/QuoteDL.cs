@@ -11,7 +11,7 @@ using System.Data;
 
 namespace EldaRia
 {
-    public static class QuoteDL
+    public static partial class QuoteDL
     {
         public enum TransType
         {

@@ -8,7 +8,6 @@
  * lines. GetUnpaidInvoiceList normalises a customer's invoice columns, spreads the outstanding
  * amount across invoices oldest first, then returns what is still open.
  */
-using BarcodeLib;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -25,7 +24,7 @@ namespace EldaRia
     /// Static holder for the data methods and the projection classes they return; it has no
     /// instance state, only the static lists declared below.
     /// </summary>
-    public static class TransactionsDLLinq
+    public static partial class TransactionsDLLinq
     {
         /// <summary>
         /// Property bag for one sold line with its close date, quantity, total, cost, warehouse and

@@ -6,46 +6,8 @@ using System.Configuration;
 
 namespace EldaRia
 {
-    public static class Transfers
+    public static partial class Transfers
     {
-        public static void InsertIWTLine(string IWTNumber, string PartNumber, string Description, double AvailableQty, double TransferQty, double UnitCost, double Total, string WarehouseFrom, int IsConsignment, double InvQty, double ConsQty, double InvAvailQty, double ConsAvailQty)
-        {
-            ConfigurationManager.RefreshSection("connectionStrings");
-            string sConnStr = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-            try
-            {
-                using (SqlConnection cnn = new SqlConnection(sConnStr))
-                {
-                    cnn.Open();
-                    string sSQL = "INSERT INTO IWTLine "
-                                       + "(IWTNumber, PartNumber, Description, AvailableQty, TransferQty, UnitCost, Total, WarehouseFrom, IsConsignment, InvQty, ConsQty, InvAvailQty, ConsAvailQty) "
-                                        + "VALUES ("
-                                          + "@IWTNumber,@PartNumber ,@Description ,"
-                                          + "@AvailableQty,@TransferQty, @UnitCost , @Total,@WarehouseFrom,@IsConsignment,@InvQty,@ConsQty,@InvAvailQty,@ConsAvailQty )";
-
-                    SqlCommand cmd = new SqlCommand(sSQL, cnn);
-                    cmd.CommandType = CommandType.Text;
-                    cmd.Parameters.AddWithValue("@IWTNumber", (object)IWTNumber ?? DBNull.Value);
-                    cmd.Parameters.AddWithValue("@PartNumber", PartNumber);
-                    cmd.Parameters.AddWithValue("@Description", Description);
-                    cmd.Parameters.AddWithValue("@AvailableQty", AvailableQty);
-                    cmd.Parameters.AddWithValue("@TransferQty", TransferQty);
-                    cmd.Parameters.AddWithValue("@UnitCost", UnitCost);
-                    cmd.Parameters.AddWithValue("@Total", Total);
-                    cmd.Parameters.AddWithValue("@WarehouseFrom", WarehouseFrom);
-                    cmd.Parameters.AddWithValue("@IsConsignment", IsConsignment);
-                    cmd.Parameters.AddWithValue("@InvQty", InvQty);
-                    cmd.Parameters.AddWithValue("@ConsQty", ConsQty);
-                    cmd.Parameters.AddWithValue("@InvAvailQty", InvAvailQty);
-                    cmd.Parameters.AddWithValue("@ConsAvailQty", ConsAvailQty);
-                    cmd.ExecuteNonQuery();
-
-                    cnn.Close();
-                }
-            }
-            catch (SqlException ex)
-            { }
-        }
         public static void UpdateIWTClosed(string IWTNumber)
         {
             ConfigurationManager.RefreshSection("connectionStrings");

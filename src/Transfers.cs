@@ -8,7 +8,7 @@ using System.Data.SqlClient;
 
 namespace EldaRia
 {
-    public static class Transfers
+    public static partial class Transfers
     {
         /// <summary>
         /// Every argument is stored as given. Total is not worked out from TransferQty and UnitCost

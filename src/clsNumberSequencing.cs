@@ -13,7 +13,7 @@ using System.Text.RegularExpressions;
 
 namespace EldaRia
 {
-    public static class clsNumberSequencing
+    public static partial class clsNumberSequencing
     {
         public enum NumberPrefix
         {
