@@ -10,7 +10,7 @@ namespace EldaRia
     public static class CodeMaint
     {
         /// <summary>
-        /// Writes to the current period taken from ferox.PubClass.PThisPeriod. Only a SqlException
+        /// Writes to the current period taken from AppSession.ThisPeriod. Only a SqlException
         /// is caught, so a null period or a missing connection string entry still reaches the
         /// caller as an exception.
         /// </summary>
@@ -23,8 +23,8 @@ namespace EldaRia
                 System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
                 // The indexer returns null for an unknown name, so a renamed or missing entry
                 // throws NullReferenceException here, outside the SqlException handlers.
-                string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-                string str2 = ferox.PubClass.PThisPeriod;
+                string connectionString = System.Configuration.DbConfig.MainConnectionString;
+                string str2 = AppSession.ThisPeriod;
                 // Left-pads a one-character period to two digits: "3" becomes "03" and "12" stays
                 // "12". An empty period becomes "0", which names a column that is not two digits.
                 if (str2.Length < 2)
@@ -75,7 +75,7 @@ namespace EldaRia
             try
             {
                 System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-                string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+                string connectionString = System.Configuration.DbConfig.MainConnectionString;
                 if (Period.Length < 2)
                 {
                     Period = "0" + Period;
@@ -117,10 +117,10 @@ namespace EldaRia
             try
             {
                 System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-                string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+                string connectionString = System.Configuration.DbConfig.MainConnectionString;
                 // Same two-digit padding as the type variant. Example: period "7" with BudgetThis
                 // gives column BudgetThis07.
-                string str2 = ferox.PubClass.PThisPeriod;
+                string str2 = AppSession.ThisPeriod;
                 if (str2.Length < 2)
                 {
                     str2 = "0" + str2;
@@ -161,7 +161,7 @@ namespace EldaRia
             try
             {
                 System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-                string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+                string connectionString = System.Configuration.DbConfig.MainConnectionString;
                 if (Period.Length < 2)
                 {
                     Period = "0" + Period;
@@ -200,8 +200,8 @@ namespace EldaRia
             try
             {
                 System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-                string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-                string str2 = ferox.PubClass.PThisPeriod;
+                string connectionString = System.Configuration.DbConfig.MainConnectionString;
+                string str2 = AppSession.ThisPeriod;
                 if (str2.Length < 2)
                 {
                     str2 = "0" + str2;
@@ -241,7 +241,7 @@ namespace EldaRia
             try
             {
                 System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-                string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+                string connectionString = System.Configuration.DbConfig.MainConnectionString;
                 if (Period.Length < 2)
                 {
                     Period = "0" + Period;
@@ -280,8 +280,8 @@ namespace EldaRia
             try
             {
                 System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-                string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-                string str2 = ferox.PubClass.PThisPeriod;
+                string connectionString = System.Configuration.DbConfig.MainConnectionString;
+                string str2 = AppSession.ThisPeriod;
                 if (str2.Length < 2)
                 {
                     str2 = "0" + str2;
@@ -322,8 +322,8 @@ namespace EldaRia
             try
             {
                 System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-                string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-                string str2 = ferox.PubClass.PThisPeriod;
+                string connectionString = System.Configuration.DbConfig.MainConnectionString;
+                string str2 = AppSession.ThisPeriod;
                 if (str2.Length < 2)
                 {
                     str2 = "0" + str2;
@@ -361,8 +361,8 @@ namespace EldaRia
             try
             {
                 System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-                string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-                string str2 = ferox.PubClass.PThisPeriod;
+                string connectionString = System.Configuration.DbConfig.MainConnectionString;
+                string str2 = AppSession.ThisPeriod;
                 if (str2.Length < 2)
                 {
                     str2 = "0" + str2;
@@ -401,7 +401,7 @@ namespace EldaRia
             try
             {
                 System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-                string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+                string connectionString = System.Configuration.DbConfig.MainConnectionString;
                 if (Period.Length < 2)
                 {
                     Period = "0" + Period;
@@ -441,7 +441,7 @@ namespace EldaRia
             try
             {
                 System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-                string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+                string connectionString = System.Configuration.DbConfig.MainConnectionString;
                 if (Period.Length < 2)
                 {
                     Period = "0" + Period;
@@ -480,7 +480,7 @@ namespace EldaRia
             try
             {
                 System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-                string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+                string connectionString = System.Configuration.DbConfig.MainConnectionString;
                 if (Period.Length < 2)
                 {
                     Period = "0" + Period;

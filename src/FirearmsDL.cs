@@ -18,7 +18,7 @@ namespace EldaRia
     /// Holds no fields. Each method either opens its own connection or uses one passed in by the
     /// caller.
     /// </summary>
-    public static class FirearmsDL
+    public static partial class FirearmsDL
     {
         /// <summary>
         /// Reads the FirearmsInvGroup setting from Parameters. The result stays "" when no row

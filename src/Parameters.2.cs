@@ -10,49 +10,8 @@ namespace EldaRia
     /// connection, runs one SELECT, and returns a fixed default (0, "", false or the current time)
     /// when no row is read or a SqlException occurs.
     /// </summary>
-    public static class Parameters
+    public static partial class Parameters
     {
-        public static double GetVAT()
-        {
-            // A 0 is returned when Parameters has no rows or the query raises a SqlException.
-            // Callers cannot tell that case from a real rate of zero.
-            double vat = 0;
-            // RefreshSection makes the next read come from the config file on disk. An edited
-            // connection string is then picked up without restarting the process. Every getter
-            // here repeats this step before it reads the string.
-            ConfigurationManager.RefreshSection("connectionStrings");
-
-            // ConnectionStrings returns null for a name that is not configured. The
-            // .ConnectionString access then throws outside the try block, so that failure reaches
-            // the caller instead of becoming the default value.
-            string connectionString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-
-            try
-            {
-                using (SqlConnection myConnection = new SqlConnection(connectionString))
-                {
-                    myConnection.Open();
-                    string myReader = "SELECT VATPercentage FROM Parameters";
-
-                    SqlCommand myCommand = new SqlCommand(myReader, myConnection);
-                    myCommand.CommandType = System.Data.CommandType.Text;
-
-                    SqlDataReader dr = myCommand.ExecuteReader();
-                    // Every row is read and each one overwrites vat, so if Parameters holds more
-                    // than one row, the last row returned wins. The getters below all follow this
-                    // same last-row rule.
-                    while (dr.Read())
-                    {
-                        vat = Convert.ToDouble(dr.GetValue(0).ToString());
-                    }
-                }
-            }
-            catch (SqlException)
-            {
-            }
-            return vat;
-
-        }
 
 
 
@@ -63,7 +22,7 @@ namespace EldaRia
             string AccountNumber = "";
             ConfigurationManager.RefreshSection("connectionStrings");
 
-            string connectionString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            string connectionString = DbConfig.MainConnectionString;
 
             try
             {
@@ -91,41 +50,6 @@ namespace EldaRia
         }
 
 
-        public static DateTime GetFirstPeriodThis()
-        {
-            // The current time is returned when Parameters has no rows or the query raises a
-            // SqlException.
-            DateTime per = DateTime.Now;
-            ConfigurationManager.RefreshSection("connectionStrings");
-            string connectionString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-            try
-            {
-                using (SqlConnection myConnection = new SqlConnection(connectionString))
-                {
-                    myConnection.Open();
-
-                    string myReader = "SELECT PerStartThis01 FROM Parameters";
-
-                    SqlCommand myCommand = new SqlCommand(myReader, myConnection);
-                    myCommand.CommandType = System.Data.CommandType.Text;
-
-                    SqlDataReader dr = myCommand.ExecuteReader();
-                    while (dr.Read())
-                    {
-                        // The date is parsed from its current-culture string form, so reading and
-                        // parsing happen under the same culture setting.
-                        per = Convert.ToDateTime(dr.GetValue(0).ToString());
-
-
-                    }
-                }
-            }
-            catch (SqlException)
-            {
-            }
-            return per;
-
-        }
 
 
 
@@ -135,7 +59,7 @@ namespace EldaRia
             // SqlException.
             DateTime per = DateTime.Now;
             ConfigurationManager.RefreshSection("connectionStrings");
-            string connectionString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            string connectionString = DbConfig.MainConnectionString;
             try
             {
                 using (SqlConnection myConnection = new SqlConnection(connectionString))
@@ -169,7 +93,7 @@ namespace EldaRia
             string api = "";
             ConfigurationManager.RefreshSection("connectionStrings");
 
-            string connectionString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            string connectionString = DbConfig.MainConnectionString;
 
             try
             {
@@ -200,7 +124,7 @@ namespace EldaRia
             string username = "";
             ConfigurationManager.RefreshSection("connectionStrings");
 
-            string connectionString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            string connectionString = DbConfig.MainConnectionString;
             try
             {
                 using (SqlConnection myConnection = new SqlConnection(connectionString))
@@ -230,7 +154,7 @@ namespace EldaRia
             string password = "";
             ConfigurationManager.RefreshSection("connectionStrings");
 
-            string connectionString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            string connectionString = DbConfig.MainConnectionString;
             try
             {
                 using (SqlConnection myConnection = new SqlConnection(connectionString))
@@ -255,252 +179,13 @@ namespace EldaRia
 
         }
 
-        public static string GetCompanyName()
-        {
-            string name = "";
-            ConfigurationManager.RefreshSection("connectionStrings");
 
-            string connectionString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-            try
-            {
-                using (SqlConnection myConnection = new SqlConnection(connectionString))
-                {
-                    myConnection.Open();
-                    string myReader = "SELECT TradingName FROM Parameters";
 
-                    SqlCommand myCommand = new SqlCommand(myReader, myConnection);
-                    myCommand.CommandType = System.Data.CommandType.Text;
 
-                    SqlDataReader dr = myCommand.ExecuteReader();
-                    while (dr.Read())
-                    {
-                        name = dr.GetValue(0).ToString();
-                    }
-                }
-            }
-            catch (SqlException)
-            {
-            }
-            return name;
-        }
 
-        public static string GetTownName()
-        {
-            string name = "";
-            ConfigurationManager.RefreshSection("connectionStrings");
 
-            string connectionString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-            try
-            {
-                using (SqlConnection myConnection = new SqlConnection(connectionString))
-                {
-                    myConnection.Open();
-                    // The town is taken from the Address4 column, so the result depends on
-                    // addresses being entered with the town in the fourth line.
-                    string myReader = "SELECT Address4 FROM Parameters";
 
-                    SqlCommand myCommand = new SqlCommand(myReader, myConnection);
-                    myCommand.CommandType = System.Data.CommandType.Text;
 
-                    SqlDataReader dr = myCommand.ExecuteReader();
-                    while (dr.Read())
-                    {
-                        name = dr.GetValue(0).ToString();
-                    }
-                }
-            }
-            catch (SqlException)
-            {
-            }
-            return name;
-        }
-
-        public static string GetCompanyTelNo()
-        {
-            string name = "";
-            ConfigurationManager.RefreshSection("connectionStrings");
-
-            string connectionString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-            try
-            {
-                using (SqlConnection myConnection = new SqlConnection(connectionString))
-                {
-                    myConnection.Open();
-                    string myReader = "SELECT TelWorkCode, TelWorkNumber FROM Parameters";
-
-                    SqlCommand myCommand = new SqlCommand(myReader, myConnection);
-                    myCommand.CommandType = System.Data.CommandType.Text;
-
-                    SqlDataReader dr = myCommand.ExecuteReader();
-                    while (dr.Read())
-                    {
-                        // The code and the number are joined with no separator. For example,
-                        // TelWorkCode "021" and TelWorkNumber "5551234" give "0215551234". If
-                        // either column is null, it adds an empty string.
-                        name = dr.GetValue(0).ToString();
-                        name += dr.GetValue(1).ToString();
-                    }
-                }
-            }
-            catch (SqlException)
-            {
-            }
-            return name;
-        }
-
-        public static bool EnableGenSign()
-        {
-            // False is the default whenever no row is read or the query fails, so the feature
-            // stays off in those cases.
-            bool result = false;
-            ConfigurationManager.RefreshSection("connectionStrings");
-
-            string connectionString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-            try
-            {
-                using (SqlConnection myConnection = new SqlConnection(connectionString))
-                {
-                    myConnection.Open();
-                    string myReader = "SELECT EnableGenSignatures FROM Parameters";
-
-                    SqlCommand myCommand = new SqlCommand(myReader, myConnection);
-                    myCommand.CommandType = System.Data.CommandType.Text;
-
-                    SqlDataReader dr = myCommand.ExecuteReader();
-                    while (dr.Read())
-                    {
-                        // Convert.ToBoolean accepts a bit column directly, so no string round trip
-                        // is needed here.
-                        result = Convert.ToBoolean(dr.GetValue(0));
-                    }
-                }
-            }
-            catch (SqlException)
-            {
-            }
-            return result;
-        }
-
-        public static bool EnableFASign()
-        {
-            bool result = false;
-            ConfigurationManager.RefreshSection("connectionStrings");
-
-            string connectionString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-            try
-            {
-                using (SqlConnection myConnection = new SqlConnection(connectionString))
-                {
-                    myConnection.Open();
-                    string myReader = "SELECT EnableFirearmSignatures FROM Parameters";
-
-                    SqlCommand myCommand = new SqlCommand(myReader, myConnection);
-                    myCommand.CommandType = System.Data.CommandType.Text;
-
-                    SqlDataReader dr = myCommand.ExecuteReader();
-                    while (dr.Read())
-                    {
-                        result = Convert.ToBoolean(dr.GetValue(0));
-                    }
-                }
-            }
-            catch (SqlException)
-            {
-            }
-            return result;
-        }
-
-        public static bool EnableCreditBalCheck()
-        {
-            bool result = false;
-            ConfigurationManager.RefreshSection("connectionStrings");
-
-            string connectionString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-            try
-            {
-                using (SqlConnection myConnection = new SqlConnection(connectionString))
-                {
-                    myConnection.Open();
-                    string myReader = "SELECT EnableCreditBalCheck FROM Parameters";
-
-                    SqlCommand myCommand = new SqlCommand(myReader, myConnection);
-                    myCommand.CommandType = System.Data.CommandType.Text;
-
-                    SqlDataReader dr = myCommand.ExecuteReader();
-                    while (dr.Read())
-                    {
-                        result = Convert.ToBoolean(dr.GetValue(0));
-                    }
-                }
-            }
-            catch (SqlException)
-            {
-            }
-            return result;
-        }
-
-        public static bool IsShowDB()
-        {
-            bool result = false;
-            ConfigurationManager.RefreshSection("connectionStrings");
-
-            string connectionString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-            try
-            {
-                using (SqlConnection myConnection = new SqlConnection(connectionString))
-                {
-                    myConnection.Open();
-                    string myReader = "SELECT IsShowDB FROM Parameters";
-
-                    SqlCommand myCommand = new SqlCommand(myReader, myConnection);
-                    myCommand.CommandType = System.Data.CommandType.Text;
-
-                    SqlDataReader dr = myCommand.ExecuteReader();
-                    while (dr.Read())
-                    {
-                        result = Convert.ToBoolean(dr.GetValue(0));
-                    }
-                }
-            }
-            catch (SqlException)
-            {
-            }
-            return result;
-        }
-
-        public static bool IsMaster(int CompanyID)
-        {
-            bool result = false;
-            ConfigurationManager.RefreshSection("connectionStrings");
-
-            string connectionString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-            try
-            {
-                using (SqlConnection myConnection = new SqlConnection(connectionString))
-                {
-                    myConnection.Open();
-                    // This is the only query here filtered by row. If no row has the given ID, the
-                    // method returns false, the same result as a row whose IsMaster is false.
-                    string myReader = "SELECT IsMaster FROM Parameters where [ID] = @CompanyID";
-
-                    SqlCommand myCommand = new SqlCommand(myReader, myConnection);
-                    myCommand.CommandType = System.Data.CommandType.Text;
-                    // AddWithValue infers the SQL type from the int argument, so the ID is sent as
-                    // an int parameter and is never part of the SQL text.
-                    myCommand.Parameters.AddWithValue("@CompanyID", CompanyID);
-
-                    SqlDataReader dr = myCommand.ExecuteReader();
-                    while (dr.Read())
-                    {
-                        result = Convert.ToBoolean(dr.GetValue(0));
-                    }
-                }
-            }
-            catch (SqlException)
-            {
-            }
-            return result;
-        }
 
         public static DateTime GetInterestRunDate()
         {
@@ -509,7 +194,7 @@ namespace EldaRia
             DateTime per = DateTime.Now;
             ConfigurationManager.RefreshSection("connectionStrings");
 
-            string connectionString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            string connectionString = DbConfig.MainConnectionString;
             try
             {
                 using (SqlConnection myConnection = new SqlConnection(connectionString))
@@ -559,7 +244,7 @@ namespace EldaRia
 
                 ConfigurationManager.RefreshSection("connectionStrings");
 
-                string connectionString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+                string connectionString = DbConfig.MainConnectionString;
                 try
                 {
                     using (SqlConnection MyConnection = new SqlConnection(connectionString))
@@ -596,7 +281,7 @@ namespace EldaRia
             string InternalSupplier = "";
             ConfigurationManager.RefreshSection("connectionStrings");
 
-            string connectionString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            string connectionString = DbConfig.MainConnectionString;
             try
             {
                 using (SqlConnection myConnection = new SqlConnection(connectionString))
@@ -620,35 +305,6 @@ namespace EldaRia
             return InternalSupplier;
         }
 
-        public static string GetBranchCode()
-        {
-            string branch = "";
-            ConfigurationManager.RefreshSection("connectionStrings");
-
-            string connectionString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-            try
-            {
-                using (SqlConnection myConnection = new SqlConnection(connectionString))
-                {
-                    myConnection.Open();
-                    // The branch code is read from the FBranchCode column.
-                    string myReader = "SELECT FBranchCode FROM Parameters";
-
-                    SqlCommand myCommand = new SqlCommand(myReader, myConnection);
-                    myCommand.CommandType = System.Data.CommandType.Text;
-
-                    SqlDataReader dr = myCommand.ExecuteReader();
-                    while (dr.Read())
-                    {
-                        branch = dr.GetValue(0).ToString();
-                    }
-                }
-            }
-            catch (SqlException)
-            {
-            }
-            return branch;
-        }
 
         /// <summary>
         /// The EXT variants take the connection string from the caller instead of from app config,
@@ -744,275 +400,14 @@ namespace EldaRia
             return name;
         }
 
-        public static string GetQuotationString()
-        {
-            string RetVal = "";
-            ConfigurationManager.RefreshSection("connectionStrings");
 
-            string connectionString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-            try
-            {
-                using (SqlConnection myConnection = new SqlConnection(connectionString))
-                {
-                    myConnection.Open();
-                    string myReader = "SELECT QuoteHeader FROM Parameters";
 
-                    SqlCommand myCommand = new SqlCommand(myReader, myConnection);
-                    myCommand.CommandType = System.Data.CommandType.Text;
 
-                    SqlDataReader dr = myCommand.ExecuteReader();
-                    while (dr.Read())
-                    {
-                        RetVal = dr.GetValue(0).ToString();
-                    }
-                }
-            }
-            catch (SqlException)
-            {
-            }
-            return RetVal;
-        }
 
-        public static bool EnableInvoiceExtra()
-        {
-            bool result = false;
-            ConfigurationManager.RefreshSection("connectionStrings");
 
-            string connectionString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-            try
-            {
-                using (SqlConnection myConnection = new SqlConnection(connectionString))
-                {
-                    myConnection.Open();
-                    // The feature flag lives in the generic column UserFieldB4. Renaming or
-                    // repurposing that column changes this switch.
-                    string myReader = "SELECT UserFieldB4 FROM Parameters";
 
-                    SqlCommand myCommand = new SqlCommand(myReader, myConnection);
-                    myCommand.CommandType = System.Data.CommandType.Text;
 
-                    SqlDataReader dr = myCommand.ExecuteReader();
-                    while (dr.Read())
-                    {
-                        result = Convert.ToBoolean(dr.GetValue(0));
-                    }
-                }
-            }
-            catch (SqlException)
-            {
-            }
-            return result;
-        }
 
-        public static string GetInvoiceExtraTypeString()
-        {
-            string RetVal = "";
-            ConfigurationManager.RefreshSection("connectionStrings");
-
-            string connectionString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-            try
-            {
-                using (SqlConnection myConnection = new SqlConnection(connectionString))
-                {
-                    myConnection.Open();
-                    // The text for this setting comes from the generic column UserFieldS3.
-                    string myReader = "SELECT UserFieldS3 FROM Parameters";
-
-                    SqlCommand myCommand = new SqlCommand(myReader, myConnection);
-                    myCommand.CommandType = System.Data.CommandType.Text;
-
-                    SqlDataReader dr = myCommand.ExecuteReader();
-                    while (dr.Read())
-                    {
-                        RetVal = dr.GetValue(0).ToString();
-                    }
-                }
-            }
-            catch (SqlException)
-            {
-            }
-            return RetVal;
-        }
-
-        public static bool DisableAgeingOnInvoicePrint()
-        {
-            bool result = false;
-            ConfigurationManager.RefreshSection("connectionStrings");
-
-            string connectionString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-            try
-            {
-                using (SqlConnection myConnection = new SqlConnection(connectionString))
-                {
-                    myConnection.Open();
-                    // A true value in UserFieldB5 means ageing is disabled, so the flag's meaning
-                    // is the inverse of an enable switch.
-                    string myReader = "SELECT UserFieldB5 FROM Parameters";
-
-                    SqlCommand myCommand = new SqlCommand(myReader, myConnection);
-                    myCommand.CommandType = System.Data.CommandType.Text;
-
-                    SqlDataReader dr = myCommand.ExecuteReader();
-                    while (dr.Read())
-                    {
-                        result = Convert.ToBoolean(dr.GetValue(0));
-                    }
-                }
-            }
-            catch (SqlException)
-            {
-            }
-            return result;
-        }
-
-        public static bool EnableCashInvoicePaymentLater()
-        {
-            bool result = false;
-            ConfigurationManager.RefreshSection("connectionStrings");
-
-            string connectionString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-            try
-            {
-                using (SqlConnection myConnection = new SqlConnection(connectionString))
-                {
-                    myConnection.Open();
-                    // This switch comes from the generic column UserFieldB7.
-                    string myReader = "SELECT UserFieldB7 FROM Parameters";
-
-                    SqlCommand myCommand = new SqlCommand(myReader, myConnection);
-                    myCommand.CommandType = System.Data.CommandType.Text;
-
-                    SqlDataReader dr = myCommand.ExecuteReader();
-                    while (dr.Read())
-                    {
-                        result = Convert.ToBoolean(dr.GetValue(0));
-                    }
-                }
-            }
-            catch (SqlException)
-            {
-            }
-            return result;
-        }
-
-        public static bool EnableAverageCost()
-        {
-            bool result = false;
-            ConfigurationManager.RefreshSection("connectionStrings");
-
-            string connectionString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-            try
-            {
-                using (SqlConnection myConnection = new SqlConnection(connectionString))
-                {
-                    myConnection.Open();
-                    // This switch comes from the generic column UserFieldB8.
-                    string myReader = "SELECT UserFieldB8 FROM Parameters";
-
-                    SqlCommand myCommand = new SqlCommand(myReader, myConnection);
-                    myCommand.CommandType = System.Data.CommandType.Text;
-
-                    SqlDataReader dr = myCommand.ExecuteReader();
-                    while (dr.Read())
-                    {
-                        result = Convert.ToBoolean(dr.GetValue(0));
-                    }
-                }
-            }
-            catch (SqlException)
-            {
-            }
-            return result;
-        }
-
-        public static bool AllowOpenInvoiceFinance()
-        {
-            bool result = false;
-            ConfigurationManager.RefreshSection("connectionStrings");
-
-            string connectionString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-            try
-            {
-                using (SqlConnection myConnection = new SqlConnection(connectionString))
-                {
-                    myConnection.Open();
-                    string myReader = "SELECT AllowOpenInvoiceFinance FROM Parameters";
-
-                    SqlCommand myCommand = new SqlCommand(myReader, myConnection);
-                    myCommand.CommandType = System.Data.CommandType.Text;
-
-                    SqlDataReader dr = myCommand.ExecuteReader();
-                    while (dr.Read())
-                    {
-                        result = Convert.ToBoolean(dr.GetValue(0));
-                    }
-                }
-            }
-            catch (SqlException)
-            {
-            }
-            return result;
-        }
-
-        public static bool EnforceCustDetail()
-        {
-            bool result = false;
-            ConfigurationManager.RefreshSection("connectionStrings");
-
-            string connectionString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-            try
-            {
-                using (SqlConnection myConnection = new SqlConnection(connectionString))
-                {
-                    myConnection.Open();
-                    string myReader = "SELECT EnforceCustDetail FROM Parameters";
-
-                    SqlCommand myCommand = new SqlCommand(myReader, myConnection);
-                    myCommand.CommandType = System.Data.CommandType.Text;
-
-                    SqlDataReader dr = myCommand.ExecuteReader();
-                    while (dr.Read())
-                    {
-                        result = Convert.ToBoolean(dr.GetValue(0));
-                    }
-                }
-            }
-            catch (SqlException)
-            {
-            }
-            return result;
-        }
-
-        public static bool DisableInvoiceWhenCustIsOnHold()
-        {
-            bool result = false;
-            ConfigurationManager.RefreshSection("connectionStrings");
-
-            string connectionString = ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-            try
-            {
-                using (SqlConnection myConnection = new SqlConnection(connectionString))
-                {
-                    myConnection.Open();
-                    // The method name and the column name differ. The value read is
-                    // BlockInvoiceCustBlocked.
-                    string myReader = "SELECT BlockInvoiceCustBlocked FROM Parameters";
-
-                    SqlCommand myCommand = new SqlCommand(myReader, myConnection);
-                    myCommand.CommandType = System.Data.CommandType.Text;
-
-                    SqlDataReader dr = myCommand.ExecuteReader();
-                    while (dr.Read())
-                    {
-                        result = Convert.ToBoolean(dr.GetValue(0));
-                    }
-                }
-            }
-            catch (SqlException)
-            {
-            }
-            return result;
-        }
 
     }
 }

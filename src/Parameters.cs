@@ -11,7 +11,7 @@ using System;
 namespace EldaRia
 {
 
-    public static class Parameters
+    public static partial class Parameters
     {
         public static double GetVAT()
         {

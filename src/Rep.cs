@@ -14,10 +14,17 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Data.Linq;
 using System.Web;
-using static EldaRia.DL;
 
 namespace EldaRia
 {
+    /// <summary>How a right is held: a yes/no permission, a numeric limit, or an access level.</summary>
+    public enum UserRightKind
+    {
+        Allow,
+        Limit,
+        Access
+    }
+
     /// <summary>
     /// Describes one right. All four values come in through the constructor and the properties have
     /// no setters, so an instance cannot change after creation. Equality is not overridden, so two

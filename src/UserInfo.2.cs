@@ -7,21 +7,8 @@ using System.ComponentModel;
 
 namespace EldaRia
 {
-    public static class UserInfo
+    public static partial class UserInfo
     {
-        public class UserItem
-        {
-            public string UserName { get; set; }
-            public string UserID { get; set; }
-            public string Password { get; set; }
-        }
-        public class UserPrinters
-        { 
-            public string UserName { get; set; }
-            public string DefaultPrinter { get; set; }
-            public string ReceiptPrinter { get; set; }
-            public string LabelPrinter { get; set; }
-        }
         public static string GetUserEMail(int UserID)
         {
             string dvUnitCost = "";
@@ -158,84 +145,6 @@ namespace EldaRia
 
             }
             return UserItems;
-        }
-        public static UserPrinters GetUserPrinters(string UserName, string CPUID)
-        {
-            UserPrinters clItem = new UserPrinters();
-
-            try
-            {
-                using (var ctx = new MelvinixDataContext())
-                {
-                    clItem = ctx.DefaultPrinters.Where(Printers => Printers.CPUID == CPUID && Printers.UserName == UserName).Select(Printers => new UserPrinters { UserName = Printers.UserName, DefaultPrinter = Printers.DefaultPrinter1, ReceiptPrinter = Printers.ReceiptPrinter, LabelPrinter = Printers.LabelPrinter }).FirstOrDefault();
-
-                }
-                return clItem;
-            }
-            catch (Exception ex)
-            {
-                return clItem;
-            }
-        }
-        public static string GetUserLabelPrinter(string UserName)
-        {
-            string RetVal = "";
-            string CPUID = melvinix.PubClass.ProcessorID + melvinix.PubClass.TillName;
-            UserPrinters clItem = new UserPrinters();
-
-            try
-            {
-                using (var ctx = new MelvinixDataContext())
-                {
-                    clItem = ctx.DefaultPrinters.Where(Printers => Printers.CPUID == CPUID && Printers.UserName == UserName).Select(Printers => new UserPrinters { UserName = Printers.UserName, DefaultPrinter = Printers.DefaultPrinter1, ReceiptPrinter = Printers.ReceiptPrinter, LabelPrinter = Printers.LabelPrinter }).FirstOrDefault();
-                    RetVal = clItem.LabelPrinter;
-                }
-                return RetVal;
-            }
-            catch (Exception ex)
-            {
-                return RetVal;
-            }
-        }
-        public static string GetUserRecieptPrinter(string UserName)
-        {
-            string RetVal = "";
-            string CPUID = melvinix.PubClass.ProcessorID + melvinix.PubClass.TillName;
-            UserPrinters clItem = new UserPrinters();
-
-            try
-            {
-                using (var ctx = new MelvinixDataContext())
-                {
-                    clItem = ctx.DefaultPrinters.Where(Printers => Printers.CPUID == CPUID && Printers.UserName == UserName).Select(Printers => new UserPrinters { UserName = Printers.UserName, DefaultPrinter = Printers.DefaultPrinter1, ReceiptPrinter = Printers.ReceiptPrinter, LabelPrinter = Printers.LabelPrinter }).FirstOrDefault();
-                    RetVal = clItem.ReceiptPrinter;
-                }
-                return RetVal;
-            }
-            catch (Exception ex)
-            {
-                return RetVal;
-            }
-        }
-        public static string GetUserA4Printer(string UserName)
-        {
-            string RetVal = "";
-            string CPUID = melvinix.PubClass.ProcessorID + melvinix.PubClass.TillName;
-            UserPrinters clItem = new UserPrinters();
-
-            try
-            {
-                using (var ctx = new MelvinixDataContext())
-                {
-                    clItem = ctx.DefaultPrinters.Where(Printers => Printers.CPUID == CPUID && Printers.UserName == UserName).Select(Printers => new UserPrinters { UserName = Printers.UserName, DefaultPrinter = Printers.DefaultPrinter1, ReceiptPrinter = Printers.ReceiptPrinter, LabelPrinter = Printers.LabelPrinter }).FirstOrDefault();
-                    RetVal = clItem.DefaultPrinter;
-                }
-                return RetVal;
-            }
-            catch (Exception ex)
-            {
-                return RetVal;
-            }
         }
     }    
 }

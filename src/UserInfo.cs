@@ -10,7 +10,7 @@ using System.Linq;
 
 namespace EldaRia
 {
-    public static class UserInfo
+    public static partial class UserInfo
     {
         /// <summary>
         /// Holds one user's printer names as projected from a DefaultPrinters row; DefaultPrinter

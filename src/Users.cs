@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using melvinix;
 namespace EldaRia
 {
     public static class Users
@@ -315,7 +314,7 @@ namespace EldaRia
 
         public static string GetPubClassUserName()
         {
-            return PubClass.PUserName;
+            return AppSession.UserName;
 
         } // End of GetPubClassUserName Function
     } // End of Users Class
