@@ -74,6 +74,8 @@ namespace EldaRia
 
         private System.DateTime _AnaliseDateFrom;
 
+        private bool _AllowZeroSelling;
+
         #region Extensibility Method Definitions
         partial void OnIDChanging(int value);
         partial void OnIDChanged();
@@ -137,6 +139,8 @@ namespace EldaRia
         partial void OnAllowInterBranchWebServiceChanged();
         partial void OnAnaliseDateFromChanging(System.DateTime value);
         partial void OnAnaliseDateFromChanged();
+        partial void OnAllowZeroSellingChanging(bool value);
+        partial void OnAllowZeroSellingChanged();
         #endregion
 
         public InventoryParameter()
@@ -759,6 +763,26 @@ namespace EldaRia
                     this._AnaliseDateFrom = value;
                     this.SendPropertyChanged("AnaliseDateFrom");
                     this.OnAnaliseDateFromChanged();
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_AllowZeroSelling", DbType = "Bit NOT NULL")]
+        public bool AllowZeroSelling
+        {
+            get
+            {
+                return this._AllowZeroSelling;
+            }
+            set
+            {
+                if ((this._AllowZeroSelling != value))
+                {
+                    this.OnAllowZeroSellingChanging(value);
+                    this.SendPropertyChanging();
+                    this._AllowZeroSelling = value;
+                    this.SendPropertyChanged("AllowZeroSelling");
+                    this.OnAllowZeroSellingChanged();
                 }
             }
         }

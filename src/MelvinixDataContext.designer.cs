@@ -17,7 +17,7 @@ namespace EldaRia
 		partial void OnCreated();
 		
     public MelvinixDataContext() :
- base(global::melvinix.Properties.Settings.Default.NewDataSQLConnectionString, mappingSource)
+ base(global::EldaRia.ConnectionSettings.Default.NewDataSQLConnectionString, mappingSource)
     {
         OnCreated();
     }

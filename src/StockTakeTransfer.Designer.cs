@@ -40,6 +40,10 @@ namespace EldaRia
 		private string _InvBrand;
 		
 		private System.Nullable<int> _Finalized;
+		
+		private int _ID;
+		
+		private string _StockList;
 		public StockTakeTransfer()
 		{
 		}
@@ -291,6 +295,42 @@ namespace EldaRia
 					this.SendPropertyChanging();
 					this._Finalized = value;
 					this.SendPropertyChanged("Finalized");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ID", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsDbGenerated=true)]
+		public int ID
+		{
+			get
+			{
+				return this._ID;
+			}
+			set
+			{
+				if ((this._ID != value))
+				{
+					this.SendPropertyChanging();
+					this._ID = value;
+					this.SendPropertyChanged("ID");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_StockList", DbType="NVarChar(50)")]
+		public string StockList
+		{
+			get
+			{
+				return this._StockList;
+			}
+			set
+			{
+				if ((this._StockList != value))
+				{
+					this.SendPropertyChanging();
+					this._StockList = value;
+					this.SendPropertyChanged("StockList");
 				}
 			}
 		}

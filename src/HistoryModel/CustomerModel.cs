@@ -42,7 +42,7 @@ namespace EldaRia.HistoryModel
 		/// instead.
 		/// </summary>
 		public HistoryDCDataContext() : 
-				base(global::EldaRia.HistoryModel.ConnectionSettings.Default.NewDataSQLConnectionString, mappingSource)
+				base(global::EldaRia.ConnectionSettings.Default.NewDataSQLConnectionString, mappingSource)
 		{
 		}
 		
