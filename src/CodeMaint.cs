@@ -23,7 +23,7 @@ namespace EldaRia
                 System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
                 // The indexer returns null for an unknown name, so a renamed or missing entry
                 // throws NullReferenceException here, outside the SqlException handlers.
-                string connectionString = System.Configuration.DbConfig.MainConnectionString;
+                string connectionString = DbConfig.MainConnectionString;
                 string str2 = AppSession.ThisPeriod;
                 // Left-pads a one-character period to two digits: "3" becomes "03" and "12" stays
                 // "12". An empty period becomes "0", which names a column that is not two digits.
@@ -75,7 +75,7 @@ namespace EldaRia
             try
             {
                 System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-                string connectionString = System.Configuration.DbConfig.MainConnectionString;
+                string connectionString = DbConfig.MainConnectionString;
                 if (Period.Length < 2)
                 {
                     Period = "0" + Period;
@@ -117,7 +117,7 @@ namespace EldaRia
             try
             {
                 System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-                string connectionString = System.Configuration.DbConfig.MainConnectionString;
+                string connectionString = DbConfig.MainConnectionString;
                 // Same two-digit padding as the type variant. Example: period "7" with BudgetThis
                 // gives column BudgetThis07.
                 string str2 = AppSession.ThisPeriod;
@@ -161,7 +161,7 @@ namespace EldaRia
             try
             {
                 System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-                string connectionString = System.Configuration.DbConfig.MainConnectionString;
+                string connectionString = DbConfig.MainConnectionString;
                 if (Period.Length < 2)
                 {
                     Period = "0" + Period;
@@ -200,7 +200,7 @@ namespace EldaRia
             try
             {
                 System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-                string connectionString = System.Configuration.DbConfig.MainConnectionString;
+                string connectionString = DbConfig.MainConnectionString;
                 string str2 = AppSession.ThisPeriod;
                 if (str2.Length < 2)
                 {
@@ -241,7 +241,7 @@ namespace EldaRia
             try
             {
                 System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-                string connectionString = System.Configuration.DbConfig.MainConnectionString;
+                string connectionString = DbConfig.MainConnectionString;
                 if (Period.Length < 2)
                 {
                     Period = "0" + Period;
@@ -280,7 +280,7 @@ namespace EldaRia
             try
             {
                 System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-                string connectionString = System.Configuration.DbConfig.MainConnectionString;
+                string connectionString = DbConfig.MainConnectionString;
                 string str2 = AppSession.ThisPeriod;
                 if (str2.Length < 2)
                 {
@@ -322,7 +322,7 @@ namespace EldaRia
             try
             {
                 System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-                string connectionString = System.Configuration.DbConfig.MainConnectionString;
+                string connectionString = DbConfig.MainConnectionString;
                 string str2 = AppSession.ThisPeriod;
                 if (str2.Length < 2)
                 {
@@ -361,7 +361,7 @@ namespace EldaRia
             try
             {
                 System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-                string connectionString = System.Configuration.DbConfig.MainConnectionString;
+                string connectionString = DbConfig.MainConnectionString;
                 string str2 = AppSession.ThisPeriod;
                 if (str2.Length < 2)
                 {
@@ -401,7 +401,7 @@ namespace EldaRia
             try
             {
                 System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-                string connectionString = System.Configuration.DbConfig.MainConnectionString;
+                string connectionString = DbConfig.MainConnectionString;
                 if (Period.Length < 2)
                 {
                     Period = "0" + Period;
@@ -441,7 +441,7 @@ namespace EldaRia
             try
             {
                 System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-                string connectionString = System.Configuration.DbConfig.MainConnectionString;
+                string connectionString = DbConfig.MainConnectionString;
                 if (Period.Length < 2)
                 {
                     Period = "0" + Period;
@@ -480,7 +480,7 @@ namespace EldaRia
             try
             {
                 System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-                string connectionString = System.Configuration.DbConfig.MainConnectionString;
+                string connectionString = DbConfig.MainConnectionString;
                 if (Period.Length < 2)
                 {
                     Period = "0" + Period;
