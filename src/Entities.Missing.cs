@@ -27,23 +27,23 @@ namespace EldaRia
 		
 		private string _BranchCode;
 		
-		private double _AmountDue;
+		private System.Nullable<double> _AmountDue;
 		
-		private double _BankTransfer;
+		private System.Nullable<double> _BankTransfer;
 		
-		private double _CreditCard;
+		private System.Nullable<double> _CreditCard;
 		
-		private double _Cash;
+		private System.Nullable<double> _Cash;
 		
-		private double _Cheque;
+		private System.Nullable<double> _Cheque;
 		
-		private double _Voucher;
+		private System.Nullable<double> _Voucher;
 		
-		private double _Change;
+		private System.Nullable<double> _Change;
 		
-		private double _Loyalty;
+		private System.Nullable<double> _Loyalty;
 		
-		private double _Account;
+		private System.Nullable<double> _Account;
 		
 		private string _CashDrawer;
 		
@@ -83,23 +83,23 @@ namespace EldaRia
     partial void OnCashed_UpChanged();
     partial void OnBranchCodeChanging(string value);
     partial void OnBranchCodeChanged();
-    partial void OnAmountDueChanging(double value);
+    partial void OnAmountDueChanging(System.Nullable<double> value);
     partial void OnAmountDueChanged();
-    partial void OnBankTransferChanging(double value);
+    partial void OnBankTransferChanging(System.Nullable<double> value);
     partial void OnBankTransferChanged();
-    partial void OnCreditCardChanging(double value);
+    partial void OnCreditCardChanging(System.Nullable<double> value);
     partial void OnCreditCardChanged();
-    partial void OnCashChanging(double value);
+    partial void OnCashChanging(System.Nullable<double> value);
     partial void OnCashChanged();
-    partial void OnChequeChanging(double value);
+    partial void OnChequeChanging(System.Nullable<double> value);
     partial void OnChequeChanged();
-    partial void OnVoucherChanging(double value);
+    partial void OnVoucherChanging(System.Nullable<double> value);
     partial void OnVoucherChanged();
-    partial void OnChangeChanging(double value);
+    partial void OnChangeChanging(System.Nullable<double> value);
     partial void OnChangeChanged();
-    partial void OnLoyaltyChanging(double value);
+    partial void OnLoyaltyChanging(System.Nullable<double> value);
     partial void OnLoyaltyChanged();
-    partial void OnAccountChanging(double value);
+    partial void OnAccountChanging(System.Nullable<double> value);
     partial void OnAccountChanged();
     partial void OnCashDrawerChanging(string value);
     partial void OnCashDrawerChanged();
@@ -232,8 +232,8 @@ namespace EldaRia
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_AmountDue", DbType="Float NOT NULL")]
-		public double AmountDue
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_AmountDue", DbType="Float")]
+		public System.Nullable<double> AmountDue
 		{
 			get
 			{
@@ -252,8 +252,8 @@ namespace EldaRia
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_BankTransfer", DbType="Float NOT NULL")]
-		public double BankTransfer
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_BankTransfer", DbType="Float")]
+		public System.Nullable<double> BankTransfer
 		{
 			get
 			{
@@ -272,8 +272,8 @@ namespace EldaRia
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CreditCard", DbType="Float NOT NULL")]
-		public double CreditCard
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CreditCard", DbType="Float")]
+		public System.Nullable<double> CreditCard
 		{
 			get
 			{
@@ -292,8 +292,8 @@ namespace EldaRia
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Cash", DbType="Float NOT NULL")]
-		public double Cash
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Cash", DbType="Float")]
+		public System.Nullable<double> Cash
 		{
 			get
 			{
@@ -312,8 +312,8 @@ namespace EldaRia
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Cheque", DbType="Float NOT NULL")]
-		public double Cheque
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Cheque", DbType="Float")]
+		public System.Nullable<double> Cheque
 		{
 			get
 			{
@@ -332,8 +332,8 @@ namespace EldaRia
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Voucher", DbType="Float NOT NULL")]
-		public double Voucher
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Voucher", DbType="Float")]
+		public System.Nullable<double> Voucher
 		{
 			get
 			{
@@ -352,8 +352,8 @@ namespace EldaRia
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Change", DbType="Float NOT NULL")]
-		public double Change
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Change", DbType="Float")]
+		public System.Nullable<double> Change
 		{
 			get
 			{
@@ -372,8 +372,8 @@ namespace EldaRia
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Loyalty", DbType="Float NOT NULL")]
-		public double Loyalty
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Loyalty", DbType="Float")]
+		public System.Nullable<double> Loyalty
 		{
 			get
 			{
@@ -392,8 +392,8 @@ namespace EldaRia
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Account", DbType="Float NOT NULL")]
-		public double Account
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Account", DbType="Float")]
+		public System.Nullable<double> Account
 		{
 			get
 			{
@@ -689,23 +689,23 @@ namespace EldaRia
 		
 		private string _BranchCode;
 		
-		private double _AmountDue;
+		private System.Nullable<double> _AmountDue;
 		
-		private double _BankTransfer;
+		private System.Nullable<double> _BankTransfer;
 		
-		private double _CreditCard;
+		private System.Nullable<double> _CreditCard;
 		
-		private double _Cash;
+		private System.Nullable<double> _Cash;
 		
-		private double _Cheque;
+		private System.Nullable<double> _Cheque;
 		
-		private double _Voucher;
+		private System.Nullable<double> _Voucher;
 		
-		private double _Change;
+		private System.Nullable<double> _Change;
 		
-		private double _Loyalty;
+		private System.Nullable<double> _Loyalty;
 		
-		private double _Account;
+		private System.Nullable<double> _Account;
 		
 		private string _CashDrawer;
 		
@@ -745,23 +745,23 @@ namespace EldaRia
     partial void OnCashed_UpChanged();
     partial void OnBranchCodeChanging(string value);
     partial void OnBranchCodeChanged();
-    partial void OnAmountDueChanging(double value);
+    partial void OnAmountDueChanging(System.Nullable<double> value);
     partial void OnAmountDueChanged();
-    partial void OnBankTransferChanging(double value);
+    partial void OnBankTransferChanging(System.Nullable<double> value);
     partial void OnBankTransferChanged();
-    partial void OnCreditCardChanging(double value);
+    partial void OnCreditCardChanging(System.Nullable<double> value);
     partial void OnCreditCardChanged();
-    partial void OnCashChanging(double value);
+    partial void OnCashChanging(System.Nullable<double> value);
     partial void OnCashChanged();
-    partial void OnChequeChanging(double value);
+    partial void OnChequeChanging(System.Nullable<double> value);
     partial void OnChequeChanged();
-    partial void OnVoucherChanging(double value);
+    partial void OnVoucherChanging(System.Nullable<double> value);
     partial void OnVoucherChanged();
-    partial void OnChangeChanging(double value);
+    partial void OnChangeChanging(System.Nullable<double> value);
     partial void OnChangeChanged();
-    partial void OnLoyaltyChanging(double value);
+    partial void OnLoyaltyChanging(System.Nullable<double> value);
     partial void OnLoyaltyChanged();
-    partial void OnAccountChanging(double value);
+    partial void OnAccountChanging(System.Nullable<double> value);
     partial void OnAccountChanged();
     partial void OnCashDrawerChanging(string value);
     partial void OnCashDrawerChanged();
@@ -894,8 +894,8 @@ namespace EldaRia
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_AmountDue", DbType="Float NOT NULL")]
-		public double AmountDue
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_AmountDue", DbType="Float")]
+		public System.Nullable<double> AmountDue
 		{
 			get
 			{
@@ -914,8 +914,8 @@ namespace EldaRia
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_BankTransfer", DbType="Float NOT NULL")]
-		public double BankTransfer
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_BankTransfer", DbType="Float")]
+		public System.Nullable<double> BankTransfer
 		{
 			get
 			{
@@ -934,8 +934,8 @@ namespace EldaRia
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CreditCard", DbType="Float NOT NULL")]
-		public double CreditCard
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CreditCard", DbType="Float")]
+		public System.Nullable<double> CreditCard
 		{
 			get
 			{
@@ -954,8 +954,8 @@ namespace EldaRia
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Cash", DbType="Float NOT NULL")]
-		public double Cash
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Cash", DbType="Float")]
+		public System.Nullable<double> Cash
 		{
 			get
 			{
@@ -974,8 +974,8 @@ namespace EldaRia
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Cheque", DbType="Float NOT NULL")]
-		public double Cheque
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Cheque", DbType="Float")]
+		public System.Nullable<double> Cheque
 		{
 			get
 			{
@@ -994,8 +994,8 @@ namespace EldaRia
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Voucher", DbType="Float NOT NULL")]
-		public double Voucher
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Voucher", DbType="Float")]
+		public System.Nullable<double> Voucher
 		{
 			get
 			{
@@ -1014,8 +1014,8 @@ namespace EldaRia
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Change", DbType="Float NOT NULL")]
-		public double Change
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Change", DbType="Float")]
+		public System.Nullable<double> Change
 		{
 			get
 			{
@@ -1034,8 +1034,8 @@ namespace EldaRia
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Loyalty", DbType="Float NOT NULL")]
-		public double Loyalty
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Loyalty", DbType="Float")]
+		public System.Nullable<double> Loyalty
 		{
 			get
 			{
@@ -1054,8 +1054,8 @@ namespace EldaRia
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Account", DbType="Float NOT NULL")]
-		public double Account
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Account", DbType="Float")]
+		public System.Nullable<double> Account
 		{
 			get
 			{
@@ -5205,6 +5205,8 @@ namespace EldaRia
 		
 		private string _PartNumber;
 		
+		private string _AliasItemcode;
+		
 		private string _WareHouse;
 		
 		private System.Nullable<double> _Quantity;
@@ -5227,6 +5229,8 @@ namespace EldaRia
     partial void OnCCVNumberChanged();
     partial void OnPartNumberChanging(string value);
     partial void OnPartNumberChanged();
+    partial void OnAliasItemcodeChanging(string value);
+    partial void OnAliasItemcodeChanged();
     partial void OnWareHouseChanging(string value);
     partial void OnWareHouseChanged();
     partial void OnQuantityChanging(System.Nullable<double> value);
@@ -5302,6 +5306,26 @@ namespace EldaRia
 					this._PartNumber = value;
 					this.SendPropertyChanged("PartNumber");
 					this.OnPartNumberChanged();
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_AliasItemcode", DbType="NVarChar(50)")]
+		public string AliasItemcode
+		{
+			get
+			{
+				return this._AliasItemcode;
+			}
+			set
+			{
+				if ((this._AliasItemcode != value))
+				{
+					this.OnAliasItemcodeChanging(value);
+					this.SendPropertyChanging();
+					this._AliasItemcode = value;
+					this.SendPropertyChanged("AliasItemcode");
+					this.OnAliasItemcodeChanged();
 				}
 			}
 		}
