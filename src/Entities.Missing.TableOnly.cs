@@ -2074,8 +2074,26 @@ namespace EldaRia
 	public partial class rptSAP350A
 	{
 
+		private int _ID;
+
 		public rptSAP350A()
 		{
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ID", DbType="Int NOT NULL")]
+		public int ID
+		{
+			get
+			{
+				return this._ID;
+			}
+			set
+			{
+				if ((this._ID != value))
+				{
+					this._ID = value;
+				}
+			}
 		}
 
 	}
@@ -2084,8 +2102,26 @@ namespace EldaRia
 	public partial class InventoryBarcodeDuplicates
 	{
 
+		private int _ID;
+
 		public InventoryBarcodeDuplicates()
 		{
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ID", DbType="Int NOT NULL")]
+		public int ID
+		{
+			get
+			{
+				return this._ID;
+			}
+			set
+			{
+				if ((this._ID != value))
+				{
+					this._ID = value;
+				}
+			}
 		}
 
 	}
@@ -2094,8 +2130,26 @@ namespace EldaRia
 	public partial class InventoryPartNumberDuplicates
 	{
 
+		private int _ID;
+
 		public InventoryPartNumberDuplicates()
 		{
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ID", DbType="Int NOT NULL")]
+		public int ID
+		{
+			get
+			{
+				return this._ID;
+			}
+			set
+			{
+				if ((this._ID != value))
+				{
+					this._ID = value;
+				}
+			}
 		}
 
 	}
@@ -2104,8 +2158,26 @@ namespace EldaRia
 	public partial class LayByNotCancelledMB
 	{
 
+		private int _ID;
+
 		public LayByNotCancelledMB()
 		{
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ID", DbType="Int NOT NULL")]
+		public int ID
+		{
+			get
+			{
+				return this._ID;
+			}
+			set
+			{
+				if ((this._ID != value))
+				{
+					this._ID = value;
+				}
+			}
 		}
 
 	}
@@ -2114,8 +2186,26 @@ namespace EldaRia
 	public partial class CashUpReconNoPMRecord
 	{
 
+		private int _ID;
+
 		public CashUpReconNoPMRecord()
 		{
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ID", DbType="Int NOT NULL")]
+		public int ID
+		{
+			get
+			{
+				return this._ID;
+			}
+			set
+			{
+				if ((this._ID != value))
+				{
+					this._ID = value;
+				}
+			}
 		}
 
 	}

@@ -152,7 +152,7 @@ namespace EldaRia
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="[Payment", Storage="_Payment_Type", DbType="NVarChar(50)")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="[Payment Type]", Storage="_Payment_Type", DbType="NVarChar(50)")]
 		public string Payment_Type
 		{
 			get
@@ -192,7 +192,7 @@ namespace EldaRia
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="[Cashed", Storage="_Cashed_Up", DbType="Bit NOT NULL")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="[Cashed Up]", Storage="_Cashed_Up", DbType="Bit NOT NULL")]
 		public bool Cashed_Up
 		{
 			get
@@ -452,7 +452,7 @@ namespace EldaRia
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="[Receipt", Storage="_Receipt_Number", DbType="NVarChar(50)")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="[Receipt Number]", Storage="_Receipt_Number", DbType="NVarChar(50)")]
 		public string Receipt_Number
 		{
 			get
@@ -814,7 +814,7 @@ namespace EldaRia
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="[Payment", Storage="_Payment_Type", DbType="NVarChar(50)")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="[Payment Type]", Storage="_Payment_Type", DbType="NVarChar(50)")]
 		public string Payment_Type
 		{
 			get
@@ -854,7 +854,7 @@ namespace EldaRia
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="[Cashed", Storage="_Cashed_Up", DbType="Bit NOT NULL")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="[Cashed Up]", Storage="_Cashed_Up", DbType="Bit NOT NULL")]
 		public bool Cashed_Up
 		{
 			get
@@ -1114,7 +1114,7 @@ namespace EldaRia
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="[Receipt", Storage="_Receipt_Number", DbType="NVarChar(50)")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="[Receipt Number]", Storage="_Receipt_Number", DbType="NVarChar(50)")]
 		public string Receipt_Number
 		{
 			get
