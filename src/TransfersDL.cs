@@ -432,7 +432,7 @@ namespace EldaRia
                 {
                     // A firearm is matched by its FARegID; a firearm with FARegID 0 goes to the
                     // else branch and is matched by part number and serial number instead.
-                    if (!InventoryDL.UpdateInvSerialNumObjectTypeFA(transferNumber, InventoryDL.ObjectType.INVOICE, faRegId, conn))
+                    if (!InventoryDL.UpdateInvSerialNumObjectTypeFA(transferNumber, InventoryDL.ObjectType.INVOICE, faRegId.Value, conn))
                     {
                         throw new InvalidOperationException($"Firearm serial update failed for FARegID {faRegId}");
                     }
