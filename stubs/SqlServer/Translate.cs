@@ -1,0 +1,239 @@
+// Stand-in for Microsoft SQL Server: renders T-SQL (parsed by ScriptDom) as SQLite SQL.
+// Tokens are copied with small changes ([names], N'..', dbo., #temp); the nodes listed in Collector
+// are rendered by hand (string +, TOP, CONVERT/CAST, date functions, OBJECT_ID, ...). To translate one
+// more construct, add its node to Collector and a case to Custom().
+using System.Text;
+using Microsoft.SqlServer.TransactSql.ScriptDom;
+
+namespace SqlServerStandIn;
+
+public sealed class Translator
+{
+    readonly IList<TSqlParserToken> toks;
+    readonly Dictionary<int, List<TSqlFragment>> starts = new();
+    readonly HashSet<TSqlFragment> active = new();
+    public readonly HashSet<string> Variables = new(StringComparer.OrdinalIgnoreCase);
+
+    public Translator(TSqlFragment root)
+    {
+        toks = root.ScriptTokenStream;
+        root.Accept(new Collector(this));
+    }
+
+    void Add(TSqlFragment f)
+    {
+        if (f.FirstTokenIndex < 0) return;
+        if (!starts.TryGetValue(f.FirstTokenIndex, out var l)) starts[f.FirstTokenIndex] = l = new List<TSqlFragment>();
+        l.Add(f);
+    }
+
+    sealed class Collector : TSqlFragmentVisitor
+    {
+        readonly Translator t;
+        public Collector(Translator t) { this.t = t; }
+        public override void Visit(BinaryExpression n) { if (n.BinaryExpressionType == BinaryExpressionType.Add) t.Add(n); }
+        public override void Visit(QuerySpecification n) { if (n.TopRowFilter != null || n.ForClause != null) t.Add(n); }
+        public override void Visit(FunctionCall n) { if (n.CallTarget == null) t.Add(n); }
+        public override void Visit(CastCall n) => t.Add(n);
+        public override void Visit(ConvertCall n) => t.Add(n);
+        public override void Visit(TryCastCall n) => t.Add(n);
+        public override void Visit(TryConvertCall n) => t.Add(n);
+        public override void Visit(LeftFunctionCall n) => t.Add(n);
+        public override void Visit(RightFunctionCall n) => t.Add(n);
+        public override void Visit(ParameterlessCall n) => t.Add(n);
+        public override void Visit(NamedTableReference n) => t.Add(n);
+        public override void Visit(VariableTableReference n) => t.Add(n);
+        public override void Visit(InlineDerivedTable n) => t.Add(n);
+        public override void Visit(SelectScalarExpression n) { if (n.ColumnName != null && n.ColumnName.FirstTokenIndex < n.Expression.FirstTokenIndex) t.Add(n); }
+    }
+
+    public string Render(TSqlFragment f) => f == null ? "" : Render(f.FirstTokenIndex, f.LastTokenIndex);
+
+    public string Render(int first, int last)
+    {
+        var sb = new StringBuilder();
+        for (int i = first; i <= last; i++)
+        {
+            if (starts.TryGetValue(i, out var nodes))
+            {
+                TSqlFragment pick = null;
+                foreach (var n in nodes)
+                    if (!active.Contains(n) && n.LastTokenIndex <= last && (pick == null || n.LastTokenIndex > pick.LastTokenIndex)) pick = n;
+                if (pick != null)
+                {
+                    active.Add(pick);
+                    try { sb.Append(' ').Append(Custom(pick)).Append(' '); }
+                    finally { active.Remove(pick); }
+                    i = pick.LastTokenIndex;
+                    continue;
+                }
+            }
+            i = Token(i, last, sb);
+        }
+        return sb.ToString();
+    }
+
+    int NextSolid(int i, int last)
+    {
+        for (int j = i + 1; j <= last && j < toks.Count; j++)
+            if (toks[j].TokenType is not (TSqlTokenType.WhiteSpace or TSqlTokenType.SingleLineComment or TSqlTokenType.MultilineComment)) return j;
+        return -1;
+    }
+
+    /// <summary>Renders token i; returns the index of the last token consumed.</summary>
+    int Token(int i, int last, StringBuilder sb)
+    {
+        var t = toks[i];
+        switch (t.TokenType)
+        {
+            case TSqlTokenType.QuotedIdentifier:
+            case TSqlTokenType.Identifier:
+                {
+                    string name = Unquote(t.Text);
+                    int nx = NextSolid(i, last);
+                    if (nx >= 0 && toks[nx].TokenType == TSqlTokenType.Dot && name.Equals("dbo", StringComparison.OrdinalIgnoreCase)) return nx;
+                    if (t.TokenType == TSqlTokenType.Identifier && nx >= 0 && toks[nx].TokenType == TSqlTokenType.LeftParenthesis) { sb.Append(t.Text); return i; }
+                    sb.Append(Quote(name));
+                    return i;
+                }
+            case TSqlTokenType.Variable:
+                {
+                    string v = GlobalVar(t.Text);
+                    Variables.Add(v);
+                    sb.Append(v);
+                    return i;
+                }
+            case TSqlTokenType.UnicodeStringLiteral: sb.Append(t.Text.Substring(1)); return i;
+            case TSqlTokenType.HexLiteral: sb.Append("X'").Append(t.Text.Substring(2)).Append('\''); return i;
+            case TSqlTokenType.Collate:
+                {
+                    int nx = NextSolid(i, last);
+                    return nx >= 0 ? nx : i;
+                }
+            case TSqlTokenType.SingleLineComment: sb.Append(' '); return i;
+            case TSqlTokenType.MultilineComment: sb.Append(' '); return i;
+            default: sb.Append(t.Text); return i;
+        }
+    }
+
+    public static string GlobalVar(string text) => text.StartsWith("@@") ? "@__" + text.Substring(2).ToLowerInvariant() : text;
+    public static string Unquote(string s) =>
+        s.Length >= 2 && s[0] == '[' ? s.Substring(1, s.Length - 2).Replace("]]", "]") :
+        s.Length >= 2 && s[0] == '"' ? s.Substring(1, s.Length - 2).Replace("\"\"", "\"") : s;
+    public static string Quote(string name) => "\"" + name.Replace("\"", "\"\"") + "\"";
+
+    /// <summary>The SQLite name of a table, view or temp table named in T-SQL.</summary>
+    public static string TableName(SchemaObjectName n)
+    {
+        string b = n.BaseIdentifier.Value, s = n.SchemaIdentifier?.Value;
+        if (s != null && s.Equals("sys", StringComparison.OrdinalIgnoreCase)) return Quote("sys." + b.ToLowerInvariant());
+        if (s != null && s.Equals("INFORMATION_SCHEMA", StringComparison.OrdinalIgnoreCase)) return Quote("INFORMATION_SCHEMA." + b.ToUpperInvariant());
+        return Quote(b);
+    }
+
+    string Args(IList<ScalarExpression> a, int from = 0) => string.Join(", ", a.Skip(from).Select(Render));
+    static string Lit(string s) => "'" + s.Replace("'", "''") + "'";
+    string DatePart(ScalarExpression e) => Lit(toks[e.FirstTokenIndex].Text.ToLowerInvariant());
+    string TypeText(TSqlFragment dt) => Lit(string.Concat(Enumerable.Range(dt.FirstTokenIndex, dt.LastTokenIndex - dt.FirstTokenIndex + 1).Select(i => toks[i].Text)));
+
+    string ObjectId(ScalarExpression e) =>
+        $"(SELECT object_id FROM \"sys.objects\" WHERE name = tsql_objname({Render(e)}) COLLATE NOCASE)";
+
+    string Custom(TSqlFragment f)
+    {
+        switch (f)
+        {
+            case BinaryExpression b:
+                return $"tsql_add({Render(b.FirstExpression)}, {Render(b.SecondExpression)})";
+            case QuerySpecification q:
+                {
+                    var sb = new StringBuilder();
+                    int cut = q.TopRowFilter?.FirstTokenIndex ?? q.LastTokenIndex + 1;
+                    sb.Append(Render(q.FirstTokenIndex, cut - 1));
+                    int resume = q.TopRowFilter != null ? q.TopRowFilter.LastTokenIndex + 1 : cut;
+                    int end = q.ForClause != null ? ForStart(q) - 1 : q.LastTokenIndex;
+                    sb.Append(' ').Append(Render(resume, end));
+                    if (q.TopRowFilter != null) sb.Append(" LIMIT (").Append(Render(q.TopRowFilter.Expression)).Append(')');
+                    return sb.ToString();
+                }
+            case CastCall c: return $"tsql_convert({TypeText(c.DataType)}, {Render(c.Parameter)}, NULL)";
+            case TryCastCall c: return $"tsql_convert({TypeText(c.DataType)}, {Render(c.Parameter)}, NULL)";
+            case ConvertCall c: return $"tsql_convert({TypeText(c.DataType)}, {Render(c.Parameter)}, {(c.Style == null ? "NULL" : Render(c.Style))})";
+            case TryConvertCall c: return $"tsql_convert({TypeText(c.DataType)}, {Render(c.Parameter)}, {(c.Style == null ? "NULL" : Render(c.Style))})";
+            case LeftFunctionCall l: return $"tsql_left({Args(l.Parameters)})";
+            case RightFunctionCall r: return $"tsql_right({Args(r.Parameters)})";
+            case ParameterlessCall p:
+                return p.ParameterlessCallType == ParameterlessCallType.CurrentTimestamp ? "tsql_getdate()" : "'dbo'";
+            case NamedTableReference t:
+                {
+                    var s = TableName(t.SchemaObject);
+                    if (t.Alias != null) s += " AS " + Quote(t.Alias.Value);
+                    return s;
+                }
+            case VariableTableReference v:
+                return Quote(v.Variable.Name) + (v.Alias != null ? " AS " + Quote(v.Alias.Value) : "");
+            case InlineDerivedTable d:
+                {
+                    var cols = d.Columns.Select((c, i) => $"column{i + 1} AS {Quote(c.Value)}");
+                    var rows = d.RowValues.Select(r => "(" + Args(r.ColumnValues) + ")");
+                    return $"(SELECT {string.Join(", ", cols)} FROM (VALUES {string.Join(", ", rows)})) AS {Quote(d.Alias.Value)}";
+                }
+            case SelectScalarExpression s:
+                return Render(s.Expression) + " AS " + Quote(s.ColumnName.Value ?? Unquote(toks[s.ColumnName.FirstTokenIndex].Text));
+            case FunctionCall fc: return Function(fc);
+        }
+        return Render(f.FirstTokenIndex, f.LastTokenIndex);
+    }
+
+    int ForStart(QuerySpecification q)
+    {
+        for (int i = q.ForClause.FirstTokenIndex; i >= q.FirstTokenIndex; i--)
+            if (toks[i].TokenType == TSqlTokenType.For) return i;
+        return q.ForClause.FirstTokenIndex;
+    }
+
+    string Function(FunctionCall fc)
+    {
+        var a = fc.Parameters;
+        string name = fc.FunctionName.Value.ToUpperInvariant();
+        string over = fc.OverClause != null ? " " + Render(fc.OverClause) : "";
+        string distinct = fc.UniqueRowFilter == UniqueRowFilter.Distinct ? "DISTINCT " : "";
+        switch (name)
+        {
+            case "ISNULL": return $"ifnull({Args(a)})";
+            case "LEN": return $"tsql_len({Args(a)})";
+            case "DATALENGTH": return $"length({Args(a)})";
+            case "SUBSTRING": return $"substr({Args(a)})";
+            case "CHARINDEX": return $"tsql_charindex({Args(a)})";
+            case "COUNT_BIG": return $"count({distinct}{(a.Count == 1 && a[0] is ColumnReferenceExpression { ColumnType: ColumnType.Wildcard } ? "*" : Args(a))}){over}";
+            case "GETDATE": case "SYSDATETIME": case "GETUTCDATE": case "SYSUTCDATETIME": return "tsql_getdate()";
+            case "SCOPE_IDENTITY": Variables.Add("@__scope_identity"); return "@__scope_identity";
+            case "DATEADD": return $"tsql_dateadd({DatePart(a[0])}, {Render(a[1])}, {Render(a[2])})";
+            case "DATEDIFF": return $"tsql_datediff({DatePart(a[0])}, {Render(a[1])}, {Render(a[2])})";
+            case "DATEPART": return $"tsql_datepart({DatePart(a[0])}, {Render(a[1])})";
+            case "YEAR": case "MONTH": case "DAY": return $"tsql_datepart('{name.ToLowerInvariant()}', {Render(a[0])})";
+            case "OBJECT_ID": return ObjectId(a[0]);
+            case "COL_LENGTH": return $"(SELECT max_length FROM \"sys.columns\" WHERE object_id = {ObjectId(a[0])} AND name = ({Render(a[1])}) COLLATE NOCASE)";
+            case "OBJECT_NAME": return $"(SELECT name FROM \"sys.objects\" WHERE object_id = ({Render(a[0])}))";
+            case "SCHEMA_NAME": return "'dbo'";
+            case "SCHEMA_ID": return "1";
+            case "DB_NAME": Variables.Add("@__dbname"); return "@__dbname";
+            case "NEWID": return "tsql_newid()";
+            case "QUOTENAME": return $"('[' || replace({Render(a[0])}, ']', ']]') || ']')";
+            case "STUFF": return $"tsql_stuff({Args(a)})";
+            case "REPLICATE": return $"tsql_replicate({Args(a)})";
+            case "SPACE": return $"tsql_replicate(' ', {Render(a[0])})";
+            case "ISDATE": return $"tsql_isdate({Args(a)})";
+            case "ISNUMERIC": return $"tsql_isnumeric({Args(a)})";
+            case "FLOOR": return $"tsql_floor({Args(a)})";
+            case "CEILING": return $"tsql_ceiling({Args(a)})";
+            case "ROUND": return $"tsql_round({Args(a)})";
+            case "POWER": return $"tsql_power({Args(a)})";
+            case "TYPE_NAME": return $"tsql_typename({Args(a)})";
+            case "ASCII": return $"unicode({Args(a)})";
+            case "UNICODE": return $"unicode({Args(a)})";
+            case "NCHAR": return $"char({Args(a)})";
+        }
+        return Render(fc.FirstTokenIndex, fc.LastTokenIndex);
+    }
+}
