@@ -217,7 +217,7 @@ public static class Errors
         rx = System.Text.RegularExpressions.Regex.Match(m, @"no such table: (?:\w+\.)?(\S+)");
         if (rx.Success) return new SqlError(208, $"Invalid object name '{rx.Groups[1].Value}'.", 16, true);
         rx = System.Text.RegularExpressions.Regex.Match(m, @"no such column: (\S+)");
-        if (rx.Success) return new SqlError(207, $"Invalid column name '{rx.Groups[1].Value.Split('.')[^1]}'.", 16, true);
+        if (rx.Success) return new SqlError(207, $"Invalid column name '{rx.Groups[1].Value.Split('.')[^1].Trim('"')}'.", 16, true);
         rx = System.Text.RegularExpressions.Regex.Match(m, @"(?:table|index|view) (\S+) already exists");
         if (rx.Success) return new SqlError(2714, $"There is already an object named {rx.Groups[1].Value} in the database.", 16, true);
         rx = System.Text.RegularExpressions.Regex.Match(m, @"no such function: (\S+)");

@@ -65,7 +65,7 @@ public sealed class SqlType
     }
 
     /// <summary>The SQLite declared type written into CREATE TABLE (kept verbatim so that decltype gives it back).</summary>
-    public string SqliteDecl() => ToString();
+    public string SqliteDecl() => Length < 0 ? $"{Name}(-1)" : ToString();
 
     static readonly string[] Precedence = { "sql_variant", "datetimeoffset", "datetime2", "datetime", "smalldatetime", "date", "time",
         "float", "real", "decimal", "numeric", "money", "smallmoney", "bigint", "int", "smallint", "tinyint", "bit",
