@@ -169,7 +169,7 @@ public sealed partial class Session
         if (dflt != null) sb.Append(" DEFAULT (").Append(dflt).Append(')');
         if (t.Name == "timestamp")
         {
-            after.Add($"CREATE TRIGGER {Translator.Quote(table + "$rv_ins")} AFTER INSERT ON {Translator.Quote(table)} BEGIN UPDATE {Translator.Quote(table)} SET {name} = tsql_rowversion() WHERE rowid = NEW.rowid; END");
+            sb.Append(" DEFAULT (tsql_rowversion())");
             after.Add($"CREATE TRIGGER {Translator.Quote(table + "$rv_upd")} AFTER UPDATE ON {Translator.Quote(table)} WHEN NEW.{name} IS OLD.{name} BEGIN UPDATE {Translator.Quote(table)} SET {name} = tsql_rowversion() WHERE rowid = NEW.rowid; END");
         }
         return sb.ToString();

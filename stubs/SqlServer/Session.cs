@@ -517,7 +517,8 @@ public sealed partial class Session
                 }
             default: throw new SqlError(40000, "Unsupported statement.");
         }
-        if (spec.OutputClause != null || spec.OutputIntoClause != null) throw new SqlError(40000, "OUTPUT is not supported by the stand-in.", 16, true);
+        if (spec.OutputIntoClause != null) throw new SqlError(40000, "OUTPUT ... INTO is not supported by the stand-in.", 16, true);
+        if (spec.OutputClause != null) { Output(sql, tr, spec, ctx, w); return; }
         using var c = Command(sql, tr, ctx);
         int n = c.ExecuteNonQuery();
         rowcount = n;
@@ -528,6 +529,22 @@ public sealed partial class Session
             scopeIdentity = c2.ExecuteScalar();
         }
         Done(w, ctx, cmd, n, true);
+    }
+
+    /// <summary>OUTPUT inserted.x / deleted.x (without INTO) as SQLite's RETURNING.</summary>
+    void Output(string sql, Translator tr, DataModificationSpecification spec, Ctx ctx, TdsWriter w)
+    {
+        var target = spec switch { InsertSpecification i => i.Target, UpdateSpecification u => u.Target, DeleteSpecification d => d.Target, _ => null };
+        var cols = target is NamedTableReference nt ? TableColumns(Translator.TableName(nt.SchemaObject)) : new();
+        var exprs = new List<string>(); var types = new List<(string, SqlType)>();
+        foreach (var e in spec.OutputClause.SelectColumns.OfType<SelectScalarExpression>())
+        {
+            string name = e.ColumnName?.Value ?? (e.Expression as ColumnReferenceExpression)?.MultiPartIdentifier.Identifiers[^1].Value ?? "";
+            string x = System.Text.RegularExpressions.Regex.Replace(tr.Render(e.Expression), "\"(inserted|deleted)\"\\s*\\.", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            exprs.Add(x + " AS " + Translator.Quote(name));
+            types.Add((name, e.Expression is ColumnReferenceExpression ? cols.FirstOrDefault(c => c.Item1.Equals(name, StringComparison.OrdinalIgnoreCase)).Item2 : null));
+        }
+        Query(sql + " RETURNING " + string.Join(", ", exprs), tr, ctx, types, w);
     }
 
     string PlainDml(Translator tr, TSqlStatement stmt, DataModificationSpecification spec)

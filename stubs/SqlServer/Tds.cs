@@ -226,6 +226,7 @@ public sealed class TdsConnection
                 ps.Add(new RpcParam { Name = name, Output = (st & 1) != 0, Type = type, Value = value });
             }
             bool last = r.End;
+            if (Trace) Console.Error.WriteLine($"   rpc {proc}: " + string.Join(" | ", ps.Select(p => p.Name + "=" + p.Value)));
             session.Rpc(proc, ps, w, last);
         }
     }

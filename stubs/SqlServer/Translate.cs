@@ -44,6 +44,7 @@ public sealed class Translator
         public override void Visit(NamedTableReference n) => t.Add(n);
         public override void Visit(VariableTableReference n) => t.Add(n);
         public override void Visit(InlineDerivedTable n) => t.Add(n);
+        public override void Visit(OutputClause n) => t.Add(n);
         public override void Visit(SelectScalarExpression n) { if (n.ColumnName != null && n.ColumnName.FirstTokenIndex < n.Expression.FirstTokenIndex) t.Add(n); }
     }
 
@@ -181,6 +182,7 @@ public sealed class Translator
             case SelectScalarExpression s:
                 return Render(s.Expression) + " AS " + Quote(s.ColumnName.Value ?? Unquote(toks[s.ColumnName.FirstTokenIndex].Text));
             case FunctionCall fc: return Function(fc);
+            case OutputClause: return "";
         }
         return Render(f.FirstTokenIndex, f.LastTokenIndex);
     }
