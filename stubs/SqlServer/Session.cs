@@ -683,6 +683,21 @@ public sealed partial class Session
                     int timeout = Arg("@LockTimeout", 3) is long lt ? (int)lt : -1;
                     return server.Locks.Get(this, Convert.ToString(Arg("@Resource", 0)), owner.Equals("Transaction", StringComparison.OrdinalIgnoreCase) && trancount > 0, timeout);
                 }
+            case "sp_rename":
+                {
+                    var parts = (Convert.ToString(Arg("@objname", 0)) ?? "").Split('.').Select(x => Translator.Unquote(x.Trim())).Where(x => x != "dbo").ToList();
+                    string to = Translator.Unquote(Convert.ToString(Arg("@newname", 1)) ?? ""), kind = (Convert.ToString(Arg("@objtype", 2)) ?? "").ToUpperInvariant();
+                    if (kind == "COLUMN" && parts.Count >= 2) Exec($"ALTER TABLE {Translator.Quote(parts[^2])} RENAME COLUMN {Translator.Quote(parts[^1])} TO {Translator.Quote(to)}");
+                    else if (kind is "" or "OBJECT")
+                    {
+                        using var c = Db.CreateCommand();
+                        c.CommandText = "SELECT type FROM sqlite_master WHERE name = $n COLLATE NOCASE";
+                        c.Parameters.AddWithValue("$n", parts[^1]);
+                        if (c.ExecuteScalar() as string == "table") Exec($"ALTER TABLE {Translator.Quote(parts[^1])} RENAME TO {Translator.Quote(to)}");
+                    }
+                    Interlocked.Increment(ref Server.SchemaVersion);
+                    return 0;
+                }
             case "sp_releaseapplock":
                 server.Locks.Release(this, Convert.ToString(Arg("@Resource", 0)));
                 return 0;

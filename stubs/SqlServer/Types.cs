@@ -41,6 +41,7 @@ public sealed class SqlType
         int p = text.IndexOf('(');
         if (p >= 0) { name = text[..p]; args = text[(p + 1)..].TrimEnd(')', ' '); }
         name = name.Trim().Trim('[', ']').ToLowerInvariant();
+        if (name.EndsWith(" real")) name = name[..^5]; // the stand-in's marker for REAL affinity (see SqliteDecl)
         if (name.StartsWith("sys.")) name = name[4..];
         int a1 = 0, a2 = 0;
         if (args != null)
@@ -65,7 +66,10 @@ public sealed class SqlType
     }
 
     /// <summary>The SQLite declared type written into CREATE TABLE (kept verbatim so that decltype gives it back).</summary>
-    public string SqliteDecl() => Length < 0 ? $"{Name}(-1)" : ToString();
+    /// Decimal and money columns get the extra word "real" so that SQLite keeps 5.0 as a real (NUMERIC affinity
+    /// would store it as the integer 5 and make 5 / 2 an integer division).
+    public string SqliteDecl() => Length < 0 ? $"{Name}(-1)" :
+        IsDecimal ? $"{Name} real({Precision},{Scale})" : Name is "money" or "smallmoney" ? Name + " real" : ToString();
 
     static readonly string[] Precedence = { "sql_variant", "datetimeoffset", "datetime2", "datetime", "smalldatetime", "date", "time",
         "float", "real", "decimal", "numeric", "money", "smallmoney", "bigint", "int", "smallint", "tinyint", "bit",
