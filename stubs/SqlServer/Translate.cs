@@ -14,10 +14,33 @@ public sealed class Translator
     readonly HashSet<TSqlFragment> active = new();
     public readonly HashSet<string> Variables = new(StringComparer.OrdinalIgnoreCase);
 
+    // CROSS/OUTER APPLY of a subquery giving at most one row: the APPLY becomes a join with a one-row table
+    // (ON EXISTS (subquery) for CROSS), and each alias.column becomes a correlated scalar subquery.
+    readonly Dictionary<string, QuerySpecification> applies = new(StringComparer.OrdinalIgnoreCase);
+
     public Translator(TSqlFragment root)
     {
         toks = root.ScriptTokenStream;
+        root.Accept(new ApplyFinder(this));
         root.Accept(new Collector(this));
+    }
+
+    sealed class ApplyFinder : TSqlFragmentVisitor
+    {
+        readonly Translator t;
+        public ApplyFinder(Translator t) { this.t = t; }
+        public override void Visit(UnqualifiedJoin n)
+        {
+            if (n.UnqualifiedJoinType is not (UnqualifiedJoinType.CrossApply or UnqualifiedJoinType.OuterApply)) return;
+            if (n.SecondTableReference is QueryDerivedTable { QueryExpression: QuerySpecification q } d && d.Alias != null && OneRow(q))
+            {
+                t.applies[d.Alias.Value] = q;
+                t.Add(n);
+            }
+        }
+        static bool OneRow(QuerySpecification q) =>
+            q.FromClause == null || q.TopRowFilter != null && q.TopRowFilter.Expression is IntegerLiteral { Value: "1" } or ParenthesisExpression { Expression: IntegerLiteral { Value: "1" } }
+            || q.GroupByClause == null && q.SelectElements.All(e => e is SelectScalarExpression { Expression: FunctionCall f } && f.FunctionName.Value.ToUpperInvariant() is "SUM" or "MIN" or "MAX" or "COUNT" or "AVG");
     }
 
     void Add(TSqlFragment f)
@@ -45,6 +68,10 @@ public sealed class Translator
         public override void Visit(VariableTableReference n) => t.Add(n);
         public override void Visit(InlineDerivedTable n) => t.Add(n);
         public override void Visit(OutputClause n) => t.Add(n);
+        public override void Visit(ColumnReferenceExpression n)
+        {
+            if (n.MultiPartIdentifier?.Count == 2 && t.applies.ContainsKey(n.MultiPartIdentifier.Identifiers[0].Value)) t.Add(n);
+        }
         public override void Visit(SelectScalarExpression n) { if (n.ColumnName != null && n.ColumnName.FirstTokenIndex < n.Expression.FirstTokenIndex) t.Add(n); }
     }
 
@@ -183,6 +210,26 @@ public sealed class Translator
                 return Render(s.Expression) + " AS " + Quote(s.ColumnName.Value ?? Unquote(toks[s.ColumnName.FirstTokenIndex].Text));
             case FunctionCall fc: return Function(fc);
             case OutputClause: return "";
+            case UnqualifiedJoin j:
+                {
+                    var q = applies[((QueryDerivedTable)j.SecondTableReference).Alias.Value];
+                    string alias = Quote(((QueryDerivedTable)j.SecondTableReference).Alias.Value);
+                    return Render(j.FirstTableReference) + (j.UnqualifiedJoinType == UnqualifiedJoinType.CrossApply
+                        ? $" JOIN (SELECT 1 AS __one) AS {alias} ON EXISTS ({Render(q)})" : $" LEFT JOIN (SELECT 1 AS __one) AS {alias} ON 1");
+                }
+            case ColumnReferenceExpression c:
+                {
+                    var q = applies[c.MultiPartIdentifier.Identifiers[0].Value];
+                    string col = c.MultiPartIdentifier.Identifiers[1].Value;
+                    var e = q.SelectElements.OfType<SelectScalarExpression>().FirstOrDefault(x =>
+                        (x.ColumnName?.Value ?? (x.Expression as ColumnReferenceExpression)?.MultiPartIdentifier?.Identifiers[^1].Value ?? "").Equals(col, StringComparison.OrdinalIgnoreCase));
+                    if (e == null) return Render(c.FirstTokenIndex, c.LastTokenIndex);
+                    var sb = new StringBuilder("(SELECT ").Append(Render(e.Expression));
+                    int from = q.FromClause?.FirstTokenIndex ?? -1;
+                    if (from >= 0) sb.Append(' ').Append(Render(from, q.LastTokenIndex));
+                    if (q.TopRowFilter != null) sb.Append(" LIMIT 1");
+                    return sb.Append(')').ToString();
+                }
         }
         return Render(f.FirstTokenIndex, f.LastTokenIndex);
     }
