@@ -228,7 +228,7 @@ public static class Catalog
     public static readonly string[] Views =
     {
         $@"CREATE TEMP VIEW ""sys.objects"" AS
-           SELECT m.rowid AS object_id, m.name AS name, CASE m.type WHEN 'table' THEN 'U' ELSE 'V' END AS type,
+           SELECT m.rowid AS object_id, m.name COLLATE NOCASE AS name, CASE m.type WHEN 'table' THEN 'U' ELSE 'V' END AS type,
                   CASE m.type WHEN 'table' THEN 'USER_TABLE' ELSE 'VIEW' END AS type_desc, 1 AS schema_id, 0 AS parent_object_id, 0 AS is_ms_shipped
            FROM main.sqlite_master m WHERE m.type IN ('table', 'view') AND {Visible}
            UNION ALL SELECT -m.rowid, m.name, 'U', 'USER_TABLE', 1, 0, 0 FROM temp.sqlite_master m WHERE m.type = 'table'

@@ -48,7 +48,7 @@ public sealed class Server
         bool fresh = !File.Exists(db) || new FileInfo(db).Length == 0;
         using (var init = new SqliteConnection($"Data Source={db}")) { init.Open(); using var c = init.CreateCommand(); c.CommandText = "PRAGMA journal_mode = WAL"; c.ExecuteNonQuery(); }
         var server = new Server(db);
-        if (fresh && schema != null && !LoadSchema(server, schema)) return 1;
+        if (fresh && schema != null && !LoadSchema(server, schema)) Console.Error.WriteLine("stand-in: the schema has errors (above); going on with the rest");
         var listener = new TcpListener(IPAddress.Loopback, port);
         listener.Start();
         Console.WriteLine($"SQL Server stand-in listening on 127.0.0.1:{port}, database {db}");

@@ -67,13 +67,16 @@ public sealed partial class Session
             if (p == "sp_executesql")
             {
                 string stmt = ps.Count > 0 ? ps[0].Value as string : "";
+                var missing = ps.Skip(2).FirstOrDefault(x => x.Default);
+                if (missing != null)
+                    throw new SqlError(8178, $"The parameterized query '({ps[1].Value}){stmt}' expects the parameter '{missing.Name}', which was not supplied.");
                 foreach (var x in ps.Skip(2)) ctx.Vars[x.Name] = (x.Type, SqlType.ToStorage(x.Value, x.Type));
                 RunText(stmt ?? "", ctx, w);
                 foreach (var x in ps.Skip(2).Where(x => x.Output)) ReturnValue(w, x, ctx.Vars[x.Name].value);
             }
             else
             {
-                var args = ps.Select(x => (x.Name, (x.Type, SqlType.ToStorage(x.Value, x.Type)))).ToList();
+                var args = ps.Where(x => !x.Default).Select(x => (x.Name, (x.Type, SqlType.ToStorage(x.Value, x.Type)))).ToList();
                 var outs = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
                 status = CallProc(proc, args, ctx, w, outs);
                 foreach (var x in ps.Where(x => x.Output)) ReturnValue(w, x, outs.TryGetValue(x.Name, out var v) ? v : null);

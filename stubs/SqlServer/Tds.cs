@@ -223,10 +223,10 @@ public sealed class TdsConnection
                 if (peek == 0x80 || peek == 0xFF || peek == 0xFE) { r.Byte(); break; }
                 string name = r.BVarChar(); byte st = r.Byte();
                 var (type, value) = SqlType.ReadParam(r);
-                ps.Add(new RpcParam { Name = name, Output = (st & 1) != 0, Type = type, Value = value });
+                ps.Add(new RpcParam { Name = name, Output = (st & 1) != 0, Default = (st & 2) != 0, Type = type, Value = value });
             }
             bool last = r.End;
-            if (Trace) Console.Error.WriteLine($"   rpc {proc}: " + string.Join(" | ", ps.Select(p => p.Name + "=" + p.Value)));
+            if (Trace) Console.Error.WriteLine($"   rpc {proc}: " + string.Join(" | ", ps.Select(p => p.Name + (p.Default ? "(default)" : "") + "=" + p.Value)));
             session.Rpc(proc, ps, w, last);
         }
     }
@@ -239,5 +239,5 @@ public sealed class TdsConnection
 
 public sealed class RpcParam
 {
-    public string Name; public bool Output; public SqlType Type; public object Value;
+    public string Name; public bool Output, Default; public SqlType Type; public object Value;
 }

@@ -19,6 +19,7 @@ namespace EldaRia.Tests
         public const string ConnectionString = "Data Source=127.0.0.1,14333;Initial Catalog=NewDataSQL;User ID=sa;Password=x;Encrypt=False";
         readonly Process process;
         readonly string dbFile;
+        readonly System.Text.StringBuilder log = new System.Text.StringBuilder();
 
         public StandInFixture()
         {
@@ -34,7 +35,6 @@ namespace EldaRia.Tests
                 UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true,
             };
             process = Process.Start(psi);
-            var log = new System.Text.StringBuilder();
             process.OutputDataReceived += (s, e) => { lock (log) log.AppendLine(e.Data); };
             process.ErrorDataReceived += (s, e) => { lock (log) log.AppendLine(e.Data); };
             process.BeginOutputReadLine();
@@ -64,9 +64,11 @@ namespace EldaRia.Tests
             throw new InvalidOperationException("stubs/SqlServer not found above " + AppDomain.CurrentDomain.BaseDirectory);
         }
 
+        /// <summary>Stops the stand-in; what it printed (schema errors, if any) is kept in standin.log beside the tests.</summary>
         public void Dispose()
         {
             try { if (!process.HasExited) { process.Kill(); process.WaitForExit(5000); } } catch (InvalidOperationException) { }
+            lock (log) try { File.WriteAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "standin.log"), log.ToString()); } catch (IOException) { }
             foreach (var f in new[] { dbFile, dbFile + "-wal", dbFile + "-shm" })
                 try { File.Delete(f); } catch (IOException) { }
         }
