@@ -103,13 +103,13 @@ public sealed partial class Session
             switch (type)
             {
                 case 5: r.Byte(); BeginTran(w); break;
-                case 7: { r.BVarChar(); byte flags = r.End ? (byte)0 : r.Byte(); CommitTran(w, true); if ((flags & 1) != 0) BeginTran(w); break; }
+                case 7: { r.TmName(); byte flags = r.End ? (byte)0 : r.Byte(); CommitTran(w, true); if ((flags & 1) != 0) BeginTran(w); break; }
                 case 8:
                     {
-                        string name = r.BVarChar(); byte flags = r.End ? (byte)0 : r.Byte();
+                        string name = r.TmName(); byte flags = r.End ? (byte)0 : r.Byte();
                         RollbackTran(w, name, true); if ((flags & 1) != 0) BeginTran(w); break;
                     }
-                case 9: Exec("SAVEPOINT " + Translator.Quote(r.BVarChar())); break;
+                case 9: Exec("SAVEPOINT " + Translator.Quote(r.TmName())); break;
                 default: throw new SqlError(8525, "Distributed transactions are not supported by this server.");
             }
         }

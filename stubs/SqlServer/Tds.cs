@@ -19,6 +19,7 @@ public sealed class TdsReader
     public byte[] Bytes(int n) { var r = new byte[n]; Array.Copy(b, pos, r, 0, n); pos += n; return r; }
     public string UnicodeChars(int n) { var s = Encoding.Unicode.GetString(b, pos, n * 2); pos += n * 2; return s; }
     public string BVarChar() => UnicodeChars(Byte());
+    public string TmName() => UnicodeChars(Byte() / 2); // transaction names in TM requests count bytes
     public byte[] UShortBytes() { int n = UShort(); return n == 0xFFFF ? null : Bytes(n); }
     public byte[] Plp()
     {

@@ -56,7 +56,7 @@ public sealed class Translator
         public Collector(Translator t) { this.t = t; }
         public override void Visit(BinaryExpression n) { if (n.BinaryExpressionType == BinaryExpressionType.Add) t.Add(n); }
         public override void Visit(QuerySpecification n) { if (n.TopRowFilter != null || n.ForClause != null) t.Add(n); }
-        public override void Visit(FunctionCall n) { if (n.CallTarget == null) t.Add(n); }
+        public override void Visit(FunctionCall n) { if (n.CallTarget == null || n.CallTarget is ExpressionCallTarget && n.FunctionName.Value.Equals("value", StringComparison.OrdinalIgnoreCase)) t.Add(n); }
         public override void Visit(CastCall n) => t.Add(n);
         public override void Visit(ConvertCall n) => t.Add(n);
         public override void Visit(TryCastCall n) => t.Add(n);
@@ -173,6 +173,12 @@ public sealed class Translator
         {
             case BinaryExpression b:
                 return $"tsql_add({Render(b.FirstExpression)}, {Render(b.SecondExpression)})";
+            case QuerySpecification q when q.ForClause is XmlForClause && q.SelectElements.Count == 1 && q.SelectElements[0] is SelectScalarExpression one:
+                {
+                    // FOR XML PATH('') string aggregation: the rows' values joined in order
+                    int from = q.FromClause?.FirstTokenIndex ?? ForStart(q);
+                    return $"SELECT group_concat(__x, '') FROM (SELECT {Render(one.Expression)} AS __x {Render(from, ForStart(q) - 1)})";
+                }
             case QuerySpecification q:
                 {
                     var sb = new StringBuilder();
@@ -243,6 +249,7 @@ public sealed class Translator
 
     string Function(FunctionCall fc)
     {
+        if (fc.CallTarget is ExpressionCallTarget ect) return Render(ect.Expression); // (... FOR XML PATH(''), TYPE).value('.', ...)
         var a = fc.Parameters;
         string name = fc.FunctionName.Value.ToUpperInvariant();
         string over = fc.OverClause != null ? " " + Render(fc.OverClause) : "";
