@@ -17,6 +17,7 @@ public static class Catalog
         c.CreateCollation("TSQL", (a, b) => string.Compare(a.TrimEnd(' '), b.TrimEnd(' '), StringComparison.OrdinalIgnoreCase));
         c.CreateFunction("tsql_add", (object a, object b) => Add(a, b), true);
         c.CreateFunction("tsql_convert", (string t, object v, object style) => Convert(t, v, style), true);
+        c.CreateFunction("tsql_baddate", (object v) => v is string d ? (d.Length != 23 || d[4] != '-' || d[10] != ' ' || d[19] != '.' ? 1L : 0L) : v is long or double ? 1L : 0L, true);
         c.CreateFunction("tsql_getdate", () => DateTime.Now.ToString(SqlType.DateFormat, Inv), false);
         c.CreateFunction("tsql_rowversion", () => { var v = BitConverter.GetBytes(Interlocked.Increment(ref rowVersion)); Array.Reverse(v); return v; }, false);
         c.CreateFunction("tsql_newid", () => Guid.NewGuid().ToString("D").ToUpperInvariant(), false);

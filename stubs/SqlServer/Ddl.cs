@@ -41,6 +41,13 @@ public sealed partial class Session
                     var tr = new Translator(v.SelectStatement);
                     string cols = v.Columns.Count > 0 ? "(" + string.Join(", ", v.Columns.Select(c => Translator.Quote(c.Value))) + ")" : "";
                     Exec($"CREATE VIEW {name}{cols} AS {tr.Render(v.SelectStatement).Trim().TrimEnd(';')}");
+                    // the T-SQL text is kept to type the view's computed columns (SQLite keeps no type for them)
+                    using (var c = Db.CreateCommand())
+                    {
+                        c.CommandText = "INSERT OR REPLACE INTO __views (name, definition) VALUES ($n, $d)";
+                        c.Parameters.AddWithValue("$n", v.SchemaObjectName.BaseIdentifier.Value); c.Parameters.AddWithValue("$d", TokenText(v));
+                        c.ExecuteNonQuery();
+                    }
                     break;
                 }
             case DropTableStatement dt:
@@ -118,6 +125,19 @@ public sealed partial class Session
             if (seed != 1) Exec($"INSERT INTO {(temp ? "temp." : "")}sqlite_sequence (name, seq) VALUES ({Lit(table)}, {seed - 1})");
         }
         foreach (var a in after) Exec(a);
+        DateTriggers(table, temp, def.ColumnDefinitions.Where(c => c.DataType != null && Catalog.CachedType(TokenText(c.DataType)).IsDate)
+            .Select(c => (Translator.Quote(c.ColumnIdentifier.Value), Catalog.CachedType(TokenText(c.DataType)).Name)).ToList());
+    }
+
+    /// <summary>Dates written as text in another form (a literal '2020-01-31') are brought to the stored form
+    /// 'yyyy-MM-dd HH:mm:ss.fff' after each insert or update, so that they compare with dates sent as parameters.</summary>
+    void DateTriggers(string table, bool temp, List<(string col, string type)> cols)
+    {
+        if (cols.Count == 0) return;
+        string q = Translator.Quote(table), when = string.Join(" OR ", cols.Select(c => $"tsql_baddate(NEW.{c.col})"));
+        string set = string.Join(", ", cols.Select(c => $"{c.col} = tsql_convert('{c.type}', {c.col}, NULL)"));
+        foreach (var ev in new[] { "INSERT", "UPDATE" })
+            Exec($"CREATE {(temp ? "TEMP " : "")}TRIGGER {Translator.Quote(table + "$dates_" + ev.ToLowerInvariant())} AFTER {ev} ON {q} WHEN {when} BEGIN UPDATE {q} SET {set} WHERE rowid = NEW.rowid; END");
     }
 
     static string References(ForeignKeyConstraintDefinition fk) =>

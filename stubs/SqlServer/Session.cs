@@ -290,6 +290,7 @@ public sealed partial class Session
             }
         }
         shapes[quoted] = cols;
+        if (!catalog && cols.Any(c => c.Item2 == null)) TypeViewColumns(quoted, cols);
         return cols;
     }
 
@@ -298,6 +299,23 @@ public sealed partial class Session
         using var c = Db.CreateCommand();
         c.CommandText = $"SELECT name FROM pragma_table_info({Lit(Translator.Unquote(quoted))}) WHERE pk = 1 AND type IN ('INTEGER', 'integer')";
         return c.ExecuteScalar() as string;
+    }
+
+    /// <summary>Types a view's computed columns from its T-SQL definition.</summary>
+    void TypeViewColumns(string quoted, List<(string, SqlType)> cols)
+    {
+        using var c = Db.CreateCommand();
+        c.CommandText = "SELECT definition FROM __views WHERE name = $n COLLATE NOCASE";
+        c.Parameters.AddWithValue("$n", Translator.Unquote(quoted));
+        if (c.ExecuteScalar() is not string def) return;
+        try
+        {
+            var view = Parse(def).Batches.SelectMany(b => b.Statements).OfType<ViewStatementBody>().First();
+            var typed = new TypeInfer(this, _ => null).Columns(view.SelectStatement);
+            for (int i = 0; i < cols.Count && i < typed.Count; i++)
+                if (cols[i].Item2 == null) cols[i] = (cols[i].Item1, typed[i].type);
+        }
+        catch (Exception) { }
     }
 
     static string Lit(string s) => "'" + s.Replace("'", "''") + "'";

@@ -91,7 +91,7 @@ public sealed class SqlType
     // ---------- values: SQLite storage form ----------
     public const string DateFormat = "yyyy-MM-dd HH:mm:ss.fff";
     static readonly string[] DateFormats = { "yyyy-MM-dd HH:mm:ss.FFFFFFF", "yyyy-MM-ddTHH:mm:ss.FFFFFFF", "yyyy-MM-dd", "yyyyMMdd",
-        "yyyy-MM-dd HH:mm", "yyyyMMdd HH:mm:ss", "yyyy-MM-ddTHH:mm:ss.FFFFFFFK", "MM/dd/yyyy", "MM/dd/yyyy HH:mm:ss", "M/d/yyyy h:mm:ss tt" };
+        "yyyy-MM-dd HH:mm", "yyyyMMdd HH:mm:ss", "yyyyMMdd HH:mm", "yyyyMMdd HH:mm:ss.FFF", "yyyy-MM-ddTHH:mm", "yyyy-MM-ddTHH:mm:ss.FFFFFFFK", "MM/dd/yyyy", "MM/dd/yyyy HH:mm:ss", "M/d/yyyy h:mm:ss tt" };
 
     public static bool TryParseDate(string s, out System.DateTime d) =>
         System.DateTime.TryParseExact(s.Trim(), DateFormats, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out d)
