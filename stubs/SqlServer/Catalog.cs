@@ -256,6 +256,17 @@ public static class Catalog
                   0 AS is_included_column, 0 AS is_descending_key
            FROM ""sys.objects"" o JOIN pragma_index_list(o.name) l JOIN pragma_index_info(l.name) i WHERE o.type = 'U'
            UNION ALL SELECT o.object_id, 1, 1, c.cid + 1, 1, 0, 0 FROM ""sys.objects"" o JOIN pragma_table_info(o.name) c WHERE o.type = 'U' AND {IdentityCol}",
+        @"CREATE TEMP VIEW ""sys.key_constraints"" AS
+           SELECT name, 3000000 + object_id * 100 + index_id AS object_id, object_id AS parent_object_id, CASE WHEN is_primary_key = 1 THEN 'PK' ELSE 'UQ' END AS type,
+                  index_id AS unique_index_id, 1 AS schema_id FROM ""sys.indexes"" WHERE is_primary_key = 1 OR is_unique_constraint = 1",
+        @"CREATE TEMP VIEW ""sys.foreign_keys"" AS
+           SELECT 'FK_' || o.name || '_' || f.id AS name, 4000000 + o.object_id * 100 + f.id AS object_id, o.object_id AS parent_object_id,
+                  (SELECT r.object_id FROM ""sys.objects"" r WHERE r.name = f.""table"" COLLATE NOCASE) AS referenced_object_id, 'F' AS type, 1 AS schema_id
+           FROM ""sys.objects"" o JOIN pragma_foreign_key_list(o.name) f WHERE o.type = 'U' AND f.seq = 0",
+        @"CREATE TEMP VIEW ""sys.default_constraints"" AS
+           SELECT 'DF_' || o.name || '_' || c.name AS name, 5000000 + o.object_id * 100 + c.cid AS object_id, o.object_id AS parent_object_id,
+                  c.cid + 1 AS parent_column_id, '(' || c.dflt_value || ')' AS definition, 'D' AS type, 1 AS schema_id
+           FROM ""sys.objects"" o JOIN pragma_table_info(o.name) c WHERE o.type = 'U' AND c.dflt_value IS NOT NULL",
         @"CREATE TEMP VIEW ""INFORMATION_SCHEMA.TABLES"" AS
            SELECT tsql_dbname() AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, name AS TABLE_NAME, CASE type WHEN 'U' THEN 'BASE TABLE' ELSE 'VIEW' END AS TABLE_TYPE
            FROM ""sys.objects"" WHERE type IN ('U', 'V') AND object_id > 0",
@@ -278,6 +289,7 @@ public static class Catalog
         ["is_hypothetical"] = SqlType.Bit, ["has_filter"] = SqlType.Bit, ["is_included_column"] = SqlType.Bit, ["is_descending_key"] = SqlType.Bit,
         ["is_ms_shipped"] = SqlType.Bit, ["default_object_id"] = SqlType.Int, ["ORDINAL_POSITION"] = SqlType.Int,
         ["CHARACTER_MAXIMUM_LENGTH"] = SqlType.Int, ["NUMERIC_PRECISION"] = SqlType.TinyInt, ["NUMERIC_SCALE"] = SqlType.Int,
+        ["parent_column_id"] = SqlType.Int, ["referenced_object_id"] = SqlType.Int, ["unique_index_id"] = SqlType.Int, ["definition"] = SqlType.NVarCharMax,
         ["name"] = new SqlType("nvarchar", 128), ["type_desc"] = new SqlType("nvarchar", 60),
     };
 }

@@ -165,7 +165,9 @@ public sealed class Translator
     string TypeText(TSqlFragment dt) => Lit(string.Concat(Enumerable.Range(dt.FirstTokenIndex, dt.LastTokenIndex - dt.FirstTokenIndex + 1).Select(i => toks[i].Text)));
 
     string ObjectId(ScalarExpression e) =>
-        $"(SELECT object_id FROM \"sys.objects\" WHERE name = tsql_objname({Render(e)}) COLLATE NOCASE)";
+        $"(SELECT __o.__id FROM {Objects} AS __o WHERE __o.__n = tsql_objname({Render(e)}) COLLATE NOCASE)";
+    // column names of its own, so that the caller's column names inside the argument are not taken as the catalog's
+    const string Objects = "(SELECT object_id AS __id, name AS __n FROM \"sys.objects\")";
 
     string Custom(TSqlFragment f)
     {
@@ -269,8 +271,8 @@ public sealed class Translator
             case "DATEPART": return $"tsql_datepart({DatePart(a[0])}, {Render(a[1])})";
             case "YEAR": case "MONTH": case "DAY": return $"tsql_datepart('{name.ToLowerInvariant()}', {Render(a[0])})";
             case "OBJECT_ID": return ObjectId(a[0]);
-            case "COL_LENGTH": return $"(SELECT max_length FROM \"sys.columns\" WHERE object_id = {ObjectId(a[0])} AND name = ({Render(a[1])}) COLLATE NOCASE)";
-            case "OBJECT_NAME": return $"(SELECT name FROM \"sys.objects\" WHERE object_id = ({Render(a[0])}))";
+            case "COL_LENGTH": return $"(SELECT __c.__l FROM (SELECT object_id AS __id, name AS __n, max_length AS __l FROM \"sys.columns\") AS __c WHERE __c.__id = {ObjectId(a[0])} AND __c.__n = ({Render(a[1])}) COLLATE NOCASE)";
+            case "OBJECT_NAME": return $"(SELECT __o.__n FROM {Objects} AS __o WHERE __o.__id = ({Render(a[0])}))";
             case "SCHEMA_NAME": return "'dbo'";
             case "SCHEMA_ID": return "1";
             case "DB_NAME": Variables.Add("@__dbname"); return "@__dbname";
