@@ -238,6 +238,10 @@ public static class Errors
         if (rx.Success) return new SqlError(208, $"Invalid object name '{rx.Groups[1].Value}'.", 16, true);
         rx = System.Text.RegularExpressions.Regex.Match(m, @"no such column: (\S+)");
         if (rx.Success) return new SqlError(207, $"Invalid column name '{rx.Groups[1].Value.Split('.')[^1].Trim('"')}'.", 16, true);
+        rx = System.Text.RegularExpressions.Regex.Match(m, @"table \S+ has no column named (\S+)");
+        if (rx.Success) return new SqlError(207, $"Invalid column name '{rx.Groups[1].Value}'.", 16, true);
+        if (System.Text.RegularExpressions.Regex.IsMatch(m, @"table \S+ has \d+ columns but \d+ values were supplied"))
+            return new SqlError(213, "Column name or number of supplied values does not match table definition.", 16, true);
         rx = System.Text.RegularExpressions.Regex.Match(m, @"(?:table|index|view) (\S+) already exists");
         if (rx.Success) return new SqlError(2714, $"There is already an object named {rx.Groups[1].Value} in the database.", 16, true);
         rx = System.Text.RegularExpressions.Regex.Match(m, @"no such function: (\S+)");

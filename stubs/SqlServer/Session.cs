@@ -426,7 +426,10 @@ public sealed partial class Session
         if (qs != null && qs.SelectElements.Any(e => e is SelectSetVariable)) { AssignSelect(sel, qs, ctx); return; }
         if (sel.Into != null) throw new SqlError(40000, "SELECT ... INTO is not supported by the stand-in.", 16, true);
         var tr = new Translator(sel);
-        string sql = tr.Render(sel.FirstTokenIndex, sel.LastTokenIndex).Trim().TrimEnd(';');
+        int last = sel.LastTokenIndex;
+        if (sel.OptimizerHints.Count > 0) // OPTION (...) query hints: left out
+            for (last = sel.OptimizerHints[0].FirstTokenIndex; last > sel.FirstTokenIndex && sel.ScriptTokenStream[last].TokenType != TSqlTokenType.Option; last--) { }
+        string sql = tr.Render(sel.FirstTokenIndex, last == sel.LastTokenIndex ? last : last - 1).Trim().TrimEnd(';');
         var infer = new TypeInfer(this, n => VarType(ctx, n));
         List<(string, SqlType)> cols = null;
         try { cols = infer.Columns(sel); } catch (Exception) { }

@@ -288,6 +288,9 @@ public sealed class Translator
             case "ROUND": return $"tsql_round({Args(a)})";
             case "POWER": return $"tsql_power({Args(a)})";
             case "TYPE_NAME": return $"tsql_typename({Args(a)})";
+            case "TYPE_ID": return $"tsql_typeid({Args(a)})";
+            case "OBJECT_DEFINITION": // the T-SQL text of a view or procedure
+                return $"(SELECT __d.definition FROM (SELECT name, definition FROM __views UNION ALL SELECT name, definition FROM __procs) AS __d WHERE __d.name = (SELECT __o.__n FROM {Objects} AS __o WHERE __o.__id = ({Render(a[0])})) COLLATE NOCASE)";
             case "ASCII": return $"unicode({Args(a)})";
             case "UNICODE": return $"unicode({Args(a)})";
             case "NCHAR": return $"char({Args(a)})";
