@@ -1,5 +1,5 @@
 // Stand-in for Microsoft SQL Server: the program. Listens on 127.0.0.1:<port>, speaks TDS 7.4 and keeps the data
-// in a SQLite file. Usage: dotnet SqlServerStandIn.dll --port N [--db FILE] [--schema DIR]
+// in a SQLite file. Usage: dotnet SqlServerStandIn.dll --port N [--db FILE] [--schema DIR] [--parent PID]
 // A new database file gets every DIR/*.sql file (by name; batches split by lines that are just GO).
 using System.Net;
 using System.Net.Sockets;
@@ -42,6 +42,7 @@ public sealed class Server
                 case "--port": port = int.Parse(args[i + 1]); break;
                 case "--db": db = args[i + 1]; break;
                 case "--schema": schema = args[i + 1]; break;
+                case "--parent": WatchParent(int.Parse(args[i + 1])); break;
             }
         }
         if (port == 0) { Console.Error.WriteLine("usage: SqlServerStandIn --port N [--db FILE] [--schema DIR]"); return 2; }
@@ -59,6 +60,17 @@ public sealed class Server
             new Thread(() => new TdsConnection(client, server).Run()) { IsBackground = true }.Start();
         }
     }
+
+    /// <summary>Ends the stand-in when the process that started it (a test run) is gone.</summary>
+    static void WatchParent(int pid) => new Thread(() =>
+    {
+        while (true)
+        {
+            try { if (System.Diagnostics.Process.GetProcessById(pid).HasExited) break; } catch (ArgumentException) { break; }
+            Thread.Sleep(1000);
+        }
+        Environment.Exit(0);
+    }) { IsBackground = true }.Start();
 
     /// <summary>Runs every *.sql file of the folder, batch by batch, as a client would send them.</summary>
     static bool LoadSchema(Server server, string dir)

@@ -30,7 +30,7 @@ namespace EldaRia.Tests
                 .Where(File.Exists).OrderByDescending(File.GetLastWriteTimeUtc).FirstOrDefault()
                 ?? throw new InvalidOperationException("The stand-in is not built: dotnet build stubs/SqlServer");
             dbFile = Path.Combine(Path.GetTempPath(), "eldaria-tests-" + Guid.NewGuid().ToString("N") + ".db");
-            var psi = new ProcessStartInfo("dotnet", $"\"{dll}\" --port {Port} --db \"{dbFile}\" --schema \"{Path.Combine(root, "db")}\"")
+            var psi = new ProcessStartInfo("dotnet", $"\"{dll}\" --port {Port} --db \"{dbFile}\" --schema \"{Path.Combine(root, "db")}\" --parent {Process.GetCurrentProcess().Id}")
             {
                 UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true,
             };
