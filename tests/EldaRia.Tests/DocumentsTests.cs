@@ -1,0 +1,247 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using Xunit;
+
+namespace EldaRia.Tests
+{
+    /// <summary>The documents part's jobs (numbers, invoices, credits, quotes, orders, GRVs, returns, consignments,
+    /// transfers, vouchers), through the library's own calls, against the SQL Server stand-in.</summary>
+    [Collection("db")]
+    public class DocumentsTests
+    {
+        static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
+
+        static object Scalar(string sql, params object[] values)
+        {
+            using (var c = new SqlConnection(DbConfig.MainConnectionString))
+            using (var cmd = new SqlCommand(sql, c))
+            {
+                c.Open();
+                for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        /// <summary>Inserts a row with the given values; every other NOT NULL column gets 0, '' or today.</summary>
+        static void InsertRow(string table, object values)
+        {
+            var given = values.GetType().GetProperties().ToDictionary(p => p.Name, p => p.GetValue(values), StringComparer.OrdinalIgnoreCase);
+            var cols = new List<string>(given.Keys);
+            using (var c = new SqlConnection(DbConfig.MainConnectionString))
+            {
+                c.Open();
+                var rest = new List<KeyValuePair<string, string>>();
+                using (var cmd = new SqlCommand("SELECT c.name, TYPE_NAME(c.system_type_id) FROM sys.columns c WHERE c.object_id = OBJECT_ID(@t) AND c.is_nullable = 0 AND c.is_identity = 0", c))
+                {
+                    cmd.Parameters.AddWithValue("@t", "dbo." + table);
+                    using (var r = cmd.ExecuteReader())
+                        while (r.Read()) rest.Add(new KeyValuePair<string, string>(r.GetString(0), r.GetString(1)));
+                }
+                using (var cmd = new SqlCommand { Connection = c })
+                {
+                    foreach (var col in rest.Where(x => !given.ContainsKey(x.Key)))
+                    {
+                        cols.Add(col.Key);
+                        given[col.Key] = col.Value.Contains("char") || col.Value.Contains("text") ? (object)""
+                            : col.Value.Contains("date") ? (object)DateTime.Today
+                            : col.Value == "uniqueidentifier" ? (object)Guid.NewGuid() : 0;
+                    }
+                    cmd.CommandText = "INSERT INTO " + table + " (" + string.Join(", ", cols.Select(x => "[" + x + "]")) + ") VALUES ("
+                        + string.Join(", ", cols.Select((x, i) => "@v" + i)) + ")";
+                    for (int i = 0; i < cols.Count; i++) cmd.Parameters.AddWithValue("@v" + i, given[cols[i]] ?? DBNull.Value);
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+
+        /// <summary>A fresh pool row of thirty empty slots for the type, and its counter set to prefix/start.</summary>
+        static void EmptyPool(string type, string prefixColumn, string prefix, string startColumn, int start)
+        {
+            Scalar("DELETE FROM NumberPool WHERE NUMBERTYPE = @p0", type);
+            var row = new Dictionary<string, object> { ["NUMBERTYPE"] = type };
+            var slots = string.Join(", ", Enumerable.Range(1, 30).Select(i => "Num" + i));
+            Scalar("INSERT INTO NumberPool (NUMBERTYPE, " + slots + ") VALUES (@p0, " + string.Join(", ", Enumerable.Range(1, 30).Select(i => "'0'")) + ")", type);
+            if (Convert.ToInt32(Scalar("SELECT COUNT(*) FROM Parameters")) == 0) InsertRow("Parameters", new { QuoteHeader = "" });
+            Scalar("UPDATE Parameters SET " + prefixColumn + " = @p0, " + startColumn + " = @p1", prefix, start);
+        }
+
+        static string Slot(string type, int slot) => Scalar("SELECT Num" + slot + " FROM NumberPool WHERE NUMBERTYPE = @p0", type).ToString().Trim();
+
+        [Fact]
+        public void NumberPool_ChecksOutRefillsCancelsMarksUsedAndRetires()
+        {
+            string prefix = Unique("Q").Substring(0, 6);
+            EmptyPool("QUOTE", "QuoteNumberPrefix", prefix, "QuoteNumberStart", 500);
+            EmptyPool("INVOICE", "InvoiceNumberPrefix", Unique("I").Substring(0, 6), "InvoiceNumberStart", 100);
+
+            // An empty pool is refilled from the counter, and the smallest number is checked out with its slot.
+            Assert.Equal(prefix + "500,1", NumberPool.GetNextItemNumber(NumberPool.NumberType.QUOTE));
+            Assert.Equal(prefix + "500,INUSE", Slot("QUOTE", 1));
+            Assert.Equal(prefix + "529", Slot("QUOTE", 30));
+            Assert.Equal(530, Convert.ToInt32(Scalar("SELECT MAX(QuoteNumberStart) FROM Parameters")));
+
+            // Cancelled: the number goes back and is handed out again.
+            NumberPool.CancelPoolNumber(prefix + "500", 1, NumberPool.NumberType.QUOTE);
+            Assert.Equal(prefix + "500", Slot("QUOTE", 1));
+            Assert.Equal(prefix + "500,1", NumberPool.GetNextItemNumber(NumberPool.NumberType.QUOTE));
+
+            // Used: the slot is emptied; a number a saved quote already holds is skipped.
+            NumberPool.SetAsUsedPoolNumber(1, NumberPool.NumberType.QUOTE);
+            Assert.Equal("0", Slot("QUOTE", 1));
+            InsertRow("QuoteHeader", new { QuoteNumber = prefix + "501" });
+            Assert.Equal(prefix + "502,3", NumberPool.GetNextItemNumber(NumberPool.NumberType.QUOTE));
+            Assert.Equal("0", Slot("QUOTE", 2));
+
+            // Retiring returns a checked-out number no document holds, and refills the invoice pool.
+            NumberPool.RetireInUseNumbers();
+            Assert.Equal(prefix + "502", Slot("QUOTE", 3));
+            Assert.NotEqual("0", Slot("INVOICE", 1));
+        }
+
+        [Fact]
+        public void NumberPool_WithoutAPoolRowRefusesToHandOutANumber()
+        {
+            Scalar("DELETE FROM NumberPool WHERE NUMBERTYPE = 'CUSTCONS'");
+            Assert.Throws<InvalidOperationException>(() => NumberPool.GetNextItemNumber(NumberPool.NumberType.CUSTCONS));
+        }
+        /// <summary>An entity with every unset text column filled with "" (the columns are NOT NULL).</summary>
+        static T Filled<T>(T entity)
+        {
+            foreach (var p in typeof(T).GetProperties().Where(p => p.PropertyType == typeof(string) && p.CanWrite && p.GetValue(entity) == null))
+                p.SetValue(entity, "");
+            return entity;
+        }
+
+        [Fact]
+        public void NumberpoolDLLinq_ChecksOutTheSmallestFreeNumberAndCleanUpFreesCheckedOutSlots()
+        {
+            EmptyPool("GRV", "GRVNumberPrefix", "GX", "GRVNumberStart", 1);
+            Scalar("UPDATE NumberPool SET Num1 = 'GX7', Num2 = 'GX5', Num3 = 'GX9,INUSE' WHERE NUMBERTYPE = 'GRV'");
+
+            Assert.Equal("GX5,2", NumberpoolDLLinq.GetNextItemNumber(NumberpoolDLLinq.NumberType.GRV));
+            Assert.Equal("GX5,INUSE", Slot("GRV", 2));
+
+            // Checked-out slots of types other than INVOICE are emptied.
+            NumberpoolDLLinq.CleanUpNumberPool();
+            Assert.Equal("0", Slot("GRV", 2));
+            Assert.Equal("0", Slot("GRV", 3));
+            Assert.Equal("GX7", Slot("GRV", 1));
+        }
+
+        [Fact]
+        public void InvoiceNumberGuard_RenumbersAClashingInvoiceFromThePoolAndCancelsOnlyOpenInvoices()
+        {
+            EmptyPool("INVOICE", "InvoiceNumberPrefix", "GI", "InvoiceNumberStart", 7000);
+            string number = Unique("INV");
+            // The context's connection is opened first, as SharedTransaction's callers do: under Mono a connection
+            // that Run opens and closes inside the completed scope throws on Close.
+            Func<MelvinixDataContext> open = () => { var d = new MelvinixDataContext(); d.Connection.Open(); return d; };
+            using (var db = open())
+                InvoiceNumberGuard.InsertNewHeader(db, Filled(new InvoiceHeader { InvoiceNumber = number, TransactionClosed = true }), (n, s) => throw new Exception("renumbered"));
+
+            string newNumber = null; int slot = 0;
+            using (var db = open())
+                InvoiceNumberGuard.InsertNewHeader(db, Filled(new InvoiceHeader { InvoiceNumber = number }), (n, s) => { newNumber = n; slot = s; });
+            Assert.Equal("GI7000", newNumber);
+            Assert.Equal(1, slot);
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM InvoiceHeader WHERE InvoiceNumber = @p0", newNumber)));
+
+            // The open invoice goes with its lines; the closed one is refused and stays.
+            InsertRow("InvoiceLine", new { InvoiceNumber = newNumber, PartNumber = "P1" });
+            using (var db = open())
+                InvoiceNumberGuard.CancelNewInvoice(db, newNumber);
+            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM InvoiceHeader WHERE InvoiceNumber = @p0", newNumber)));
+            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM InvoiceLine WHERE InvoiceNumber = @p0", newNumber)));
+            using (var db = open())
+                Assert.Throws<InvalidOperationException>(() => InvoiceNumberGuard.CancelNewInvoice(db, number));
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM InvoiceHeader WHERE InvoiceNumber = @p0", number)));
+        }
+
+        [Fact]
+        public void NumberSequencing_HandsOutBranchNumbersPastThoseUsedOrReserved()
+        {
+            string branch = Unique("B");
+            int seq;
+            Assert.Equal("Q1000000", clsNumberSequencing.CreateNewNumber(clsNumberSequencing.NumberPrefix.Q, branch, out seq));
+            Assert.Equal(1000000, seq);
+            // Reserved (temp) numbers are skipped; a used number moves from the temp list to the sequence.
+            Assert.Equal("Q1000001", clsNumberSequencing.CreateNewNumber(clsNumberSequencing.NumberPrefix.Q, branch, out seq));
+            clsNumberSequencing.NumberUsed(clsNumberSequencing.NumberPrefix.Q, 1000000, "Q1000000", branch);
+            Assert.False(clsNumberSequencing.CheckIfNumberUsed("Q1000000", branch));
+            Assert.Equal("Q1000002", clsNumberSequencing.CreateNewNumber(clsNumberSequencing.NumberPrefix.Q, branch, out seq));
+            Assert.Equal(new[] { 1000000 }, clsNumberSequencing.GetNumbersByPrefixAndBranch(clsNumberSequencing.NumberPrefix.Q, branch).Select(x => x.Numbers));
+        }
+
+        [Fact]
+        public void CreditNote_RefundsAtMostWhatTheJournalShowsIsOwedToTheCustomer()
+        {
+            string cust = Unique("C");
+            InsertRow("Journal", new { Client = cust, Amount = -80.0 });
+            InsertRow("Journal", new { Client = cust, Amount = -20.004 });
+            Assert.Equal(100.0, CreditNoteDL.GetRefundableAmount(cust, "", 150));
+            Assert.Equal(60.0, CreditNoteDL.GetRefundableAmount(cust, "", 60));
+            InsertRow("Journal", new { Client = cust, Amount = 150.0 });
+            Assert.Equal(0.0, CreditNoteDL.GetRefundableAmount(cust, "", 60));
+
+            // Cash sales: only the journal lines of that one invoice count.
+            string inv = Unique("INV");
+            InsertRow("Journal", new { Client = CreditNoteDL.CashSalesCustomer, RefInv = inv, Amount = -45.0 });
+            Assert.Equal(45.0, CreditNoteDL.GetRefundableAmount(" 502", inv, 100));
+
+            string cn = Unique("CN");
+            InsertRow("CreditNoteHeader", new { CreditNoteNumber = cn });
+            Assert.Contains(CreditNoteDL.GetCreditNoteNumbers(), x => x.CredNoteNumber == cn);
+        }
+
+        [Fact]
+        public void VoucherConfig_IsCreatedWithTheDefaultAndSaved()
+        {
+            var config = VoucherDL.GetOrCreateVoucherConfig();
+            Assert.NotNull(config);
+            config.URL = "http://127.0.0.1:1/voucher/";
+            config.CreateDebtorsInvoice = true;
+            VoucherDL.SaveVoucherConfig(config);
+            var read = VoucherDL.GetVoucherConfig();
+            Assert.Equal(config.id, read.id);
+            Assert.Equal("http://127.0.0.1:1/voucher/", read.URL);
+            Assert.True(read.CreateDebtorsInvoice);
+        }
+
+        [Fact]
+        public void Quote_LinesAreAddedCountedAndRemovedAndTheQuoteMarkedInvoiced()
+        {
+            string quote = Unique("Q");
+            InsertRow("QuoteHeader", new { QuoteNumber = quote });
+            // (QuoteDL.InsertQuoteLine leaves out QuoteLine's TAX, IsAlias, Colour, Size, AliasItemcode and Barcode,
+            // which db/00-core.sql makes NOT NULL without a default, so the line is written here.)
+            InsertRow("QuoteLine", new { QuoteNumber = quote, PartNumber = "P1", Quantity = 2.0 });
+            Assert.True(QuoteDL.IsInQuoteLine(quote, "P1"));
+            QuoteDL.UpdateQuoteLineQty(quote, "P1");
+            Assert.Equal(3.0, Convert.ToDouble(Scalar("SELECT Quantity FROM QuoteLine WHERE QuoteNumber = @p0", quote)));
+            QuoteDL.DeleteFromQuoteLine("P1", quote);
+            Assert.False(QuoteDL.IsInQuoteLine(quote, "P1"));
+
+            QuoteDL.UpdateQuoteInvoiced(quote, "INV1", 1);
+            Assert.Equal("INV1", Scalar("SELECT InvoiceNumber FROM QuoteHeader WHERE QuoteNumber = @p0", quote));
+            Assert.True(Convert.ToBoolean(Scalar("SELECT TransactionClosed FROM QuoteHeader WHERE QuoteNumber = @p0", quote)));
+            Assert.Contains(QuoteDL.GetQuotationNumbers(), x => x.QuoteNumber == quote);
+        }
+
+        [Fact]
+        public void JobCardQuotes_AreLinkedOnceAndTheAcceptedOnesGetTheInvoiceNumber()
+        {
+            string job = Unique("J"), accepted = Unique("Q"), other = Unique("Q");
+            JobCardLinksDL.SaveJobCardQuote(job, accepted, false);
+            JobCardLinksDL.SaveJobCardQuote(job, accepted, true);
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM JobCardQuotes WHERE JobNumber = @p0 AND Accepted = 1", job)));
+
+            InsertRow("QuoteHeader", new { QuoteNumber = accepted, JobNumber = job, Accepted = true });
+            InsertRow("QuoteHeader", new { QuoteNumber = other, JobNumber = job, Accepted = false });
+            JobCardLinksDL.UpdateJobcardQuoteInvoiceNumbers(job, "INV9");
+            Assert.Equal("INV9", Scalar("SELECT InvoiceNumber FROM QuoteHeader WHERE QuoteNumber = @p0", accepted));
+            Assert.NotEqual("INV9", Scalar("SELECT InvoiceNumber FROM QuoteHeader WHERE QuoteNumber = @p0", other));
+        }
+    }
+}
