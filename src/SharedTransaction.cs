@@ -32,21 +32,21 @@ namespace EldaRia
 
             // TransactionScopeOption.Required joins an ambient transaction if one is already open,
             // so a nested Run commits only when the outermost scope does.
-            using (var tx = new TransactionScope(TransactionScopeOption.Required, txOptions))
+            try
             {
-                if (connectionOpenedHere)
+                using (var tx = new TransactionScope(TransactionScopeOption.Required, txOptions))
                 {
-                    // Opening inside the scope enlists the connection in the ambient transaction;
-                    // an already open connection has to be enlisted explicitly below.
-                    db.Connection.Open();
-                }
-                else
-                {
-                    db.Connection.EnlistTransaction(Transaction.Current);
-                }
+                    if (connectionOpenedHere)
+                    {
+                        // Opening inside the scope enlists the connection in the ambient transaction;
+                        // an already open connection has to be enlisted explicitly below.
+                        db.Connection.Open();
+                    }
+                    else
+                    {
+                        db.Connection.EnlistTransaction(Transaction.Current);
+                    }
 
-                try
-                {
                     // An exception from work skips tx.Complete, so disposing the scope rolls
                     // everything back.
                     work((SqlConnection)db.Connection);
@@ -59,13 +59,14 @@ namespace EldaRia
 
                     tx.Complete();
                 }
-                finally
+            }
+            finally
+            {
+                // Only a connection opened here is closed again, and only once the scope is
+                // disposed: Mono's client fails a scope whose connection closed before its end.
+                if (connectionOpenedHere)
                 {
-                    // Only a connection opened here is closed again.
-                    if (connectionOpenedHere)
-                    {
-                        db.Connection.Close();
-                    }
+                    db.Connection.Close();
                 }
             }
         }

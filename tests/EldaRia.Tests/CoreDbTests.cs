@@ -173,8 +173,7 @@ namespace EldaRia.Tests
 
             using (var db = new MelvinixDataContext())
             {
-                // The caller's connection is open already: Run enlists it and leaves it open.
-                db.Connection.Open();
+                // Run opens the context's connection itself and closes it once the scope is done.
                 SharedTransaction.Run(db, conn => insert(conn, kept));
                 Assert.Throws<InvalidOperationException>(() => SharedTransaction.Run(db, conn =>
                 {

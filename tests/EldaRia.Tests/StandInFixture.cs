@@ -15,8 +15,9 @@ namespace EldaRia.Tests
     /// </summary>
     public sealed class StandInFixture : IDisposable
     {
-        public const int Port = 14333;
-        public const string ConnectionString = "Data Source=127.0.0.1,14333;Initial Catalog=NewDataSQL;User ID=sa;Password=x;Encrypt=False";
+        // The port App.config names (14333; a build with STANDIN_PORT=N set names N instead).
+        public static readonly string ConnectionString = DbConfig.MainConnectionString;
+        public static readonly int Port = int.Parse(new System.Data.SqlClient.SqlConnectionStringBuilder(ConnectionString).DataSource.Split(',')[1]);
         readonly Process process;
         readonly string dbFile;
         readonly System.Text.StringBuilder log = new System.Text.StringBuilder();
