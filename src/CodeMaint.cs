@@ -21,8 +21,6 @@ namespace EldaRia
                 // Rereads connectionStrings from the config file on every call, so an edited
                 // connection string takes effect without restarting the process.
                 System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-                // The indexer returns null for an unknown name, so a renamed or missing entry
-                // throws NullReferenceException here, outside the SqlException handlers.
                 string connectionString = DbConfig.MainConnectionString;
                 string str2 = AppSession.ThisPeriod;
                 // Left-pads a one-character period to two digits: "3" becomes "03" and "12" stays

@@ -616,7 +616,7 @@ namespace EldaRia
                 using (SqlConnection conn = new SqlConnection(MyConn))
                 {
                     conn.Open();
-                    string SQLString = "SELECT CALIBRE FROM FIREARMSALL WHERE FARegID = " + FARegID + "";
+                    string SQLString = "SELECT CALIBRE FROM FIREARMSALL WHERE ID = " + FARegID + "";
 
                     SqlCommand cmd = new SqlCommand(SQLString, conn);
 
@@ -681,7 +681,7 @@ namespace EldaRia
                 using (SqlConnection conn = new SqlConnection(MyConn))
                 {
                     conn.Open();
-                    string SQLString = "SELECT TYPE FROM FIREARMSALL WHERE FARegID = " + FARegID + "";
+                    string SQLString = "SELECT TYPE FROM FIREARMSALL WHERE ID = " + FARegID + "";
 
                     SqlCommand cmd = new SqlCommand(SQLString, conn);
 
@@ -747,7 +747,7 @@ namespace EldaRia
                 using (SqlConnection conn = new SqlConnection(MyConn))
                 {
                     conn.Open();
-                    string SQLString = "SELECT Model FROM FIREARMSALL WHERE FARegID = " + FARegID + "";
+                    string SQLString = "SELECT Model FROM FIREARMSALL WHERE ID = " + FARegID + "";
 
                     SqlCommand cmd = new SqlCommand(SQLString, conn);
 

@@ -100,3 +100,257 @@ namespace EldaRia.Tests
         }
     }
 }
+
+namespace EldaRia.Tests
+{
+    using System.Collections.Generic;
+    using System.Data.SqlClient;
+
+    /// <summary>The firearms register, settings, users and modules, against the SQL Server stand-in.</summary>
+    [Collection("db")]
+    public class FirearmsUsersDbTests
+    {
+        static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+        static void Exec(string sql, params SqlParameter[] ps)
+        {
+            using (var c = new SqlConnection(DbConfig.MainConnectionString))
+            using (var cmd = new SqlCommand(sql, c))
+            {
+                cmd.Parameters.AddRange(ps);
+                c.Open();
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        static int Register(string serial, string reg)
+        {
+            Assert.True(FirearmsLINQ.InsertFirearmRegister(reg, "Supplier One", "1 Main Rd", "800101", serial, "HQ", false, false,
+                "RIFLE", ".308", "M1", "PI1", "BOLT", 308, null, null, null, null, null, "S001"));
+            return FirearmsDL.GetFARegID(serial, reg);
+        }
+
+        // Entities whose text columns are NOT NULL get "" where the test gives nothing.
+        static T Filled<T>(T entity)
+        {
+            foreach (var p in typeof(T).GetProperties().Where(p => p.PropertyType == typeof(string) && p.CanWrite))
+                if (p.GetValue(entity) == null) p.SetValue(entity, "");
+            return entity;
+        }
+
+        static void LegacyUser(string name, string password, bool maintainer = false)
+        {
+            using (var dc = new MelvinixDataContext())
+            {
+                dc.Users.InsertOnSubmit(Filled(new User { Username = name, Password = password, Active = true, Salesman = true, UserMaintenance = maintainer }));
+                dc.SubmitChanges();
+            }
+        }
+
+        static FIREARMSALL Row(int id)
+        {
+            using (var dc = new MelvinixDataContext()) return dc.FIREARMSALLs.Single(f => f.ID == id);
+        }
+
+        [Fact]
+        public void FirearmReceivedIntoTheRegisterIsFoundBySerialAndRegisterNumber()
+        {
+            string serial = Unique("SN"), reg = Unique("R");
+            int id = Register(serial, reg);
+            Assert.True(id > 0);
+            Assert.Equal(id, FirearmsDL.GetFARegID(reg));
+            Assert.Equal(serial, FirearmsDL.GetFASerialNumber(reg));
+            Assert.Equal(reg, FirearmsDL.GetFARegNum(serial, id));
+            Assert.Equal(reg, FirearmsLINQ.GetFAregNumber(serial));
+            Assert.True(FirearmsDL.IsRegisterNumberInUse(reg));
+            Assert.True(FirearmsDL.IsSerialNumberInUse(serial));
+            Assert.Equal(0, FirearmsDL.GetFARegID(serial, Unique("R")));
+            Assert.Equal("0", FirearmsDL.GetFARegNum(serial, id + 1000));
+        }
+
+        [Fact]
+        public void LegalOwnerAndStoredFirearmAreLinked()
+        {
+            string owner = Unique("Estate "), serial = Unique("SN"), reg = Unique("R");
+            int id = Register(serial, reg);
+            using (var dc = new MelvinixDataContext())
+            {
+                dc.FirearmRETLegalOwners.InsertOnSubmit(Filled(new FirearmRETLegalOwner { LegalOwnerName = owner, LegalOwnerIDNo = "7001015000080" }));
+                dc.SubmitChanges();
+            }
+            int ownerId = FirearmsDL.GetLegalOwnerID(owner);
+            Assert.True(ownerId > 0);
+            FirearmsDL.FirearmRETFirearmsInsert(ownerId.ToString(), reg, serial, "RIFLE", "M1", ".308", DateTime.Now, id);
+            FirearmsDL.UpdateFirearmRETFirearmsLocation("Safe 2", id);
+            using (var dc = new MelvinixDataContext())
+            {
+                var stored = dc.FirearmRETFirearms.Single(f => f.FARegID == id);
+                Assert.Equal(serial, stored.SerNumber);
+                Assert.Equal("Safe 2", stored.StorageLocation);
+            }
+        }
+
+        [Fact]
+        public void DispatchToACustomerAndBackOnHand()
+        {
+            int id = Register(Unique("SN"), Unique("R"));
+            var when = new DateTime(2026, 3, 4, 10, 0, 0);
+            FirearmsDL.UpdateFAALLDispatched("J Buyer", "2 Side St", "900202", when, id);
+            var row = Row(id);
+            Assert.True(row.Dispatched);
+            Assert.False(row.OnHand);
+            Assert.Equal("J Buyer", row.RecName);
+            Assert.Equal(when, row.DispatchDate);
+
+            FirearmsDL.UpdateFALLDISPToOnHand("INV100", when, id);
+            Assert.True(Row(id).OnHand);
+        }
+
+        [Fact]
+        public void PeriodicVerificationIsRecordedForTheCurrentPeriod()
+        {
+            string serial = Unique("SN"), period = Unique("P");
+            int id = Register(serial, Unique("R"));
+            Exec("INSERT INTO FAVerifyPeriod (FAVerifyPeriod, DateFrom, DateTo) VALUES (@p, @f, @t)",
+                new SqlParameter("@p", period), new SqlParameter("@f", DateTime.Now.AddDays(-1)), new SqlParameter("@t", DateTime.Now.AddDays(1)));
+            Assert.Equal(period, FirearmsDL.GetFAVerifyPeriod());
+            // As both copies of the code have it: true while the period has no check of the serial.
+            Assert.True(FirearmsDL.IsFAVerified(serial, period));
+
+            FirearmsDL.UpdateFAALLVerify("tester", id);
+            FirearmsDL.FAVerifyHistoryInsert(serial, "RIF1", DateTime.Now, "tester", "FAIntVerify", period, id);
+            Assert.False(FirearmsDL.IsFAVerified(serial, period));
+            Assert.True(Row(id).Verify);
+            Exec("DELETE FROM FAVerifyPeriod WHERE FAVerifyPeriod = @p", new SqlParameter("@p", period));
+        }
+
+        [Fact]
+        public void RegisterFieldsNotesAndSupplierDetailsAreEdited()
+        {
+            string serial = Unique("SN");
+            int id = Register(serial, Unique("R"));
+            FirearmsDL.UpdateFAALLType("SHOTGUN", id);
+            FirearmsDL.UpdateFAALLModel("X2", id);
+            Assert.Equal("SHOTGUN", FirearmsDL.GETFAALLType(id));
+            Assert.Equal("X2", FirearmsDL.GETFAALLModel(id));
+
+            Assert.Equal("", FirearmsDL.GetFANotes(serial));
+            FirearmsDL.FANotesInsert(serial, "scratched stock");
+            FirearmsDL.UpdateFANotes(serial, "scratched stock, new sling");
+            Assert.Equal("scratched stock, new sling", FirearmsDL.GetFANotes(serial));
+
+            Assert.True(FirearmsLINQ.UpdateFirearmRegisterSupplierInfo(id, "Supplier Two", "3 Hill Rd", "700303", "S002"));
+            Assert.Equal("Supplier Two", Row(id).NAME);
+        }
+
+        [Fact]
+        public void CodeFiguresAreAddedAndTakenOffInTheCurrentPeriodColumn()
+        {
+            string type = Unique("T");
+            using (var dc = new MelvinixDataContext())
+            {
+                dc.Codes.InsertOnSubmit(new Code { CodeType = "InventoryType", Code1 = type, Active = true });
+                dc.SubmitChanges();
+            }
+            Exec("UPDATE Codes SET PurchaseThis03 = 10 WHERE Code = @c", new SqlParameter("@c", type));
+            AppSession.ThisPeriod = "3";
+            CodeMaint.UpdateCodeTypeValues(type, 2.5, CodeMaint.CodeTypeFieldName.PurchaseThis, "+");
+            CodeMaint.UpdateCodeTypeValuesPeriod(type, 1, CodeMaint.CodeTypeFieldName.PurchaseThis, "-", "3");
+            using (var c = new SqlConnection(DbConfig.MainConnectionString))
+            {
+                c.Open();
+                var cmd = new SqlCommand("SELECT PurchaseThis03 FROM Codes WHERE Code = @c", c);
+                cmd.Parameters.AddWithValue("@c", type);
+                Assert.Equal(11.5, (double)cmd.ExecuteScalar());
+            }
+        }
+
+        [Fact]
+        public void ShopSettingsAreReadFromParameters()
+        {
+            Exec("DELETE FROM Parameters");
+            Exec("INSERT INTO Parameters (VATPercentage, TradingName, Address4, EnableFirearmSignatures, BranchCode) VALUES (15, 'Gun Shop', 'Pretoria', 1, 'HQ')");
+            Assert.Equal(15.0, Parameters.GetVAT());
+            Assert.Equal("Gun Shop", Parameters.GetCompanyName());
+            Assert.Equal("Pretoria", Parameters.GetTownName());
+            Assert.True(Parameters.EnableFASign());
+            Assert.Equal("HQ", Parameters.GetBranchCode());
+        }
+
+        [Fact]
+        public void LegacyUsersAreConvertedAtLoginAndTheirRightsRead()
+        {
+            string name = Unique("u");
+            LegacyUser(name, "pw1");
+            UserRightsSetup.EnsureReadyAtLogin();
+            UserRightsSetup.Run(true, true);
+            Assert.Equal("pw1", UserAccountsDL.GetPassword(name));
+            Assert.NotNull(UserAccountsDL.GetEffectiveRights(name));
+            Assert.Contains(UserRightsSetup.GetStandardGroupStatus().Rows.Cast<System.Data.DataRow>(), r => (string)r["Status"] != "");
+        }
+
+        [Fact]
+        public void UserWithGroupAndWarehouseIsSavedAndItsPasswordChanged()
+        {
+            // The first maintainer comes from the older users table, as at a real first login.
+            LegacyUser(Unique("admin"), "a", maintainer: true);
+            UserRightsSetup.Run(false, true);
+            string name = Unique("u");
+            var groupRights = UserRightsCatalog.All.Where(d => d.Kind != UserRightKind.Limit).ToDictionary(d => d.Column, d => 1);
+            int group = UserAccountsDL.SaveGroup(0, Unique("G"), "all rights", groupRights, new int[0]);
+
+            int id = UserAccountsDL.SaveUser(new UserAccount { Username = name, Password = "old", Firstname = "Ann" },
+                new[] { group }, new Dictionary<string, bool> { { "HQ", true } });
+            Assert.True(UserAccountsDL.UsernameExists(name, 0));
+            Assert.False(UserAccountsDL.UsernameExists(name, id));
+            Assert.Equal(new[] { group }, UserAccountsDL.GetUserGroupIds(id));
+            Assert.Equal("Ann", UserAccountsDL.GetUser(id).Firstname);
+            UserAccountsDL.UpdatePassword(name, "new");
+            Assert.Equal("new", UserAccountsDL.GetPassword(name));
+            Assert.Equal(1, Convert.ToInt32(UserAccountsDL.GetEffectiveRights(id)["UserMaintenance"]));
+        }
+
+        [Fact]
+        public void PrintersOfTheUserAtThisTillAreFound()
+        {
+            string user = Unique("u");
+            AppSession.ProcessorID = "CPU1";
+            AppSession.TillName = "TILL1";
+            using (var dc = new MelvinixDataContext())
+            {
+                dc.DefaultPrinters.InsertOnSubmit(new DefaultPrinter { UserName = user, CPUID = "CPU1TILL1", DefaultPrinter1 = "A4", ReceiptPrinter = "Slip", LabelPrinter = "Zebra" });
+                dc.SubmitChanges();
+            }
+            Assert.Equal("Zebra", UserInfo.GetUserLabelPrinter(user));
+            Assert.Equal("Slip", UserInfo.GetUserRecieptPrinter(user));
+            Assert.Equal("A4", UserInfo.GetUserA4Printer(user));
+            Assert.Null(UserInfo.GetUserPrinters(user, "OTHER"));
+        }
+
+        [Fact]
+        public void LegacyUserListsAndPasswordsComeFromTheUsersTable()
+        {
+            string name = Unique("u");
+            LegacyUser(name, "pw");
+            Assert.Contains(Users.GetUserList(true, false), u => u.Username == name.ToUpper());
+            Assert.True(Users.CheckUserName(name));
+            Assert.Equal("pw", Users.GetUserPassword(name));
+            Users.UpdateUserPassword(name, "pw2");
+            Assert.Equal("pw2", Users.GetUserPassword(name));
+        }
+
+        [Fact]
+        public void ModulesAreListedWithTheirActiveState()
+        {
+            string name = Unique("Mod");
+            using (var dc = new MelvinixDataContext())
+            {
+                dc.Modules.InsertOnSubmit(new Module { Name = name, Active = true, Key = "k" });
+                dc.SubmitChanges();
+            }
+            var m = Security.GetModules().Single(x => x.Name == name);
+            Assert.True(m.Active);
+            Assert.False(m.DisabledByLicense);
+        }
+    }
+}
