@@ -236,7 +236,7 @@ namespace EldaRia.Tests
 
             Assert.Equal("", FirearmsDL.GetFANotes(serial));
             FirearmsDL.FANotesInsert(serial, "scratched stock");
-            FirearmsDL.UpdateFANotes(serial, "scratched stock, new sling");
+            FirearmsDL.UpdateFANotes(serial, ", new sling");
             Assert.Equal("scratched stock, new sling", FirearmsDL.GetFANotes(serial));
 
             Assert.True(FirearmsLINQ.UpdateFirearmRegisterSupplierInfo(id, "Supplier Two", "3 Hill Rd", "700303", "S002"));
@@ -269,12 +269,12 @@ namespace EldaRia.Tests
         public void ShopSettingsAreReadFromParameters()
         {
             Exec("DELETE FROM Parameters");
-            Exec("INSERT INTO Parameters (VATPercentage, TradingName, Address4, EnableFirearmSignatures, BranchCode) VALUES (15, 'Gun Shop', 'Pretoria', 1, 'HQ')");
+            Exec("INSERT INTO Parameters (VATPercentage, TradingName, Address4, EnableFirearmSignatures, FBranchCode) VALUES (15, N'Gun Shop', N'Pretoria', 1, N'HQ')");
             Assert.Equal(15.0, Parameters.GetVAT());
             Assert.Equal("Gun Shop", Parameters.GetCompanyName());
             Assert.Equal("Pretoria", Parameters.GetTownName());
             Assert.True(Parameters.EnableFASign());
-            Assert.Equal("HQ", Parameters.GetBranchCode());
+            Assert.Equal("HQ", Parameters.GetBranchCode().Trim()); // FBranchCode is nchar(10)
         }
 
         [Fact]
