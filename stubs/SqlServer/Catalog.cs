@@ -18,7 +18,14 @@ public static class Catalog
         c.CreateFunction("tsql_add", (object a, object b) => Add(a, b), true);
         c.CreateFunction("tsql_convert", (string t, object v, object style) => Convert(t, v, style), true);
         c.CreateFunction("tsql_baddate", (object v) => v is string d ? (d.Length != 23 || d[4] != '-' || d[10] != ' ' || d[19] != '.' ? 1L : 0L) : v is long or double ? 1L : 0L, true);
-        c.CreateFunction("tsql_getdate", () => DateTime.Now.ToString(SqlType.DateFormat, Inv), false);
+        // GETDATE() is a datetime: its time of day falls on SQL Server's 1/300 s steps, so the value read back
+        // (and sent again in a LINQ to SQL concurrency check) matches the stored one.
+        c.CreateFunction("tsql_getdate", () =>
+        {
+            var now = DateTime.Now;
+            double steps = Math.Round(now.TimeOfDay.Ticks / (TimeSpan.TicksPerMillisecond * 10.0 / 3.0));
+            return now.Date.AddTicks((long)Math.Round(steps * TimeSpan.TicksPerMillisecond * 10.0 / 3.0)).ToString(SqlType.DateFormat, Inv);
+        }, false);
         c.CreateFunction("tsql_rowversion", () => { var v = BitConverter.GetBytes(Interlocked.Increment(ref rowVersion)); Array.Reverse(v); return v; }, false);
         c.CreateFunction("tsql_newid", () => Guid.NewGuid().ToString("D").ToUpperInvariant(), false);
         c.CreateFunction("tsql_dbname", () => s.Database, false);
