@@ -214,9 +214,7 @@ namespace EldaRia.Tests
         {
             string quote = Unique("Q");
             InsertRow("QuoteHeader", new { QuoteNumber = quote });
-            // (QuoteDL.InsertQuoteLine leaves out QuoteLine's TAX, IsAlias, Colour, Size, AliasItemcode and Barcode,
-            // which db/00-core.sql makes NOT NULL without a default, so the line is written here.)
-            InsertRow("QuoteLine", new { QuoteNumber = quote, PartNumber = "P1", Quantity = 2.0 });
+            QuoteDL.InsertQuoteLine(quote, "P1", "Part one", 2, 10, 20, 0, 20, 6, 6, "MAIN");
             Assert.True(QuoteDL.IsInQuoteLine(quote, "P1"));
             QuoteDL.UpdateQuoteLineQty(quote, "P1");
             Assert.Equal(3.0, Convert.ToDouble(Scalar("SELECT Quantity FROM QuoteLine WHERE QuoteNumber = @p0", quote)));
