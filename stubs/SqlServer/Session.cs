@@ -521,6 +521,11 @@ public sealed partial class Session
                     target = tr.Render(ins.Target).Trim();
                     var sb = new StringBuilder("INSERT INTO ").Append(target);
                     if (ins.Columns.Count > 0) sb.Append(" (").Append(string.Join(", ", ins.Columns.Select(c => Translator.Quote(c.MultiPartIdentifier.Identifiers[^1].Value)))).Append(')');
+                    // Without a column list SQL Server fills the table's columns other than the identity column.
+                    else if (ins.Target is NamedTableReference nti && !(ins.InsertSource is ValuesInsertSource { IsDefaultValues: true })
+                        && IdentityColumn(Translator.TableName(nti.SchemaObject)) is string idc)
+                        sb.Append(" (").Append(string.Join(", ", TableColumns(Translator.TableName(nti.SchemaObject))
+                            .Where(c => !c.Item1.Equals(idc, StringComparison.OrdinalIgnoreCase)).Select(c => Translator.Quote(c.Item1)))).Append(')');
                     if (ins.InsertSource is ValuesInsertSource { IsDefaultValues: true }) sb.Append(" DEFAULT VALUES");
                     else if (ins.InsertSource is ExecuteInsertSource) throw new SqlError(40000, "INSERT ... EXEC is not supported by the stand-in.", 16, true);
                     else sb.Append(' ').Append(tr.Render(ins.InsertSource));
