@@ -13,3 +13,13 @@ CREATE TABLE [dbo].[JobCardQuotes] (
     [Value5] Float NOT NULL
 )
 GO
+
+-- Columns the documents part's raw SQL writes that the entity classes do not map.
+ALTER TABLE [dbo].[CCVLine] ADD [Description] NVarChar(MAX) NULL, [POQty] Float NULL, [GRVQty] Float NULL,
+    [InventoryType] NVarChar(50) NULL, [GINNumber] NVarChar(50) NULL, [SerialNumber] NVarChar(50) NULL
+GO
+ALTER TABLE [dbo].[CreditNoteLine] ADD [InvoiceNumber] NVarChar(50) NULL
+GO
+ALTER TABLE [dbo].[CreditNoteHeader] ADD [CustomerName] NVarChar(100) NULL, [Address1] NVarChar(50) NULL,
+    [Address2] NVarChar(50) NULL, [Address3] NVarChar(50) NULL, [Address4] NVarChar(50) NULL, [AddressCode] NVarChar(50) NULL
+GO

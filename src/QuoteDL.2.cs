@@ -295,7 +295,7 @@ namespace EldaRia
                         connection.Open();
                         // ClosedDate takes the database server's clock from GETDATE(), not the
                         // client's.
-                        string sql = "UPDATE InvoiceHeader SET TransationClosed  = 1, ClosedDate = GETDATE() WHERE  InvoiceNumber = @InvoiceNumber";
+                        string sql = "UPDATE InvoiceHeader SET TransactionClosed = 1, ClosedDate = GETDATE() WHERE  InvoiceNumber = @InvoiceNumber";
 
                         SqlCommand command = new SqlCommand(sql, connection);
                         command.CommandType = CommandType.Text;

@@ -241,5 +241,127 @@ namespace EldaRia.Tests
             Assert.Equal("INV9", Scalar("SELECT InvoiceNumber FROM QuoteHeader WHERE QuoteNumber = @p0", accepted));
             Assert.NotEqual("INV9", Scalar("SELECT InvoiceNumber FROM QuoteHeader WHERE QuoteNumber = @p0", other));
         }
+        static object Col(string table, string column, string where, params object[] values) =>
+            Scalar("SELECT " + column + " FROM " + table + " WHERE " + where, values);
+
+        [Fact]
+        public void BackOrder_LineRunsFromSupplierToInvoiceAndTheOrderCompletes()
+        {
+            string bo = Unique("BO"), po = Unique("PO");
+            InsertRow("InventoryBackOrder", new { BONumber = bo, CustomerNumber = "C1" });
+            InsertRow("InventoryBackOrderLine", new { BONumber = bo, PartNumber = "P1", RequiredQty = 5.0, OutstandingQty = 5.0, ReceivedQty = 0.0, InvoiceQty = 0.0, GRVed = false });
+            InsertRow("OrderHeader", new { OrderNumber = po, Notes = "first" });
+
+            BOrders.UpdateInventoryBackOrderLineSupplierID("P1", "17", bo);
+            BOrders.UpdateInventoryBackOrderLinePOrderNumber("P1", bo, po);
+            BOrders.UpdateInventoryBackOrderLinePOrderPlaced("P1", bo, new DateTime(2030, 1, 2));
+            BOrders.InsertPOrderLineBO(po, "P1", 5, bo);
+            BOrders.UpdateOrderHeaderType(po, "for " + bo);
+            Assert.Equal(17, Convert.ToInt32(Col("InventoryBackOrderLine", "SupplierID", "BONumber = @p0", bo)));
+            Assert.Equal(po, Col("InventoryBackOrderLine", "PONumber", "BONumber = @p0", bo));
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM OrderLineBO WHERE OrderNumber = @p0 AND BONumber = @p1", po, bo)));
+            Assert.Equal("BORDER", Col("OrderHeader", "Type", "OrderNumber = @p0", po));
+            Assert.Equal("first\r\nfor " + bo, BOrders.GetOrderNotes(po));
+
+            Assert.False(BOrders.CheckBOAllGRVed(bo));
+            BOrders.UpdateInventoryBackOrderLineGRVed("P1", bo, 5, 0, "GRV1");
+            Assert.Equal(5.0, BOrders.GetBOrderLineRecQty("P1", bo));
+            Assert.Equal(0.0, BOrders.GetBOrderLineOutstandingQty("P1", bo));
+            Assert.True(BOrders.CheckBOAllGRVed(bo));
+
+            BOrders.CheckBOCompleted(bo);
+            Assert.False(Convert.ToBoolean(Col("InventoryBackOrder", "Completed", "BONumber = @p0", bo)));
+            BOrders.UpdateInventoryBackOrderLineInvoiced("P1", bo, "INV1", 5);
+            BOrders.CheckBOCompleted(bo);
+            Assert.True(Convert.ToBoolean(Col("InventoryBackOrder", "Completed", "BONumber = @p0", bo)));
+            Assert.Equal("C1", BOrders.GetCustomerNumber(bo));
+            Assert.Contains(BOrders.GetBONumbers(), x => x.BONumber == bo);
+        }
+
+        [Fact]
+        public void BackOrder_IsCancelledAndClosed()
+        {
+            string bo = Unique("BO"), bo2 = Unique("BO");
+            InsertRow("InventoryBackOrder", new { BONumber = bo });
+            InsertRow("InventoryBackOrder", new { BONumber = bo2 });
+            BOrders.CancelBO(bo, "not wanted");
+            BOrders.CloseBO(bo2);
+            Assert.True(Convert.ToBoolean(Col("InventoryBackOrder", "Cancelled", "BONumber = @p0", bo)));
+            Assert.True(Convert.ToBoolean(Col("InventoryBackOrder", "Closed", "BONumber = @p0", bo2)));
+        }
+
+        [Fact]
+        public void PurchaseOrder_LinesAreAddedCountedRemovedAndTheOrderClosed()
+        {
+            string po = Unique("PO");
+            InsertRow("OrderHeader", new { OrderNumber = po, GRV = true });
+            POrderDL.InsertPOLine(po, "P1", "Part", 2, 0, 0, 10, 20, 2, "MAIN", false, 0, "STOCK", 0, "");
+            Assert.True(POrderDL.IsInPOLine(po, "P1"));
+            POrderDL.UpdatePOLineQty(po, "P1");
+            Assert.Equal(3.0, Convert.ToDouble(Col("OrderLine", "Quantity", "OrderNumber = @p0", po)));
+            POrderDL.UpdatePONOGRV(po);
+            Assert.False(Convert.ToBoolean(Col("OrderHeader", "GRV", "OrderNumber = @p0", po)));
+            POrderDL.UpdatePOClosed(po);
+            Assert.True(Convert.ToBoolean(Col("OrderHeader", "Closed", "OrderNumber = @p0", po)));
+            Assert.Contains(POrderDL.GetPONumbers(), x => x.PONumbers == po);
+            POrderDL.DeleteFromPOLine("P1", po);
+            Assert.False(POrderDL.IsInPOLine(po, "P1"));
+        }
+
+        [Fact]
+        public void GoodsReceived_LinesUpdateTheOrderAndImportCostsReachTheItem()
+        {
+            string grv = Unique("G"), po = Unique("PO"), part = Unique("P");
+            InsertRow("GRVHeader", new { GRVNumber = grv });
+            GRV.GRVLineInsert(grv, part, "Part", 4, 10, "MAIN", "STOCK", 0, "");
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM GRVLine WHERE GRVNumber = @p0", grv)));
+
+            InsertRow("OrderLine", new { OrderNumber = po, PartNumber = part, Quantity = 4.0, MovementQty = 4.0, GRVQty = 0.0 });
+            GRV.OrderLineUpdate(po, part, 1, 3);
+            GRV.OrderLineUpdateComplete(po, part);
+            Assert.True(Convert.ToBoolean(Col("OrderLine", "GRVComplete", "OrderNumber = @p0", po)));
+
+            InsertRow("Inventory", new { PartNumber = part, StandardCost = 8.0 });
+            Assert.Equal(8.0, GRV.GetStandardCost(part));
+            GRV.UpdateInventoryCosts(12, 10, 20, part);
+            GRV.InsertInventoryImpCostHistory(grv, part, 8, 12, 10, 1, 20, "tester");
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM InventoryImpCostHistory WHERE PartNumber = @p0", part)));
+            GRV.UpdateGRVImportCostsDone(grv);
+            Assert.Contains(GRV.GetGRVNumbers(), x => x.GRVNumber == grv);
+
+            GRV.GRVLineDeleteAll(grv);
+            GRV.GRVHeaderDelete(grv);
+            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM GRVHeader WHERE GRVNumber = @p0", grv)));
+        }
+
+        [Fact]
+        public void SupplierReturn_LinesSerialsAndHeaderFlags()
+        {
+            string ccv = Unique("CCV");
+            InsertRow("CCVHeader", new { CCVNumber = ccv });
+            CCVGIN.CCVLineInsert(ccv, "P1", "Part", 3, 3, 10, "MAIN", "STOCK");
+            Assert.True(CCVGIN.IsInCCVLine(ccv, "P1"));
+            CCVGIN.UpdateCCVLineQty(ccv, "P1", 2);
+            CCVGIN.CCVSerialInsert("P1", "MAIN", "SN1", ccv, 0);
+            Assert.True(CCVGIN.IsInCCVSerialLine(ccv, "P1", "SN1"));
+            CCVGIN.DeleteCCVSerials(ccv, "P1");
+            Assert.False(CCVGIN.IsInCCVSerialLine(ccv, "P1", "SN1"));
+            CCVGIN.CCVHeaderUpdateGINRequired(ccv);
+            CCVGIN.CCVHeaderUpdateTransactionClosed(ccv);
+            Assert.True(Convert.ToBoolean(Col("CCVHeader", "TransactionClosed", "CCVNumber = @p0", ccv)));
+            Assert.Contains(CCVGIN.GetCCVNumbers(), x => x.CCVNumber == ccv);
+        }
+
+        [Fact]
+        public void CustomerConsignment_BalanceIsIssuedLessReturnedAndUsage()
+        {
+            string cust = Unique("C");
+            CustConsignments.InsertCustConsignments("CI1", CustConsignments.DocType.CONSINVOICE, "P1", 2, 50, 100, "NONE", cust, "MAIN", 100, "", "");
+            CustConsignments.InsertCustConsignments("IBT1", CustConsignments.DocType.CONSIBT, "P2", 1, 40, 40, "NONE", cust, "MAIN", 40, "", "");
+            CustConsignments.InsertCustConsignments("CR1", CustConsignments.DocType.CREDIT, "P1", 1, 50, 50, "NONE", cust, "MAIN", 50, "", "");
+            CustConsignments.InsertCustConsignments("U1", CustConsignments.DocType.USAGEINVOICE, "P1", 1, 50, 30, "NONE", cust, "MAIN", 30, "", "");
+            CustConsignments.InsertCustConsignments("I1", CustConsignments.DocType.INVOICE, "P1", 1, 50, 999, "NONE", cust, "MAIN", 999, "", "");
+            Assert.Equal(new[] { 90.0, 30.0, 60.0 }, CustConsignments.GetCustConsBalances(cust));
+        }
     }
 }
