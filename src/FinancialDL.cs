@@ -107,8 +107,8 @@ namespace EldaRia
                 ConfigurationManager.RefreshSection("connectionStrings");
                 string strConnString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
 
-                // PubClass.PThisPeriod is the current period number, possibly a single digit.
-                string mstrMonth = melvinix.PubClass.PThisPeriod;
+                // AppSession.ThisPeriod is the current period number, possibly a single digit.
+                string mstrMonth = AppSession.ThisPeriod;
                 // Pads the period to two digits to match the column names. For example, "3" gives
                 // "03" and the column BalanceThis03.
                 if (mstrMonth.Length < 2)
@@ -428,7 +428,7 @@ namespace EldaRia
             {
                 ConfigurationManager.RefreshSection("connectionStrings");
                 string strConnString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-                string mstrMonth = melvinix.PubClass.PThisPeriod;
+                string mstrMonth = AppSession.ThisPeriod;
                 if (mstrMonth.Length < 2)
                 {
                     mstrMonth = "0" + mstrMonth;
@@ -511,7 +511,7 @@ namespace EldaRia
                 ConfigurationManager.RefreshSection("connectionStrings");
                 string strConnString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
 
-                string mstrMonth = melvinix.PubClass.PThisPeriod;
+                string mstrMonth = AppSession.ThisPeriod;
                 if (mstrMonth.Length < 2)
                 {
                     mstrMonth = "0" + mstrMonth;
@@ -1972,7 +1972,7 @@ namespace EldaRia
         }
 
         /// <summary>
-        /// Moves the supplier's balance for the current period, PubClass.PThisPeriod padded to two
+        /// Moves the supplier's balance for the current period, AppSession.ThisPeriod padded to two
         /// digits, by Amount in the direction given.
         /// </summary>
         public static void UpdateSuppBalance(string SuppNumber, double Amount, string AddOrMinus)
@@ -1982,7 +1982,7 @@ namespace EldaRia
                 ConfigurationManager.RefreshSection("connectionStrings");
                 string strConnString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
 
-                string mstrMonth = melvinix.PubClass.PThisPeriod;
+                string mstrMonth = AppSession.ThisPeriod;
                 if (mstrMonth.Length < 2)
                 {
                     mstrMonth = "0" + mstrMonth;
@@ -2346,7 +2346,7 @@ namespace EldaRia
             {
                 ConfigurationManager.RefreshSection("connectionStrings");
                 string strConnString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-                string mstrMonth = melvinix.PubClass.PThisPeriod;
+                string mstrMonth = AppSession.ThisPeriod;
                 if (mstrMonth.Length < 2)
                 {
                     mstrMonth = "0" + mstrMonth;
@@ -2389,7 +2389,7 @@ namespace EldaRia
                 ConfigurationManager.RefreshSection("connectionStrings");
                 string strConnString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
 
-                string mstrMonth = melvinix.PubClass.PThisPeriod;
+                string mstrMonth = AppSession.ThisPeriod;
                 if (mstrMonth.Length < 2)
                 {
                     mstrMonth = "0" + mstrMonth;
@@ -3093,7 +3093,7 @@ namespace EldaRia
         /// <summary>
         /// Works out a two-digit ageing bucket, "01" to "05" in the normal range, for a supplier
         /// invoice. It compares the month the invoice falls in, counted from the first period
-        /// start, with the current period PubClass.PThisPeriod. Before any work, the result is
+        /// start, with the current period AppSession.ThisPeriod. Before any work, the result is
         /// "01".
         /// </summary>
         public static string GetSupplierAgeingPeriod(string SupplierNumber, DateTime InvDate)
@@ -3130,7 +3130,7 @@ namespace EldaRia
                 // months + 1 is the period number the invoice falls in. This is a string
                 // comparison, so it matches only when PThisPeriod has no leading zero. For
                 // example, "6" matches but "06" does not.
-                if ((months + 1).ToString() == melvinix.PubClass.PThisPeriod)
+                if ((months + 1).ToString() == AppSession.ThisPeriod)
                 {
                     periodcheck = "1";
                 }
@@ -3148,7 +3148,7 @@ namespace EldaRia
                         // otherwise, and only SqlException is caught here. For example, with
                         // period 6 and an invoice in period 4, monthdiff is 2 and the bucket is
                         // "03".
-                        int monthdiff = (Convert.ToInt32(melvinix.PubClass.PThisPeriod) - Convert.ToInt32(months + 1));
+                        int monthdiff = (Convert.ToInt32(AppSession.ThisPeriod) - Convert.ToInt32(months + 1));
                         // A gap of more than five periods also lands in the oldest bucket, "05".
                         if (monthdiff > 5)
                         {

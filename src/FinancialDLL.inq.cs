@@ -2,78 +2,11 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.Linq;
-using DevExpress.Data; 
 
 namespace EldaRia
 {
     public static partial class FinancialDLLinq
     {
-        /// <summary>
-        /// Returns a whole number of months, not days, from 0 up to a cap of 4. It can be negative
-        /// if the span comes back negative. Any exception is swallowed and the method returns 0, so
-        /// a caller cannot tell a failure from a current invoice.
-        /// </summary>
-        public static int GetSupplierAgeingPeriodDaysAtDate(String SupplierNumber, DateTime InvDate, DateTime AtDate)
-        {
-            // Holds the result, and it stays 0 if anything in the try block throws.
-            Int32 _SupplierAgeingPeriodDays = 0;
-            try
-            {
-                DateTime _InvDate = InvDate;
-                FinancialDLLinq.PaymentTerms _SupplierPaymentTerms = FinancialDLLinq.GetSupplierPaymentTerms(SupplierNumber);
-                Int32 _AgeingPeriodDays = 0;
-                // A payment term other than INVOICE or STATEMENT matches neither case, so the
-                // result is 0 months.
-                switch (_SupplierPaymentTerms)
-                {
-                    case PaymentTerms.INVOICE:
-                        // Invoice terms ageingperiod = number of months from invdate to selected age at date
-                        DateTime _AtDate = AtDate;
-                        DateTime _InvoiceDate = _InvDate;
-                        // CompareDates is called with the at-date first; the statement branch
-                        // passes its dates the other way round, invoice date first. Keep each
-                        // argument order as it stands, because swapping them can change the sign
-                        // or size of the months counted.
-                        General.DateTimeSpan _MonthsTilInvoice = General.DateTimeSpan.CompareDates(_AtDate, _InvoiceDate);
-                        // Folds whole years into months, so 1 year and 2 months gives 14. When
-                        // Years is 0 the result is just Months, the same as the general formula
-                        // would give.
-                        _AgeingPeriodDays = _MonthsTilInvoice.Years == 0 ? _MonthsTilInvoice.Months : _MonthsTilInvoice.Months + (_MonthsTilInvoice.Years * 12);
-                        break;
-                    case PaymentTerms.STATEMENT:
-                        //
-                        // Statement terms ageingperiod = number of months from invdate to month end as at selected date
-                        //
-                        Int32 _MonthEnd = GetSupplierMonthEnd(SupplierNumber);
-                        DateTime _MonthEndDate = General.GetTheLastDayOfMonth(AtDate);
-                        DateTime _NewInvoiceDate = _InvDate;
-                        // The span runs from the invoice date to the last day of the at-date's
-                        // month. An invoice in March aged at any day in June counts up to the June
-                        // month end, not to the chosen day.
-                        General.DateTimeSpan _MonthsTilMonthEnd = General.DateTimeSpan.CompareDates(_NewInvoiceDate, _MonthEndDate);
-                        // The same years-to-months fold as the invoice branch. 0 years and 3
-                        // months gives 3, and 2 years and 1 month gives 25.
-                        _AgeingPeriodDays = _MonthsTilMonthEnd.Years == 0 ? _MonthsTilMonthEnd.Months : _MonthsTilMonthEnd.Months + (_MonthsTilMonthEnd.Years * 12);
-                        break;
-                }
-
-                // The result is capped at 4, so any invoice four or more months old falls into the
-                // same oldest bucket. Negative spans are not capped and pass through unchanged.
-                if (_AgeingPeriodDays > 4)
-                {
-                    _SupplierAgeingPeriodDays = 4;
-                }
-                else
-                {
-                    _SupplierAgeingPeriodDays = _AgeingPeriodDays;
-                }
-            }
-            catch (Exception Ex)
-            {
-                //Supplier AgeingPeriodDays change error
-            }
-            return _SupplierAgeingPeriodDays;
-        }
         /// <summary>
         /// Posts one amount into the monthly bucket chosen for the invoice date. Errors of any
         /// kind, including an unknown supplier or a failed save, are swallowed, and the caller gets

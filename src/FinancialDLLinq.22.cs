@@ -14,7 +14,7 @@ namespace EldaRia
     /// FromDate and ToDate, both ends included. Any exception is swallowed, so a failed query gives
     /// 0, the same as an empty range.
     /// </summary>
-    public static class FinancialDLLinq
+    public static partial class FinancialDLLinq
     {
         /// <summary>
         /// Adds up BankTransfer for account payments and deposits. Payment_Type must equal "Acc
