@@ -42,7 +42,7 @@ namespace EldaRia
                         // -1.00 give 4.00.
                         loyaltyAcc = (from PMT in context.Payments
                                       where ((PMT.PaymentDate >= FromDate) && (PMT.PaymentDate <= ToDate)) && (PMT.Payment_Type == "Acc Payment")
-                                      select (double)PMT.Loyalty).Sum<double>();
+                                      select (double)PMT.Loyalty).Sum();
                     }
                 }
             }
@@ -72,7 +72,7 @@ namespace EldaRia
                     {
                         loyaltyAcc = (from PMT in context.Payments
                                       where ((PMT.PaymentDate >= FromDate) && (PMT.PaymentDate <= ToDate)) && (PMT.Payment_Type == "Cash")
-                                      select (double)PMT.Loyalty).Sum<double>();
+                                      select (double)PMT.Loyalty).Sum();
                     }
                 }
             }

@@ -56,7 +56,7 @@ namespace EldaRia
                                 Account = Convert.ToDouble(PaymentInfo.Account),
                                 TillNo = PaymentInfo.TillNo,
                                 CashDrawer = PaymentInfo.CashDrawer,
-                                Loyalty = PaymentInfo.Loyalty
+                                Loyalty = Convert.ToDouble(PaymentInfo.Loyalty)
                             }).ToList();
                 }
             }
@@ -109,7 +109,7 @@ namespace EldaRia
                             Account = Convert.ToDouble(PaymentInfo.Account),
                             TillNo = PaymentInfo.TillNo,
                             CashDrawer = PaymentInfo.CashDrawer,
-                            Loyalty = PaymentInfo.Loyalty
+                            Loyalty = Convert.ToDouble(PaymentInfo.Loyalty)
                         }).ToList();
                 }
             }
@@ -153,7 +153,7 @@ namespace EldaRia
                                 Account = Convert.ToDouble(PaymentInfo.Account),
                                 TillNo = PaymentInfo.TillNo,
                                 CashDrawer = PaymentInfo.CashDrawer,
-                                Loyalty = PaymentInfo.Loyalty
+                                Loyalty = Convert.ToDouble(PaymentInfo.Loyalty)
                             }).ToList();
                 }
             }
@@ -198,7 +198,7 @@ namespace EldaRia
                             Account = Convert.ToDouble(PaymentInfo.Account),
                             TillNo = PaymentInfo.TillNo,
                             CashDrawer = PaymentInfo.CashDrawer,
-                            Loyalty = PaymentInfo.Loyalty
+                            Loyalty = Convert.ToDouble(PaymentInfo.Loyalty)
                         }).ToList();
                 }
             }

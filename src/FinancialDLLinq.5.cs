@@ -728,12 +728,12 @@ namespace EldaRia
             // A separate parameter for the selector tree. It need not be the same object as the
             // predicate's parameter, because each lambda is a complete tree on its own.
             var paramX = Expression.Parameter(typeof(Payment), "PMT");
-            // Builds by hand the tree for PMT => (double)PMT.BankTransfer: the property is found
-            // through its getter name and then converted to double. The name is only checked at
+            // Builds by hand the tree for PMT => (double?)PMT.BankTransfer: the property is found
+            // through its getter name and then converted to double?. The name is only checked at
             // run time. Renaming BankTransfer would still compile, but GetMethod would return null
             // and Expression.Property would throw ArgumentNullException, which no catch in this
             // method intercepts.
-            Expression<Func<Payment, double>> ExpCol = Expression.Lambda<Func<Payment, double>>(Expression.Convert(Expression.Property(paramX, typeof(Payment).GetMethod("get_BankTransfer")), typeof(double)), paramX);
+            Expression<Func<Payment, double?>> ExpCol = Expression.Lambda<Func<Payment, double?>>(Expression.Convert(Expression.Property(paramX, typeof(Payment).GetMethod("get_BankTransfer")), typeof(double?)), paramX);
 
             // Both trees go to the two-argument SumPayments, so no branch restriction applies.
             return SumPayments(ExpPred, ExpCol);
@@ -752,7 +752,7 @@ namespace EldaRia
             Expression<Func<Payment, bool>> ExpPred = (PMT => PMT.Cashed_Up == false && (PMT.Payment_Type == "Acc Payment" || PMT.Payment_Type == "Deposit"));
             var paramX = Expression.Parameter(typeof(Payment), "PMT");
             // Identical hand-built selector; the getter lookup by name runs again on every call.
-            Expression<Func<Payment, double>> ExpCol = Expression.Lambda<Func<Payment, double>>(Expression.Convert(Expression.Property(paramX, typeof(Payment).GetMethod("get_BankTransfer")), typeof(double)), paramX);
+            Expression<Func<Payment, double?>> ExpCol = Expression.Lambda<Func<Payment, double?>>(Expression.Convert(Expression.Property(paramX, typeof(Payment).GetMethod("get_BankTransfer")), typeof(double?)), paramX);
 
             // The three-argument overload adds the branch restriction.
             return SumPayments(ExpPred, ExpCol, SelectedBranches);
@@ -772,7 +772,7 @@ namespace EldaRia
             Expression<Func<Payment, bool>> dtPred = (PMT => PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && (PMT.Payment_Type == "Acc Payment" || PMT.Payment_Type == "Deposit"));
             var paramX = Expression.Parameter(typeof(Payment), "PMT");
             // Same reflection-built double conversion of BankTransfer as in the methods above.
-            Expression<Func<Payment, double>> ExpCol = Expression.Lambda<Func<Payment, double>>(Expression.Convert(Expression.Property(paramX, typeof(Payment).GetMethod("get_BankTransfer")), typeof(double)), paramX);
+            Expression<Func<Payment, double?>> ExpCol = Expression.Lambda<Func<Payment, double?>>(Expression.Convert(Expression.Property(paramX, typeof(Payment).GetMethod("get_BankTransfer")), typeof(double?)), paramX);
 
             // No branch array is passed, so rows from all branches count.
             return SumPayments(dtPred, ExpCol);
@@ -793,7 +793,7 @@ namespace EldaRia
             var paramX = Expression.Parameter(typeof(Payment), "PMT");
             // The reflection-built selector again; a missing getter would fail here, before any
             // query runs.
-            Expression<Func<Payment, double>> ExpCol = Expression.Lambda<Func<Payment, double>>(Expression.Convert(Expression.Property(paramX, typeof(Payment).GetMethod("get_BankTransfer")), typeof(double)), paramX);
+            Expression<Func<Payment, double?>> ExpCol = Expression.Lambda<Func<Payment, double?>>(Expression.Convert(Expression.Property(paramX, typeof(Payment).GetMethod("get_BankTransfer")), typeof(double?)), paramX);
 
             // Sent to the all-branch SumPayments overload, so the drawer is the only location
             // filter.
@@ -814,7 +814,7 @@ namespace EldaRia
             Expression<Func<Payment, bool>> dtPred = (PMT => PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && (PMT.Payment_Type == "Acc Payment" || PMT.Payment_Type == "Deposit"));
             var paramX = Expression.Parameter(typeof(Payment), "PMT");
             // Converts BankTransfer to double through the same hand-built tree.
-            Expression<Func<Payment, double>> ExpCol = Expression.Lambda<Func<Payment, double>>(Expression.Convert(Expression.Property(paramX, typeof(Payment).GetMethod("get_BankTransfer")), typeof(double)), paramX);
+            Expression<Func<Payment, double?>> ExpCol = Expression.Lambda<Func<Payment, double?>>(Expression.Convert(Expression.Property(paramX, typeof(Payment).GetMethod("get_BankTransfer")), typeof(double?)), paramX);
 
             // Branch-aware overload of SumPayments.
             return SumPayments(dtPred, ExpCol, SelectedBranches);
@@ -838,7 +838,7 @@ namespace EldaRia
             var paramX = Expression.Parameter(typeof(Payment), "PMT");
             // Only BankTransfer is summed for web orders; any other amount column on these rows is
             // left out of this total.
-            Expression<Func<Payment, double>> ExpCol = Expression.Lambda<Func<Payment, double>>(Expression.Convert(Expression.Property(paramX, typeof(Payment).GetMethod("get_BankTransfer")), typeof(double)), paramX);
+            Expression<Func<Payment, double?>> ExpCol = Expression.Lambda<Func<Payment, double?>>(Expression.Convert(Expression.Property(paramX, typeof(Payment).GetMethod("get_BankTransfer")), typeof(double?)), paramX);
 
             // Two-argument SumPayments, so there is no branch restriction.
             return SumPayments(ExpPred, ExpCol);

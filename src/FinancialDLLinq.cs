@@ -20,7 +20,7 @@ namespace EldaRia
     {
         // Adds an optional branch filter to a payment aggregate and keeps missing data as zero.
         private static double SumPayments(System.Linq.Expressions.Expression<Func<Payment, bool>> filter,
-            System.Linq.Expressions.Expression<Func<Payment, double>> amount,
+            System.Linq.Expressions.Expression<Func<Payment, double?>> amount,
             string[] branches = null, string connectionString = null)
         {
             // Any failure ends in the catch and yields 0, including an unreachable database or a
