@@ -10,52 +10,6 @@ namespace EldaRia
     {
 
         /// <summary>
-        /// Inserts one supplier journal stamped with the current time and left unposted. Any
-        /// failure, including a rejected insert, is swallowed and nothing is reported to the
-        /// caller.
-        /// </summary>
-        public static void InsertSupplierJournal(string SupplierNumber,
-                                                 string JournalDesc,
-                                                 string Reference,
-                                                 double Amount,
-                                                 string RefInv,
-                                                 DateTime InvDate,
-                                                 bool PaidInFull,
-                                                 string Reason,
-                                                 string Journaltype,
-                                                 double AccBalance,
-                                                 string User,
-                                                 bool CreatedByUser)
-        {
-            try
-            {
-                using (MelvinixDataContext db = new MelvinixDataContext())
-                {
-                    SupplierJournal SupJ = new SupplierJournal();
-                    SupJ.Supplier = SupplierNumber;
-                    SupJ.JournalDate = DateTime.Now;
-                    SupJ.JournalDesc = JournalDesc;
-                    SupJ.Reference = Reference;
-                    SupJ.Amount = Amount;
-                    SupJ.RefInv = RefInv;
-                    SupJ.InvDate = InvDate;
-                    SupJ.PaidInFull = PaidInFull;
-                    SupJ.Reason = Reason;
-                    SupJ.JournalType = Journaltype;
-                    SupJ.AccBalance = AccBalance;
-                    SupJ.Posted = false; //never posted from gui
-                    SupJ.ByUser = User;
-                    SupJ.CreatedByUser = CreatedByUser;
-                    db.SupplierJournals.InsertOnSubmit(SupJ);
-                    db.SubmitChanges();
-                }
-            }
-            catch (Exception)
-            {
-            }
-        }
-
-        /// <summary>
         /// Overwrites the amount on the first journal whose Reference equals the GRV number. Other
         /// journals with the same reference are left untouched. There is no try block here, so a
         /// missing journal throws a NullReferenceException to the caller.
@@ -70,79 +24,6 @@ namespace EldaRia
                 var CurrentSupplierJournal = db.SupplierJournals.Where(T => T.Reference == GRVNumber).FirstOrDefault();
                 CurrentSupplierJournal.Amount = SupInvTotal;
                 db.SubmitChanges();
-            }
-        }
-
-        //accounts payable
-        public static void InsertAccPayable(string SupplierNumber,
-            string PONumber,
-            DateTime PODate,
-            string GRVNumber,
-            DateTime GRVDate,
-            string SupInvNo,
-            DateTime SupInvDate,
-            double SupInvExl,
-            double SupInvVAT,
-            double SupInvTotal,
-            DateTime InvDueDate,
-            DateTime DiscountDate,
-            DateTime DatePaid,
-            string PaymentRef,
-            bool Cheque,
-            bool EFT,
-            bool Cash,
-            double AmountPaid,
-            decimal Balance,
-            bool PaidInFull,
-            decimal OtherDebit,
-            decimal OtherCredit,
-            bool IsInternational,
-            double IntTotal,
-            double ExchRate,
-            double IntAmountPaid,
-            double IntBalance,
-            bool IsImportCost
-            )
-        {
-            try
-            {
-                using (MelvinixDataContext db = new MelvinixDataContext())
-                {
-                    AccountsPayable AccP = new AccountsPayable();
-                    AccP.SupplierNumber = SupplierNumber;
-                    AccP.PONumber = PONumber;
-                    AccP.PODate = PODate;
-                    AccP.GRVNumber = GRVNumber;
-                    AccP.GRVDate = GRVDate;
-                    AccP.SupInvNo = SupInvNo;
-                    AccP.SupInvDate = SupInvDate;
-                    AccP.SupInvExl = Convert.ToDecimal(SupInvExl);
-                    AccP.SupInvVAT = Convert.ToDecimal(SupInvVAT);
-                    AccP.SupInvTotal = Convert.ToDecimal(SupInvTotal);
-                    AccP.InvDueDate = InvDueDate;
-                    AccP.DiscountDueDate = DiscountDate;
-                    AccP.DatePaid = DatePaid;
-                    AccP.PaymentRef = PaymentRef;
-                    AccP.Cheque = Cheque;
-                    AccP.EFT = EFT;
-                    AccP.Cash = Cash;
-                    AccP.AmountPaid = AmountPaid;
-                    AccP.Balance = Balance;
-                    AccP.PaidInFull = PaidInFull;
-                    AccP.OtherDebit = OtherDebit;
-                    AccP.OtherCredit = OtherCredit;
-                    AccP.IsInternational = IsInternational;
-                    AccP.IntTotal = IntTotal;
-                    AccP.ExchRate = ExchRate;
-                    AccP.IntAmountPaid = IntAmountPaid;
-                    AccP.IntBalance = IntBalance;
-                    AccP.IsImportCost = IsImportCost;
-                    db.AccountsPayables.InsertOnSubmit(AccP);
-                    db.SubmitChanges();
-                }
-            }
-            catch (Exception)
-            {
             }
         }
 
