@@ -13,8 +13,8 @@ namespace EldaRia
     {
 
         /// <summary>
-        /// Writes IsRconciled into the Reconciled column with raw SQL. The integer is concatenated
-        /// into the command text, and the statement has no WHERE clause.
+        /// Writes IsRconciled into the Reconciled column of the payment with this ID. The integer is
+        /// concatenated into the command text; the ID goes as a parameter.
         /// </summary>
         public static void UpdateReconciled(int ID, int IsRconciled)
         {
@@ -22,7 +22,7 @@ namespace EldaRia
             {
                 using (var context = new MelvinixDataContext())
                 {
-                    context.ExecuteCommand("UPDATE Payment SET Reconciled = " + IsRconciled + " ");
+                    context.ExecuteCommand("UPDATE Payment SET Reconciled = " + IsRconciled + " WHERE ID = {0}", ID);
                 }
 
             }
