@@ -21,6 +21,189 @@ namespace EldaRia.Tests
             => FinancialDLLinq.InsertCustPayment(invoice ?? U("I"), at, customer, "Customer", "ACC", "", user, due, cash, 0,
                 card, 0, bankTransfer, change, receipt ?? U("R"), 0, type, 0, till, drawer, "", loyalty, "", branch);
 
+        static string NewSupplier(string terms = "INVOICE", int monthEnd = 25, bool international = false)
+        {
+            string no = U("S");
+            using (var dc = new MelvinixDataContext())
+            {
+                dc.Suppliers.InsertOnSubmit(new Supplier { SupplierNumber = no, SupplierName = "supplier " + no, PaymentTerms2 = terms, MonthEnd = monthEnd, IsInternational = international });
+                dc.SubmitChanges();
+            }
+            return no;
+        }
+
+        // Blank text, zero and today's date for what the test leaves unset (the table takes no NULLs there).
+        static T Filled<T>(T row)
+        {
+            foreach (var p in typeof(T).GetProperties().Where(p => p.CanWrite))
+                if (p.PropertyType == typeof(string) && p.GetValue(row) == null) p.SetValue(row, "");
+                else if (p.PropertyType == typeof(DateTime) && (DateTime)p.GetValue(row) == default(DateTime)) p.SetValue(row, DateTime.Today);
+                else if (Nullable.GetUnderlyingType(p.PropertyType) is Type t && p.GetValue(row) == null) p.SetValue(row, t == typeof(DateTime) ? DateTime.Today : Activator.CreateInstance(t));
+            return row;
+        }
+
+        static string NewCustomer(bool wholesale = false)
+        {
+            string no = U("C");
+            using (var dc = new MelvinixDataContext())
+            {
+                dc.Customers.InsertOnSubmit(Filled(new Customer { CustomerNumber = no, CustomerName = "customer " + no, Initial = "a", IsActive = true, IsWholesale = wholesale }));
+                dc.SubmitChanges();
+            }
+            return no;
+        }
+
+        static void Settings(Action<Parameter> set)
+        {
+            using (var dc = new MelvinixDataContext())
+            {
+                var p = dc.Parameters.FirstOrDefault();
+                if (p == null) dc.Parameters.InsertOnSubmit(p = new Parameter());
+                set(p);
+                dc.SubmitChanges();
+            }
+        }
+
+        [Fact]
+        public void PaymentTransLists_GiveEachPaymentAndEachUserAndTillTotal()
+        {
+            string branch = U("B");
+            DateTime day = Day();
+            using (var dc = new MelvinixDataContext())
+            {
+                dc.PaymentTrans.InsertOnSubmit(new PaymentTrans { BranchCode = branch, PaymentDate = day, User = "ann", TillNo = "T1", Payment_Type = "Cash", Cash = 50, Change = 5, CreditCard = 0, Cheque = 0, Voucher = 0, BankTransfer = 0, Loyalty = 0, Account = 0, AmountDue = 45 });
+                dc.PaymentTrans.InsertOnSubmit(new PaymentTrans { BranchCode = branch, PaymentDate = day, User = "ann", TillNo = "T1", Payment_Type = "Cash", Cash = 0, Change = 0, CreditCard = 20, Cheque = 0, Voucher = 0, BankTransfer = 0, Loyalty = 0, Account = 0, AmountDue = 20 });
+                dc.PaymentTrans.InsertOnSubmit(new PaymentTrans { BranchCode = branch, PaymentDate = day, User = "bob", TillNo = "T2", Payment_Type = "Cash", Cash = 10, Change = 0, CreditCard = 0, Cheque = 0, Voucher = 0, BankTransfer = 0, Loyalty = 0, Account = 0, AmountDue = 10 });
+                dc.SubmitChanges();
+            }
+            Assert.Equal(3, FinancialDLLinq.GetCashUpPaymentsByDateListByBranch(day, day.AddDays(1), new[] { branch }).Count);
+            var users = FinancialDLLinq.GetCashUpUserInfoByDateByBranch(day, day.AddDays(1), new[] { branch }).OrderBy(u => u.User).ToList();
+            Assert.Equal(new[] { "ann", "bob" }, users.Select(u => u.User));
+            Assert.Equal(45, users[0].Cash);
+            Assert.Equal(65, users[0].Total);
+            Assert.Contains(FinancialDLLinq.GetCashUpUserInfoNotCashedUpByBranch(new[] { branch }), u => u.User == "bob" && u.Total == 10);
+            Assert.Equal(2, FinancialDLLinq.GetCashUpUserInfoByDate(day, day.AddDays(1)).Count);
+        }
+
+        [Fact]
+        public void CustomerJournals_ArePostedOnce_LegalJournalsAndInstalmentsAreWritten()
+        {
+            string cust = NewCustomer(), reference = U("J");
+            DateTime day = Day();
+            FinancialDLLinq.InsertCustJournal(cust, day, "Credit", reference, 12.5, "INV1", "why", 0, "clerk", true);
+            Assert.True(FinancialDLLinq.IsCustomerJournal(cust, reference, 12.5, "INV1", "Credit"));
+            FinancialDLLinq.InsertCustJournal(cust, day, "Credit", reference, 12.5, "INV1", "why", 0, "clerk", true);
+            FinancialDLLinq.InsertCustJournalPosted(cust, day, "Debit", reference, 3, "INV2", "why", 0, "clerk", true);
+            FinancialDLLinq.InsertCustJournalLegal(cust, day, "Legal Fee", reference, 7, "INV3", "why", "clerk", true);
+            FinancialDLLinq.InsertPeerFinPayment(cust, day, "R1", 40, 9, "clerk", "PeerFin Settlement");
+            FinancialDLLinq.InsertLayByPayment(cust, day, "R2", 30, 8, "clerk", "Lay-by Payment");
+            using (var dc = new MelvinixDataContext())
+            {
+                Assert.Equal(new double?[] { 3.0, 12.5 }, dc.Journals.Where(j => j.Client == cust).Select(j => j.Amount).ToList().OrderBy(a => a));
+                Assert.True(dc.Journals.Single(j => j.Client == cust && j.Amount == 3).Posted);
+                Assert.Equal(7, dc.JournalLegals.Single(j => j.Client == cust).Amount);
+                Assert.Equal(40, dc.PFPayments.Single(p => p.Client == cust).Amount);
+                Assert.Equal(8, dc.LBPayments.Single(p => p.Client == cust).LayByID);
+            }
+        }
+
+        [Fact]
+        public void PickLists_NameCustomersSuppliersAndOpenOrders()
+        {
+            string cust = NewCustomer(wholesale: true), local = NewSupplier(), intl = NewSupplier(international: true);
+            Assert.Contains(FinancialDLLinq.GetCustomerList(true), c => c.CustomerNumber == cust);
+            Assert.DoesNotContain(FinancialDLLinq.GetCustomerList(false), c => c.CustomerNumber == cust);
+            Assert.Contains(FinancialDLLinq.GetSupplierList(false), s => s.SupplierNumber == local && s.Name == ("supplier " + local).ToUpper());
+            Assert.DoesNotContain(FinancialDLLinq.GetSupplierList(false), s => s.SupplierNumber == intl);
+            using (var dc = new MelvinixDataContext())
+            {
+                dc.OrderHeaders.InsertOnSubmit(new OrderHeader { OrderNumber = U("PO"), SupplierNumber = intl, SupplierName = "open order", OrderDate = DateTime.Now, EDDate = DateTime.Now, IsInternational = true });
+                dc.SubmitChanges();
+            }
+            Assert.Contains(FinancialDLLinq.GetSupplierListOpenPurchaseOrder(true), s => s.SupplierNumber == intl);
+        }
+
+        [Fact]
+        public void SupplierInvoicePosting_WritesJournalPayableAndOrderLinks_PaymentsUpdateThePayable()
+        {
+            string supp = NewSupplier(), po = U("PO"), grv = U("G");
+            DateTime now = DateTime.Now.Date;
+            FinancialDLLinq.InsertSupplierJournal(supp, "Invoice", grv, 115, "SI1", now, false, "", "SPLR", 115, "clerk", true);
+            FinancialDLLinq.InsertAccPayable(supp, po, now, grv, now, "SI1", now, 100, 15, 115, now.AddDays(30), now, now, "", false, false, false,
+                0, 115m, false, 0m, 0m, false, 0, 1, 0, 0, false);
+            FinancialDLLinq.InsertPOPORef(po, grv, "SI1");
+            FinancialDLLinq.UpdateSupplierJournalAmount(grv, 120);
+            using (var dc = new MelvinixDataContext())
+            {
+                dc.OrderHeaders.InsertOnSubmit(new OrderHeader { OrderNumber = po, SupplierNumber = supp, OrderDate = now, EDDate = now });
+                dc.SubmitChanges();
+            }
+            FinancialDLLinq.UpdateOrderClosed(po);
+            int id;
+            using (var dc = new MelvinixDataContext())
+            {
+                id = dc.AccountsPayables.Single(a => a.GRVNumber == grv).ID;
+                Assert.Equal(120, dc.SupplierJournals.Single(j => j.Reference == grv).Amount);
+                Assert.Equal("SI1", dc.POPORefs.Single(r => r.PONumber == po).SupInvNo);
+                Assert.True(dc.OrderHeaders.Single(o => o.OrderNumber == po).Closed);
+            }
+            FinancialDLLinq.UpdateAccPayablePayments(new DateTime(2026, 3, 25), "EFT1", 40, 0, 0, 0, 1, 75, id);
+            FinancialDLLinq.UpdateAccPayableOtherDebit(id, 5);
+            FinancialDLLinq.UpdateAccPayablePaidInFull(id);
+            using (var dc = new MelvinixDataContext())
+            {
+                var ap = dc.AccountsPayables.Single(a => a.ID == id);
+                Assert.Equal(new object[] { 40.0, 75m, 5m, true, true, "EFT1", new DateTime(2026, 3, 25) },
+                    new object[] { ap.AmountPaid, ap.Balance, ap.OtherDebit, ap.EFT, ap.PaidInFull, ap.PaymentRef, ap.DatePaid });
+            }
+        }
+
+        [Fact]
+        public void SupplierInvoiceDate_ChangesOnThePayableAndTheInvoiceJournal()
+        {
+            string supp = NewSupplier(), grv = U("G");
+            DateTime was = new DateTime(2026, 1, 10), now = new DateTime(2026, 2, 20);
+            FinancialDLLinq.InsertSupplierJournal(supp, "Invoice", grv, 10, "SI9", was, false, "", "SPLR", 10, "clerk", true);
+            FinancialDLLinq.InsertAccPayable(supp, "", was, grv, was, "SI9", was, 10, 0, 10, was, was, was, "", false, false, false,
+                0, 10m, false, 0m, 0m, false, 0, 1, 0, 0, false);
+            Assert.Equal(was, FinancialDLLinq.GetCurrentSupInvDate(supp, "SI9"));
+            FinancialDLLinq.UpdateAccPayableSuppInvDate(supp, "SI9", now);
+            FinancialDLLinq.UpdateSuppJournalSuppInvDate(supp, "SI9", now);
+            Assert.Equal(now, FinancialDLLinq.GetCurrentSupInvDate(supp, "SI9"));
+            using (var dc = new MelvinixDataContext())
+                Assert.Equal(now, dc.SupplierJournals.Single(j => j.Supplier == supp).InvDate);
+        }
+
+        [Fact]
+        public void RefreshSupplierAgeing_PutsEachUnpaidInvoiceInTheBucketOfItsAge()
+        {
+            string supp = NewSupplier();
+            DateTime now = DateTime.Now;
+            foreach (var (grv, date, total, paid) in new[] { (U("G"), now, 100m, false), (U("G"), now.AddMonths(-2).AddDays(-1), 40m, false), (U("G"), now.AddMonths(-9), 25m, false), (U("G"), now, 999m, true) })
+                FinancialDLLinq.InsertAccPayable(supp, "", date, grv, date, "SI", date, 0, 0, (double)total, date, date, date, "", false, false, false,
+                    0, total, paid, 0m, 0m, false, 0, 1, 0, 0, false);
+            FinancialDLLinq.UpdateSupplierAgeingPeriod(supp, 500, "+", 1);
+            FinancialDLLinq.RefreshSupplierAgeing(supp);
+            Assert.Equal(new[] { 100.0, 0, 40, 0, 25 }, Enumerable.Range(0, 5).Select(p => FinancialDLLinq.GetCurrentAgeingPeriodValue(supp, p)));
+            FinancialDLLinq.UpdateSupplierAgeing(supp, 30, "-", now);
+            Assert.Equal(70, FinancialDLLinq.GetCurrentAgeingPeriodValue(supp, 0));
+            FinancialDLLinq.ResetSupplierAgeing(supp);
+            Assert.Equal(0, FinancialDLLinq.GetCurrentAgeingPeriodValue(supp, 4));
+        }
+
+        [Fact]
+        public void SupplierTermsAndStatementDates_DecideTheAgeingPeriod()
+        {
+            string invoiceTerms = NewSupplier("INVOICE"), statement = NewSupplier("STATEMENT", monthEnd: 31);
+            Assert.Equal(FinancialDLLinq.PaymentTerms.INVOICE, FinancialDLLinq.GetSupplierPaymentTerms(invoiceTerms));
+            Assert.Equal(FinancialDLLinq.PaymentTerms.STATEMENT, FinancialDLLinq.GetSupplierPaymentTerms(statement));
+            Assert.Equal(31, FinancialDLLinq.GetSupplierMonthEnd(statement));
+            Assert.Equal(new DateTime(2026, 2, 28), FinancialDLLinq.GetStatementDate(new DateTime(2026, 2, 10), 31));
+            Assert.Equal(new DateTime(2026, 3, 25), FinancialDLLinq.GetStatementDate(new DateTime(2026, 2, 25), 25));
+            Assert.Equal(3, FinancialDLLinq.GetSupplierAgeingPeriodDays(invoiceTerms, DateTime.Now.AddMonths(-3).AddDays(-1)));
+            Assert.Equal(4, FinancialDLLinq.GetSupplierAgeingPeriodDays(invoiceTerms, DateTime.Now.AddYears(-2)));
+        }
+
         [Fact]
         public void InsertCustPayment_WritesThePayment_ARepeatIsRefused()
         {
