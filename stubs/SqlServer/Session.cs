@@ -521,6 +521,16 @@ public sealed partial class Session
                     target = tr.Render(ins.Target).Trim();
                     var sb = new StringBuilder("INSERT INTO ").Append(target);
                     if (ins.Columns.Count > 0) sb.Append(" (").Append(string.Join(", ", ins.Columns.Select(c => Translator.Quote(c.MultiPartIdentifier.Identifiers[^1].Value)))).Append(')');
+                    // INSERT without a column list fills every column but the identity one, as SQL Server does.
+                    else if (ins.InsertSource is ValuesInsertSource { IsDefaultValues: false } && ins.Target is NamedTableReference it
+                        && IdentityColumn(Translator.TableName(it.SchemaObject)) is string idc)
+                    {
+                        using var ci = Db.CreateCommand();
+                        ci.CommandText = $"SELECT name FROM pragma_table_info({Lit(Translator.Unquote(Translator.TableName(it.SchemaObject)))}) WHERE name <> {Lit(idc)} ORDER BY cid";
+                        var cols = new List<string>();
+                        using (var r = ci.ExecuteReader()) while (r.Read()) cols.Add(Translator.Quote(r.GetString(0)));
+                        sb.Append(" (").Append(string.Join(", ", cols)).Append(')');
+                    }
                     if (ins.InsertSource is ValuesInsertSource { IsDefaultValues: true }) sb.Append(" DEFAULT VALUES");
                     else if (ins.InsertSource is ExecuteInsertSource) throw new SqlError(40000, "INSERT ... EXEC is not supported by the stand-in.", 16, true);
                     else sb.Append(' ').Append(tr.Render(ins.InsertSource));
