@@ -654,20 +654,20 @@ CREATE TABLE [dbo].[AccountsPayable] (
     [DiscountDueDate] DateTime NULL,
     [DatePaid] DateTime NULL,
     [PaymentRef] NVarChar(50) NULL,
-    [Cheque] Bit NOT NULL,
-    [EFT] Bit NOT NULL,
-    [Cash] Bit NOT NULL,
-    [AmountPaid] Float NULL,
+    [Cheque] Bit NOT NULL DEFAULT (0),
+    [EFT] Bit NOT NULL DEFAULT (0),
+    [Cash] Bit NOT NULL DEFAULT (0),
+    [AmountPaid] Float NULL DEFAULT (0),
     [Balance] Money NULL,
-    [PaidInFull] Bit NOT NULL,
-    [OtherDebit] Money NULL,
-    [OtherCredit] Money NULL,
-    [IsInternational] Bit NOT NULL,
+    [PaidInFull] Bit NOT NULL DEFAULT (0),
+    [OtherDebit] Money NULL DEFAULT (0),
+    [OtherCredit] Money NULL DEFAULT (0),
+    [IsInternational] Bit NOT NULL DEFAULT (0),
     [IntTotal] Float NULL,
     [ExchRate] Float NULL,
     [IntAmountPaid] Float NULL,
     [IntBalance] Float NULL,
-    [IsImportCost] Bit NOT NULL,
+    [IsImportCost] Bit NOT NULL DEFAULT (0),
     PRIMARY KEY ([ID])
 )
 GO
@@ -2830,9 +2830,9 @@ CREATE TABLE [dbo].[Journal] (
     [Reason] NVarChar(MAX) NULL,
     [IntAmount] Float NULL,
     [Balance] Float NULL,
-    [Posted] Bit NOT NULL,
-    [ByUser] NVarChar(50) NOT NULL,
-    [CreatedByUser] Bit NOT NULL,
+    [Posted] Bit NOT NULL DEFAULT (0),
+    [ByUser] NVarChar(50) NOT NULL DEFAULT (''),
+    [CreatedByUser] Bit NOT NULL DEFAULT (0),
     PRIMARY KEY ([JournalKey])
 )
 GO
@@ -2846,9 +2846,9 @@ CREATE TABLE [dbo].[JournalLegal] (
     [RefInv] NVarChar(25) NULL,
     [Reason] NVarChar(MAX) NULL,
     [Balance] Float NULL,
-    [Posted] Bit NOT NULL,
-    [ByUser] NVarChar(50) NOT NULL,
-    [CreatedByUser] Bit NOT NULL,
+    [Posted] Bit NOT NULL DEFAULT (0),
+    [ByUser] NVarChar(50) NOT NULL DEFAULT (''),
+    [CreatedByUser] Bit NOT NULL DEFAULT (0),
     PRIMARY KEY ([JournalKey])
 )
 GO
@@ -4191,13 +4191,13 @@ CREATE TABLE [dbo].[SupplierJournal] (
     [Amount] Float NULL,
     [RefInv] NVarChar(50) NULL,
     [InvDate] DateTime NULL,
-    [PaidInFull] Bit NOT NULL,
+    [PaidInFull] Bit NOT NULL DEFAULT (0),
     [Reason] NVarChar(MAX) NULL,
     [JournalType] NVarChar(50) NULL,
     [AccBalance] Float NULL,
-    [Posted] Bit NOT NULL,
-    [ByUser] NVarChar(50) NOT NULL,
-    [CreatedByUser] Bit NOT NULL,
+    [Posted] Bit NOT NULL DEFAULT (0),
+    [ByUser] NVarChar(50) NOT NULL DEFAULT (''),
+    [CreatedByUser] Bit NOT NULL DEFAULT (0),
     PRIMARY KEY ([JournalKey])
 )
 GO
