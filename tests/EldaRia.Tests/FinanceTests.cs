@@ -26,7 +26,7 @@ namespace EldaRia.Tests
             string no = U("S");
             using (var dc = new MelvinixDataContext())
             {
-                dc.Suppliers.InsertOnSubmit(new Supplier { SupplierNumber = no, SupplierName = "supplier " + no, PaymentTerms2 = terms, MonthEnd = monthEnd, IsInternational = international });
+                dc.Suppliers.InsertOnSubmit(Filled(new Supplier { SupplierNumber = no, SupplierName = "supplier " + no, PaymentTerms2 = terms, MonthEnd = monthEnd, IsInternational = international }));
                 dc.SubmitChanges();
             }
             return no;
@@ -58,7 +58,7 @@ namespace EldaRia.Tests
             using (var dc = new MelvinixDataContext())
             {
                 var p = dc.Parameters.FirstOrDefault();
-                if (p == null) dc.Parameters.InsertOnSubmit(p = new Parameter());
+                if (p == null) dc.Parameters.InsertOnSubmit(p = Filled(new Parameter()));
                 set(p);
                 dc.SubmitChanges();
             }
@@ -202,6 +202,132 @@ namespace EldaRia.Tests
             Assert.Equal(new DateTime(2026, 3, 25), FinancialDLLinq.GetStatementDate(new DateTime(2026, 2, 25), 25));
             Assert.Equal(3, FinancialDLLinq.GetSupplierAgeingPeriodDays(invoiceTerms, DateTime.Now.AddMonths(-3).AddDays(-1)));
             Assert.Equal(4, FinancialDLLinq.GetSupplierAgeingPeriodDays(invoiceTerms, DateTime.Now.AddYears(-2)));
+        }
+
+        [Fact]
+        public void ShopSettings_AreReadFromParametersAndTheDepositTables()
+        {
+            DateTime start = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-2);
+            Settings(p => { p.VATPercentage = 15; p.TradingName = "Shop"; p.StatementDay = 25; p.CreditNumberPrefix = "CN"; p.Rounding = 0.05;
+                p.InterestRate = 2.5; p.InvoiceNumberPrefix = "IN"; p.PerStartThis01 = start; p.PerStartLast01 = start.AddYears(-1); p.NotifyInterval = 7; p.EnableNotify = true; });
+            Assert.Equal(15m, FinancialDLLinq.GetVatPercentage());
+            Assert.Equal("Shop", FinancialDLLinq.GetTradingName());
+            Assert.Equal(25, FinancialDLLinq.GetStatementDay());
+            Assert.Equal("CN", FinancialDLLinq.GetCreditNotePrefix());
+            Assert.Equal("IN", FinancialDLLinq.GetInvoicePrefix());
+            Assert.Equal(0.05, FinancialDLLinq.GetRounding());
+            Assert.Equal(2.5, FinancialDLLinq.GetInterest());
+            Assert.Equal(2.5, FinancialDL.GetInterest());
+            Assert.Equal(25, FinancialDL.GetStatementDay());
+            Assert.Equal(start, FinancialDLLinq.GetFirstFinancialPeriodThis());
+            Assert.Equal(start.AddYears(-1), FinancialDLLinq.GetFirstFinancialPeriodLast());
+            Assert.Equal(start, FinancialDL.GetFirstFinancialPeriodThis());
+            Assert.Equal(7, FinancialDLLinq.GetNotifyInterval());
+            Assert.True(FinancialDLLinq.GetNotifyEnable());
+            Assert.Equal(3, FinancialDLLinq.GetFinancialPeriod(DateTime.Today));
+            Assert.Equal(3, FinancialDLLinq.GetFinancialPeriod(DateTime.Today, DbConfig.MainConnectionString));
+
+            using (var dc = new MelvinixDataContext())
+            {
+                if (!dc.DepositInvConfigs.Any(c => c.DepositGroup == "GTB"))
+                    dc.DepositInvConfigs.InsertOnSubmit(Filled(new DepositInvConfig { DepositGroup = "GTB", DepositType = "*", DepositBrand = "*", PercDeposit = 10 }));
+                dc.SubmitChanges();
+            }
+            Assert.False(FinancialDLLinq.IsItemInGTBDepositRequired(U("P"), out double perc));
+            Assert.Equal(0, perc);
+        }
+
+        [Fact]
+        public void SetUpAccJournals_SeedsTheCustomerAndSupplierJournalTypes()
+        {
+            FinancialDLLinq.SetUpAccJournals();
+            FinancialDLLinq.SetUpAccJournals();
+            using (var dc = new MelvinixDataContext())
+            {
+                Assert.Equal(16, dc.ExecuteQuery<int>("SELECT COUNT(*) FROM ACCJournals WHERE JournalType = 'CLNT'").Single());
+                Assert.Equal(13, dc.ExecuteQuery<int>("SELECT COUNT(*) FROM ACCJournals WHERE JournalType = 'SPLR'").Single());
+            }
+        }
+
+        [Fact]
+        public void CustomerLedger_JournalsBalancesAndAgeingMoveByPeriod()
+        {
+            string cust = NewCustomer();
+            AppSession.ThisPeriod = "3";
+            FinancialDL.InsertJournal(cust, DateTime.Today, "Invoice", "REF1", 100, "INV1", "", 0);
+            FinancialDL.InsertJournalLegal(cust, DateTime.Today, "Legal", "REF2", 9, "INV1", "");
+            int key, legalKey;
+            using (var dc = new MelvinixDataContext())
+            {
+                key = dc.Journals.Single(j => j.Client == cust).JournalKey;
+                legalKey = dc.JournalLegals.Single(j => j.Client == cust).JournalKey;
+            }
+            FinancialDL.UpdateCustomerJournalBalance(key, 100);
+            FinancialDL.UpdateCustomerLegalJournalBalance(legalKey, 9);
+            FinancialDL.UpdateCustBalance(cust, 100, "+");
+            FinancialDL.UpdateCustBalance(cust, 30, "-");
+            FinancialDL.UpdateCustBalancePeriod(cust, 20, "+", "12");
+            FinancialDL.UpdateCustAgeingPeriod(cust, 45, "+", "02");
+            FinancialDL.UpdateCustSales(cust, 80);
+            FinancialDL.UpdateCustCurrentBalance(cust);
+            Assert.Equal(70, FinancialDL.GetCustBalancePeriod(cust, "BalanceThis03"));
+            Assert.Equal(90, FinancialDL.GetCustBalancePeriod(cust, "CurrBalanceThis03"));
+            Assert.Equal(45, FinancialDL.GetAgeingPeriodAmount(cust, "Ageing02"));
+            Assert.Equal(80, FinancialDL.GetCustBalancePeriod(cust, "SalesThis03"));
+            using (var dc = new MelvinixDataContext())
+            {
+                Assert.Equal(100, dc.Journals.Single(j => j.JournalKey == key).Balance);
+                Assert.Equal(9, dc.JournalLegals.Single(j => j.JournalKey == legalKey).Balance);
+            }
+        }
+
+        [Fact]
+        public void SupplierLedger_PayablesJournalsDisbursementsAndBalances()
+        {
+            string supp = NewSupplier(), po = U("PO"), grv = U("G"), disb = U("D");
+            AppSession.ThisPeriod = "3";
+            FinancialDL.InsertPOPOAccPayableLocal(supp, po, DateTime.Today, DateTime.Today, 100, 15, 115, 115, false, 0, 1, 0, grv);
+            FinancialDL.UpdateAccPayableOtherCreditGRV(grv, 10);
+            FinancialDL.UpdateAccPayableOtherDebit(grv, po, 4);
+            Assert.Equal(10, FinancialDL.GetOtherCreditAccPayable(grv));
+            Assert.Equal(-6, FinancialDL.GetAccPayableBalance(grv));
+            FinancialDL.UpdateAccPayableGRV(grv, "SI1", DateTime.Today, 100, 15, 115, DateTime.Today.AddDays(30), DateTime.Today);
+            Assert.Equal("SI1", FinancialDL.GetSupInvNoAccPayableGRV(grv));
+            FinancialDL.UpdateAccPayablePaymentsLocal(DateTime.Today, "CHQ1", 50, 0, 1, 0, 0, 65, grv, po, "SI1", supp);
+            FinancialDL.InsertCashDisb(disb, "CHQ1", supp, 50, DateTime.Today);
+            FinancialDL.InsertCashDisbPaysLocal(disb, "SI1", 50);
+            FinancialDL.InsertSupplierJournalEntry(supp, "Payment", grv, -50, "SI1", "", "SPLR");
+            FinancialDL.UpdateSuppBalance(supp, 115, "+");
+            FinancialDL.UpdateSuppAgeingPeriod(supp, 65, "+", "01");
+            FinancialDL.UpdateSuppPurchases(supp, 115);
+            FinancialDL.UpdateSuppCurrentBalance(supp);
+            Assert.Equal(115, FinancialDL.GetSuppBalancePeriod(supp, "BalanceThis03"));
+            Assert.Equal(65, FinancialDL.GetSuppAgeingPeriodAmount(supp, "Ageing01"));
+            using (var dc = new MelvinixDataContext())
+            {
+                var ap = dc.AccountsPayables.Single(a => a.GRVNumber == grv);
+                Assert.Equal(new object[] { 50.0, 65m, true, "CHQ1" }, new object[] { ap.AmountPaid, ap.Balance, ap.Cheque, ap.PaymentRef });
+                Assert.Equal(50, dc.ExecuteQuery<double>("SELECT DisbAmount FROM CashDisb WHERE DisbursementNo = {0}", disb).Single());
+                Assert.Equal(50, dc.ExecuteQuery<double>("SELECT RemitAmount FROM CashDisbPays WHERE DisbursementNo = {0}", disb).Single());
+                Assert.Equal(-50, dc.SupplierJournals.Single(j => j.Supplier == supp).Amount);
+            }
+            FinancialDL.DeleteSupplierJournal(grv);
+            FinancialDL.DeleteAccPayable(grv);
+            using (var dc = new MelvinixDataContext())
+                Assert.False(dc.AccountsPayables.Any(a => a.GRVNumber == grv) || dc.SupplierJournals.Any(j => j.Supplier == supp));
+        }
+
+        [Fact]
+        public void SupplierAgeingBucket_FollowsTheInvoiceAge()
+        {
+            string supp = NewSupplier(monthEnd: 31);
+            DateTime start = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-2);
+            Settings(p => p.PerStartThis01 = start);
+            AppSession.ThisPeriod = "3";
+            Assert.Equal("01", FinancialDL.GetSupplierAgeingPeriod(supp, DateTime.Today));
+            Assert.Equal("02", FinancialDL.GetSupplierAgeingPeriod(supp, start.AddMonths(1)));
+            Assert.Equal(31, FinancialDL.GetSupplierMonthEnd(supp));
+            Assert.Equal(new DateTime(2026, 4, 30), FinancialDL.GetStatementDate(new DateTime(2026, 4, 3), 31));
         }
 
         [Fact]
