@@ -51,10 +51,9 @@ namespace EldaRia
 
             try
             {
-                // Starting from True means a lone And keeps just that branch, while a chain of Ors
-                // with the True seed matches every row, so a multi-branch selection does not
-                // narrow the payments at all. An empty array leaves True and returns every branch.
-                System.Linq.Expressions.Expression<Func<Payment, bool>> predicate1 = PredicateBuilder.True<Payment>();
+                // A lone branch is Anded onto a True seed; two or more are Ored onto a False seed,
+                // so only their rows match. An empty array leaves True and returns every branch.
+                System.Linq.Expressions.Expression<Func<Payment, bool>> predicate1 = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
 
                 foreach (var item in SelectedBranches)
                 {
@@ -157,9 +156,9 @@ namespace EldaRia
             try
             {
                 // Same predicate rule as the not-cashed-up lookup: one branch narrows with And,
-                // two or more are Ored onto a True seed, and an empty array applies no branch
+                // two or more are Ored onto a False seed, and an empty array applies no branch
                 // filter.
-                System.Linq.Expressions.Expression<Func<Payment, bool>> predicate1 = PredicateBuilder.True<Payment>();
+                System.Linq.Expressions.Expression<Func<Payment, bool>> predicate1 = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
 
                 foreach (var item in SelectedBranches)
                 {
@@ -204,7 +203,7 @@ namespace EldaRia
             {
                 // Same predicate rule as the other by-branch lookups; the Recon filter on payment
                 // type is added in the query below, not in this predicate.
-                System.Linq.Expressions.Expression<Func<Payment, bool>> predicate1 = PredicateBuilder.True<Payment>();
+                System.Linq.Expressions.Expression<Func<Payment, bool>> predicate1 = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
 
                 foreach (var item in SelectedBranches)
                 {
