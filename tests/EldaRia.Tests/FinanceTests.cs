@@ -338,6 +338,8 @@ namespace EldaRia.Tests
             Assert.True(Pay(branch, day, "Cash", cash: 100, change: 10, due: 90, invoice: invoice, receipt: receipt));
             Assert.True(FinancialDLLinq.IsCustomerPayments(invoice, "C1", 90, 100, 0, 0, 0, receipt));
             Assert.False(Pay(branch, day, "Cash", cash: 100, change: 10, due: 90, invoice: invoice, receipt: receipt));
+            using (var dc = new MelvinixDataContext())
+                Assert.Equal(1, dc.ExecuteQuery<int>("SELECT COUNT(*) FROM AuditTrail WHERE ObjectID = {0} AND ActionType = 'PaymentError'", invoice).Single());
             FinancialDLLinq.InsertCustPaymentCon(U("I"), day, "C1", "Customer", "ACC", "", "clerk", 5, 5, 0, 0, 0, 0, 0, U("R"), 0,
                 "Cash", 0, "T1", "D1", "", 0, "", DbConfig.MainConnectionString);
 
@@ -350,8 +352,11 @@ namespace EldaRia.Tests
         {
             string branch = U("B");
             DateTime day = Day();
-            Pay(branch, day, "Cash", cash: 100, change: 10, due: 90);
+            Pay(branch, day, "Cash", cash: 100, change: 10, due: 90, loyalty: 3);
             Pay(branch, day.AddHours(1), "Acc Payment", card: 50);
+            Pay(branch, day.AddHours(1), "Payment Reversal", cash: 15);
+            Pay(branch, day.AddHours(1), "PeerFin Settlement", card: 12);
+            Pay(branch, day.AddHours(1), "eComm Payment", bankTransfer: 60, due: 60);
             Pay(branch, day.AddHours(2), "GiftCard Sale", bankTransfer: 25);
             Pay(branch, day.AddHours(3), "REFUND", cash: -20);
             Pay(U("B"), day, "Cash", cash: 7, due: 7);
@@ -362,7 +367,12 @@ namespace EldaRia.Tests
             Assert.Equal(50, s.AccPaymentsCreditCard);
             Assert.Equal(25, s.GiftcardSalesBankTransfer);
             Assert.Equal(-20, s.RefundsCash);
-            Assert.Equal(70, s.TotalCash);
+            Assert.Equal(15, s.PaymentReversalCash);
+            Assert.Equal(12, s.PFPaymentsCreditCard);
+            Assert.Equal(60, s.InternetSales);
+            Assert.Equal(60, s.WebPaymentsBankTransfer);
+            Assert.Equal(3, s.LoyaltyPaymentCash);
+            Assert.Equal(85, s.TotalCash);
 
             var all = FinancialDLLinq.GetCashUpSummaryByDateExternal(day, day.AddDays(1), DbConfig.MainConnectionString);
             Assert.Equal(97, all.CashSalesCash);
@@ -378,7 +388,12 @@ namespace EldaRia.Tests
             DateTime day = Day();
             Pay(branch, day, "Cash", cash: 30, due: 30);
             Pay(branch, day, "Cash", cash: 40, due: 40);
+            string second = U("B");
+            Pay(second, day, "Cash", cash: 5, due: 5);
+            Pay(U("B"), day, "Cash", cash: 1, due: 1);
             Assert.Equal(70, FinancialDLLinq.GetCashSalesCashByBranch(new[] { branch }));
+            Assert.Equal(75, FinancialDLLinq.GetCashUpSummaryNotCasshedUPByBranch(new[] { branch, second }).CashSalesCash);
+            Assert.Equal(3, FinancialDLLinq.GetCashUpPaymentsByDateByBranch(day, day.AddDays(1), new[] { branch, second }).Count);
             var ids = FinancialDLLinq.GetCashUpPaymentsNotCashedUPByBranch(new[] { branch }).Select(p => p.ID).OrderBy(i => i).ToList();
             Assert.Equal(2, ids.Count);
 
@@ -388,6 +403,7 @@ namespace EldaRia.Tests
 
             FinancialDLLinq.UpdateCashedUp();
             Assert.Equal(0, FinancialDLLinq.GetCashSalesCashByBranch(new[] { branch }));
+            Assert.Equal(0, FinancialDLLinq.GetCashUpSummaryNotCasshedUP().CashSalesCash);
             Assert.Empty(FinancialDLLinq.GetCashUpPaymentsNotCashedUPByBranch(new[] { branch }));
         }
 
