@@ -113,6 +113,13 @@ namespace EldaRia.Tests
             string cust = NewCustomer(wholesale: true), local = NewSupplier(), intl = NewSupplier(international: true);
             Assert.Contains(FinancialDLLinq.GetCustomerList(true), c => c.CustomerNumber == cust);
             Assert.DoesNotContain(FinancialDLLinq.GetCustomerList(false), c => c.CustomerNumber == cust);
+            Assert.False(FinancialDLLinq.ChargeCustInterest(cust));
+            using (var dc = new MelvinixDataContext())
+            {
+                dc.Customers.Single(c => c.CustomerNumber == cust).ChargeInterest = true;
+                dc.SubmitChanges();
+            }
+            Assert.True(FinancialDLLinq.ChargeCustInterest(cust));
             Assert.Contains(FinancialDLLinq.GetSupplierList(false), s => s.SupplierNumber == local && s.Name == ("supplier " + local).ToUpper());
             Assert.DoesNotContain(FinancialDLLinq.GetSupplierList(false), s => s.SupplierNumber == intl);
             using (var dc = new MelvinixDataContext())
@@ -133,6 +140,11 @@ namespace EldaRia.Tests
                 0, 115m, false, 0m, 0m, false, 0, 1, 0, 0, false);
             FinancialDLLinq.InsertPOPORef(po, grv, "SI1");
             FinancialDLLinq.UpdateSupplierJournalAmount(grv, 120);
+            FinancialDLLinq.InsertSupplierJournalPosted(supp, "Credit", po, -5, "SI1", now, false, "", "SPLR", 110, "clerk", true);
+            FinancialDLLinq.InsertSupplierJournalJD(supp, "Debit", po, 2, "SI1", now, false, "", "SPLR", 112, now.AddDays(-3), "clerk", true);
+            FinancialDLLinq.UpdateSupplierJournalPaidInFullGRV(grv, true);
+            FinancialDLLinq.UpdateAccPayableGRV(grv, "SI2", now, 100, 15, 115, now.AddDays(60), now);
+            FinancialDLLinq.UpdateACCPayableBalance(grv, 115);
             using (var dc = new MelvinixDataContext())
             {
                 dc.OrderHeaders.InsertOnSubmit(new OrderHeader { OrderNumber = po, SupplierNumber = supp, OrderDate = now, EDDate = now });
@@ -144,6 +156,10 @@ namespace EldaRia.Tests
             {
                 id = dc.AccountsPayables.Single(a => a.GRVNumber == grv).ID;
                 Assert.Equal(120, dc.SupplierJournals.Single(j => j.Reference == grv).Amount);
+                Assert.True(dc.SupplierJournals.Single(j => j.Reference == grv).PaidInFull);
+                Assert.True(dc.SupplierJournals.Single(j => j.Reference == po && j.Amount == -5).Posted);
+                Assert.Equal(now.AddDays(-3), dc.SupplierJournals.Single(j => j.Reference == po && j.Amount == 2).JournalDate);
+                Assert.Equal("SI2", dc.AccountsPayables.Single(a => a.GRVNumber == grv).SupInvNo);
                 Assert.Equal("SI1", dc.POPORefs.Single(r => r.PONumber == po).SupInvNo);
                 Assert.True(dc.OrderHeaders.Single(o => o.OrderNumber == po).Closed);
             }
@@ -189,6 +205,15 @@ namespace EldaRia.Tests
             Assert.Equal(70, FinancialDLLinq.GetCurrentAgeingPeriodValue(supp, 0));
             FinancialDLLinq.ResetSupplierAgeing(supp);
             Assert.Equal(0, FinancialDLLinq.GetCurrentAgeingPeriodValue(supp, 4));
+
+            string other = NewSupplier(monthEnd: 31);
+            Settings(p => p.PerStartThis01 = new DateTime(now.Year, now.Month, 1).AddMonths(-2));
+            FinancialDLLinq.UpdateSupplierBalancePurchases(other, -100, now);
+            FinancialDLLinq.UpdateSupplierBalancePurchases(other, 40, now);
+            Assert.Equal(60, FinancialDLLinq.GetCurrentBalancePeriodValue(other, 1));
+            Assert.Equal(100, FinancialDLLinq.GetCurrentPurchasePeriodValue(other, 1));
+            var first = FinancialDLLinq.GetSuppFinStats(other).First();
+            Assert.Equal(("1", 60.0, 100.0), (first.Period, first.BalanceThis, first.SalesThis));
         }
 
         [Fact]
@@ -229,10 +254,17 @@ namespace EldaRia.Tests
 
             using (var dc = new MelvinixDataContext())
             {
+                var d = dc.DepositParametersInvs.FirstOrDefault();
+                if (d == null) dc.DepositParametersInvs.InsertOnSubmit(d = Filled(new DepositParametersInv()));
+                d.EnableMinimumDeposit = true; d.MinimumDepositPerc = 20; d.AllAccInvoices = false; d.EnableAccInvoiceEmail = true;
                 if (!dc.DepositInvConfigs.Any(c => c.DepositGroup == "GTB"))
                     dc.DepositInvConfigs.InsertOnSubmit(Filled(new DepositInvConfig { DepositGroup = "GTB", DepositType = "*", DepositBrand = "*", PercDeposit = 10 }));
                 dc.SubmitChanges();
             }
+            Assert.True(FinancialDLLinq.GetMinimumInvoiceDepositEnable());
+            Assert.Equal(20, FinancialDLLinq.GetMinimumInvoiceDeposit());
+            Assert.False(FinancialDLLinq.GetMinimumInvoiceDepositAllEnable());
+            Assert.True(FinancialDLLinq.IsAccInvoiceMialEnabled());
             Assert.False(FinancialDLLinq.IsItemInGTBDepositRequired(U("P"), out double perc));
             Assert.Equal(0, perc);
         }
@@ -311,6 +343,11 @@ namespace EldaRia.Tests
                 Assert.Equal(50, dc.ExecuteQuery<double>("SELECT RemitAmount FROM CashDisbPays WHERE DisbursementNo = {0}", disb).Single());
                 Assert.Equal(-50, dc.SupplierJournals.Single(j => j.Supplier == supp).Amount);
             }
+            string imp = U("G");
+            FinancialDL.InsertAccPayableImpCost(supp, po, DateTime.Today, imp, DateTime.Today, "IMP1", DateTime.Today, 10, 0, 10, DateTime.Today, DateTime.Today);
+            FinancialDL.InsertAccPayableJournalRecon(supp, 0, 7, "RECON1");
+            Assert.Equal("IMP1", FinancialDL.GetSupInvNoAccPayableGRV(imp));
+            Assert.Equal(-7, FinancialDL.GetAccPayableBalance("RECON1"));
             FinancialDL.DeleteSupplierJournal(grv);
             FinancialDL.DeleteAccPayable(grv);
             using (var dc = new MelvinixDataContext())
