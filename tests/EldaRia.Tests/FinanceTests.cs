@@ -306,6 +306,17 @@ namespace EldaRia.Tests
             Assert.Equal(90, FinancialDL.GetCustBalancePeriod(cust, "CurrBalanceThis03"));
             Assert.Equal(45, FinancialDL.GetAgeingPeriodAmount(cust, "Ageing02"));
             Assert.Equal(80, FinancialDL.GetCustBalancePeriod(cust, "SalesThis03"));
+
+            // A payment settles the oldest balances first: last year's period 2, then this year's.
+            using (var dc = new MelvinixDataContext())
+            {
+                dc.Customers.Single(c => c.CustomerNumber == cust).BalanceLast02 = 30;
+                dc.SubmitChanges();
+            }
+            FinancialDL.UpdateCustBalanceOldest(cust, 60, "-");
+            Assert.Equal(0, FinancialDL.GetCustBalancePeriod(cust, "BalanceLast02"));
+            Assert.Equal(40, FinancialDL.GetCustBalancePeriod(cust, "BalanceThis03"));
+            Assert.Equal(20, FinancialDL.GetCustBalancePeriod(cust, "BalanceThis12"));
             using (var dc = new MelvinixDataContext())
             {
                 Assert.Equal(100, dc.Journals.Single(j => j.JournalKey == key).Balance);
@@ -394,6 +405,7 @@ namespace EldaRia.Tests
             Pay(branch, day.AddHours(1), "Payment Reversal", cash: 15);
             Pay(branch, day.AddHours(1), "PeerFin Settlement", card: 12);
             Pay(branch, day.AddHours(1), "eComm Payment", bankTransfer: 60, due: 60);
+            Pay(branch, day.AddHours(2), "Credit Note", due: -8);
             Pay(branch, day.AddHours(2), "GiftCard Sale", bankTransfer: 25);
             Pay(branch, day.AddHours(3), "REFUND", cash: -20);
             Pay(U("B"), day, "Cash", cash: 7, due: 7);
@@ -409,6 +421,7 @@ namespace EldaRia.Tests
             Assert.Equal(60, s.InternetSales);
             Assert.Equal(60, s.WebPaymentsBankTransfer);
             Assert.Equal(3, s.LoyaltyPaymentCash);
+            Assert.Equal(-8, s.CashCreditNotes);
             Assert.Equal(85, s.TotalCash);
 
             var all = FinancialDLLinq.GetCashUpSummaryByDateExternal(day, day.AddDays(1), DbConfig.MainConnectionString);
