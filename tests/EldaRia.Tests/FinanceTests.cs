@@ -278,6 +278,7 @@ namespace EldaRia.Tests
             {
                 Assert.Equal(16, dc.ExecuteQuery<int>("SELECT COUNT(*) FROM ACCJournals WHERE JournalType = 'CLNT'").Single());
                 Assert.Equal(13, dc.ExecuteQuery<int>("SELECT COUNT(*) FROM ACCJournals WHERE JournalType = 'SPLR'").Single());
+                Assert.Equal(new[] { false }, dc.ExecuteQuery<bool>("SELECT DISTINCT CanRemove FROM ACCJournals").ToArray());
             }
         }
 
