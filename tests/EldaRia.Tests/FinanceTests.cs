@@ -389,11 +389,15 @@ namespace EldaRia.Tests
             Assert.False(Pay(branch, day, "Cash", cash: 100, change: 10, due: 90, invoice: invoice, receipt: receipt));
             using (var dc = new MelvinixDataContext())
                 Assert.Equal(1, dc.ExecuteQuery<int>("SELECT COUNT(*) FROM AuditTrail WHERE ObjectID = {0} AND ActionType = 'PaymentError'", invoice).Single());
+            // Account payments (invoice "Acc") are never taken for repeats.
+            Assert.True(Pay(branch, day, "Acc Payment", card: 20, invoice: "Acc", receipt: receipt));
+            Assert.True(Pay(branch, day, "Acc Payment", card: 20, invoice: "Acc", receipt: receipt));
             FinancialDLLinq.InsertCustPaymentCon(U("I"), day, "C1", "Customer", "ACC", "", "clerk", 5, 5, 0, 0, 0, 0, 0, U("R"), 0,
                 "Cash", 0, "T1", "D1", "", 0, "", DbConfig.MainConnectionString);
 
-            Assert.Equal(new[] { 90.0 }, FinancialDLLinq.GetCashUpPaymentsByDateByBranch(day, day.AddDays(1), new[] { branch }).Select(p => p.AmountDue.Value));
+            Assert.Equal(new[] { "Acc", "Acc", invoice }, FinancialDLLinq.GetCashUpPaymentsByDateByBranch(day, day.AddDays(1), new[] { branch }).Select(p => p.InvoiceNumber).OrderBy(i => i));
             Assert.Equal(95, FinancialDLLinq.GetCashSales(day, day.AddDays(1)));
+            Assert.Equal(40, FinancialDLLinq.GetAccPaymentsCreditCard(day, day.AddDays(1)));
         }
 
         [Fact]
