@@ -324,6 +324,8 @@ CREATE TABLE [dbo].[CustFALicense] (
     PRIMARY KEY ([Id])
 )
 GO
+-- Customer's bank, branch, salesman and area columns stay NULL when a walk-in customer is made
+-- (TrainingLinq.InsertNewCust sets none of them), so they allow it here; so does AllowConsignment, a bool? in Customer.cs.
 CREATE TABLE [dbo].[Customer] (
     [CustID] Int IDENTITY(1,1) NOT NULL,
     [CustomerNumber] NVarChar(20) NULL,
@@ -447,7 +449,7 @@ CREATE TABLE [dbo].[Customer] (
     [EMNotify] Bit NULL,
     [SMSNotify] Bit NULL,
     [CompanyRegNumber] NVarChar(50) NULL,
-    [Salesman] NVarChar(50) NOT NULL DEFAULT N'',
+    [Salesman] NVarChar(50) NULL,
     [CreditBalance] Float NOT NULL DEFAULT 0,
     [LegalDocsRequired] Bit NOT NULL DEFAULT 0,
     [LegalDocNumber] NVarChar(50) NOT NULL DEFAULT N'',
@@ -467,15 +469,15 @@ CREATE TABLE [dbo].[Customer] (
     [AlertMessage] NVarChar(MAX) NULL,
     [IsInternational] Bit NULL,
     [Currency] NChar(10) NULL,
-    [BranchCode] NVarChar(50) NOT NULL DEFAULT N'',
-    [Bank] NVarChar(50) NOT NULL DEFAULT N'',
-    [AccountType] NVarChar(50) NOT NULL DEFAULT N'',
-    [AccountHolder] NVarChar(50) NOT NULL DEFAULT N'',
-    [BankAccountNumber] NVarChar(50) NOT NULL DEFAULT N'',
-    [Province] NVarChar(50) NOT NULL DEFAULT N'',
-    [City] NVarChar(50) NOT NULL DEFAULT N'',
-    [Suburb] NVarChar(50) NOT NULL DEFAULT N'',
-    [AllowConsignment] Bit NOT NULL DEFAULT 0,
+    [BranchCode] NVarChar(50) NULL,
+    [Bank] NVarChar(50) NULL,
+    [AccountType] NVarChar(50) NULL,
+    [AccountHolder] NVarChar(50) NULL,
+    [BankAccountNumber] NVarChar(50) NULL,
+    [Province] NVarChar(50) NULL,
+    [City] NVarChar(50) NULL,
+    [Suburb] NVarChar(50) NULL,
+    [AllowConsignment] Bit NULL,
     [AllowLoyalty] Bit NOT NULL DEFAULT 0,
     [AllowMarketing] Bit NOT NULL DEFAULT 0,
     [IsBranch] Bit NOT NULL DEFAULT 0,

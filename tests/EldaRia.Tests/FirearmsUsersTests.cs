@@ -354,3 +354,56 @@ namespace EldaRia.Tests
         }
     }
 }
+
+namespace EldaRia.Tests
+{
+    [Collection("db")]
+    public class TrainingDbTests
+    {
+        static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+        [Fact]
+        public void TrainingCatalogueTypesCoursesAndBooks()
+        {
+            string type = Unique("TT"), course = Unique("TC");
+            TrainingLinq.InsertTrainingType(type, "Shooting basics");
+            int typeId = TrainingLinq.GetTrainingTypeID(type);
+            Assert.True(typeId > 0);
+            TrainingLinq.InsertTrainingCourses(course, "Handgun course", typeId);
+            int courseId = TrainingLinq.GetTrainingCourseID(course);
+            TrainingLinq.InsertTrainingBook(Unique("TB"), "Manual", true, courseId);
+            Assert.Equal(type, TrainingLinq.GetTrainingTypeByID(typeId));
+            Assert.Equal("Shooting basics", TrainingLinq.GetTrainingDescByID(typeId));
+            Assert.Contains(TrainingLinq.GetTrainingCourses(), c => c.TrainingCourses == course);
+        }
+
+        [Fact]
+        public void BookingsAndQuotedBookingsShowOnTheirStartDate()
+        {
+            var start = new DateTime(2027, 2, 3, 9, 0, 0);
+            string name = Unique("Cust ");
+            TrainingLinq.InsertBooking("Course", "Range", "L1", name, "0821234567", "a@b.c", "C1", "TT", Unique("TR"), true, false,
+                "desc", "800101", start, start.AddHours(3), "INV1", "Instructor");
+            string number = Unique("TR");
+            TrainingLinq.InsertQuotedBooking(number, "TT", name + " Q", "800102", "0820000000", "q@b.c", "Q1", "C2", start, start.AddHours(2), "Quote");
+            TrainingLinq.UpdateQuotedBooking(number, true, "Quote", "Range", "L2", false, "d", "INV2", "Instructor");
+            var atDate = TrainingLinq.GetCustomersAtDate(start).Select(c => c.Customers).ToList();
+            Assert.Contains(name, atDate);
+            Assert.Contains(name + " Q", atDate);
+        }
+
+        [Fact]
+        public void WalkInCustomerIsCreatedFromATrainingBooking()
+        {
+            string idNo = Unique("ID"), number = Unique("C");
+            Assert.Equal(0, TrainingLinq.CheckIfCustomerExists(idNo));
+            TrainingLinq.InsertNewCust("Ann Shot", "0821112222", "ann@x.y", "A", idNo, "1 Rd", "Town", number, "", "", "0001", "012", "3456789");
+            using (var dc = new MelvinixDataContext())
+            {
+                var c = dc.Customers.Single(x => x.CustomerNumber == number);
+                Assert.Equal(idNo, c.IdCoNo);
+                Assert.True(c.ChargeInterest);
+            }
+        }
+    }
+}
