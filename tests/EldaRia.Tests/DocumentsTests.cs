@@ -363,5 +363,59 @@ namespace EldaRia.Tests
             CustConsignments.InsertCustConsignments("I1", CustConsignments.DocType.INVOICE, "P1", 1, 50, 999, "NONE", cust, "MAIN", 999, "", "");
             Assert.Equal(new[] { 90.0, 30.0, 60.0 }, CustConsignments.GetCustConsBalances(cust));
         }
+        [Fact]
+        public void TransferSession_SavesARequestAndFindsItsLinesTransfersAndStockLists()
+        {
+            string tr = Unique("TR"), iwt = Unique("IWT"), list = Unique("SL");
+            using (var session = new TransfersSession())
+            {
+                session.Insert(Filled(new TransferRequestHeader { TRNumber = tr, FromBranchCode = " BR1" }));
+                session.Insert(Filled(new TransferRequestLine { TRNumber = tr, BranchCode = "BR1", PartNumber = "P1", QTyRequest = 2 }));
+                session.SaveChanges();
+            }
+            using (var session = new TransfersSession())
+            {
+                Assert.Null(session.GetTransferRequest(tr, "BR1"));
+                Assert.NotNull(session.GetTransferRequestTrimmed(tr, "BR1"));
+                Assert.True(session.TransferRequestExists(tr, "BR1 "));
+                var line = Assert.Single(session.GetTransferRequestLines(tr, "BR1"));
+                Assert.True(session.TransferRequestLineExists(line.ID, tr, "br1"));
+                Assert.Contains(session.GetTransferRequests(TransfersSession.TransferRequestFilter.Incomplete), x => x.TRNumber == tr);
+                Assert.DoesNotContain(session.GetTransferRequests(TransfersSession.TransferRequestFilter.Completed), x => x.TRNumber == tr);
+            }
+
+            // Inter-warehouse transfer lines.
+            InsertRow("IWTHeader", new { IWTNumber = iwt, TransactionClosed = false });
+            Transfers.InsertIWTLine(iwt, "P1", "Part", 5, 3, 10, 30, "MAIN", 0, 3, 0, 5, 0);
+            Assert.True(Transfers.IsInIWTLine(iwt, "P1"));
+            Transfers.UpdateIWTLineInvConsQty(iwt, "P1", 2, 1);
+            Transfers.SetIsFromStockList(iwt);
+            Transfers.UpdateIWTClosed(iwt);
+
+            InsertRow("StockListInfo", new { StockList = list, Imported = false });
+            InsertRow("StockTakeTransfer", new { StockList = list, PartNumber = "P1" });
+            using (var session = new TransfersSession())
+            {
+                var l = Assert.Single(session.GetIWTLines(iwt));
+                Assert.Equal(2.0, l.InvQty);
+                Assert.Equal(1.0, l.ConsQty);
+                var h = session.GetIWT(iwt);
+                Assert.True(h.TransactionClosed);
+                Assert.True(h.IsFromStockList);
+                Assert.Contains(session.GetOpenStockLists(), x => x.StockList == list);
+                Assert.Single(session.GetStockTakeTransfers(" " + list.ToLowerInvariant()));
+            }
+        }
+
+        [Fact]
+        public void CreditNote_LinesAndSerialsAreWrittenAndLinkedToTheInvoice()
+        {
+            string cn = Unique("CN"), inv = Unique("INV");
+            CreditNoteDL.CreditNoteLineInsert(cn, "P1", "Part", 2, 1, 10, 10, 1, "MAIN", "SN1");
+            CreditNoteDL.CreditNoteSerialsInsert(cn, "P1", "MAIN", "SN1");
+            CreditNoteDL.UpdateCreditNoteLinsInvoiceNumber(cn, inv);
+            Assert.Equal(inv, Col("CreditNoteLine", "InvoiceNumber", "CreditNoteNumber = @p0", cn));
+            Assert.Equal("SN1", Col("CreditNoteSerials", "SerialNumber", "CreditNoteNumber = @p0 AND PartNumber = 'P1'", cn));
+        }
     }
 }
