@@ -281,12 +281,14 @@ namespace EldaRia
         {
             // Leaving this block without calling Complete, including through any exception thrown
             // below, rolls back every write made on conn.
-            using (var transaction = new TransactionScope())
+            // The connection outlives the scope, so the commit runs while it is still open (Mono's
+            // SqlConnection can't be closed inside a completed scope).
+            using (var conn = new System.Data.SqlClient.SqlConnection(DbConfig.MainConnectionString))
             {
                 // Because the connection is opened inside the scope, it joins the ambient
                 // transaction; each helper receives this same conn so that its writes are part of
                 // that transaction.
-                using (var conn = new System.Data.SqlClient.SqlConnection(DbConfig.MainConnectionString))
+                using (var transaction = new TransactionScope())
                 {
                     conn.Open();
 
