@@ -307,7 +307,7 @@ namespace EldaRia.Accounting
                         continue;
                     }
                     builder.Add(control.Trim(), bankSign * amount, lineDescription,
-                        entityType: isCustomer ? "C" : "S", entityNumber: number);
+                        blockType: isCustomer ? "C" : "S", blockCode: number);
                 }
                 else
                 {
@@ -341,7 +341,7 @@ namespace EldaRia.Accounting
                     // Only a STANDARD-class type with a positive rate splits off VAT. For a
                     // receipt of 115 where SplitInclusive returns net 100 and tax 15, the postings
                     // are bank +115, account -100 and VAT control -15. The VAT line carries
-                    // signedTotal -100, and the three lines sum to zero.
+                    // taxExclusive -100, and the three lines sum to zero.
                     if (taxType != null && taxType.ReportClass == "STANDARD" && taxType.Rate > 0)
                     {
                         if (string.IsNullOrWhiteSpace(config.VatControl))
@@ -353,16 +353,16 @@ namespace EldaRia.Accounting
                         decimal tax;
                         AccMoney.SplitInclusive(amount, taxType.Rate, out net, out tax);
                         builder.Add(number, bankSign * net, lineDescription);
-                        builder.Add(config.VatControl.Trim(), bankSign * tax, "VAT", taxTypeId: taxType.Id,
-                            signedTotal: bankSign * net);
+                        builder.Add(config.VatControl.Trim(), bankSign * tax, "VAT", tax: taxType.Id,
+                            taxExclusive: bankSign * net);
                     }
                     else
                     {
                         // Any other tax type keeps the whole amount on the account and still
                         // passes its id and the signed amount to the builder. With no tax type,
                         // both of those stay null.
-                        builder.Add(number, bankSign * amount, lineDescription, taxTypeId: taxType == null ? (int?)null : taxType.Id,
-                            signedTotal: taxType == null ? (decimal?)null : bankSign * amount);
+                        builder.Add(number, bankSign * amount, lineDescription, tax: taxType == null ? (int?)null : taxType.Id,
+                            taxExclusive: taxType == null ? (decimal?)null : bankSign * amount);
                     }
                 }
                 // Each valid line becomes its own request and so its own batch. A line that

@@ -39,8 +39,9 @@ namespace EldaRia.Accounting
         private readonly List<Item> items = new List<Item>();
 
         public AccBatchBuilder Add(string account, decimal signedAmount, string description,
-            string entityType = null, string entityCode = null, int? taxTypeId = null, decimal? taxBase = null)
+            string blockType = null, string blockCode = null, int? tax = null, decimal? taxExclusive = null)
         {
+            string entityType = blockType, entityCode = blockCode; int? taxTypeId = tax; decimal? taxBase = taxExclusive;
             // A zero amount is ignored unless it carries a tax base, so tax-only items can still
             // be recorded.
             if (signedAmount == 0 && taxBase == null) return this;
@@ -96,7 +97,7 @@ namespace EldaRia.Accounting
         /// posting an unbalanced batch if the difference is larger than
         /// <paramref name="roundingTolerance"/> or there is no rounding account.
         /// </summary>
-        public void BuildInto(AccBatchRequest batch, string roundingAccount, decimal roundingTolerance)
+        public void BuildInto(AccBatchRequest batch, string roundingAccount = null, decimal roundingTolerance = 0m)
         {
             var postLines = new List<AccEntryLine>();
             decimal net = 0;

@@ -486,4 +486,60 @@ namespace EldaRia.Accounting
             public double Amount { get; set; }
         }
     }
+
+    /// <summary>The monthly ledger report of one account category, as Build returns it.</summary>
+    public sealed class AccGLDataResult
+    {
+        public string Category { get; set; }
+        public DateTime From { get; set; }
+        public DateTime To { get; set; }
+        public List<DateTime> Months { get; } = new List<DateTime>();
+        public List<AccGLDataRow> Accounts { get; } = new List<AccGLDataRow>();
+        public List<AccGLDataAmounts> SalesAndGrossProfit { get; } = new List<AccGLDataAmounts>();
+        public AccGLDataAmounts ExpensePercOfTurnover { get; set; }
+        public List<AccGLDataAmounts> NetProfit { get; } = new List<AccGLDataAmounts>();
+        /// <summary>Only the Expense report carries the sales and profit rows.</summary>
+        public bool IsExpense { get { return Category == AccGLData.Expense; } }
+    }
+
+    /// <summary>One report row: an amount per month column (up to 12) and the total.</summary>
+    public class AccGLDataAmounts
+    {
+        private readonly decimal[] months = new decimal[12];
+        public string AccountNumber { get; set; }
+        public string AccountName { get; set; }
+        public decimal Total { get; set; }
+        public decimal Month(int index) { return months[index]; }
+        public void SetMonth(int index, decimal value) { months[index] = value; }
+    }
+
+    /// <summary>One account of the report with the entries behind its amounts.</summary>
+    public sealed class AccGLDataRow : AccGLDataAmounts
+    {
+        public List<AccGLDataLine> Lines { get; } = new List<AccGLDataLine>();
+        public decimal PercOfTotal { get; set; }
+        public decimal PercOfRevenue { get; set; }
+    }
+
+    /// <summary>A postable account of a category.</summary>
+    public sealed class AccGLDataAccount
+    {
+        public string AccountNumber { get; set; }
+        public string Name { get; set; }
+    }
+
+    /// <summary>One ledger entry of a reported account.</summary>
+    public sealed class AccGLDataLine
+    {
+        public int BatchId { get; set; }
+        public int LineNumber { get; set; }
+        public string AccountNumber { get; set; }
+        public DateTime TxDate { get; set; }
+        public string Reference { get; set; }
+        public string Description { get; set; }
+        public decimal Debit { get; set; }
+        public decimal Credit { get; set; }
+        /// <summary>Month/year of TxDate, e.g. 3/2023.</summary>
+        public string Period { get; set; }
+    }
 }

@@ -224,6 +224,19 @@ namespace EldaRia.Accounting
         public string ControlType { get; set; }
     }
 
+    /// <summary>AccPeriod.Status: Open posts, Locked posts only with canPostLocked, Closed never.</summary>
+    public enum AccPeriodStatus { Open, Closed, Locked }
+
+    /// <summary>One posting rule: finds the unposted source documents of its type and builds the
+    /// batch for one of them.</summary>
+    public interface IAccPostingRule
+    {
+        string Name { get; }
+        string DocType { get; }
+        IList<string> FindUnposted(System.Data.SqlClient.SqlConnection conn, DateTime from, DateTime to);
+        AccBatchRequest Build(System.Data.SqlClient.SqlConnection conn, string docKey);
+    }
+
     /// <summary>The slice of acc_FinYears + acc_Periods an operation needs to know before it
     /// writes into it.</summary>
     public sealed class AccPeriodInfo

@@ -18,6 +18,8 @@ using System.Data.Linq;
 
 namespace EldaRia.Accounting
 {
+    public enum AccLineKind { Heading, Group, Line, Total, GroupTotal, Category, CategoryTotal, GrandTotal, Spacer, Warning }
+
     /// <summary>One line of an accounting report: total, group, detailed line, caption, spacer or warning.</summary>
     public sealed class AccReportLine
     {
@@ -621,7 +623,7 @@ namespace EldaRia.Accounting
                     // Only C is a customer; any other type takes the supplier path.
                     if (row.EntityType == "C")
                     {
-                        FinancialDL.UpdateCustAgeingPeriod(row.EntityCode, amount, operation, "01", null);
+                        FinancialDL.UpdateCustAgeingPeriod(row.EntityCode, amount, operation, "01", AccSql.ConnectionStringOverride ?? DbConfig.MainConnectionString);
                     }
                     else
                     {

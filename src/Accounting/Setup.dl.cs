@@ -16,6 +16,9 @@ using System.Security.Cryptography;
 
 namespace EldaRia.Accounting
 {
+    /// <summary>The area of the setup a check row belongs to.</summary>
+    public enum AccSetupStep { StartDate, Periods, Chart, DefaultAccounts, Banks, Tax, InventoryGroups, Users, Journals, OpeningBalances }
+
     /// <summary>
     /// One configuration item and where to set it.
     /// </summary>
