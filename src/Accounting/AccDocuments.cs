@@ -142,8 +142,8 @@ namespace EldaRia.Accounting
                 // RequiresNew gives each post its own transaction, independent of any ambient one,
                 // at ReadCommitted with a 120-second timeout. The connection is opened inside the
                 // scope so that it takes part in it.
-                using (TransactionScope scope = new TransactionScope(TransactionScopeOption.RequiresNew,
-                    new TransactionOptions { IsolationLevel = IsolationLevel.ReadCommitted, Timeout = TimeSpan.FromSeconds(120) }))
+                using (var scope = new AccSetupDL.OwnScope(new TransactionScope(TransactionScopeOption.RequiresNew,
+                    new TransactionOptions { IsolationLevel = IsolationLevel.ReadCommitted, Timeout = TimeSpan.FromSeconds(120) })))
                 using (SqlConnection connection = AccSql.Open())
                 {
                     rule.FindUnposted(connection, cutover, cutover);

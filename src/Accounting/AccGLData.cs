@@ -389,12 +389,12 @@ namespace EldaRia.Accounting
             // A new read-committed scope with a five-minute timeout is created only when there is
             // no ambient transaction. Otherwise scope stays null and the caller's transaction
             // decides whether the writes commit.
-            using (var scope = System.Transactions.Transaction.Current == null
+            using (var scope = new AccSetupDL.OwnScope(System.Transactions.Transaction.Current == null
                 ? new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Required, new System.Transactions.TransactionOptions
                 {
                     IsolationLevel = System.Transactions.IsolationLevel.ReadCommitted, Timeout = TimeSpan.FromMinutes(5)
                 })
-                : null)
+                : null))
             {
                 using (var conn = AccSql.Open())
                 {
@@ -470,7 +470,7 @@ namespace EldaRia.Accounting
                     }
                     // Commits only a scope this method created. If a statement throws, disposing
                     // the scope without Complete rolls back the writes.
-                    if (scope != null) scope.Complete();
+                    scope.Complete();
                 }
             }
             // Element 0 is the number of inserted rows, element 1 the number of updated rows.

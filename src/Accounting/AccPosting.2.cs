@@ -118,8 +118,8 @@ namespace EldaRia.Accounting
                         // called inside one, with read-committed isolation and a 120-second limit.
                         // The connection is opened inside the scope so that it enlists in that
                         // transaction.
-                        using (var atom = new TransactionScope(TransactionScopeOption.RequiresNew,
-                                   new TransactionOptions { IsolationLevel = System.Transactions.IsolationLevel.ReadCommitted, Timeout = TimeSpan.FromSeconds(120) }))
+                        using (var atom = new AccSetupDL.OwnScope(new TransactionScope(TransactionScopeOption.RequiresNew,
+                                   new TransactionOptions { IsolationLevel = System.Transactions.IsolationLevel.ReadCommitted, Timeout = TimeSpan.FromSeconds(120) })))
                         using (var conn = AccSql.Open())
                         {
                             PostOne(conn, rule, key, cutover, user, canPostLocked);

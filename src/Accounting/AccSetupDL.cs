@@ -1077,14 +1077,18 @@ GROUP BY LTRIM(RTRIM(JournalDesc)), LEFT(LTRIM(RTRIM(ISNULL(Reason, ''))), 100);
                 this.scope = scope;
             }
 
+            // Under Mono a scope must end while the connections opened in it are still open: Complete
+            // commits at once, and a rollback that finds the connection already closed is done all the
+            // same but reports it as an ObjectDisposedException, which must not hide the caller's error.
             public void Complete()
             {
-                if (scope != null) scope.Complete();
+                if (scope != null) { scope.Complete(); scope.Dispose(); }
             }
 
             public void Dispose()
             {
-                if (scope != null) scope.Dispose();
+                try { if (scope != null) scope.Dispose(); }
+                catch (ObjectDisposedException) { }
             }
         }
 

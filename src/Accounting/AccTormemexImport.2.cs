@@ -751,8 +751,8 @@ DROP TABLE #Map;";
         /// exists; inside a caller's transaction, that caller decides whether it commits.
         /// </summary>
         static AccTormemexPeriodResult ImportPeriod(PeriodRow period, AccTormemexPlan plan, string user) {
-            TransactionScope scope = Transaction.Current == null ? new TransactionScope(TransactionScopeOption.Required,
-                new TransactionOptions { IsolationLevel = System.Transactions.IsolationLevel.ReadCommitted, Timeout = TimeSpan.FromMinutes(10) }) : null;
+            var scope = new AccSetupDL.OwnScope(Transaction.Current == null ? new TransactionScope(TransactionScopeOption.Required,
+                new TransactionOptions { IsolationLevel = System.Transactions.IsolationLevel.ReadCommitted, Timeout = TimeSpan.FromMinutes(10) }) : null);
             try {
                 using (SqlConnection conn = AccSql.Open())
                 using (SqlCommand cmd = new SqlCommand(ImportPeriodSql, conn)) {
@@ -787,11 +787,11 @@ DROP TABLE #Map;";
                     }
                     // The scope is completed only after the summary is read; it commits when
                     // disposed in the finally block.
-                    if (scope != null) scope.Complete();
+                    scope.Complete();
                     return result;
                 }
             } finally {
-                if (scope != null) scope.Dispose();
+                scope.Dispose();
             }
         }
 
