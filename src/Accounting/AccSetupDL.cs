@@ -1077,12 +1077,16 @@ GROUP BY LTRIM(RTRIM(JournalDesc)), LEFT(LTRIM(RTRIM(ISNULL(Reason, ''))), 100);
                 this.scope = scope;
             }
 
-            // Under Mono a scope must end while the connections opened in it are still open: Complete
-            // commits at once, and a rollback that finds the connection already closed is done all the
-            // same but reports it as an ObjectDisposedException, which must not hide the caller's error.
+            // Under Mono a scope should end while its connection is still open: Complete commits at once.
+            // Where the scope's connections are already closed, Mono's SqlClient commits or rolls back all
+            // the same and then reports the closed connection (ObjectDisposedException), which must
+            // neither fail a done commit nor hide the caller's own error.
             public void Complete()
             {
-                if (scope != null) { scope.Complete(); scope.Dispose(); }
+                if (scope == null) return;
+                scope.Complete();
+                try { scope.Dispose(); }
+                catch (TransactionAbortedException ex) when (ex.InnerException is ObjectDisposedException) { }
             }
 
             public void Dispose()
