@@ -74,6 +74,9 @@ public sealed partial class Session
                     catch (SqliteException) { throw new SqlError(2714, $"There is already an object named '{name}' in the database.", 16, true); }
                     break;
                 }
+            case CreateTriggerStatement:
+                // Triggers are accepted but not run: the stand-in does not enforce what they guard.
+                break;
             case DropProcedureStatement dp:
                 foreach (var o in dp.Objects) Exec($"DELETE FROM __procs WHERE name = {Lit(o.BaseIdentifier.Value)} COLLATE NOCASE");
                 break;
