@@ -63,6 +63,34 @@ namespace EldaRia.Tests
             }
         }
 
+        /// <summary>Inserts a row, giving every other NOT NULL column without a default its zero value.</summary>
+        static void Insert(string table, object values, params object[] more)
+        {
+            var given = values.GetType().GetProperties().ToDictionary(p => p.Name, p => p.GetValue(values), StringComparer.OrdinalIgnoreCase);
+            for (int i = 0; i + 1 < more.Length; i += 2) given[(string)more[i]] = more[i + 1]; // names with spaces
+            using (var conn = AccTestConnection())
+            {
+                var zero = new List<Tuple<string, string>>();
+                using (var cmd = new SqlCommand(@"SELECT c.name, TYPE_NAME(c.system_type_id) FROM sys.columns c
+                    WHERE c.object_id = OBJECT_ID(@t) AND c.is_nullable = 0 AND c.is_identity = 0;", conn))
+                {
+                    cmd.Parameters.AddWithValue("@t", "dbo." + table);
+                    using (var r = cmd.ExecuteReader())
+                        while (r.Read()) if (!given.ContainsKey(r.GetString(0))) zero.Add(Tuple.Create(r.GetString(0), r.GetString(1)));
+                }
+                using (var cmd = new SqlCommand { Connection = conn })
+                {
+                    var cols = given.Keys.Select(k => "[" + k + "]").Concat(zero.Select(z => "[" + z.Item1 + "]"));
+                    var vals = given.Keys.Select((k, i) => "@v" + i).Concat(zero.Select(z =>
+                        z.Item2.Contains("char") || z.Item2.Contains("text") ? "''" : z.Item2.Contains("date") ? "'2000-01-01'" : "0"));
+                    int n = 0;
+                    foreach (var g in given) cmd.Parameters.AddWithValue("@v" + n++, g.Value ?? DBNull.Value);
+                    cmd.CommandText = "INSERT dbo." + table + " (" + string.Join(", ", cols) + ") VALUES (" + string.Join(", ", vals) + ");";
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+
         [Fact]
         public void EnsureSchema_InstallsTheLedgerOnceAndRecordsItsVersion()
         {
@@ -153,6 +181,8 @@ namespace EldaRia.Tests
             var period = new AccPeriodInfo { Id = 1, StartDate = new DateTime(2027, 3, 1), EndDate = new DateTime(2027, 3, 31), Status = AccPeriodStatus.Open };
             var ok = Manual(new DateTime(2027, 3, 5), "1", "8", 10m);
             ok.Lines[1].For("C", "CUST1");
+            Assert.NotEmpty(AccBatchValidator.Validate(ok, period, accounts, false)); // control accounts take no manual journals
+            ok.BatchType = AccBatchTypes.CustomerJournal;
             Assert.Empty(AccBatchValidator.Validate(ok, period, accounts, false));
 
             Assert.NotEmpty(AccBatchValidator.Validate(Manual(new DateTime(2027, 3, 5), "1", "8", 10m), period, accounts, false)); // control line without its customer
@@ -177,5 +207,239 @@ namespace EldaRia.Tests
             Assert.Equal(15m, AccMoney.VatOnExclusive(100m, 15m));
             Assert.False(AccMoney.HasAtMostTwoDecimals(1.001m));
         }
-    }
+    
+        [Fact]
+        public void Reports_TrialBalanceStatementsMonthlyAnalysisAndGLData_ShowAPosting()
+        {
+            string bank = NewAccount(3, 25), income = NewAccount(1, 1), expense = NewAccount(2, 12);
+            AccEngine.PostAll(new[] { Manual(new DateTime(2027, 7, 5), bank, income, 1000m, "R1"), Manual(new DateTime(2027, 7, 6), expense, bank, 300m, "R2") }, "tester", false);
+            var from = new DateTime(2027, 7, 1);
+            var to = new DateTime(2027, 7, 31);
+
+            var tb = AccReports.TrialBalance(from, to);
+            Assert.Equal(-1000m, tb.Single(r => r.AccountNumber == income).Closing);
+            Assert.Equal(700m, tb.Single(r => r.AccountNumber == bank).ClosingDebit);
+
+            var income_ = AccReports.IncomeStatement(from, to, new DateTime(2027, 6, 1), new DateTime(2027, 6, 30));
+            Assert.Equal(1000m, income_.Single(r => r.AccountNumber == income).Amount);
+            Assert.Equal(300m, income_.Single(r => r.AccountNumber == expense).Amount);
+            var balance = AccReports.BalanceSheet(to, new DateTime(2027, 6, 30));
+            var bankRow = balance.Single(r => r.AccountNumber == bank);
+            Assert.Equal(700m, bankRow.Amount);
+            Assert.Equal(0m, bankRow.Comparative);
+            Assert.Contains(balance, r => r.CategoryCode == "PROFIT");
+
+            // The print layout carries the account lines and the totals.
+            var layout = AccStatementLayout.IncomeStatement(income_, true, true);
+            Assert.Contains(layout, l => l.Kind == AccLineKind.Line && l.AccountNumber == income && l.Amount == 1000m);
+            Assert.Contains(layout, l => l.Kind == AccLineKind.GrandTotal);
+
+            int year = AccSetupDL.ListYears().Single(y => y.Name == "2027/28").Id;
+            Assert.Equal(-1000m, AccReports.MonthlyAnalysis(year).Single(r => r.AccountNumber == income).Periods[4]); // July is period 5
+
+            var gl = AccGLData.Build(AccGLData.Expense, from, to, null);
+            var row = gl.Accounts.Single(a => a.AccountNumber == expense);
+            Assert.Equal(300m, row.Total);
+            Assert.Equal(300m, row.Month(0));
+            Assert.Single(row.Lines);
+            Assert.Equal(4, gl.SalesAndGrossProfit.Count);
+            var master = AccGLData.MasterRows(gl);
+            Assert.Contains(master, m => m.GLAccountNo == expense && m.Amount == 300d);
+            Assert.Equal(master.Count, AccGLData.ExportToMaster(gl)[0]);
+            Assert.Equal(0, AccGLData.ExportToMaster(gl)[0]);
+        }
+
+        [Fact]
+        public void VatReturn_TakesOutputTaxFromSalesBatches()
+        {
+            string bank = NewAccount(3, 25), income = NewAccount(1, 1);
+            var sale = new AccBatchRequest { BatchType = AccBatchTypes.Receipt, TxDate = new DateTime(2027, 8, 10), Reference = "V1" };
+            sale.Lines.Add(AccEntryLine.Dr(bank, 115m));
+            sale.Lines.Add(AccEntryLine.Cr(income, 100m));
+            sale.Lines.Add(new AccEntryLine { AccountNumber = "9500/000", Credit = 15m, TaxTypeId = 1, TaxBase = 100m });
+            AccEngine.PostAll(new[] { sale }, "tester", false);
+
+            var vat = AccReports.VatReturn(new DateTime(2027, 8, 1), new DateTime(2027, 8, 31));
+            Assert.Equal(100m, vat.Single(r => r.Order == 1).Base);
+            Assert.Equal(15m, vat.Single(r => r.Order == 1).Vat);
+            Assert.Equal(15m, vat.Single(r => r.Order == 6).Vat);
+            Assert.Single(AccReports.VatDetail(new DateTime(2027, 8, 1), new DateTime(2027, 8, 31)));
+        }
+
+        [Fact]
+        public void IntegrityChecks_FindNoUnbalancedBatches()
+        {
+            Schema();
+            var findings = AccReports.IntegrityChecks(new DateTime(2027, 3, 1), new DateTime(2028, 2, 29));
+            Assert.Equal("OK", findings.Single(f => f.Check == "1. Batches balance").Level);
+            Assert.Equal("OK", findings.Single(f => f.Check == "1. Batch periods").Level);
+        }
+
+        [Fact]
+        public void Setup_YearsPeriodLocksTaxTypesAndUsers()
+        {
+            string bank = NewAccount(3, 25), expense = NewAccount(2, 12);
+            Assert.Throws<AccSetupException>(() => AccSetupDL.CreateAccount(new AccAccountRow { AccountNumber = bank, Name = "again", AccountTypeId = 3, ReportCategoryId = 25 }));
+            Assert.Throws<AccSetupException>(() => AccSetupDL.CreateAccount(new AccAccountRow { AccountNumber = "12/3", Name = "bad", AccountTypeId = 3, ReportCategoryId = 25 }));
+            Assert.Throws<AccSetupException>(() => AccSetupDL.CreateAccount(new AccAccountRow { AccountNumber = "4999/001", Name = "wrong category", AccountTypeId = 3, ReportCategoryId = 1 }));
+
+            int year = AccSetupDL.ListYears().SingleOrDefault(y => y.Name == "2028/29")?.Id ?? AccSetupDL.CreateYear(new DateTime(2028, 3, 1));
+            Assert.Throws<AccSetupException>(() => AccSetupDL.CreateYear(new DateTime(2028, 6, 1)));
+            var january = AccSetupDL.ListPeriods(year).Single(p => p.PeriodNo == 11);
+            Assert.Equal(new DateTime(2029, 1, 31), january.EndDate);
+
+            AccSetupDL.SetPeriodStatus(january.Id, AccPeriodStatus.Locked, "tester", "audit", false);
+            var batch = Manual(new DateTime(2029, 1, 15), expense, bank, 20m);
+            Assert.Throws<AccPostingException>(() => AccEngine.PostAll(new[] { batch }, "tester", false));
+            AccEngine.PostAll(new[] { batch }, "tester", true);
+            AccSetupDL.SetPeriodStatus(january.Id, AccPeriodStatus.Closed, "tester", null, false);
+            Assert.Throws<AccSetupException>(() => AccSetupDL.SetPeriodStatus(january.Id, AccPeriodStatus.Open, "tester", null, false));
+            AccSetupDL.SetPeriodStatus(january.Id, AccPeriodStatus.Open, "tester", "reopened", true);
+            Assert.Equal(3, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM dbo.AccPeriodLog WHERE PeriodId = @p0", january.Id)));
+
+            int tax = AccSetupDL.SaveTaxType(new AccTaxTypeRow { Name = "VAT 16 " + bank, Rate = 16m, InputAccount = "9500/000", OutputAccount = "9500/000", VatReportClass = "STANDARD" });
+            Assert.Equal(16m, AccSetupDL.ListTaxTypes().Single(t => t.Id == tax).Rate);
+            Assert.Throws<AccSetupException>(() => AccSetupDL.SaveTaxType(new AccTaxTypeRow { Name = "bad", Rate = 120m, InputAccount = "9500/000", OutputAccount = "9500/000", VatReportClass = "STANDARD" }));
+
+            string name = "clerk" + bank.Substring(0, 4);
+            AccSetupDL.SaveUser(new AccUserRightsInfo { UserName = name, IsActive = true, GLView = true }, "secret1");
+            Assert.True(AccSetupDL.CheckPassword(name, "secret1"));
+            Assert.False(AccSetupDL.CheckPassword(name, "wrong"));
+            AccSetupDL.ChangePassword(name, "secret1", "secret2");
+            Assert.True(AccSetupDL.CheckPassword(name, "secret2"));
+            Assert.True(AccSetupDL.GetUser(name).GLView);
+            Assert.Throws<AccSetupException>(() => AccSetupDL.SaveUser(new AccUserRightsInfo { UserName = name }, "secret3"));
+        }
+
+        [Fact]
+        public void Setup_ConfigTenderAndGroupAccountsJournalTemplatesAndTheChecklist()
+        {
+            Schema();
+            var config = AccSetupDL.GetConfig();
+            Assert.Contains(AccSetupDL.ConfigAccounts(config), c => c.Value == "9500/000");
+            config.Rounding = "3570/000";
+            // The installer leaves the service cost account unset, and every account the settings name must exist.
+            var unset = Assert.Throws<AccSetupException>(() => AccSetupDL.SaveConfig(config));
+            Assert.Contains("Service cost", unset.Message);
+            config.ServiceCostAccount = "2010/000";
+            config.DebtorsControl = "9000/000";
+            Assert.Throws<AccSetupException>(() => AccSetupDL.SaveConfig(config)); // not marked as debtors control
+            config.DebtorsControl = "8000/000";
+            AccSetupDL.SaveConfig(config);
+            Assert.Equal("3570/000", AccSetupDL.GetConfig().Rounding);
+
+            AccSetupDL.SaveTenderAccount("Cash", "B9", "8310/000");
+            Assert.Contains(AccSetupDL.ListTenderAccounts(), t => t.Tender == "Cash" && t.BranchCode == "B9" && t.AccountNumber == "8310/000");
+            AccSetupDL.DeleteTenderAccount("Cash", "B9");
+            Assert.DoesNotContain(AccSetupDL.ListTenderAccounts(), t => t.BranchCode == "B9");
+
+            int id = AccSetupDL.SaveJournalTemplate(new AccJournalTemplateRow { JournalType = "CLNT", Description = "Test Fee", Account = "1000/000", IncludesVat = true, CanRemove = true });
+            Assert.Contains(AccSetupDL.ListJournalTemplates(), t => t.Id == id && t.IncludesVat);
+            AccSetupDL.DeleteJournalTemplate(id);
+            Assert.DoesNotContain(AccSetupDL.ListJournalTemplates(), t => t.Id == id);
+
+            var checks = AccSetupWizard.Check();
+            Assert.Contains(checks, c => c.Step == AccSetupStep.Chart && c.Ok);
+            Assert.Contains(checks, c => c.Step == AccSetupStep.Tax && c.Ok);
+            AccEngine.PostAll(new[] { Manual(new DateTime(2027, 3, 20), "3800/000", "8310/000", 1m) }, "tester", false);
+            AccSetupWizard.SaveCutoverDate(new DateTime(2027, 3, 1)); // the date it has: nothing to change
+            Assert.Throws<AccSetupException>(() => AccSetupWizard.SaveCutoverDate(new DateTime(2027, 4, 1))); // refused once batches exist
+        }
+
+        [Fact]
+        public void Queries_DraftsAreKeptPerUserAndType()
+        {
+            Schema();
+            var draft = new AccDraftInfo { DraftType = "JOURNAL", CreatedBy = "drafter", Reference = "D1" };
+            draft.Lines.Add(new AccDraftLineInfo { AccountNumber = "3800/000", Debit = 12.5m, TxDate = new DateTime(2027, 9, 1) });
+            draft.Lines.Add(new AccDraftLineInfo { AccountNumber = "8300/000", Credit = 12.5m });
+            AccQueries.SaveDraft(draft);
+            AccQueries.SaveDraft(draft); // replaces, not adds
+            var back = AccQueries.GetDraft("JOURNAL", "drafter");
+            Assert.Equal("D1", back.Reference);
+            Assert.Equal(new[] { 12.5m, 0m }, back.Lines.Select(l => l.Debit));
+            Assert.Null(AccQueries.GetDraft("JOURNAL", "someone else"));
+            AccQueries.DeleteDraft("JOURNAL", "drafter");
+            Assert.Null(AccQueries.GetDraft("JOURNAL", "drafter"));
+        }
+
+        [Fact]
+        public void PostingRunner_PostsClosedInvoicesAndRecordsTheOnesItCannotPost()
+        {
+            Schema();
+            var rule = AccPostingRules.Standard().Single(r => r.DocType == AccPostingRules.DocTypes.Invoice);
+            Insert("Customer", new { CustomerNumber = "RUNC1", CustomerName = "Runner Customer" });
+            Insert("InvoiceHeader", new { InvoiceNumber = "RUN-INV1", CustomerNumber = "RUNC1", CustomerName = "Runner Customer", InvoiceDate = new DateTime(2027, 10, 5),
+                                          TransactionClosed = true, Cancelled = false, Exclusive = 100d, VAT = 15d, Inclusive = 115d, Warehouse = "W1" });
+            Insert("InvoiceLine", new { InvoiceNumber = "RUN-INV1", PartNumber = "SERVICE", Quantity = 1d }, "Discounted Total", 100d);
+            Insert("InvoiceHeader", new { InvoiceNumber = "RUN-INV2", CustomerNumber = "NOBODY", InvoiceDate = new DateTime(2027, 10, 6),
+                                          TransactionClosed = true, Cancelled = false, Exclusive = 50d, VAT = 7.5d, Inclusive = 57.5d });
+
+            var from = new DateTime(2027, 10, 1);
+            var to = new DateTime(2027, 10, 31);
+            var listed = AccDocuments.List(rule, from, to, true);
+            Assert.Equal(AccDocumentStatus.Ready, listed.Single(d => d.DocKey == "RUN-INV1").Status);
+            Assert.Equal(AccDocumentStatus.Refused, listed.Single(d => d.DocKey == "RUN-INV2").Status);
+
+            var result = AccPostingRunner.Run(new[] { rule }, from, to, new DateTime(2027, 3, 1), "runner", false);
+            Assert.Equal(1, result.PostedByRule[rule.Name]);
+            Assert.Equal(1, result.FailedByRule[rule.Name]);
+
+            int batch = Convert.ToInt32(Scalar("SELECT BatchId FROM dbo.AccPostedDocument WHERE DocType = 'InvoiceHeader' AND DocKey = 'RUN-INV1'"));
+            var lines = AccQueries.ListBatchLines(batch);
+            Assert.Equal(115m, lines.Single(l => l.AccountNumber == "8000/000").Debit);
+            Assert.Equal(15m, lines.Single(l => l.AccountNumber == "9500/000").Credit);
+            Assert.Equal(100m, lines.Single(l => l.AccountNumber == "1000/000").Credit);
+            Assert.Contains(AccPostingRunner.ListErrors(false), e => e.DocKey == "RUN-INV2" && e.Message.Contains("NOBODY"));
+            Assert.Equal(AccDocumentStatus.Posted, AccDocuments.List(rule, from, to, true).Single(d => d.DocKey == "RUN-INV1").Status);
+
+            // Once the customer exists the document posts on its own, and its error is resolved.
+            Insert("Customer", new { CustomerNumber = "NOBODY", CustomerName = "Found" });
+            AccDocuments.PostOne(rule, "RUN-INV2", new DateTime(2027, 3, 1), "runner", false);
+            Assert.DoesNotContain(AccPostingRunner.ListErrors(false), e => e.DocKey == "RUN-INV2");
+        }
+
+        [Fact]
+        public void Bank_CashbookStatementImportMappingProcessingAndReconciliation()
+        {
+            string gl = NewAccount(3, 25);
+            Scalar("UPDATE dbo.AccAccount SET control_type = 'BANK', sub_type = 'BANK' WHERE account_number = @p0", gl);
+            int book = AccBank.SaveBankAccount(new AccBankAccountRow { Name = "Book " + gl, Category = "BANK", AccountNumber = gl, Active = true });
+            Assert.Throws<AccSetupException>(() => AccBank.SaveBankAccount(new AccBankAccountRow { Name = "Other " + gl, Category = "BANK", AccountNumber = gl, Active = true }));
+            Assert.Contains(AccBank.ListBankAccounts(true), b => b.Id == book);
+
+            // A payment of bank charges written in the cash book.
+            var paid = AccBank.PostCashbook(book, new[] { new AccCashbookLine { Date = new DateTime(2027, 9, 3), IsReceipt = false, LineType = AccCashbookLine.Account, Number = "3200/000", AmountIncl = 50m, Reference = "CHG" } }, "banker", false);
+            Assert.Single(paid.BatchIds);
+            Assert.Equal(-50m, AccQueries.GetAccountTotals(gl, null, new DateTime(2027, 9, 30)).Balance);
+
+            List<string> notes;
+            var lines = AccBank.ParseStatementCsv("Date,Description,Reference,Amount,Balance\n2027-09-04,Bank charges,CHG,-50.00,-50.00\n2027-09-06,Deposit from walk-in,DEP1,200.00,150.00\nnot a date,x,y,1,1\n", out notes);
+            Assert.Equal(2, lines.Count);
+            Assert.Single(notes);
+            var ofx = AccBank.ParseOfx("<OFX><BANKTRANLIST><STMTTRN><TRNTYPE>DEBIT<DTPOSTED>20270904<TRNAMT>-50.00<FITID>1<NAME>Bank charges</STMTTRN></BANKTRANLIST></OFX>");
+            Assert.Equal(50m, ofx.Single().MoneyOut);
+
+            int duplicates;
+            Assert.Equal(2, AccBank.ImportStatement(book, lines, out duplicates));
+            Assert.Equal(0, AccBank.ImportStatement(book, lines, out duplicates));
+            Assert.Equal(2, duplicates);
+
+            // The charge matches the cash-book payment; the deposit is mapped to sales and posted from the statement.
+            Assert.Equal(1, AccBank.AutoMatch(gl, new DateTime(2027, 9, 1), new DateTime(2027, 9, 30), "banker"));
+            Scalar("INSERT dbo.AccBSMappings (Description, CDG, EntityNumber) VALUES ('Walk-in deposits', 'G', '1000/000')");
+            int mapping = AccBank.ListMappings().Single(m => m.Description == "Walk-in deposits").Id;
+            var deposit = AccBank.ListStatement(gl, new DateTime(2027, 9, 1), new DateTime(2027, 9, 30)).Single(l => l.MoneyIn == 200m);
+            AccBank.MapLine(deposit.Id, mapping, true);
+            var processed = AccBank.ProcessStatementLines(new[] { deposit.Id }, "banker", false).Single();
+            Assert.True(processed.BatchId.HasValue, processed.Message);
+            Assert.Equal(150m, AccQueries.GetAccountTotals(gl, null, new DateTime(2027, 9, 30)).Balance);
+
+            var summary = AccBank.GetReconSummary(gl, new DateTime(2027, 9, 30));
+            Assert.Equal(150m, summary.LedgerBalance);
+            Assert.Equal(150m, summary.ReconciledBalance);
+            AccBank.SaveReconStatement(gl, new DateTime(2027, 9, 30), 150m, "banker");
+            Assert.Equal(150m, AccBank.GetReconSummary(gl, new DateTime(2027, 9, 30)).LastStatementBalance);
+        }
+}
 }
