@@ -441,5 +441,40 @@ namespace EldaRia.Tests
             AccBank.SaveReconStatement(gl, new DateTime(2027, 9, 30), 150m, "banker");
             Assert.Equal(150m, AccBank.GetReconSummary(gl, new DateTime(2027, 9, 30)).LastStatementBalance);
         }
+
+        [Fact]
+        public void PostingRunner_EveryStandardRuleRunsAndPostsReceiptsGoodsReceivedAndJournals()
+        {
+            Schema();
+            Insert("Customer", new { CustomerNumber = "RULEC1", CustomerName = "Rules Customer" });
+            Insert("Supplier", new { SupplierNumber = "RULES1", SupplierName = "Rules Supplier" });
+            // A till receipt: 230 in cash against the customer's account.
+            Insert("Payment", new { PaymentDate = new DateTime(2027, 12, 3), CustomerNumber = "RULEC1", CustomerName = "Rules Customer", Cash = 250d, Change = 20d, BranchCode = "" },
+                   "Payment Type", "Payment", "Receipt Number", "RR1");
+            // Goods received from the supplier: 200 plus 30 VAT.
+            Insert("GRVHeader", new { GRVNumber = "RULE-GRV1", SupplierNumber = "RULES1", SupplierName = "Rules Supplier", DeliveryDate = new DateTime(2027, 12, 4),
+                                      Exclusive = 200d, VAT = 30d, Inclusive = 230d, PreGrv = false, IsConsignment = false });
+            Insert("GRVLine", new { GRVNumber = "RULE-GRV1", PartNumber = "NOSUCHITEM", DiscountedTotal = 200d });
+            // An interest journal on the customer (template CLNT 'Interest' posts to 2750/000, no VAT).
+            Insert("Journal", new { Client = "RULEC1", JournalDate = new DateTime(2027, 12, 5), JournalDesc = "Interest", Reference = "INT1", Amount = 12.5d });
+
+            var rules = AccPostingRules.Standard();
+            var result = AccPostingRunner.Run(rules, new DateTime(2027, 12, 1), new DateTime(2027, 12, 31), new DateTime(2027, 3, 1), "runner", false);
+            Assert.All(rules, r => Assert.Equal(0, result.FailedByRule[r.Name]));
+            Assert.Equal(1, result.PostedByRule["Receipts"]);
+            Assert.Equal(1, result.PostedByRule["GRVs"]);
+            Assert.Equal(1, result.PostedByRule["Customer journals"]);
+
+            var december = AccQueries.ListAccountLines("8000/000", new DateTime(2027, 12, 1), new DateTime(2027, 12, 31));
+            Assert.Equal(230m, december.Single(l => l.Credit > 0).Credit);
+            Assert.Equal(12.5m, december.Single(l => l.Debit > 0).Debit);
+            Assert.Equal(230m, AccQueries.ListAccountLines("8301/000", new DateTime(2027, 12, 1), new DateTime(2027, 12, 31)).Single().Debit);
+            var creditors = AccQueries.ListAccountLines("9000/000", new DateTime(2027, 12, 1), new DateTime(2027, 12, 31)).Single();
+            Assert.Equal(230m, creditors.Credit);
+            Assert.Equal(200m, AccQueries.ListAccountLines("7500/000", new DateTime(2027, 12, 1), new DateTime(2027, 12, 31)).Single().Debit);
+            // A second run finds nothing left to post.
+            var again = AccPostingRunner.Run(rules, new DateTime(2027, 12, 1), new DateTime(2027, 12, 31), new DateTime(2027, 3, 1), "runner", false);
+            Assert.All(rules, r => Assert.Equal(0, again.PostedByRule[r.Name] + again.FailedByRule[r.Name]));
+        }
 }
 }
