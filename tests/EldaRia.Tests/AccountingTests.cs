@@ -443,7 +443,7 @@ namespace EldaRia.Tests
         }
 
         [Fact]
-        public void PostingRunner_EveryStandardRuleRunsAndPostsReceiptsGoodsReceivedAndJournals()
+        public void PostingRunner_EveryStandardRuleRunsAndPostsItsDocuments()
         {
             Schema();
             Insert("Customer", new { CustomerNumber = "RULEC1", CustomerName = "Rules Customer" });
@@ -457,6 +457,15 @@ namespace EldaRia.Tests
             Insert("GRVLine", new { GRVNumber = "RULE-GRV1", PartNumber = "NOSUCHITEM", DiscountedTotal = 200d });
             // An interest journal on the customer (template CLNT 'Interest' posts to 2750/000, no VAT).
             Insert("Journal", new { Client = "RULEC1", JournalDate = new DateTime(2027, 12, 5), JournalDesc = "Interest", Reference = "INT1", Amount = 12.5d });
+            // A credit note of 57.50 for a service, a supplier payment of 100 from the current account, and two
+            // stock items found on a count at 15.00 each.
+            Insert("CreditNoteHeader", new { CreditNoteNumber = "RULE-CN1", CustomerNumber = "RULEC1", CustomerName = "Rules Customer", CreditNoteDate = new DateTime(2027, 12, 6),
+                                             Exclusive = 50d, VAT = 7.5d, Inclusive = 57.5d });
+            Insert("CreditNoteLine", new { CreditNoteNumber = "RULE-CN1", PartNumber = "SERVICE", Quantity = 1d, Total = 50d });
+            Insert("SupplierJournal", new { Supplier = "RULES1", JournalDate = new DateTime(2027, 12, 7), JournalDesc = "Payment", Reference = "EFT1", Amount = 100d, JournalType = "Current Account" });
+            Insert("Inventory", new { PartNumber = "RULE-ITEM", Description = "Counted item", LastReceivedCost = 15d, NonStockItem = false, LabourItem = false });
+            Insert("InventoryTransaction", new { Warehouse = "W1", TransactionType = "STOCK ADJUSTMENT", PartNumber = "RULE-ITEM", Quantity = 2d, QtyAfter = 7d,
+                                                 UnitCostPrice = 15d, Reason = "count", DateTime = "2027-12-08 10:00:00" });
 
             var rules = AccPostingRules.Standard();
             var result = AccPostingRunner.Run(rules, new DateTime(2027, 12, 1), new DateTime(2027, 12, 31), new DateTime(2027, 3, 1), "runner", false);
@@ -464,17 +473,50 @@ namespace EldaRia.Tests
             Assert.Equal(1, result.PostedByRule["Receipts"]);
             Assert.Equal(1, result.PostedByRule["GRVs"]);
             Assert.Equal(1, result.PostedByRule["Customer journals"]);
+            Assert.Equal(1, result.PostedByRule["Credit notes"]);
+            Assert.Equal(1, result.PostedByRule["Supplier payments"]);
+            Assert.Equal(1, result.PostedByRule["Stock adjustments"]);
+            Assert.Equal(30m, AccQueries.GetAccountTotals("2020/000", new DateTime(2027, 12, 1), new DateTime(2027, 12, 31)).Credit);
+            Assert.Equal(-100m, AccQueries.GetAccountTotals("8300/000", new DateTime(2027, 12, 1), new DateTime(2027, 12, 31)).Balance);
 
             var december = AccQueries.ListAccountLines("8000/000", new DateTime(2027, 12, 1), new DateTime(2027, 12, 31));
-            Assert.Equal(230m, december.Single(l => l.Credit > 0).Credit);
+            Assert.Equal(new[] { 230m, 57.5m }, december.Where(l => l.Credit > 0).Select(l => l.Credit));
             Assert.Equal(12.5m, december.Single(l => l.Debit > 0).Debit);
             Assert.Equal(230m, AccQueries.ListAccountLines("8301/000", new DateTime(2027, 12, 1), new DateTime(2027, 12, 31)).Single().Debit);
-            var creditors = AccQueries.ListAccountLines("9000/000", new DateTime(2027, 12, 1), new DateTime(2027, 12, 31)).Single();
+            var creditors = AccQueries.GetAccountTotals("9000/000", new DateTime(2027, 12, 1), new DateTime(2027, 12, 31));
             Assert.Equal(230m, creditors.Credit);
-            Assert.Equal(200m, AccQueries.ListAccountLines("7500/000", new DateTime(2027, 12, 1), new DateTime(2027, 12, 31)).Single().Debit);
+            Assert.Equal(100m, creditors.Debit);
+            Assert.Equal(230m, AccQueries.GetAccountTotals("7500/000", new DateTime(2027, 12, 1), new DateTime(2027, 12, 31)).Debit);
             // A second run finds nothing left to post.
             var again = AccPostingRunner.Run(rules, new DateTime(2027, 12, 1), new DateTime(2027, 12, 31), new DateTime(2027, 3, 1), "runner", false);
             Assert.All(rules, r => Assert.Equal(0, again.PostedByRule[r.Name] + again.FailedByRule[r.Name]));
+        }
+
+        [Fact]
+        public void JournalPosting_WritesTheCustomersJournalRowAndRefreshesItsAgeing()
+        {
+            Schema();
+            Insert("Customer", new { CustomerNumber = "JNLC1", CustomerName = "Journal Customer" });
+            var batch = new AccBatchRequest { BatchType = AccBatchTypes.Manual, TxDate = new DateTime(2027, 11, 10), Reference = "J1", Description = "Settlement" };
+            batch.Lines.Add(AccEntryLine.Dr("8000/000", 40m, "Fee charged").For("C", "JNLC1"));
+            batch.Lines.Add(AccEntryLine.Cr("1000/000", 40m));
+            var posted = AccJournalPosting.Post(new[] { batch }, "journaler", false);
+
+            var row = posted.SubLedgerRows.Single();
+            Assert.Equal(40m, row.Amount);
+            Assert.Equal(AccBatchTypes.CustomerJournal, batch.BatchType);
+            Assert.Equal(40d, Convert.ToDouble(Scalar("SELECT Amount FROM dbo.Journal WHERE JournalKey = @p0", row.JournalKey)));
+            Assert.Equal(posted.BatchIds[0], Convert.ToInt32(Scalar("SELECT BatchId FROM dbo.AccPostedDocument WHERE DocType = 'Journal' AND DocKey = @p0", row.JournalKey.ToString())));
+            // The journal row is the sub-ledger's side, so the control account and the customer's journals agree.
+            Assert.DoesNotContain(AccReports.ControlDifferences("C", null, new DateTime(2027, 11, 30)), d => d.EntityCode == "JNLC1");
+
+            Assert.Empty(AccJournalPosting.RefreshMelvinixBalances(posted.SubLedgerRows));
+            Assert.Equal(40d, Convert.ToDouble(Scalar("SELECT Ageing01 FROM dbo.Customer WHERE CustomerNumber = 'JNLC1'")));
+
+            var unknown = new AccBatchRequest { BatchType = AccBatchTypes.Manual, TxDate = new DateTime(2027, 11, 10), Reference = "J2" };
+            unknown.Lines.Add(AccEntryLine.Dr("8000/000", 5m).For("C", "NO-SUCH-CUSTOMER"));
+            unknown.Lines.Add(AccEntryLine.Cr("1000/000", 5m));
+            Assert.Throws<AccPostingException>(() => AccJournalPosting.Post(new[] { unknown }, "journaler", false));
         }
 }
 }
