@@ -518,5 +518,80 @@ namespace EldaRia.Tests
             unknown.Lines.Add(AccEntryLine.Cr("1000/000", 5m));
             Assert.Throws<AccPostingException>(() => AccJournalPosting.Post(new[] { unknown }, "journaler", false));
         }
+
+        [Fact]
+        public void MonthEnd_ListsOpenDocumentsUnpostedOnesAndTheDuePeriod()
+        {
+            Schema();
+            Insert("Customer", new { CustomerNumber = "MEC1", CustomerName = "Month End Customer" });
+            Insert("InvoiceHeader", new { InvoiceNumber = "ME-OPEN1", CustomerNumber = "MEC1", InvoiceDate = new DateTime(2028, 2, 9), TransactionClosed = false, Inclusive = 10d });
+            Insert("InvoiceHeader", new { InvoiceNumber = "ME-DONE1", CustomerNumber = "MEC1", InvoiceDate = new DateTime(2028, 2, 10), TransactionClosed = true,
+                                          Exclusive = 10d, VAT = 1.5d, Inclusive = 11.5d });
+            var items = AccMonthEnd.OpenItems(new DateTime(2028, 2, 1), new DateTime(2028, 2, 29));
+            Assert.Contains(items, i => i.Area == "Invoice not completed" && i.Document == "ME-OPEN1" && i.Party == "MEC1");
+            Assert.Contains(items, i => i.Area == "Not posted to the GL: Invoices" && i.Document == "ME-DONE1");
+            Assert.Contains(items, i => i.Area == "Earlier period still open");
+            Assert.Contains("Invoice not completed", AccMonthEnd.Summary(items));
+            Assert.Equal(items.Count, AccMonthEnd.Count(items));
+
+            var due = AccMonthEnd.DuePeriod(new DateTime(2028, 3, 5));
+            Assert.Equal(new DateTime(2028, 2, 29), due.EndDate);
+            Assert.Contains(AccMonthEnd.Periods(), p => p.Id == due.Id);
+        }
+
+        [Fact]
+        public void GiftCardExpiry_PostsABranchsFileOnceFromLiabilityToIncome()
+        {
+            Schema();
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "gcexp-" + Guid.NewGuid().ToString("N") + ".csv");
+            System.IO.File.WriteAllText(path, "BranchCode,Branch,Period,Date,CardNumber,Customer,LastUsed,Amount\n"
+                + "B7,Branch Seven,2028-01,2028-01-31,GC1,,2026-01-05,25.00\nB7,Branch Seven,2028-01,2028-01-31,GC2,Someone,,10.50\n");
+            try
+            {
+                var file = AccGiftCardExpiry.Read(path);
+                Assert.True(file.CanPost, string.Join(" ", file.Errors));
+                Assert.Equal(35.50m, file.Total);
+                int batch = AccGiftCardExpiry.Post(file, "clerk", false);
+                var lines = AccQueries.ListBatchLines(batch);
+                Assert.Equal(new[] { 25.00m, 10.50m }, lines.Where(l => l.AccountNumber == "8302/000").Select(l => l.Debit)); // one line a card
+                Assert.Equal(35.50m, lines.Single(l => l.AccountNumber == "2760/000").Credit);
+
+                var again = AccGiftCardExpiry.Read(path);
+                Assert.Equal(batch, again.PostedInBatch);
+                Assert.False(again.CanPost);
+
+                System.IO.File.WriteAllText(path, "BranchCode,Period,Date,CardNumber,Amount\nB7,2028-01,2028-02-03,GC3,-1\n");
+                var bad = AccGiftCardExpiry.Read(path);
+                Assert.Equal(2, bad.Errors.Count); // a date outside the month, an amount below zero
+            }
+            finally { System.IO.File.Delete(path); }
+        }
+
+        [Fact]
+        public void OpeningBalances_ParseCheckAndPostTheOldTrialBalance()
+        {
+            Schema();
+            List<string> notes;
+            var lines = AccOpeningBalances.ParseTrialBalance("Account,Name,Debit,Credit\n8300/000,Current Account,1000.00,\n5200/000,Retained Income,,1000.00\n", out notes);
+            Assert.Equal(2, lines.Count);
+            var plan = AccOpeningBalances.Prepare(lines, new DateTime(2027, 3, 1));
+            // Customers' and suppliers' journals before the cutover are opened on the control accounts; other tests'
+            // journals may be there, so differences go to suspense when posting.
+            Assert.DoesNotContain(plan.Checks, c => c.Level == "Error" && !c.Message.StartsWith("Debtors control") && !c.Message.StartsWith("Creditors control"));
+
+            var unbalanced = AccOpeningBalances.Prepare(AccOpeningBalances.ParseTrialBalance("Account,Debit,Credit\n8300/000,10,\n5200/000,,9\n", out notes), new DateTime(2027, 3, 1));
+            Assert.Contains(unbalanced.Checks, c => c.Level == "Error" && c.Message.Contains("does not balance"));
+            Assert.Throws<AccPostingException>(() => AccOpeningBalances.Post(unbalanced, true, "migrator", false));
+
+            int batch = AccOpeningBalances.Post(plan, true, "migrator", false);
+            var posted = AccQueries.ListBatchLines(batch);
+            Assert.Equal(1000m, posted.Single(l => l.AccountNumber == "8300/000").Debit);
+            Assert.Equal(1000m, posted.Single(l => l.AccountNumber == "5200/000").Credit);
+            Assert.Contains(AccOpeningBalances.Prepare(lines, new DateTime(2027, 3, 1)).Checks, c => c.Message.Contains("already posted"));
+
+            decimal amount; string error;
+            Assert.True(AccOpeningBalances.TryParseAmount("(1,234.50)", out amount, out error));
+            Assert.Equal(-1234.50m, amount);
+        }
 }
 }
