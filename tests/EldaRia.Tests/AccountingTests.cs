@@ -593,5 +593,35 @@ namespace EldaRia.Tests
             Assert.True(AccOpeningBalances.TryParseAmount("(1,234.50)", out amount, out error));
             Assert.Equal(-1234.50m, amount);
         }
+
+        [Fact]
+        public void Setup_GroupAccountsJournalDescriptionsCompanyDetailsAndTheCurrentYear()
+        {
+            Schema();
+            Insert("Codes", new { CodeType = "InventoryGroup", Code = "GRP-ACC", CodeText = "Accounting group" });
+            AccSetupDL.SaveInventoryGroupAccount(new AccInventoryGroupAccountRow { InventoryGroup = "GRP-ACC", SalesAccount = "1010/000", InventoryAccount = "7500/000" });
+            var group = AccSetupDL.ListInventoryGroupAccounts().Single(g => g.InventoryGroup == "GRP-ACC");
+            Assert.Equal("1010/000", group.SalesAccount);
+            Assert.Throws<AccSetupException>(() => AccSetupDL.SaveInventoryGroupAccount(new AccInventoryGroupAccountRow { InventoryGroup = "GRP-ACC", InventoryAccount = "1000/000" }));
+
+            // A journal description with no template is reported; one a document posts itself is not a problem.
+            Insert("Journal", new { Client = "X", JournalDate = new DateTime(2028, 1, 20), JournalDesc = "Odd Adjustment", Amount = 3d });
+            var check = AccSetupDL.CheckJournalDescriptions(new DateTime(2028, 1, 1));
+            Assert.True(check.Single(c => c.Description == "Odd Adjustment").HasProblem);
+
+            if (Convert.ToInt32(Scalar("SELECT COUNT(*) FROM dbo.Parameters")) == 0)
+                Insert("Parameters", new { TradingName = "Elda Trading", RegisteredName = "Elda Trading (Pty) Ltd", VATNumber = "4123" });
+            var company = AccCompanyInfo.Load();
+            Assert.Equal(Convert.ToString(Scalar("SELECT TOP 1 TradingName FROM dbo.Parameters")), company.TradingName);
+
+            int year = AccSetupDL.ListYears().Single(y => y.Name == "2027/28").Id;
+            Assert.Throws<AccSetupException>(() => AccSetupDL.MakeCurrentMelvinixYear(year, new DateTime(2030, 1, 1)));
+            AccSetupDL.MakeCurrentMelvinixYear(year, new DateTime(2027, 6, 1));
+            Assert.Equal(new DateTime(2027, 4, 1, 0, 0, 1), Convert.ToDateTime(Scalar("SELECT TOP 1 PerStartThis02 FROM dbo.Parameters")));
+            Assert.Equal(new DateTime(2027, 2, 28, 23, 59, 56), Convert.ToDateTime(Scalar("SELECT TOP 1 PerEndLast12 FROM dbo.Parameters")));
+
+            Insert("Supplier", new { SupplierNumber = "PICK-S1", SupplierName = "Pick List Supplier" });
+            Assert.Contains(AccQueries.ListSuppliers(), p => p.Number == "PICK-S1" && p.Name == "Pick List Supplier");
+        }
 }
 }
