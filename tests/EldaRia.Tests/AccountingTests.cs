@@ -233,6 +233,7 @@ namespace EldaRia.Tests
             var layout = AccStatementLayout.IncomeStatement(income_, true, true);
             Assert.Contains(layout, l => l.Kind == AccLineKind.Line && l.AccountNumber == income && l.Amount == 1000m);
             Assert.Contains(layout, l => l.Kind == AccLineKind.GrandTotal);
+            Assert.Contains(AccStatementLayout.BalanceSheet(balance, false, true), l => l.Kind == AccLineKind.GrandTotal);
 
             int year = AccSetupDL.ListYears().Single(y => y.Name == "2027/28").Id;
             Assert.Equal(-1000m, AccReports.MonthlyAnalysis(year).Single(r => r.AccountNumber == income).Periods[4]); // July is period 5
@@ -282,6 +283,13 @@ namespace EldaRia.Tests
             Assert.Throws<AccSetupException>(() => AccSetupDL.CreateAccount(new AccAccountRow { AccountNumber = bank, Name = "again", AccountTypeId = 3, ReportCategoryId = 25 }));
             Assert.Throws<AccSetupException>(() => AccSetupDL.CreateAccount(new AccAccountRow { AccountNumber = "12/3", Name = "bad", AccountTypeId = 3, ReportCategoryId = 25 }));
             Assert.Throws<AccSetupException>(() => AccSetupDL.CreateAccount(new AccAccountRow { AccountNumber = "4999/001", Name = "wrong category", AccountTypeId = 3, ReportCategoryId = 1 }));
+
+            AccSetupDL.UpdateAccount(expense, "Renamed expense", 15, true, true);
+            Assert.Equal("Administrative Expenses", AccSetupDL.GetAccount(expense).ReportCategory);
+            string spare = NewAccount(2, 12);
+            AccSetupDL.DeleteAccount(spare);
+            Assert.Null(AccSetupDL.GetAccount(spare));
+            Assert.Throws<AccSetupException>(() => AccSetupDL.DeleteAccount("8000/000")); // set up as debtors control
 
             int year = AccSetupDL.ListYears().SingleOrDefault(y => y.Name == "2028/29")?.Id ?? AccSetupDL.CreateYear(new DateTime(2028, 3, 1));
             Assert.Throws<AccSetupException>(() => AccSetupDL.CreateYear(new DateTime(2028, 6, 1)));
@@ -434,6 +442,15 @@ namespace EldaRia.Tests
             var processed = AccBank.ProcessStatementLines(new[] { deposit.Id }, "banker", false).Single();
             Assert.True(processed.BatchId.HasValue, processed.Message);
             Assert.Equal(150m, AccQueries.GetAccountTotals(gl, null, new DateTime(2027, 9, 30)).Balance);
+
+            // The remembered description maps the next statement's deposit by itself; unmapping undoes it.
+            AccBank.ImportStatement(book, AccBank.ParseStatementCsv("Date,Description,Amount\n2027-09-20,Deposit from walk-in 2,80.00\n", out notes), out duplicates);
+            Assert.Equal(1, AccBank.AutoMap(gl));
+            var second = AccBank.ListStatement(gl, new DateTime(2027, 9, 20), new DateTime(2027, 9, 20)).Single();
+            Assert.Equal(mapping, second.MappingId);
+            AccBank.UnmapLine(second.Id);
+            Assert.False(AccBank.ListStatement(gl, new DateTime(2027, 9, 20), new DateTime(2027, 9, 20)).Single().Mapped);
+            Assert.Throws<AccSetupException>(() => AccBank.DeleteBankAccount(book)); // its statement lines use it
 
             var summary = AccBank.GetReconSummary(gl, new DateTime(2027, 9, 30));
             Assert.Equal(150m, summary.LedgerBalance);
