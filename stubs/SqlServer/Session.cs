@@ -353,6 +353,7 @@ public sealed partial class Session
             case BeginEndBlockStatement be: ExecList(be.StatementList.Statements, ctx, w); break;
             case PredicateSetStatement ps:
                 if ((ps.Options & SetOptions.NoCount) != 0) nocount = ps.IsOn;
+                if ((ps.Options & SetOptions.FmtOnly) != 0) fmtOnly = ps.IsOn;
                 break;
             case SetIdentityInsertStatement: case SetTransactionIsolationLevelStatement: case SetOnOffStatement: case UseStatement:
             case SetCommandStatement: case SetRowCountStatement: break;
@@ -369,6 +370,7 @@ public sealed partial class Session
             case RollbackTransactionStatement rb: RollbackTran(w, rb.Name?.Identifier?.Value, true); break;
             case SaveTransactionStatement sv2: Exec("SAVEPOINT " + Translator.Quote(sv2.Name.Identifier.Value)); break;
             case ExecuteStatement ex: Execute(ex, ctx, w); break;
+            case InsertBulkStatement ib: InsertBulk(ib); Done(w, ctx, 0, 0, false); break;
             case TruncateTableStatement tt: Exec("DELETE FROM " + Translator.TableName(tt.TableName)); break;
             default: Ddl(s, ctx, w); break;
         }
@@ -469,6 +471,7 @@ public sealed partial class Session
             cols.Add((name, t.Wire()));
         }
         w.ColMetadata(cols);
+        if (fmtOnly) rows.Clear(); // SET FMTONLY ON: the columns only
         foreach (var row in rows)
         {
             w.Byte(0xD1);
@@ -541,7 +544,8 @@ public sealed partial class Session
                 }
             default: throw new SqlError(40000, "Unsupported statement.");
         }
-        if (spec.OutputIntoClause != null) throw new SqlError(40000, "OUTPUT ... INTO is not supported by the stand-in.", 16, true);
+        if (stmt is InsertStatement { WithCtesAndXmlNamespaces: not null } ist) sql = tr.Render(ist.WithCtesAndXmlNamespaces) + " " + sql;
+        if (spec.OutputIntoClause != null) { OutputInto(sql, tr, spec, ctx, w, cmd); return; }
         if (spec.OutputClause != null) { Output(sql, tr, spec, ctx, w); return; }
         using var c = Command(sql, tr, ctx);
         int n = c.ExecuteNonQuery();
@@ -569,6 +573,29 @@ public sealed partial class Session
             types.Add((name, e.Expression is ColumnReferenceExpression ? cols.FirstOrDefault(c => c.Item1.Equals(name, StringComparison.OrdinalIgnoreCase)).Item2 : null));
         }
         Query(sql + " RETURNING " + string.Join(", ", exprs), tr, ctx, types, w);
+    }
+
+    /// <summary>OUTPUT ... INTO a table: the statement's RETURNING rows, inserted into that table.</summary>
+    void OutputInto(string sql, Translator tr, DataModificationSpecification spec, Ctx ctx, TdsWriter w, ushort cmd)
+    {
+        var into = spec.OutputIntoClause;
+        var exprs = into.SelectColumns.OfType<SelectScalarExpression>().Select(e =>
+            System.Text.RegularExpressions.Regex.Replace(tr.Render(e.Expression), "\"(inserted|deleted)\"\\s*\\.", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase)).ToList();
+        var rows = new List<object[]>();
+        using (var c = Command(sql + " RETURNING " + string.Join(", ", exprs), tr, ctx))
+        using (var r = c.ExecuteReader())
+            while (r.Read()) { var row = new object[r.FieldCount]; r.GetValues(row); rows.Add(row); }
+        string table = tr.Render(into.IntoTable).Trim();
+        string cols = into.IntoTableColumns.Count > 0 ? " (" + string.Join(", ", into.IntoTableColumns.Select(c => Translator.Quote(c.MultiPartIdentifier.Identifiers[^1].Value))) + ")" : "";
+        foreach (var row in rows)
+        {
+            using var c = Db.CreateCommand();
+            c.CommandText = $"INSERT INTO {table}{cols} VALUES ({string.Join(", ", row.Select((_, i) => "$o" + i))})";
+            for (int i = 0; i < row.Length; i++) c.Parameters.AddWithValue("$o" + i, row[i] ?? DBNull.Value);
+            c.ExecuteNonQuery();
+        }
+        rowcount = rows.Count;
+        Done(w, ctx, cmd, rows.Count, true);
     }
 
     string PlainDml(Translator tr, TSqlStatement stmt, DataModificationSpecification spec)
@@ -701,6 +728,9 @@ public sealed partial class Session
                     foreach (var kv in ctx.Vars) outs[kv.Key] = kv.Value.value;
                     return 0;
                 }
+            case "sp_tablecollations_100": case "sp_tablecollations_90":
+                TableCollations(Convert.ToString(Arg("@object", 0)), w);
+                return 0;
             case "sp_getapplock":
                 {
                     string owner = Convert.ToString(Arg("@LockOwner", 2)) ?? "Transaction";

@@ -154,6 +154,10 @@ public sealed class TdsConnection
                     case 0x10: Login(data, w); break;
                     case 0x01: session.Batch(SqlText(data), w); break;
                     case 0x03: Rpc(data, w); break;
+                    case 0x07:
+                        try { session.BulkLoad(data, w); }
+                        catch (SqlError e) { w.Error(e, ServerName); w.Done(0xFD, TdsWriter.DoneError, 0, 0); }
+                        break;
                     case 0x0E: session.TransactionRequest(new TdsReader(data, SkipHeaders(data)), w); break;
                     case 0x06: w.Done(0xFD, TdsWriter.DoneAttn, 0, 0); break;
                     default: w.Error(new SqlError(4002, $"Unsupported TDS packet type {type}.", 20), ServerName); w.Done(0xFD, TdsWriter.DoneError, 0, 0); break;

@@ -121,6 +121,7 @@ public sealed class Translator
                     int nx = NextSolid(i, last);
                     if (nx >= 0 && toks[nx].TokenType == TSqlTokenType.Dot && name.Equals("dbo", StringComparison.OrdinalIgnoreCase)) return nx;
                     if (t.TokenType == TSqlTokenType.Identifier && nx >= 0 && toks[nx].TokenType == TSqlTokenType.LeftParenthesis) { sb.Append(t.Text); return i; }
+                    if (t.TokenType == TSqlTokenType.Identifier && nx >= 0 && toks[nx].TokenType == TSqlTokenType.By) { sb.Append(t.Text); return i; } // PARTITION BY
                     sb.Append(Quote(name));
                     return i;
                 }
