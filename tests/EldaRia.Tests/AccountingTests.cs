@@ -584,10 +584,52 @@ namespace EldaRia.Tests
             finally { System.IO.File.Delete(path); }
         }
 
+        /// <summary>
+        /// The move from the old package: its general ledger history from a pgAdmin backup (made with Debian's
+        /// PostgreSQL: tests/EldaRia.Tests/Data/tormemex.backup, read with pg_restore), period by period up to the day
+        /// before the cutover, and then the opening balances from its trial balance. One test, because the history
+        /// is refused once opening balances are posted.
+        /// </summary>
         [Fact]
-        public void OpeningBalances_ParseCheckAndPostTheOldTrialBalance()
+        public void Migration_TormemexHistoryThenOpeningBalances()
         {
             Schema();
+            string backup = null;
+            for (var d = new System.IO.DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); d != null && backup == null; d = d.Parent)
+            {
+                string candidate = System.IO.Path.Combine(d.FullName, "tests", "EldaRia.Tests", "Data", "tormemex.backup");
+                if (System.IO.File.Exists(candidate)) backup = candidate;
+            }
+            Assert.Throws<AccSetupException>(() => AccTormemexImport.ReadBackup(backup, null, null)); // a custom-format backup needs pg_restore
+            var read = AccTormemexImport.ReadBackup(backup, "/usr/bin/pg_restore", null);
+            Assert.Equal(12, read.Lines);
+            Assert.Equal(5, read.Traces);
+            Assert.True(AccTormemexImport.HasStage());
+            Assert.Contains(read.Notes, n => n.Contains("the code in their description was used"));
+
+            var history = AccTormemexImport.Prepare(null, false);
+            Assert.False(history.HasErrors, string.Join(" ", history.Checks.Select(c => c.Message)));
+            Assert.Equal(new DateTime(2027, 2, 28), history.UpTo);
+            Assert.Equal(4, history.TracesToImport);
+            Assert.Equal(1, history.UnbalancedTraces);
+            Assert.Equal(new[] { new DateTime(2026, 3, 1) }, history.YearsToCreate);
+
+            var periods = AccTormemexImport.Import(history.UpTo, "migrator", false, null);
+            Assert.Equal(4, periods.Sum(p => p.Batches));
+            Assert.Equal(1, periods.Sum(p => p.SuspenseLines));
+            Assert.Equal(-1m, periods.Sum(p => p.SuspenseAmount));
+            Assert.Equal(-0.01m, periods.Sum(p => p.RoundingAmount));
+            var tb = AccTormemexImport.CompareTrialBalance(history.UpTo);
+            // Lines are rounded to cents one by one: the receipt's 20.006 + 10.006 against 30.012 leaves a cent on the
+            // rounding account, and the unbalanced journal's missing side goes to suspense.
+            Assert.Equal(new[] { 84.99m, 84.99m }, tb.Where(r => r.AccountNumber == "8000/000").Select(r => new[] { r.Tormemex, r.MelvinixAccN }).Single());
+            Assert.Equal(new[] { 205m, 205m }, tb.Where(r => r.AccountNumber == "3800/000").Select(r => new[] { r.Tormemex, r.MelvinixAccN }).Single());
+            Assert.Equal(new[] { 26.01m, 26.02m }, tb.Where(r => r.AccountNumber == "8300/000").Select(r => new[] { r.Tormemex, r.MelvinixAccN }).Single());
+            Assert.Equal(-1m, tb.Single(r => r.AccountNumber == "9997/000").MelvinixAccN);
+            Assert.Contains(AccTormemexImport.Prepare(null, false).Checks, c => c.Message.Contains("nothing left to import"));
+            AccTormemexImport.ClearStage();
+            Assert.False(AccTormemexImport.HasStage());
+
             List<string> notes;
             var lines = AccOpeningBalances.ParseTrialBalance("Account,Name,Debit,Credit\n8300/000,Current Account,1000.00,\n5200/000,Retained Income,,1000.00\n", out notes);
             Assert.Equal(2, lines.Count);
