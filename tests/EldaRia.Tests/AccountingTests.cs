@@ -98,11 +98,12 @@ namespace EldaRia.Tests
             Assert.Null(AccSchemaInstaller.EnsureSchema());
             using (var conn = AccTestConnection())
                 Assert.Equal(AccSchemaInstaller.CurrentVersion, AccSchemaInstaller.InstalledVersion(conn));
-            // The seeds: the control accounts in the configuration, the journals with their accounts, the first year.
+            // The seeds: the control accounts in the configuration and the chart, the tax types, the first year.
             var config = AccSetupDL.GetConfig();
             Assert.Equal("8000/000", config.DebtorsControl);
             Assert.Equal("2050/000", config.InterBranchCost);
-            Assert.Equal(29, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM dbo.ACCJournals")));
+            Assert.Equal("VAT", AccSetupDL.GetAccount("9500/000").ControlType);
+            Assert.Contains(AccSetupDL.ListTaxTypes(), t => t.Name == "VAT" && t.Rate == 15m && t.VatReportClass == "STANDARD");
             Assert.Equal(12, AccSetupDL.ListPeriods(AccSetupDL.ListYears().Single(y => y.Name == "2027/28").Id).Count);
         }
 
@@ -472,8 +473,9 @@ namespace EldaRia.Tests
             Insert("GRVHeader", new { GRVNumber = "RULE-GRV1", SupplierNumber = "RULES1", SupplierName = "Rules Supplier", DeliveryDate = new DateTime(2027, 12, 4),
                                       Exclusive = 200d, VAT = 30d, Inclusive = 230d, PreGrv = false, IsConsignment = false });
             Insert("GRVLine", new { GRVNumber = "RULE-GRV1", PartNumber = "NOSUCHITEM", DiscountedTotal = 200d });
-            // An interest journal on the customer (template CLNT 'Interest' posts to 2750/000, no VAT).
-            Insert("Journal", new { Client = "RULEC1", JournalDate = new DateTime(2027, 12, 5), JournalDesc = "Interest", Reference = "INT1", Amount = 12.5d });
+            // An interest journal on the customer, through its own journal template (to 2750/000, no VAT).
+            AccSetupDL.SaveJournalTemplate(new AccJournalTemplateRow { JournalType = "CLNT", Description = "Rules Interest", Account = "2750/000", IncludesVat = false, CanRemove = true });
+            Insert("Journal", new { Client = "RULEC1", JournalDate = new DateTime(2027, 12, 5), JournalDesc = "Rules Interest", Reference = "INT1", Amount = 12.5d });
             // A credit note of 57.50 for a service, a supplier payment of 100 from the current account, and two
             // stock items found on a count at 15.00 each.
             Insert("CreditNoteHeader", new { CreditNoteNumber = "RULE-CN1", CustomerNumber = "RULEC1", CustomerName = "Rules Customer", CreditNoteDate = new DateTime(2027, 12, 6),
