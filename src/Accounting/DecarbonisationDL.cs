@@ -18,6 +18,7 @@ using System.Data.Linq;
 
 namespace EldaRia.Accounting
 {
+    /// <summary>The kind of a report line, which decides how AccStatementLayout fills and spaces it.</summary>
     public enum AccLineKind { Heading, Group, Line, Total, GroupTotal, Category, CategoryTotal, GrandTotal, Spacer, Warning }
 
     /// <summary>One line of an accounting report: total, group, detailed line, caption, spacer or warning.</summary>
