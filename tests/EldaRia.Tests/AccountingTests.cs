@@ -456,6 +456,10 @@ namespace EldaRia.Tests
             var summary = AccBank.GetReconSummary(gl, new DateTime(2027, 9, 30));
             Assert.Equal(150m, summary.LedgerBalance);
             Assert.Equal(150m, summary.ReconciledBalance);
+            long charge = AccBank.ListReconLines(gl, new DateTime(2027, 9, 1), new DateTime(2027, 9, 30)).Single(l => l.Payment == 50m).EntryId;
+            AccBank.SetReconciled(new[] { charge }, false, "banker");
+            Assert.Equal(200m, AccBank.GetReconSummary(gl, new DateTime(2027, 9, 30)).ReconciledBalance);
+            AccBank.SetReconciled(new[] { charge }, true, "banker");
             AccBank.SaveReconStatement(gl, new DateTime(2027, 9, 30), 150m, "banker");
             Assert.Equal(150m, AccBank.GetReconSummary(gl, new DateTime(2027, 9, 30)).LastStatementBalance);
         }
