@@ -12,7 +12,7 @@ using System.Data.SqlClient;
 
 namespace EldaRia
 {
-    public static class CustomerCommDL
+    public static partial class CustomerCommDL
     {
         /// <summary>
         /// Each getter starts from a default that is returned if the read callback never runs. A

@@ -6,49 +6,9 @@ using System.Windows.Forms;
 
 namespace EldaRia
 {
-    public static class Customers
+    public static partial class Customers
     {
         #region Single Customer Detail
-        /// <summary>
-        /// Returns null when no customer has this number. Errors are rethrown to the caller.
-        /// </summary>
-        public static Customer GetCustomer(string CustNumber)
-        {
-            //Purpose: to get the customer
-
-            try
-            {
-                using (FeroxDataContext dc = new FeroxDataContext())
-                {
-                    var CustomerDetail = dc.Customers.Where(Cust => Cust.CustomerNumber == CustNumber).FirstOrDefault();
-                    return CustomerDetail;
-                }
-            }
-            catch (Exception Ex)
-            {
-                throw;
-            }
-        }
-        /// <summary>
-        /// Returns null when no customer has this ID.
-        /// </summary>
-        public static Customer GetCustomerByID(int ID)
-        {
-            //Purpose: to get the customer
-
-            try
-            {
-                using (FeroxDataContext dc = new FeroxDataContext())
-                {
-                    var CustomerDetail = dc.Customers.Where(Cust => Cust.CustID == ID).FirstOrDefault();
-                    return CustomerDetail;
-                }
-            }
-            catch (Exception Ex)
-            {
-                throw;
-            }
-        }
         #endregion
         #region Customer Ageing
         /// <summary>
@@ -79,7 +39,7 @@ namespace EldaRia
                     double BalBf = Math.Round(GetCustBalanceBF(CustNo, FirstFinPeriodLast), 2);
                     if (BalBf != 0)
                     {
-                        using (FeroxDataContext dc = new FeroxDataContext())
+                        using (MelvinixDataContext dc = new MelvinixDataContext())
                         {
                             var SuppStat = dc.Customers.Where(x => x.CustomerNumber == CustNo).FirstOrDefault();
                             // The opening balance goes into BalanceLast01, so the period walk
@@ -137,7 +97,7 @@ namespace EldaRia
                 double BalBf = Math.Round(GetCustBalanceBF(CustomerNumber, FirstFinPeriodLast), 2);
                 if (BalBf != 0)
                 {
-                    using (FeroxDataContext dc = new FeroxDataContext())
+                    using (MelvinixDataContext dc = new MelvinixDataContext())
                     {
                         var SuppStat = dc.Customers.Where(x => x.CustomerNumber == CustomerNumber).FirstOrDefault();
                         SuppStat.BalanceLast01 = BalBf;
@@ -159,191 +119,6 @@ namespace EldaRia
             {
             }
         }
-        /// <summary>
-        /// Only the ageing columns are refreshed here, from the rptCustomerAgeings view. The period
-        /// balances and sales stay as they are.
-        /// </summary>
-        public static void UpdateCustomerAgeingNoJournals(string CustomerNumber)
-        {
-            try
-            {
-                ResetCustAgeing(CustomerNumber);
-                rptCustomerAgeing Ageing = GetCustAgeing(CustomerNumber);
-                if (Ageing != null)
-                {
-                    double A_0_30 = Math.Round(Convert.ToDouble(Ageing.Current), 2);
-                    double A_30_60 = Math.Round(Convert.ToDouble(Ageing._30Days), 2);
-                    double A_60_90 = Math.Round(Convert.ToDouble(Ageing._60Days), 2);
-                    double A_90_120 = Math.Round(Convert.ToDouble(Ageing._90Days), 2);
-                    double A_120 = Math.Round(Convert.ToDouble(Ageing._120Days), 2);
-                    UpdateCustAgeingPeriod(CustomerNumber, A_0_30, "+", 0);
-                    UpdateCustAgeingPeriod(CustomerNumber, A_30_60, "+", 1);
-                    UpdateCustAgeingPeriod(CustomerNumber, A_60_90, "+", 2);
-                    UpdateCustAgeingPeriod(CustomerNumber, A_90_120, "+", 3);
-                    UpdateCustAgeingPeriod(CustomerNumber, A_120, "+", 4);
-                }
-            }
-            catch (Exception Ex)
-            {
-            }
-        }
-
-        public static void RefreshCustomerAgeingBySTDay(string CustomerNumber)
-        {
-            try
-            {
-                // The five ageing columns are zeroed first because UpdateCustAgeingPeriod adds to
-                // the stored value. Without the reset, each refresh would pile onto the previous
-                // result.
-                ResetCustAgeing(CustomerNumber);
-                using (FeroxDataContext dbLinq2 = new FeroxDataContext())
-                {
-                    List<Journal> Journals = dbLinq2.Journals.Where(CJ => CJ.Client == CustomerNumber).OrderBy(x => x.JournalDate).ToList();
-                    List<CustomerAgeingSub1> lst = new List<CustomerAgeingSub1>();
-                    // A customer with no journals keeps the zeroed ageing from ResetCustAgeing,
-                    // and nothing more is written.
-                    if (Journals.Count > 0)
-                    {
-                        foreach (Journal cj in Journals)
-                        {
-                            CustomerAgeingSub1 ob = new CustomerAgeingSub1();
-                            int AgeingPeriod = 0;
-                            DateTime InvDate = Convert.ToDateTime(cj.JournalDate);
-                            AgeingPeriod = GetCustAgeingPeriodStatementDay(InvDate);
-                            double Amount = (double)cj.Amount.Value;
-                            // Only positive amounts (charges) go into an age bucket. Negative
-                            // amounts collect in AgeingPayments and are applied in the cascade
-                            // below, oldest bucket first.
-                            ob.AgeingBal120 = AgeingPeriod == 4 && Amount > 0 ? Amount : 0;
-                            ob.AgeingBal90 = AgeingPeriod == 3 && Amount > 0 ? Amount : 0;
-                            ob.AgeingBal60 = AgeingPeriod == 2 && Amount > 0 ? Amount : 0;
-                            ob.AgeingBal30 = AgeingPeriod == 1 && Amount > 0 ? Amount : 0;
-                            ob.AgeingBalC = AgeingPeriod == 0 && Amount > 0 ? Amount : 0;
-                            // Every payment counts regardless of its date. A payment is never aged
-                            // itself; it only reduces charges.
-                            ob.AgeingPayments = Amount < 0 ? Amount : 0;
-                            lst.Add(ob);
-                        }
-
-                        CustomerAgeingSub2 obs = new CustomerAgeingSub2();
-                        obs.SumOf120Days = lst.Sum(x => x.AgeingBal120);
-                        obs.SumOf90Days = lst.Sum(x => x.AgeingBal90);
-                        obs.SumOf60Days = lst.Sum(x => x.AgeingBal60);
-                        obs.SumOf30Days = lst.Sum(x => x.AgeingBal30);
-                        obs.SumOfCurrent = lst.Sum(x => x.AgeingBalC);
-                        obs.SumOfPayments = lst.Sum(x => x.AgeingPayments);
-
-                        CustomerAgeing obsx = new CustomerAgeing();
-                        // Payments are set against the oldest debt first. Each bucket holds at
-                        // most its own gross charges, and only what remains of the running total
-                        // from the oldest bucket down to it. Example: 120-day 100, 90-day 50,
-                        // current 80, payments -120. Then S120 is 0 because 100-120 is below zero,
-                        // S90 is 30, S60 and S30 are 0, and SCurrent is 80. The buckets add up to
-                        // 110, the net balance.
-                        obsx.S120Days = obs.SumOf120Days + obs.SumOfPayments < 0 ? 0 : Math.Round(obs.SumOf120Days + obs.SumOfPayments, 2);
-                        // The running total covers the 120- and 90-day charges plus all payments.
-                        // A negative total gives 0. A total larger than the 90-day charges gives
-                        // those charges in full, because the surplus belongs to older buckets.
-                        // Otherwise the bucket gets the total itself.
-                        obsx.S90Days = obs.SumOf120Days + obs.SumOf90Days + obs.SumOfPayments < 0 ? 0 : obs.SumOf120Days + obs.SumOf90Days + obs.SumOfPayments > obs.SumOf90Days ? Math.Round(obs.SumOf90Days, 2) : Math.Round(obs.SumOf120Days + obs.SumOf90Days + obs.SumOfPayments, 2);
-                        // This follows the same rule as the 90-day bucket, with the 60-day charges
-                        // added to the running total.
-                        obsx.S60Days = obs.SumOf120Days + obs.SumOf90Days + obs.SumOf60Days + obs.SumOfPayments < 0 ? 0 : obs.SumOf120Days + obs.SumOf90Days + obs.SumOf60Days + obs.SumOfPayments > obs.SumOf60Days ? Math.Round(obs.SumOf60Days, 2) : Math.Round(obs.SumOf120Days + obs.SumOf90Days + obs.SumOf60Days + obs.SumOfPayments, 2);
-                        // This follows the same rule again, with the 30-day charges added to the
-                        // running total.
-                        obsx.S30Days = obs.SumOf120Days + obs.SumOf90Days + obs.SumOf60Days + obs.SumOf30Days + obs.SumOfPayments < 0 ? 0 : obs.SumOf120Days + obs.SumOf90Days + obs.SumOf60Days + obs.SumOf30Days + obs.SumOfPayments > obs.SumOf30Days ? Math.Round(obs.SumOf30Days, 2) : Math.Round(obs.SumOf120Days + obs.SumOf90Days + obs.SumOf60Days + obs.SumOf30Days + obs.SumOfPayments, 2);
-                        // Current is the last bucket in the cascade. Its running total is the full
-                        // net balance, so the buckets together add up to the net balance whenever
-                        // that balance is positive.
-                        obsx.SCurrent = obs.SumOf120Days + obs.SumOf90Days + obs.SumOf60Days + obs.SumOf30Days + obs.SumOfCurrent + obs.SumOfPayments < 0 ? 0 : obs.SumOf120Days + obs.SumOf90Days + obs.SumOf60Days + obs.SumOf30Days + obs.SumOfCurrent + obs.SumOfPayments > obs.SumOfCurrent ? Math.Round(obs.SumOfCurrent, 2) : Math.Round(obs.SumOf120Days + obs.SumOf90Days + obs.SumOf60Days + obs.SumOf30Days + obs.SumOfCurrent + obs.SumOfPayments, 2);
-                        // obsx is always non-null at this point, so the five bucket writes always
-                        // run once there is at least one journal.
-                        if (obsx != null)
-                        {
-                            // Each call adds to a column that was zeroed above, so the net effect
-                            // is to set the bucket.
-                            UpdateCustAgeingPeriod(CustomerNumber, obsx.SCurrent, "+", 0);
-                            UpdateCustAgeingPeriod(CustomerNumber, obsx.S30Days, "+", 1);
-                            UpdateCustAgeingPeriod(CustomerNumber, obsx.S60Days, "+", 2);
-                            UpdateCustAgeingPeriod(CustomerNumber, obsx.S90Days, "+", 3);
-                            UpdateCustAgeingPeriod(CustomerNumber, obsx.S120Days, "+", 4);
-                        }
-                    }
-                }
-            }
-            catch (Exception Ex)
-            {
-            }
-        }
-
-        /// <summary>
-        /// This is the statement-day cascade cut off at DateTo. It returns the computed buckets as
-        /// well as storing them. It returns all zeros when there are no journals or when an error
-        /// is swallowed.
-        /// </summary>
-        public static CustomerAgeing RefreshCustomerAgeingBySTDayByDate(string CustomerNumber, DateTime DateTo)
-        {
-            CustomerAgeing obsx = new CustomerAgeing();
-            try
-            {
-                ResetCustAgeing(CustomerNumber);
-                using (FeroxDataContext dbLinq2 = new FeroxDataContext())
-                {
-                    // The cut-off is DateTo plus 23:59, so when DateTo is a midnight date,
-                    // journals from most of that day are included.
-                    List<Journal> Journals = dbLinq2.Journals.Where(CJ => CJ.Client == CustomerNumber && CJ.JournalDate <= DateTo.AddHours(23).AddMinutes(59)).OrderBy(x => x.JournalDate).ToList();
-                    List<CustomerAgeingSub1> lst = new List<CustomerAgeingSub1>();
-                    if (Journals.Count > 0)
-                    {
-                        foreach (Journal cj in Journals)
-                        {
-                            CustomerAgeingSub1 ob = new CustomerAgeingSub1();
-                            int AgeingPeriod = 0;
-                            DateTime InvDate = Convert.ToDateTime(cj.JournalDate);
-                            DateTime YearEnd = new DateTime(InvDate.Year, InvDate.Month, DateTime.DaysInMonth(InvDate.Year, InvDate.Month));
-                            // This call passes DateTo as asOfDate, so the buckets count days back
-                            // from DateTo rather than from now. 30 days or fewer is Current, 31 to
-                            // 60 is the 30-day bucket, and so on.
-                            AgeingPeriod = GetCustAgeingPeriod(CustomerNumber, InvDate, DateTo);
-                            double Amount = (double)cj.Amount.Value;
-                            ob.AgeingBal120 = AgeingPeriod == 4 && Amount > 0 ? Amount : 0;
-                            ob.AgeingBal90 = AgeingPeriod == 3 && Amount > 0 ? Amount : 0;
-                            ob.AgeingBal60 = AgeingPeriod == 2 && Amount > 0 ? Amount : 0;
-                            ob.AgeingBal30 = AgeingPeriod == 1 && Amount > 0 ? Amount : 0;
-                            ob.AgeingBalC = AgeingPeriod == 0 && Amount > 0 ? Amount : 0;
-                            ob.AgeingPayments = Amount < 0 ? Amount : 0;
-                            lst.Add(ob);
-                        }
-
-                        CustomerAgeingSub2 obs = new CustomerAgeingSub2();
-                        obs.SumOf120Days = lst.Sum(x => x.AgeingBal120);
-                        obs.SumOf90Days = lst.Sum(x => x.AgeingBal90);
-                        obs.SumOf60Days = lst.Sum(x => x.AgeingBal60);
-                        obs.SumOf30Days = lst.Sum(x => x.AgeingBal30);
-                        obs.SumOfCurrent = lst.Sum(x => x.AgeingBalC);
-                        obs.SumOfPayments = lst.Sum(x => x.AgeingPayments);
-
-                        obsx.S120Days = obs.SumOf120Days + obs.SumOfPayments < 0 ? 0 : Math.Round(obs.SumOf120Days + obs.SumOfPayments, 2);
-                        obsx.S90Days = obs.SumOf120Days + obs.SumOf90Days + obs.SumOfPayments < 0 ? 0 : obs.SumOf120Days + obs.SumOf90Days + obs.SumOfPayments > obs.SumOf90Days ? Math.Round(obs.SumOf90Days, 2) : Math.Round(obs.SumOf120Days + obs.SumOf90Days + obs.SumOfPayments, 2);
-                        obsx.S60Days = obs.SumOf120Days + obs.SumOf90Days + obs.SumOf60Days + obs.SumOfPayments < 0 ? 0 : obs.SumOf120Days + obs.SumOf90Days + obs.SumOf60Days + obs.SumOfPayments > obs.SumOf60Days ? Math.Round(obs.SumOf60Days, 2) : Math.Round(obs.SumOf120Days + obs.SumOf90Days + obs.SumOf60Days + obs.SumOfPayments, 2);
-                        obsx.S30Days = obs.SumOf120Days + obs.SumOf90Days + obs.SumOf60Days + obs.SumOf30Days + obs.SumOfPayments < 0 ? 0 : obs.SumOf120Days + obs.SumOf90Days + obs.SumOf60Days + obs.SumOf30Days + obs.SumOfPayments > obs.SumOf30Days ? Math.Round(obs.SumOf30Days, 2) : Math.Round(obs.SumOf120Days + obs.SumOf90Days + obs.SumOf60Days + obs.SumOf30Days + obs.SumOfPayments, 2);
-                        obsx.SCurrent = obs.SumOf120Days + obs.SumOf90Days + obs.SumOf60Days + obs.SumOf30Days + obs.SumOfCurrent + obs.SumOfPayments < 0 ? 0 : obs.SumOf120Days + obs.SumOf90Days + obs.SumOf60Days + obs.SumOf30Days + obs.SumOfCurrent + obs.SumOfPayments > obs.SumOfCurrent ? Math.Round(obs.SumOfCurrent, 2) : Math.Round(obs.SumOf120Days + obs.SumOf90Days + obs.SumOf60Days + obs.SumOf30Days + obs.SumOfCurrent + obs.SumOfPayments, 2);
-                        if (obsx != null)
-                        {
-                            UpdateCustAgeingPeriod(CustomerNumber, obsx.SCurrent, "+", 0);
-                            UpdateCustAgeingPeriod(CustomerNumber, obsx.S30Days, "+", 1);
-                            UpdateCustAgeingPeriod(CustomerNumber, obsx.S60Days, "+", 2);
-                            UpdateCustAgeingPeriod(CustomerNumber, obsx.S90Days, "+", 3);
-                            UpdateCustAgeingPeriod(CustomerNumber, obsx.S120Days, "+", 4);
-                        }
-                    }
-                }
-            }
-            catch (Exception Ex)
-            {
-            }
-            return obsx;
-        }
 
         /// <summary>
         /// Assigns the view's rounded buckets directly instead of adding them, so no reset is
@@ -361,7 +136,7 @@ namespace EldaRia
                     double A_60_90 = Math.Round(Convert.ToDouble(Ageing._60Days), 2);
                     double A_90_120 = Math.Round(Convert.ToDouble(Ageing._90Days), 2);
                     double A_120 = Math.Round(Convert.ToDouble(Ageing._120Days), 2);
-                    using (FeroxDataContext dc = new FeroxDataContext())
+                    using (MelvinixDataContext dc = new MelvinixDataContext())
                     {
                         Customer Stat = new Customer();
                         // The Customer created on the line above is discarded. A missing customer
@@ -380,26 +155,6 @@ namespace EldaRia
             {
             }
         }
-
-        /// <summary>
-        /// The list is taken from the ageing report view, not from the Customer table, so it
-        /// contains only the customers the view returns.
-        /// </summary>
-        public static List<CustList> GetCustList()
-        {
-            List<CustList> lst = new List<CustList>();
-            try
-            {
-                using (FeroxDataContext dc = new FeroxDataContext())
-                {
-                    lst = dc.rptCustomerAgeings.Select(CList => new CustList { CustNo = CList.CustomerNumber }).OrderBy(x => x.CustNo).ToList();
-                }
-            }
-            catch (Exception Ex)
-            {
-            }
-            return lst;
-        }
         /// <summary>
         /// Every customer number in the Customer table, in ascending order.
         /// </summary>
@@ -408,27 +163,9 @@ namespace EldaRia
             List<CustList> lst = new List<CustList>();
             try
             {
-                using (FeroxDataContext dc = new FeroxDataContext())
+                using (MelvinixDataContext dc = new MelvinixDataContext())
                 {
                     lst = dc.Customers.Select(CList => new CustList { CustNo = CList.CustomerNumber }).OrderBy(x => x.CustNo).ToList();
-                }
-            }
-            catch (Exception Ex)
-            {
-            }
-            return lst;
-        }
-        public static List<CustListWithNames> GetCustListWithNames()
-        {
-            List<CustListWithNames> lst = new List<CustListWithNames>();
-            try
-            {
-                using (FeroxDataContext dc = new FeroxDataContext())
-                {
-                    // Initial is trimmed but CustomerName is not, and a space is always inserted.
-                    // A null Initial on the server side yields a null name under SQL
-                    // concatenation.
-                    lst = dc.Customers.Select(CList => new CustListWithNames { CustNumber = CList.CustomerNumber, CustName = CList.CustomerName + " " + CList.Initial.Trim() }).OrderBy(x => x.CustNumber).ToList();
                 }
             }
             catch (Exception Ex)
@@ -461,7 +198,7 @@ namespace EldaRia
                         predicate = predicate.And(I => I.BranchCode == B.ToString());
                     }
                 }
-                using (FeroxDataContext dc = new FeroxDataContext())
+                using (MelvinixDataContext dc = new MelvinixDataContext())
                 {
                     lst = dc.Customers.Where(predicate).Select(CList => new CustListWithNames { CustNumber = CList.CustomerNumber, CustName = CList.CustomerName + " " + CList.Initial.Trim() }).OrderBy(x => x.CustNumber).ToList();
                 }
@@ -477,7 +214,7 @@ namespace EldaRia
             List<rptCustomerAgeing> lst = new List<rptCustomerAgeing>();
             try
             {
-                using (FeroxDataContext dc = new FeroxDataContext())
+                using (MelvinixDataContext dc = new MelvinixDataContext())
                 {
                     // Every row of the ageing view, with no filter and no ordering.
                     lst = dc.rptCustomerAgeings.Select(CList => CList).ToList();
@@ -489,109 +226,6 @@ namespace EldaRia
             return lst;
         }
         /// <summary>
-        /// These are per-journal rows for the statement-day cascade. Exactly one of the five bucket
-        /// fields, or AgeingPayments, is non-zero per row.
-        /// </summary>
-        public class CustomerAgeingSub1
-        {
-            public double AgeingBal120 { get; set; }
-            public double AgeingBal90 { get; set; }
-            public double AgeingBal60 { get; set; }
-            public double AgeingBal30 { get; set; }
-            public double AgeingBalC { get; set; }
-            public double AgeingPayments { get; set; }
-        }
-
-        /// <summary>
-        /// These are the column totals of the per-journal rows, before payments are allocated.
-        /// </summary>
-        public class CustomerAgeingSub2
-        {
-            public double SumOf120Days { get; set; }
-            public double SumOf90Days { get; set; }
-            public double SumOf60Days { get; set; }
-            public double SumOf30Days { get; set; }
-            public double SumOfCurrent { get; set; }
-            public double SumOfPayments { get; set; }
-        }
-
-        /// <summary>
-        /// This holds the final bucket amounts after allocation. Each is at least 0 and never more
-        /// than its own gross charges.
-        /// </summary>
-        public class CustomerAgeing
-        {
-            public double S120Days { get; set; }
-            public double S90Days { get; set; }
-            public double S60Days { get; set; }
-            public double S30Days { get; set; }
-            public double SCurrent { get; set; }
-        }
-
-        public class CustSales
-        {
-            public string CustNo { get; set; }
-            public DateTime ClosedDate { get; set; }
-            public double Inclusive { get; set; }
-
-        }
-        public class CustCredits
-        {
-            public string CustNo { get; set; }
-            public DateTime CreditNoteDate { get; set; }
-            public double Total { get; set; }
-
-        }
-        public class CustPayments
-        {
-            public string CustNo { get; set; }
-            public DateTime PaymentDate { get; set; }
-            public double AmountDue { get; set; }
-        }
-        public class CustJournals
-        {
-            public string CustNo { get; set; }
-            public DateTime JournalDate { get; set; }
-            public double Amount { get; set; }
-        }
-
-        public class CustList
-        {
-            public string CustNo { get; set; }
-        }
-
-        public class CustListWithNames
-        {
-            public string CustNumber { get; set; }
-            public string CustName { get; set; }
-        }
-
-        /// <summary>
-        /// Only invoices that are closed and not cancelled count as sales, ordered by ClosedDate. A
-        /// null ClosedDate or Inclusive makes the cast fail, and the whole result comes back empty.
-        /// </summary>
-        public static List<CustSales> GetCustSales(string CustomerNumber)
-        {
-            List<CustSales> CustLst = new List<CustSales>();
-            try
-            {
-                using (FeroxDataContext dc = new FeroxDataContext())
-                {
-                    CustLst = dc.InvoiceHeaders.Where(InvH => InvH.CustomerNumber == CustomerNumber && InvH.Cancelled == false && InvH.TransactionClosed == true)
-                    .Select(InvH => new CustSales
-                    {
-                        CustNo = CustomerNumber,
-                        ClosedDate = (DateTime)InvH.ClosedDate,
-                        Inclusive = (double)InvH.Inclusive
-                    }).OrderBy(x => x.ClosedDate).ToList();
-                }
-            }
-            catch (Exception Ex)
-            {
-            }
-            return CustLst;
-        }
-        /// <summary>
         /// Every credit note for the customer, with no cancelled or closed filter, ordered by date.
         /// </summary>
         public static List<CustCredits> GetCustCredits(string CustomerNumber)
@@ -599,7 +233,7 @@ namespace EldaRia
             List<CustCredits> lst = new List<CustCredits>();
             try
             {
-                using (FeroxDataContext dc = new FeroxDataContext())
+                using (MelvinixDataContext dc = new MelvinixDataContext())
                 {
                     lst = dc.CreditNoteHeaders.Where(CredH => CredH.CustomerNumber == CustomerNumber)
                     .Select(CredH => new CustCredits
@@ -623,7 +257,7 @@ namespace EldaRia
             List<CustPayments> lst = new List<CustPayments>();
             try
             {
-                using (FeroxDataContext dc = new FeroxDataContext())
+                using (MelvinixDataContext dc = new MelvinixDataContext())
                 {
                     lst = dc
                    .Payments
@@ -651,7 +285,7 @@ namespace EldaRia
             List<CustJournals> lst = new List<CustJournals>();
             try
             {
-                using (FeroxDataContext dc = new FeroxDataContext())
+                using (MelvinixDataContext dc = new MelvinixDataContext())
                 {
                     lst = dc
                    .Journals
@@ -670,164 +304,6 @@ namespace EldaRia
             }
             return lst;
         }
-
-        /// <summary>
-        /// Sums the journals dated on or before the boundary. With no rows, SQL SUM returns null
-        /// and .Value throws. The catch then returns 0, so an empty history and a failed query look
-        /// the same.
-        /// </summary>
-        public static double GetCustBalanceBF(string CustomerNumber, DateTime FirstFinPeriodLast)
-        {
-            double BalBF = 0;
-            try
-            {
-                using (FeroxDataContext dc = new FeroxDataContext())
-                {
-                    BalBF = dc.Journals.Where(x => x.Client == CustomerNumber && x.JournalDate <= FirstFinPeriodLast).Sum(x => x.Amount).Value;
-                }
-            }
-            catch (Exception Ex)
-            {
-                return BalBF;
-            }
-            return BalBF;
-        }
-
-        /// <summary>
-        /// A balance as at ToDate. With ExcludeLBBonusses set, journals described exactly "LBBonus"
-        /// are left out. ToDate is compared as given, including its time of day.
-        /// </summary>
-        public static double GetBalanceBFByDate(string CustNumber, DateTime ToDate, bool ExcludeLBBonusses)
-        {
-            double BalBF = 0;
-            try
-            {
-                DateTime CalcDate = ToDate;
-                using (FeroxDataContext dbLinq2 = new FeroxDataContext())
-                {
-                    if (ExcludeLBBonusses)
-                    {
-                        BalBF = dbLinq2.Journals.Where(J => J.JournalDate <= CalcDate && J.Client == CustNumber && J.JournalDesc != "LBBonus").Select(J => (double)J.Amount).Sum();
-                    }
-                    else
-                    {
-                        BalBF = dbLinq2.Journals.Where(J => J.JournalDate <= CalcDate && J.Client == CustNumber).Select(J => (double)J.Amount).Sum();
-                    }
-                }
-            }
-            catch (Exception Ex)
-            {
-            }
-
-            return BalBF;
-
-        }
-
-        /// <summary>
-        /// The net of all journals for the customer regardless of date, so a future-dated posting
-        /// counts too.
-        /// </summary>
-        public static double GetCurrentBalance(string CustNumber)
-        {
-            double Bal = 0;
-            try
-            {
-                using (FeroxDataContext dbLinq2 = new FeroxDataContext())
-                {
-                    Bal = dbLinq2.Journals.Where(J => J.Client == CustNumber).Select(J => (double)J.Amount).Sum();
-                }
-            }
-            catch (Exception Ex)
-            {
-            }
-
-            return Bal;
-        }
-
-        /// <summary>
-        /// The same net balance, summed over IntAmount instead of Amount.
-        /// </summary>
-        public static double GetCurrentBalanceCons(string CustNumber)
-        {
-            double Bal = 0;
-            try
-            {
-                using (FeroxDataContext dbLinq2 = new FeroxDataContext())
-                {
-                    Bal = dbLinq2.Journals.Where(J => J.Client == CustNumber).Select(J => (double)J.IntAmount).Sum();
-                }
-            }
-            catch (Exception Ex)
-            {
-            }
-
-            return Bal;
-        }
-
-        /// <summary>
-        /// Single throws when there is no match or more than one match. Both cases return 0, so 0
-        /// means "not found or ambiguous".
-        /// </summary>
-        public static int GetCustID(string CustomerNumber)
-        {
-            int CustID = 0;
-            try
-            {
-                using (FeroxDataContext dc = new FeroxDataContext())
-                {
-                    CustID = (from x in dc.Customers
-                              where x.CustomerNumber == CustomerNumber
-                              select x.CustID).Single();
-                }
-            }
-            catch (Exception Ex)
-            {
-                return CustID;
-            }
-            return CustID;
-        }
-
-        /// <summary>
-        /// Returns the customer's RefNo column. When there is no match or more than one match, the
-        /// result is an empty string.
-        /// </summary>
-        public static string GetCustBranchCode(string CustomerNumber)
-        {
-            string CustBranchCode = string.Empty;
-            try
-            {
-                using (FeroxDataContext dc = new FeroxDataContext())
-                {
-                    CustBranchCode = (from x in dc.Customers
-                                      where x.CustomerNumber == CustomerNumber
-                                      select x.RefNo).Single();
-                }
-            }
-            catch (Exception Ex)
-            {
-                return CustBranchCode;
-            }
-            return CustBranchCode;
-        }
-
-        public static List<rptCustomerAgeing> GetCustAgeingAll()
-        {
-            List<rptCustomerAgeing> lst = new List<rptCustomerAgeing>();
-            try
-            {
-                using (FeroxDataContext dc = new FeroxDataContext())
-                {
-                    // Only customers whose five ageing buckets add up to more than 1 are returned,
-                    // so balances of one unit or less, and credit balances, are left out.
-                    lst = dc.rptCustomerAgeings.Where(x => (x.Current + x._90Days + x._60Days + x._30Days + x._120Days) > 1).ToList();
-                }
-            }
-            catch (Exception Ex)
-            {
-                return lst;
-            }
-            return lst;
-        }
         public static List<rptCustomerAgeingSub2> GetCustAgeingAllSub2()
         {
             List<rptCustomerAgeingSub2> lst = new List<rptCustomerAgeingSub2>();
@@ -837,7 +313,7 @@ namespace EldaRia
                 // debtors. When no parameter row exists the value is null, and the comparison then
                 // excludes nothing on the server side.
                 string CashAccount = GetCashAccountCust();
-                using (FeroxDataContext dc = new FeroxDataContext())
+                using (MelvinixDataContext dc = new MelvinixDataContext())
                 {
                     // Rows whose buckets plus payments net to exactly zero are dropped. Credit
                     // balances are kept.
@@ -851,24 +327,6 @@ namespace EldaRia
             return lst;
         }
 
-        public static rptCustomerAgeing GetCustAgeing(string CustomerNumber)
-        {
-            // The placeholder object is replaced. Callers get null when the customer is not in the
-            // view and must test for it, as the ageing routines do.
-            rptCustomerAgeing Ageing = new rptCustomerAgeing();
-            try
-            {
-                using (FeroxDataContext dc = new FeroxDataContext())
-                {
-                    Ageing = dc.rptCustomerAgeings.Where(x => x.CustomerNumber == CustomerNumber).FirstOrDefault();
-                }
-            }
-            catch (Exception Ex)
-            {
-            }
-            return Ageing;
-        }
-
         /// <summary>
         /// Zeroes all period balances, sales, current balances and ageing, including the
         /// 13th-period columns. A customer number that matches nothing does nothing.
@@ -877,7 +335,7 @@ namespace EldaRia
         {
             try
             {
-                using (FeroxDataContext dc = new FeroxDataContext())
+                using (MelvinixDataContext dc = new MelvinixDataContext())
                 {
                     var Ageing = dc.Customers.Where(x => x.CustomerNumber == CustomerNumber).ToList();
                     foreach (var j in Ageing)
@@ -962,32 +420,6 @@ namespace EldaRia
             {
             }
         }
-        /// <summary>
-        /// Zeroes only the five ageing columns. Every ageing refresh calls this first because the
-        /// bucket writes add to the stored values.
-        /// </summary>
-        public static void ResetCustAgeing(string CustomerNumber)
-        {
-            try
-            {
-                using (FeroxDataContext dc = new FeroxDataContext())
-                {
-                    var Ageing = dc.Customers.Where(x => x.CustomerNumber == CustomerNumber).ToList();
-                    foreach (var j in Ageing)
-                    {
-                        j.Ageing01 = 0;
-                        j.Ageing02 = 0;
-                        j.Ageing03 = 0;
-                        j.Ageing04 = 0;
-                        j.Ageing05 = 0;
-                        dc.SubmitChanges();
-                    }
-                }
-            }
-            catch (Exception Ex)
-            {
-            }
-        }
 
         /// <summary>
         /// Clears the ageing columns for every customer in one statement, with no per-row round
@@ -997,7 +429,7 @@ namespace EldaRia
         {
             try
             {
-                using (FeroxDataContext dc = new FeroxDataContext())
+                using (MelvinixDataContext dc = new MelvinixDataContext())
                 {
                     dc.ExecuteCommand("UPDATE Customer SET Ageing01 = 0, Ageing02 = 0, Ageing03 = 0, Ageing04 = 0, Ageing05 = 0");
                 }
@@ -1022,7 +454,7 @@ namespace EldaRia
                 double Per_2 = 0;
                 double Per_3 = 0;
                 double Per_4 = 0;
-                using (FeroxDataContext dbLinq2 = new FeroxDataContext())
+                using (MelvinixDataContext dbLinq2 = new MelvinixDataContext())
                 {
                     // This setting is read once per refresh, so every journal in this run is
                     // bucketed the same way.
@@ -1088,7 +520,7 @@ namespace EldaRia
                 double Per_2 = 0;
                 double Per_3 = 0;
                 double Per_4 = 0;
-                using (FeroxDataContext dc = new FeroxDataContext())
+                using (MelvinixDataContext dc = new MelvinixDataContext())
                 {
                     List<Journal> Journals = dc.Journals.Where(CJ => CJ.Client == CustomerNumber && CJ.JournalDate <= DateTime.Now).OrderBy(CJ => CJ.JournalDate).ToList();
                     if (Journals.Count > 0)
@@ -1144,7 +576,7 @@ namespace EldaRia
                 double Per_2 = 0;
                 double Per_3 = 0;
                 double Per_4 = 0;
-                using (FeroxDataContext dbLinq2 = new FeroxDataContext())
+                using (MelvinixDataContext dbLinq2 = new MelvinixDataContext())
                 {
                     bool IsCustByStmtDay = FinancialDLLinq.EnableCustAgeingByStatementDate();
                     List<Journal> Journals = dbLinq2.Journals.Where(CJ => CJ.Client == CustomerNumber && CJ.JournalDate <= AtDate).OrderBy(x => x.JournalDate).ToList();
@@ -1208,7 +640,7 @@ namespace EldaRia
                 double Per_2 = 0;
                 double Per_3 = 0;
                 double Per_4 = 0;
-                using (FeroxDataContext dc = new FeroxDataContext())
+                using (MelvinixDataContext dc = new MelvinixDataContext())
                 {
                     List<Journal> Journals = dc.Journals.Where(CJ => CJ.Client == CustomerNumber && CJ.JournalDate <= AtDate).OrderBy(x => x.JournalDate).ToList();
                     foreach (Journal cj in Journals)
@@ -1241,61 +673,6 @@ namespace EldaRia
             {
             }
         }
-
-        /// <summary>
-        /// Reads one ageing column, with period 0 to 4 mapping to Ageing01 to Ageing05. Any other
-        /// period, a missing customer or a null column returns 0.
-        /// </summary>
-        public static double GetCurrentAgeingPeriodValue(string _CustomerNumber, int AgeingPeriod)
-        {
-            double dblRt = 0;
-            try
-            {
-                using (FeroxDataContext dc = new FeroxDataContext())
-                {
-                    switch (AgeingPeriod)
-                    {
-
-                        case 0:
-                            dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.Ageing01)
-                                .Single();
-                            break;
-                        case 1:
-                            dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.Ageing02)
-                                .Single();
-                            break;
-                        case 2:
-                            dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.Ageing03)
-                                .Single();
-                            break;
-                        case 3:
-                            dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.Ageing04)
-                                .Single();
-                            break;
-                        case 4:
-                            dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.Ageing05)
-                                .Single();
-                            break;
-                    }
-                }
-            }
-            catch (Exception Ex)
-            {
-                return dblRt;
-            }
-
-            return dblRt;
-        }
         /// <summary>
         /// Counts whole months between the journal date and now, with years folded into months.
         /// Anything over 4 is held at 4, so 14 months lands in bucket 4.
@@ -1318,28 +695,6 @@ namespace EldaRia
                 {
                     RtVal = Months;
                 }
-            }
-            catch (Exception Ex)
-            {
-            }
-            return RtVal;
-        }
-        public static int GetCustAgeingPeriod(string CustomerNumber, DateTime InvDate)
-        {
-            int RtVal = 0;
-            try
-            {
-                var DateDiff = (DateTime.Now - InvDate).Days;
-                if (DateDiff <= 30)
-                    RtVal = 0;
-                else if (DateDiff <= 60)
-                    RtVal = 1;
-                else if (DateDiff <= 90)
-                    RtVal = 2;
-                else if (DateDiff <= 120)
-                    RtVal = 3;
-                else
-                    RtVal = 4;
             }
             catch (Exception Ex)
             {
@@ -1396,118 +751,12 @@ namespace EldaRia
             return RtVal;
         }
 
-        public static int GetCustAgeingPeriod(string customerNumber, DateTime invDate, DateTime? asOfDate = null)
-        {
-            int returnValue = 0;
-            try
-            {
-                // When asOfDate is omitted, the comparison date is the clock at the moment of the
-                // call. Two calls in one refresh can therefore straddle midnight and age
-                // differently.
-                var comparisonDate = asOfDate ?? DateTime.Now;
-                var daysDiff = (comparisonDate - invDate).Days;
-
-                // TimeSpan.Days truncates toward zero. 30 days and 23 hours is still 30, which is
-                // Current; 31 days is bucket 1; 121 days and more is bucket 4. A journal dated
-                // after the comparison date gives a negative count, which lands in Current.
-                returnValue = daysDiff <= 30 ? 0 : daysDiff <= 60 ? 1 : daysDiff <= 90 ? 2 : daysDiff <= 120 ? 3 : 4;
-            }
-            catch (Exception Ex)
-            {
-            }
-            return returnValue;
-        }
-
-        /// <summary>
-        /// This ages against the current clock.
-        /// </summary>
-        public static void RefreshCustomerAgeing(string customerNumber)
-        {
-            RefreshCustomerAgeingInternal(customerNumber, DateTime.Now);
-        }
-
         /// <summary>
         /// This ages against atDate and only counts journals dated on or before it.
         /// </summary>
         public static void RefreshCustomerAgeingAtDate(string customerNumber, DateTime atDate)
         {
             RefreshCustomerAgeingInternal(customerNumber, atDate);
-        }
-
-        /// <summary>
-        /// This is the shared ageing used by RefreshCustomerAgeing and RefreshCustomerAgeingAtDate.
-        /// It sums signed amounts per day-count bucket, so payments reduce the bucket they are
-        /// dated in, not the oldest debt.
-        /// </summary>
-        private static void RefreshCustomerAgeingInternal(string customerNumber, DateTime asOfDate)
-        {
-            try
-            {
-                ResetCustAgeing(customerNumber);
-                // Slot i maps to ageing column i+1, so slot 0 is Ageing01 (Current) and slot 4 is
-                // Ageing05 (120 days and over).
-                var agingPeriods = new double[5];
-
-                using (var dc = new FeroxDataContext())
-                {
-                    var journals = dc.Journals
-                        .Where(j => j.Client == customerNumber && j.JournalDate <= asOfDate)
-                        .OrderBy(j => j.JournalDate)
-                        .ToList();
-
-                    foreach (var j in journals)
-                    {
-                        var invDate = Convert.ToDateTime(j.JournalDate);
-                        var agingPeriod = GetCustAgeingPeriod(customerNumber, invDate, asOfDate);
-                        // Amount.Value throws on a null amount. The catch below then abandons the
-                        // whole refresh after the reset, leaving every bucket at zero.
-                        var amount = (double)j.Amount.Value;
-
-                        // The five-slot array can only be indexed with 0 to 4. The period function
-                        // never returns anything outside that range, but the bound keeps the array
-                        // write from throwing if it ever did.
-                        if (agingPeriod >= 0 && agingPeriod <= 4)
-                            agingPeriods[agingPeriod] += amount;
-                    }
-
-                    // Buckets are written whether or not there were journals, so a customer with
-                    // no postings ends with five explicit zeros.
-                    for (int i = 0; i < agingPeriods.Length; i++)
-                        UpdateCustAgeingPeriod(customerNumber, agingPeriods[i], "+", i);
-                }
-            }
-            catch (Exception Ex)
-            {
-            }
-        }
-
-        /// <summary>
-        /// Months are counted from the journal date to the current statement date, which is built
-        /// from today and the configured statement day. The result is held at 4.
-        /// </summary>
-        public static int GetCustAgeingPeriodStatementDay(DateTime InvDate)
-        {
-            int RtVal = 0;
-            try
-            {
-                DateTime StmntDate = FinancialDLLinq.GetStatementDate(DateTime.Now, FinancialDLLinq.GetStatementDay());
-                DateTime dt = InvDate;
-                int Months = 0;
-                var DateDiff = General.DateTimeSpan.CompareDates(dt, StmntDate);
-                Months = DateDiff.Years == 0 ? DateDiff.Months : DateDiff.Months + (DateDiff.Years * 12);
-                if (Months > 4)
-                {
-                    RtVal = 4;
-                }
-                else
-                {
-                    RtVal = Months;
-                }
-            }
-            catch (Exception Ex)
-            {
-            }
-            return RtVal;
         }
         /// <summary>
         /// The same as the method above, but the statement date is built from DateTo, so a report
@@ -1547,7 +796,7 @@ namespace EldaRia
             double dblRt = 0;
             try
             {
-                using (FeroxDataContext dc = new FeroxDataContext())
+                using (MelvinixDataContext dc = new MelvinixDataContext())
                 {
                     switch (Period)
                     {
@@ -1713,7 +962,7 @@ namespace EldaRia
             double dblRt = 0;
             try
             {
-                using (FeroxDataContext dc = new FeroxDataContext())
+                using (MelvinixDataContext dc = new MelvinixDataContext())
                 {
                     switch (Period)
                     {
@@ -1880,7 +1129,7 @@ namespace EldaRia
         {
             try
             {
-                using (FeroxDataContext dc = new FeroxDataContext())
+                using (MelvinixDataContext dc = new MelvinixDataContext())
                 {
                     // A period outside -12 to -1 and 1 to 12 (for example 0 or 13) matches no
                     // case, so the amount is silently dropped. Columns 13 are never written here.
@@ -2227,7 +1476,7 @@ namespace EldaRia
         {
             try
             {
-                using (FeroxDataContext dc = new FeroxDataContext())
+                using (MelvinixDataContext dc = new MelvinixDataContext())
                 {
                     int FinPeriod = FinancialDLLinq.GetFinancialPeriod(InvDate);
                     double CurrBalance = 0;
@@ -2532,235 +1781,10 @@ namespace EldaRia
             {
             }
         }
-
-        /// <summary>
-        /// Reads the stored column and writes back the stored value plus or minus Amount. Callers
-        /// get set semantics only after ResetCustAgeing. A sign other than "+" or "-", or a period
-        /// outside 0 to 4, leaves the record untouched.
-        /// </summary>
-        public static void UpdateCustAgeingPeriod(string CustomerNumber, double Amount, string AddOrMinus, Int32 Period)
-        {
-            try
-            {
-                using (FeroxDataContext dc = new FeroxDataContext())
-                {
-                    double CurrBalance = 0;
-
-                    // The current value is read through a separate context via Single. If the
-                    // customer is missing or duplicated, that read returns 0 and the new value is
-                    // computed from 0.
-                    CurrBalance = GetCurrentAgeingPeriodValue(CustomerNumber, Period);
-
-                    // When the customer does not exist, Supplier is null, the first assignment
-                    // throws, and the catch hides it.
-                    var Supplier = dc.Customers.Where(x => x.CustomerNumber == CustomerNumber).FirstOrDefault();
-                    switch (Period)
-                    {
-                        // Period 0 maps to Ageing01, and each following period maps to the next
-                        // column up to period 4 on Ageing05.
-                        case 0:
-                            switch (AddOrMinus)
-                            {
-                                case "+":
-                                    Supplier.Ageing01 = CurrBalance + Amount;
-                                    dc.SubmitChanges();
-                                    break;
-                                case "-":
-                                    Supplier.Ageing01 = CurrBalance - Amount;
-                                    dc.SubmitChanges();
-                                    break;
-                            }
-
-                            break;
-                        case 1:
-                            switch (AddOrMinus)
-                            {
-                                case "+":
-                                    Supplier.Ageing02 = CurrBalance + Amount;
-                                    dc.SubmitChanges();
-                                    break;
-                                case "-":
-                                    Supplier.Ageing02 = CurrBalance - Amount;
-                                    dc.SubmitChanges();
-                                    break;
-                            }
-                            break;
-                        case 2:
-                            switch (AddOrMinus)
-                            {
-                                case "+":
-                                    Supplier.Ageing03 = CurrBalance + Amount;
-                                    dc.SubmitChanges();
-                                    break;
-                                case "-":
-                                    Supplier.Ageing03 = CurrBalance - Amount;
-                                    dc.SubmitChanges();
-                                    break;
-                            }
-                            break;
-                        case 3:
-                            switch (AddOrMinus)
-                            {
-                                case "+":
-                                    Supplier.Ageing04 = CurrBalance + Amount;
-                                    dc.SubmitChanges();
-                                    break;
-                                case "-":
-                                    Supplier.Ageing04 = CurrBalance - Amount;
-                                    dc.SubmitChanges();
-                                    break;
-                            }
-                            break;
-                        case 4:
-                            switch (AddOrMinus)
-                            {
-                                case "+":
-                                    Supplier.Ageing05 = CurrBalance + Amount;
-                                    dc.SubmitChanges();
-                                    break;
-                                case "-":
-                                    Supplier.Ageing05 = CurrBalance - Amount;
-                                    dc.SubmitChanges();
-                                    break;
-                            }
-                            break;
-                    }
-                }
-            }
-            catch (Exception Ex)
-            {
-            }
-        }
         #endregion
-
         #region Customer Credit
-        /// <summary>
-        /// Overwrites both the credit balance and the limit. A missing customer throws on the
-        /// assignment, the catch hides it, and nothing is saved.
-        /// </summary>
-        public static void UpdateCustCreditBalance(string CustNumber, double CreditBalance, double CreditLimit)
-        {
-            //Purpose: Update customer Credit Balances
-            try
-            {
-                using (FeroxDataContext dc = new FeroxDataContext())
-                {
-                    Customer Cust = dc.Customers.Where(x => x.CustomerNumber == CustNumber).Select(C => C).FirstOrDefault();
-                    Cust.CreditBalance = CreditBalance;
-                    Cust.CreditLimit = CreditLimit;
-                    dc.SubmitChanges();
-                }
-            }
-            catch (Exception Ex)
-            {
-            }
-        }
-        /// <summary>
-        /// Available credit is the limit minus the net journal balance, never below zero. Example:
-        /// with a limit of 1000, a balance of 300 leaves 700, and a balance of 1200 leaves 0.
-        /// </summary>
-        public static void CalculateCustCreditBalance(string CustNumber, double CreditLimit)
-        {
-            //Purpose: Update customer Credit Balances
-            try
-            {
-                using (FeroxDataContext dc = new FeroxDataContext())
-                {
-                    // With no journals, SUM is null and .Value throws. The catch then skips the
-                    // update, so a customer with no postings keeps its old credit balance.
-                    double BalBF = dc.Journals.Where(x => x.Client == CustNumber).Sum(x => x.Amount).Value;
-                    double CurrentBalance = (CreditLimit - BalBF) > 0 ? (CreditLimit - BalBF) : 0;
-                    UpdateCustCreditBalance(CustNumber, CurrentBalance, CreditLimit);
-                }
-            }
-            catch (Exception Ex)
-            {
-            }
-        }
-        /// <summary>
-        /// Returns 0 when the customer is missing, duplicated or has a null limit.
-        /// </summary>
-        public static double GetCustCreditLimit(string CustNumber)
-        {
-            double CredBalance = 0;
-            try
-            {
-                using (FeroxDataContext dc = new FeroxDataContext())
-                {
-                    CredBalance = (double)dc.Customers.Where(x => x.CustomerNumber == CustNumber).Select(x => x.CreditLimit).Single().Value;
-                }
-            }
-            catch(Exception Ex)
-            {
-
-            }
-            return CredBalance;
-        }
-        public static double GetCustCreditBalance(string CustNumber)
-        {
-            //Purpose: Get customer Credit Balance
-            double CredBalance = 0;
-            try
-            {
-                using (FeroxDataContext dc = new FeroxDataContext())
-                {
-                    CredBalance = (double)dc.Customers.Where(x => x.CustomerNumber == CustNumber).Select(x => x.CreditBalance).Single();
-                }
-            }
-            catch(Exception Ex)
-            {
-
-            }
-            return CredBalance;
-        }
         #endregion
-
         #region Customer Last Sales Person/Price List
-        /// <summary>
-        /// Takes the salesman on the most recent closed, uncancelled invoice, in upper case. It
-        /// returns "None" when there is none. A null Salesman on that invoice throws to the caller,
-        /// because this method has no catch.
-        /// </summary>
-        public static string GetLastInvoiceSalesPerson(string CustNumber)
-        {
-            string retVal = "";
-            using (FeroxDataContext dc = new FeroxDataContext())
-            {
-                List<InvoiceHeader> lst = new List<InvoiceHeader>();
-                lst = dc.InvoiceHeaders.Where(x => x.Cancelled == false && x.TransactionClosed == true && x.CustomerNumber == CustNumber).OrderByDescending(x => x.ClosedDate).Select(I => I).ToList();
-                if (lst.Count > 0)
-                {
-                    retVal = lst[0].Salesman.ToUpper();
-                }
-                else
-                {
-                    retVal = "None";
-                }
-            }
-            return retVal;
-        }
-        /// <summary>
-        /// The wholesale flag of the most recent closed, uncancelled invoice. It is false when the
-        /// customer has none.
-        /// </summary>
-        public static bool GetLastInvoiceWholesale(string CustNumber)
-        {
-            bool retVal = false;
-            using (FeroxDataContext dc = new FeroxDataContext())
-            {
-                List<InvoiceHeader> lst = new List<InvoiceHeader>();
-                lst = dc.InvoiceHeaders.Where(x => x.Cancelled == false && x.TransactionClosed == true && x.CustomerNumber == CustNumber).OrderByDescending(x => x.ClosedDate).Select(I => I).ToList();
-                if (lst.Count > 0)
-                {
-                    retVal = lst[0].IsWholesale;
-                }
-                else
-                {
-                    retVal = false;
-                }
-            }
-            return retVal;
-        }
         /// <summary>
         /// The "NONE" default is replaced by FirstOrDefault, so a missing customer returns null,
         /// not "NONE".
@@ -2768,7 +1792,7 @@ namespace EldaRia
         public static string GetCustDefaultSalesPerson(string CustNumber)
         {
             string DefSalesPerson = "NONE";
-            using (FeroxDataContext dc = new FeroxDataContext())
+            using (MelvinixDataContext dc = new MelvinixDataContext())
             {
                 DefSalesPerson = dc.Customers.Where(Cust => Cust.CustomerNumber == CustNumber).Select(Cust => Cust.Salesman).FirstOrDefault();
             }
@@ -2792,7 +1816,7 @@ namespace EldaRia
             List<CustFinancials> lst = new List<CustFinancials>();
             try
             {
-                using (FeroxDataContext dc = new FeroxDataContext())
+                using (MelvinixDataContext dc = new MelvinixDataContext())
                 {
                     var Supplier = dc.Customers.Where(x => x.CustomerNumber == CustomerNumber).ToList();
                     foreach (var j in Supplier)
@@ -2899,125 +1923,13 @@ namespace EldaRia
             return lst;
         }
         #endregion
-
         #region LoyaltyFNBCommunity Requirements
-        /// <summary>
-        /// Null card numbers are normalised to "0", which CustomerHasLoyaltyCard treats as "no
-        /// card". Errors are rethrown to the caller.
-        /// </summary>
-        public static void CleanupCustLoyaltyCardNumber()
-        {
-            try
-            {
-                using (FeroxDataContext dc = new FeroxDataContext())
-                {
-                    dc.ExecuteCommand("UPDATE Customer SET PINQuestion = '0'  WHERE PINQuestion IS NULL");
-                }
-            }
-            catch (Exception Ex)
-            {
-                throw;
-            }
-        }
-        public static bool CustomerHasLoyaltyCard(string CustomerNumber)
-        {
-            bool HasCard = false;
-            string CardNo;
-            using (FeroxDataContext dc = new FeroxDataContext())
-            {
-                CardNo = dc.Customers.Where(C => C.CustomerNumber == CustomerNumber).Select(C => C.PINQuestion).FirstOrDefault();
-                // Only the exact value "0" means no card. Null, including the null returned for an
-                // unknown customer, and an empty string both count as having a card.
-                HasCard = CardNo == "0" ? false : true;
-            }
-            return HasCard;
-        }
-        public static void UpdateCustLoyaltyCardNumber(string CustNumber, string CardNumber)
-        {
-            try
-            {
-                using (FeroxDataContext dc = new FeroxDataContext())
-                {
-                    // The {0} and {1} placeholders are sent as SQL parameters, not spliced into
-                    // the text.
-                    dc.ExecuteCommand("UPDATE Customer SET PINQuestion = {0}  WHERE CustomerNumber = {1}", CardNumber, CustNumber);
-                }
-            }
-            catch (Exception Ex)
-            {
-                throw;
-            }
-        }
-        public static void UpdateCustLoyaltyRegistered(string CustNumber)
-        {
-            try
-            {
-                using (FeroxDataContext dc = new FeroxDataContext())
-                {
-                    // Registration is stored in the LegalDocsRequired column, which
-                    // LoyaltyCustomerRegistered reads back.
-                    dc.ExecuteCommand("UPDATE Customer SET LegalDocsRequired = 1  WHERE CustomerNumber = {0}", CustNumber);
-                }
-            }
-            catch (Exception Ex)
-            {
-                throw;
-            }
-        }
-        public static string GetLoyaltyCardNumber(string CustNumber)
-        {
-            string CardNumber = "";
-            try
-            {
-                using (FeroxDataContext dc = new FeroxDataContext())
-                {
-                    CardNumber = dc.Customers.Where(C => C.CustomerNumber == CustNumber).Select(C => C.PINQuestion).FirstOrDefault();
-                }
-            }
-            catch (Exception Ex)
-            {
-
-            }
-            return CardNumber;
-        }
-        public static string GetLoyaltyCommunity(string CustNumber)
-        {
-            string Loyaltycommunity = "";
-            try
-            {
-                using (FeroxDataContext dc = new FeroxDataContext())
-                {
-                    Loyaltycommunity = dc.Customers.Where(C => C.CustomerNumber == CustNumber).Select(C => C.SignPIN).FirstOrDefault();
-                }
-            }
-            catch (Exception Ex)
-            {
-
-            }
-            return Loyaltycommunity;
-        }
-        public static bool LoyaltyCustomerRegistered(string CustNumber)
-        {
-            bool Val = false;
-            try
-            {
-                using (FeroxDataContext dc = new FeroxDataContext())
-                {
-                    Val = dc.Customers.Where(C => C.CustomerNumber == CustNumber).Select(C => C.LegalDocsRequired).FirstOrDefault();
-                }
-            }
-            catch (Exception Ex)
-            {
-
-            }
-            return Val;
-        }
         public static bool IsLoyaltyInvoiceAccount(string CustNumber, string InvoiceNumber)
         {
             bool Val = false;
             try
             {
-                using (FeroxDataContext dc = new FeroxDataContext())
+                using (MelvinixDataContext dc = new MelvinixDataContext())
                 {
                     // True only when the invoice's PaymentType is exactly "Account". CustNumber is
                     // not used in the query.
@@ -3030,181 +1942,13 @@ namespace EldaRia
             return Val;
         }
         #endregion
-
         #region General Customer
-        public static void UpdateCustNotes(string CustNumber, string Notes)
-        {
-            try
-            {
-                using (FeroxDataContext dc = new FeroxDataContext())
-                {
-                    Customer CustNotes = new Customer();
-                    CustNotes = dc.Customers.Where(x => x.CustomerNumber == CustNumber).FirstOrDefault();
-                    // Appends to the existing notes without a separator. When the stored notes are
-                    // null, the result is just the new text.
-                    CustNotes.Notes = CustNotes.Notes + Notes;
-                    dc.SubmitChanges();
-                }
-            }
-            catch (Exception Ex)
-            {
-            }
-        }
-        public static string GetCustNotes(string CustNumber)
-        {
-            string Notes = "";
-            try
-            {
-                using (FeroxDataContext dc = new FeroxDataContext())
-                {
-                    Notes = dc.Customers.Where(C => C.CustomerNumber == CustNumber).Select(C => C.Notes).FirstOrDefault();
-                }
-            }
-            catch (Exception Ex)
-            {
-
-            }
-            return Notes;
-        }
-        public static string GetCustName(string CustNumber)
-        {
-            string CustName = "";
-            try
-            {
-                using (FeroxDataContext dc = new FeroxDataContext())
-                {
-                    CustName = dc.Customers.Where(C => C.CustomerNumber == CustNumber).Select(C => C.CustomerName).FirstOrDefault();
-                }
-            }
-            catch (Exception Ex)
-            {
-            }
-            return CustName;
-        }
-        public static string GetCustEmail(string CustNumber)
-        {
-            string CustEmail = "";
-            try
-            {
-                using (FeroxDataContext dc = new FeroxDataContext())
-                {
-                    CustEmail = dc.Customers.Where(C => C.CustomerNumber == CustNumber).Select(C => C.EmailAddress).FirstOrDefault();
-                }
-            }
-            catch (Exception Ex)
-            {
-
-            }
-            return CustEmail;
-        }
-        public static DateTime GetCustLastContactDate(string CustNumber)
-        {
-            // The default of now is replaced by FirstOrDefault. A missing customer returns
-            // DateTime.MinValue, while a null LastCrDate fails the cast and the default of now is
-            // returned.
-            DateTime LastContactDate = DateTime.Now;
-            try
-            {
-                using (FeroxDataContext dc = new FeroxDataContext())
-                {
-                    LastContactDate = dc.Customers.Where(C => C.CustomerNumber == CustNumber).Select(C => (DateTime)C.LastCrDate).FirstOrDefault();
-                }
-            }
-            catch (Exception Ex)
-            {
-
-            }
-            return LastContactDate;
-        }
-        public static string GetCustFirstName(string CustNumber)
-        {
-            string CustFirstname = "";
-            try
-            {
-                using (FeroxDataContext dc = new FeroxDataContext())
-                {
-                    CustFirstname = dc.Customers.Where(C => C.CustomerNumber == CustNumber).Select(C => C.CustomertFirstName).FirstOrDefault();
-                }
-            }
-            catch (Exception Ex)
-            {
-
-            }
-            return CustFirstname;
-        }
-
-        public static string GetCustIDNumber(string CustNumber)
-        {
-            string IdCoNo = "0";
-            try
-            {
-                using (FeroxDataContext dc = new FeroxDataContext())
-                {
-                    IdCoNo = dc.Customers.Where(C => C.CustomerNumber == CustNumber).Select(C => C.IdCoNo).FirstOrDefault();
-                }
-            }
-            catch (Exception Ex)
-            {
-
-            }
-            return IdCoNo;
-        }
-
-        public static string GetCustCELLNumber(string CustNumber)
-        {
-            string CellPhone = "0";
-            try
-            {
-                using (FeroxDataContext dc = new FeroxDataContext())
-                {
-                    CellPhone = dc.Customers.Where(C => C.CustomerNumber == CustNumber).Select(C => C.TelCellNumber).FirstOrDefault();
-                }
-            }
-            catch (Exception Ex)
-            {
-
-            }
-            return CellPhone;
-        }
-
-        public static string GetCustCompregNumber(string CustNumber)
-        {
-            string CompRegNumber = "NA";
-            try
-            {
-                using (FeroxDataContext dc = new FeroxDataContext())
-                {
-                    CompRegNumber = dc.Customers.Where(C => C.CustomerNumber == CustNumber).Select(C => C.CompanyRegNumber).FirstOrDefault();
-                }
-            }
-            catch (Exception Ex)
-            {
-
-            }
-            return CompRegNumber;
-        }
-        public static bool IsCustAccount(string CustNumber)
-        {
-            bool IsAccount = false;
-            try
-            {
-                using (FeroxDataContext dc = new FeroxDataContext())
-                {
-                    IsAccount = dc.Customers.Where(C => C.CustomerNumber == CustNumber).Select(C => C.Account).FirstOrDefault();
-                }
-            }
-            catch (Exception Ex)
-            {
-
-            }
-            return IsAccount;
-        }
         public static bool IsCustWholesale(string CustNumber)
         {
             bool IsWholesale = false;
             try
             {
-                using (FeroxDataContext dc = new FeroxDataContext())
+                using (MelvinixDataContext dc = new MelvinixDataContext())
                 {
                     // A null IsWholesale fails the cast inside the query, and the catch returns
                     // false.
@@ -3217,117 +1961,14 @@ namespace EldaRia
             }
             return IsWholesale;
         }
-
-        public static bool IsCustConsignment(string CustNumber)
-        {
-            bool IsConsignment = false;
-            try
-            {
-                using (FeroxDataContext dc = new FeroxDataContext())
-                {
-                    IsConsignment = (bool)dc.Customers.Where(C => C.CustomerNumber == CustNumber).Select(C => (bool)C.AllowConsignment).FirstOrDefault();
-                }
-            }
-            catch (Exception Ex)
-            {
-
-            }
-            return IsConsignment;
-        }
-
-        /// <summary>
-        /// Reads the first Parameters row. An empty table gives null.
-        /// </summary>
-        public static string GetCashAccountCust()
-        {
-            string CashCustAccount = "";
-            try
-            {
-                using (FeroxDataContext dc = new FeroxDataContext())
-                {
-                    CashCustAccount = dc.Parameters.Select(C => C.CashCustAccount).FirstOrDefault();
-                }
-            }
-            catch (Exception Ex)
-            {
-            }
-            return CashCustAccount;
-        }
-
-        public static string GetCashAccountCustAddr2()
-        {
-            string CashCustAccount = "";
-            try
-            {
-                using (FeroxDataContext dc = new FeroxDataContext())
-                {
-                    CashCustAccount = dc.Parameters.Select(C => C.SalesAcc).FirstOrDefault();
-                }
-            }
-            catch (Exception Ex)
-            {
-
-            }
-            return CashCustAccount;
-        }
-
-        public static void UpdateCustAlert(string CustNumber, bool Alert)
-        {
-            try
-            {
-                using (FeroxDataContext dc = new FeroxDataContext())
-                {
-                    // Convert.ToInt32 turns the flag into 1 or 0 for the bit column.
-                    dc.ExecuteCommand("UPDATE Customer SET Alert = {0}   WHERE CustomerNumber = {1}", Convert.ToInt32(Alert), CustNumber);
-                }
-            }
-            catch (Exception Ex)
-            {
-            }
-        }
-
-        public static void UpdateCustAccount(string CustNumber, bool Alert)
-        {
-            try
-            {
-                using (FeroxDataContext dc = new FeroxDataContext())
-                {
-                    // The parameter is named Alert but it sets the Account flag.
-                    dc.ExecuteCommand("UPDATE Customer SET Account = {0}   WHERE CustomerNumber = {1}", Convert.ToInt32(Alert), CustNumber);
-                }
-            }
-            catch (Exception Ex)
-            {
-            }
-        }
-
-        public static void UpdateCustOnHold(string CustNumber, bool Alert)
-        {
-            try
-            {
-                using (FeroxDataContext dc = new FeroxDataContext())
-                {
-                    // The parameter is named Alert but it sets the Hold flag.
-                    dc.ExecuteCommand("UPDATE Customer SET Hold = {0}   WHERE CustomerNumber = {1}", Convert.ToInt32(Alert), CustNumber);
-                }
-            }
-            catch (Exception Ex)
-            {
-            }
-        }
         #endregion
-
         #region Customer Statements
-        public class CustStatementStatus
-        {
-            public string StatementStatus { get; set; }
-        }
         public static List<CustStatementStatus> GetCustStatementStatusList()
         {
             List<CustStatementStatus> lst = new List<CustStatementStatus>();
             try
             {
-                using (FeroxDataContext dc = new FeroxDataContext())
+                using (MelvinixDataContext dc = new MelvinixDataContext())
                 {
                     // Only active codes of type "StatementStatus", sorted by code.
                     lst = dc.Codes.Where(C => C.CodeType == "StatementStatus" && C.Active == true).Select(C => new CustStatementStatus { StatementStatus = C.Code1 }).OrderBy(x=>x.StatementStatus).ToList();
@@ -3338,223 +1979,18 @@ namespace EldaRia
             }
             return lst;
         }
-        public class ReceiptNumbers
-        {
-            public string ReceiptNumber { get; set; }
-        }
-
-        public static List<ReceiptNumbers> GetCustomerReceiptNumbers(string CustomerNumber)
-        {
-            List<ReceiptNumbers> Recs = new List<ReceiptNumbers>();
-            using (FeroxDataContext dc = new FeroxDataContext())
-            {
-                // Receipt numbers come from the references on journals described exactly
-                // "Payment".
-                Recs = dc.Journals
-                .Where(T => T.Client == CustomerNumber && T.JournalDesc == "Payment")
-                .Select(T => new ReceiptNumbers
-                {
-                    ReceiptNumber = T.Reference
-                }).OrderBy(x => x.ReceiptNumber).ToList();
-            }
-            return Recs;
-        }
         #endregion
-
         #region Temporary Customer Records
-        public class TempCustList
-        {
-            public string RefComp { get; set; }
-        }
-        public static List<TempCustList> GetTempCustRef()
-        {
-            List<TempCustList> lst = new List<TempCustList>();
-            using (FeroxDataContext dc = new FeroxDataContext())
-            {
-                // The distinct reference values across all temporary customers, with no ordering.
-                var Recs = dc.TemporaryCustomers.Select(x => x.ReferenceComp).Distinct().ToList();
-                foreach (string II in Recs)
-                {
-                    TempCustList Jj = new TempCustList();
-                    Jj.RefComp = II;
-                    lst.Add(Jj);
-                }
-            }
-            return lst;
-        }
-        public static void InsertTempCustomers(string RefComp, string Mail, string IDNo, string Surname, string Firstname, string CellNo, DateTime CreationDate)
-        {
-            TemporaryCustomer TempCust = new TemporaryCustomer();
-            using (FeroxDataContext dc = new FeroxDataContext())
-            {
-                TempCust.CreationDate = CreationDate;
-                TempCust.CustIDNo = IDNo;
-                TempCust.CustMail = Mail;
-                TempCust.CustName = Firstname;
-                TempCust.CustSurname = Surname;
-                TempCust.CustCellNo = CellNo;
-                TempCust.ReferenceComp = RefComp;
-                // New walk-in records start as not yet being customers. UpdateTempCustCustNo later
-                // sets this flag with the account number.
-                TempCust.IsCustomer = false;
-                dc.TemporaryCustomers.InsertOnSubmit(TempCust);
-                dc.SubmitChanges();
-            }
-        }
-        public static bool CheckIfCustomerExist(string IDNo)
-        {
-            bool Val = false;
-            using (FeroxDataContext dc = new FeroxDataContext())
-            {
-                // Trimming on both sides means stored values with extra spaces still match. Any
-                // match returns true, even when several customers share the ID.
-                var RetVal = dc.Customers.Where(C => C.IdCoNo.Trim() == IDNo.Trim()).FirstOrDefault();
-                if (RetVal != null)
-                {
-                    Val = true;
-                }
-            }
-            return Val;
-        }
-        public static bool CheckIfCustomerExisteMail(string email)
-        {
-            bool Val = false;
-            using (FeroxDataContext dc = new FeroxDataContext())
-            {
-                var RetVal = dc.Customers.Where(C => C.EmailAddress.Trim() == email.Trim()).FirstOrDefault();
-                if (RetVal != null)
-                {
-                    Val = true;
-                }
-            }
-            return Val;
-        }
-        public static string GetCustomerNumberByID(string IdCoNo)
-        {
-            string CustNumber = "";
-            using (FeroxDataContext dc = new FeroxDataContext())
-            {
-                // The first match wins when several customers share the ID. The result is an empty
-                // string when none match.
-                Customer Rec = dc.Customers.Where(x => x.IdCoNo.Trim() == IdCoNo.Trim()).FirstOrDefault();
-                if (Rec != null)
-                {
-                    CustNumber = Rec.CustomerNumber;
-                }
-            }
-            return CustNumber;
-        }
-
-        public static string GetCustomerCellNumberByID(string IdCoNo)
-        {
-            string _TelNo = "";
-            using (FeroxDataContext dc = new FeroxDataContext())
-            {
-                Customer Rec = dc.Customers.Where(x => x.IdCoNo.Trim() == IdCoNo.Trim()).FirstOrDefault();
-                if (Rec != null)
-                {
-                    _TelNo = Rec.TelCellNumber;
-                }
-            }
-            return _TelNo;
-        }
-
-        public static string GetCustomereMailByID(string IdCoNo)
-        {
-            string _eMMail = "";
-            using (FeroxDataContext dc = new FeroxDataContext())
-            {
-                Customer Rec = dc.Customers.Where(x => x.IdCoNo.Trim() == IdCoNo.Trim()).FirstOrDefault();
-                if (Rec != null)
-                {
-                    _eMMail = Rec.EmailAddress;
-                }
-            }
-            return _eMMail;
-        }
-        public static string GetCustomerNumberByeMail(string email)
-        {
-            string CustNumber = "";
-            using (FeroxDataContext dc = new FeroxDataContext())
-            {
-                Customer Rec = dc.Customers.Where(x => x.EmailAddress.Trim() == email.Trim()).FirstOrDefault();
-                if (Rec != null)
-                {
-                    CustNumber = Rec.CustomerNumber;
-                }
-            }
-            return CustNumber;
-        }
-        /// <summary>
-        /// Used when the walk-in person already has an account, so the link to CustNo and the
-        /// IsCust flag are stored at creation.
-        /// </summary>
-        public static void InsertTempCustIfExistInCustomers(string RefComp, string Mail, string IDNo, string Surname, string Firstname, DateTime CreationDate, string CustNo, string CellNo, bool IsCust)
-        {
-          TemporaryCustomer TempCust = new TemporaryCustomer();
-          using (FeroxDataContext dc = new FeroxDataContext())
-          {
-            TempCust.CreationDate = CreationDate;
-            TempCust.CustIDNo = IDNo;
-            TempCust.CustMail = Mail;
-            TempCust.CustName = Firstname;
-            TempCust.CustSurname = Surname;
-            TempCust.ReferenceComp = RefComp;
-            TempCust.IsCustomer = IsCust;
-            TempCust.CustNo = CustNo;
-            TempCust.CustCellNo = CellNo;
-            dc.TemporaryCustomers.InsertOnSubmit(TempCust);
-            dc.SubmitChanges();
-          }
-        }
-        public static void UpdateTempCustCustNo(int TempID, string CustNo)
-        {
-            TemporaryCustomer TempCust = new TemporaryCustomer();
-            using (FeroxDataContext dc = new FeroxDataContext())
-            {
-                // An unknown TempID returns null and throws on the next line to the caller.
-                TempCust = dc.TemporaryCustomers.Where(T => T.ID == TempID).FirstOrDefault();
-                TempCust.IsCustomer = true;
-                TempCust.CustNo = CustNo;
-                dc.SubmitChanges();
-            }
-        }
-        public static bool CheckIfTempCustIsCustomer(int ID)
-        {
-            bool Val = false;
-            using (FeroxDataContext dc = new FeroxDataContext())
-            {
-                // An unknown ID returns false, the same as a walk-in who is not yet a customer.
-                Val = dc.TemporaryCustomers.Where(T => T.ID == ID).Select(T => (bool)T.IsCustomer).FirstOrDefault();
-            }
-            return Val;
-        }
         public static bool CheckIfTransactionsOnTempCust(int ID)
         {
             bool Val = false;
-            using (FeroxDataContext dc = new FeroxDataContext())
+            using (MelvinixDataContext dc = new MelvinixDataContext())
             {
                 // True when at least one transaction row exists for the temporary customer and its
                 // first reference is not null.
                 Val = dc.TemporaryCustTransactions.Where(x => x.TempID == ID).Select(x => x.TransactionReference).FirstOrDefault() != null;
             }
             return Val;
-        }
-        public static void InsertTempCustTransaction(int TempID, string CustSurname, string CustName, string TransNumber, string CustIDNo, TempTransactionType TType)
-        {
-            TemporaryCustTransaction TempCustTrans = new TemporaryCustTransaction();
-            using (FeroxDataContext dc = new FeroxDataContext())
-            {
-                TempCustTrans.CustIDNo = CustIDNo;
-                TempCustTrans.CustName = CustName;
-                TempCustTrans.CustSurname = CustSurname;
-                TempCustTrans.TempID = TempID;
-                TempCustTrans.TransactionReference = TransNumber;
-                // The enum name (INVOICE or QUOTATION) is stored as text, not its number.
-                TempCustTrans.TransactionType = TType.ToString();
-                dc.TemporaryCustTransactions.InsertOnSubmit(TempCustTrans);
-                dc.SubmitChanges();
-            }
         }
 
         /// <summary>
@@ -3566,7 +2002,7 @@ namespace EldaRia
         public static void InsertNewCust(string Custname, string CustCell, string CustEmail, string CustInit, string CustIdNo, string Address1, string Address2, string NewCustNo, string Address3, string Address4, string AddCode, string CustSurname)
         {
             Customer Cust = new Customer();
-            using (FeroxDataContext dc = new FeroxDataContext())
+            using (MelvinixDataContext dc = new MelvinixDataContext())
             {
                 Cust.Account = false;
                 Cust.AccountNumber = "";
@@ -3718,175 +2154,6 @@ namespace EldaRia
                 // SignPIN is the column read by GetLoyaltyCommunity.
                 Cust.SignPIN = "0";
                 dc.Customers.InsertOnSubmit(Cust);
-                dc.SubmitChanges();
-            }
-        }
-
-        public class TempCustTransactions
-        {
-            public string CustSurname { get; set; }
-            public string TransRef { get; set; }
-            public string TransType { get; set; }
-        }
-        public static List<TempCustTransactions> GetTempCustTransactions(int TempID)
-        {
-            List<TempCustTransactions> lst = new List<TempCustTransactions>();
-            using (FeroxDataContext dc = new FeroxDataContext())
-            {
-                lst = dc.TemporaryCustTransactions.Where(T => T.TempID == TempID).Select(T => new TempCustTransactions {
-                  CustSurname = T.CustSurname,
-                  TransRef=T.TransactionReference,
-                  TransType=T.TransactionType
-                }).ToList();
-            }
-            return lst;
-        }
-        public enum TempTransactionType
-        {
-            INVOICE = 1,
-            QUOTATION = 2
-        }
-
-        public static void UpdateTempCustQuotes(string CustNo, string CustName, string Add1, string Add2, string Add3, string Add4, string AddCode, string QuoteNo)
-        {
-            QuoteHeader QHead = new QuoteHeader();
-            using (FeroxDataContext dc = new FeroxDataContext())
-            {
-                // Re-points the quote to the new account and copies its address. An unknown quote
-                // number throws to the caller.
-                QHead = dc.QuoteHeaders.Where(T => T.QuoteNumber == QuoteNo).FirstOrDefault();
-                QHead.CustomerNumber = CustNo;
-                QHead.CustomerName = CustName;
-                QHead.Address1 = Add1;
-                QHead.Address2 = Add2;
-                QHead.Address3 = Add3;
-                QHead.Address4 = Add4;
-                QHead.AddressCode = AddCode;
-                dc.SubmitChanges();   
-            }
-        }
-        public static void UpdateTempCustInvoice(string CustNo, string CustName, string Add1, string Add2, string Add3, string Add4, string AddCode, string InvoiceNo)
-        {
-            InvoiceHeader Invs = new InvoiceHeader();
-            using (FeroxDataContext dc = new FeroxDataContext())
-            {
-                Invs = dc.InvoiceHeaders.Where(T => T.InvoiceNumber == InvoiceNo).FirstOrDefault();
-                Invs.CustomerNumber = CustNo;
-                Invs.CustomerName = CustName;
-                Invs.Address1 = Add1;
-                Invs.Address2 = Add2;
-                Invs.Address3 = Add3;
-                Invs.Address4 = Add4;
-                Invs.AddressCode = AddCode;
-                dc.SubmitChanges();
-            }
-        }
-        public static void UpdateTempCustCreditNote(string CustNo, string CustName, string Add1, string Add2, string Add3, string Add4, string AddCode, string InvoiceNo)
-        {
-            CreditNoteHeader Creds = new CreditNoteHeader();
-            using (FeroxDataContext dc = new FeroxDataContext())
-            {
-                // The credit note is found by its original invoice number, not by its own number.
-                Creds = dc.CreditNoteHeaders.Where(T => T.InvoiceNumber == InvoiceNo).FirstOrDefault();
-                Creds.CustomerNumber = CustNo;
-                Creds.CustomerName = CustName;
-                Creds.Address1 = Add1;
-                Creds.Address2 = Add2;
-                Creds.Address3 = Add3;
-                Creds.Address4 = Add4;
-                Creds.AddressCode = AddCode;
-                dc.SubmitChanges();
-            }
-        }
-        public static void UpdateTempCustCredExch(string CustNo, string CustName, string Add1, string Add2, string Add3, string Add4, string AddCode, string InvoiceNo)
-        {
-            CreditExchangeHeader Creds = new CreditExchangeHeader();
-            using (FeroxDataContext dc = new FeroxDataContext())
-            {
-                // The credit exchange is also found by the original invoice number.
-                Creds = dc.CreditExchangeHeaders.Where(T => T.InvoiceNumber == InvoiceNo).FirstOrDefault();
-                Creds.CustomerNumber = CustNo;
-                Creds.CustomerName = CustName;
-                Creds.Address1 = Add1;
-                Creds.Address2 = Add2;
-                Creds.Address3 = Add3;
-                Creds.Address4 = Add4;
-                Creds.AddressCode = AddCode;
-                dc.SubmitChanges();
-            }
-        }
-        public static string GetTempCredExchNewInvoiceNo(string InvoiceNo)
-        {
-            string val = "";
-            using (FeroxDataContext dc = new FeroxDataContext())
-            {
-                val = dc.CreditExchangeHeaders.Where(T => T.InvoiceNumber == InvoiceNo).Select(T => T.NewInvoiceNumber).FirstOrDefault();
-            }
-            return val;
-        }
-        public static string GetCredExchNoByInvNo(string InvNo)
-        {
-            string val = "";
-            using (FeroxDataContext dc = new FeroxDataContext())
-            {
-                val = dc.CreditExchangeHeaders.Where(T => T.InvoiceNumber == InvNo).Select(T => T.CreditExchangeNumber).FirstOrDefault();
-            }
-            return val;
-        }
-        public static string GetCredNoteNoByInvNo(string InvNo)
-        {
-            string val = "";
-            using (FeroxDataContext dc = new FeroxDataContext())
-            {
-                val = dc.CreditNoteHeaders.Where(T => T.InvoiceNumber == InvNo).Select(T => T.CreditNoteNumber).FirstOrDefault();
-            }
-            return val;
-        }
-        /// <summary>
-        /// Moves the journals and payments of a walk-in transaction to the new account. This should
-        /// run before any ageing or balance refresh for that account, which only sees postings
-        /// under its number.
-        /// </summary>
-        public static void UpdateTempCustPaymAndJrnl(string NewCustNumber, string TransNumber)
-        {
-            using (FeroxDataContext dc = new FeroxDataContext())
-            {
-                // The two statements run without a shared transaction, so a failure on the second
-                // leaves the journals moved and the payments not.
-                dc.ExecuteCommand("Update Journal set Client = {0} WHERE RefInv = {1}", NewCustNumber, TransNumber);
-                dc.ExecuteCommand("Update Payment set CustomerNumber = {0} WHERE InvoiceNumber = {1}", NewCustNumber, TransNumber);
-            }
-        }
-
-        /// <summary>
-        /// For each customer number held by more than one row, keeps the row with the lowest CustID
-        /// and deletes the rest in one submit.
-        /// </summary>
-        public static void RemoveDuplicateCustomers()
-        {
-            using (FeroxDataContext dc = new FeroxDataContext())
-            {
-                var duplicates = dc.Customers
-                  .GroupBy(c => c.CustomerNumber)
-                  .Where(g => g.Count() > 1)
-                  .ToList();
-
-                foreach (var group in duplicates)
-                {
-                    // Keep the first one ordered by CustID
-                    var keep = group.OrderBy(c => c.CustID).First();
-                    // Rows that share the kept CustID are never deleted, so only distinct IDs are
-                    // removed.
-                    var toDelete = group.Where(c => c.CustID != keep.CustID).ToList();
-
-                    // Delete the duplicates
-                    foreach (var record in toDelete)
-                    {
-                        dc.Customers.DeleteOnSubmit(record);
-                    }
-                }
-
-                // Apply the changes to the database
                 dc.SubmitChanges();
             }
         }

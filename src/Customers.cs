@@ -30,7 +30,7 @@ namespace EldaRia
     /// matters only where one call's write feeds another's read, as with the ageing reset followed
     /// by the band additions.
     /// </summary>
-    public static class Customers
+    public static partial class Customers
     {
 
         #region General
@@ -72,88 +72,6 @@ namespace EldaRia
             catch (Exception ex)
             {
                 throw;
-            }
-        }
-
-        /// <summary>
-        /// Rebuilds the ageing columns of every customer listed in rptCustomerAgeings by copying
-        /// that row's five buckets, rounded to cents, onto the customer. Journals are not read
-        /// here. A customer with no row in rptCustomerAgeings is never visited and keeps its old
-        /// column values.
-        /// </summary>
-        public static void UpdateCustomerAgeing()
-        {
-            // Any exception that escapes the loop body ends the run for all remaining customers,
-            // with nothing reported.
-            try
-            {
-                DateTime FirstFinPeriodLast = FinancialDLLinq.GetFirstFinancialPeriodLast();
-                FirstFinPeriodLast = new DateTime(FirstFinPeriodLast.Year, FirstFinPeriodLast.Month, FirstFinPeriodLast.Day, 0, 0, 0);
-
-                // GetCustList reads customer numbers from rptCustomerAgeings, not from Customers,
-                // and returns an empty list on error, in which case nothing is updated.
-                foreach (CustList c in Customers.GetCustList())
-                {
-                    string CustNo = c.CustNo;
-                    // ResetCustStats calls ResetCustAgeing, so the columns are zero before the
-                    // additions below. Without this zeroing each "+" would add onto the figures
-                    // from the previous run and inflate them.
-                    Customers.ResetCustStats(CustNo);
-                    Customers.ResetCustAgeing(CustNo);
-
-                    // GetCustAgeing returns null when the report has no row but an empty instance
-                    // when its query throws. Only the null case is skipped here; with the empty
-                    // instance every bucket converts to 0 and the columns stay zero.
-                    rptCustomerAgeing custAgeing = Customers.GetCustAgeing(CustNo);
-
-                    if (custAgeing != null)
-                    {
-                        // Math.Round's default sends a midpoint to the even cent, so 10.125
-                        // becomes 10.12. A null bucket converts to 0 before rounding.
-                        double current = Math.Round(Convert.ToDouble(custAgeing.Current), 2);
-                        double _30 = Math.Round(Convert.ToDouble(custAgeing._30Days), 2);
-                        double _60 = Math.Round(Convert.ToDouble(custAgeing._60Days), 2);
-                        double _90 = Math.Round(Convert.ToDouble(custAgeing._90Days), 2);
-                        double _120 = Math.Round(Convert.ToDouble(custAgeing._120Days), 2);
-
-                        // Because the columns were just zeroed, adding with "+" sets each column
-                        // to its rounded bucket: period 0 is Ageing01 (current) up to period 4 as
-                        // Ageing05 (over 120 days). Each call opens one context to read and
-                        // another to write.
-                        Customers.UpdateCustAgeingPeriod(CustNo, current, "+", 0);
-                        Customers.UpdateCustAgeingPeriod(CustNo, _30, "+", 1);
-                        Customers.UpdateCustAgeingPeriod(CustNo, _60, "+", 2);
-                        Customers.UpdateCustAgeingPeriod(CustNo, _90, "+", 3);
-                        Customers.UpdateCustAgeingPeriod(CustNo, _120, "+", 4);
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                // ignored
-            }
-        }
-
-        /// <summary>
-        /// Rebuilds one customer's ageing columns from the journal as at the moment of the call,
-        /// using day bands and signed amounts (see RefreshCustomerAgeingInternal).
-        /// </summary>
-        public static void UpdateCustomerAgeing(string CustomerNumber)
-        {
-            try
-            {
-                DateTime FirstFinPeriodLast = FinancialDLLinq.GetFirstFinancialPeriodLast();
-                FirstFinPeriodLast = new DateTime(FirstFinPeriodLast.Year, FirstFinPeriodLast.Month, FirstFinPeriodLast.Day, 0, 0, 0);
-
-                // The columns end up holding the refresh's totals whatever their earlier values,
-                // because the refresh also zeroes them before it adds.
-                ResetCustStats(CustomerNumber);
-                ResetCustAgeing(CustomerNumber);
-                RefreshCustomerAgeing(CustomerNumber);
-            }
-            catch (Exception ex)
-            {
-                // ignored
             }
         }
 
@@ -648,13 +566,6 @@ namespace EldaRia
                 // ignored
             }
             return CustomerAgeing;
-        }
-        /// <summary>
-        /// Clears only the ageing columns, through ResetCustAgeing.
-        /// </summary>
-        public static void ResetCustStats(string CustomerNumber)
-        {
-            ResetCustAgeing(CustomerNumber);
         }
         /// <summary>
         /// Zeroes Ageing01 to Ageing05 on every row carrying the number, so duplicate rows are all
@@ -1891,107 +1802,6 @@ namespace EldaRia
                 // member would change the stored text, and it would no longer match older rows.
                 TC.TransactionType = TType.ToString();
                 DC.TemporaryCustTransactions.InsertOnSubmit(TC);
-                DC.SubmitChanges();
-            }
-        }
-        /// <summary>
-        /// Creates a customer with the given contact and address details and fixed defaults: no
-        /// account, zero ageing, balance and limit, credit limit enforced, statements printed, VAT
-        /// applied. The number is used as given and is not checked against existing rows.
-        /// </summary>
-        public static void InsertNewCust(string Custname, string CustCell, string CustEmail, string CustInit, string CustIdNo, string Address1, string Address2, string NewCustNo, string Address3, string Address4, string AddCode, string CustSurname)
-        {
-            using (MelvinixDataContext DC = new MelvinixDataContext())
-            {
-                Customer Cust = new Customer();
-
-                Cust.Account = false;
-                Cust.AccountNumber = "";
-                Cust.Address1 = Address1;
-                Cust.Address2 = Address2;
-                Cust.Address3 = Address3;
-                Cust.Address4 = Address4;
-                Cust.AddressCode = AddCode;
-                Cust.Ageing01 = 0.0;
-                Cust.Ageing02 = 0.0;
-                Cust.Ageing03 = 0.0;
-                Cust.Ageing04 = 0.0;
-                Cust.Ageing05 = 0.0;
-                Cust.Alert = false;
-                Cust.AlertMessage = "";
-                Cust.BirthCoDate = "";
-                Cust.ChargeInterest = false;
-                Cust.CompanyRegNumber = "";
-                Cust.CreateDate = "";
-                Cust.CreditBalance = 0.0;
-                Cust.CreditLimit = 0.0;
-                Cust.Currency = "R";
-                // CustSurname goes into CustomerName and Custname into CustomertFirstName, so
-                // GetCustName returns the surname.
-                Cust.CustomerName = CustSurname;
-                Cust.CustomerNumber = NewCustNo;
-                Cust.CustomertFirstName = Custname;
-                Cust.Discount = 0;
-                Cust.EmailAddress = CustEmail;
-                Cust.EMNotify = true;
-                Cust.EnforceCreditLimit = true;
-                Cust.ExpiryDate = "";
-                Cust.GeoLocation = "";
-                Cust.Hold = false;
-                Cust.IdCoNo = CustIdNo;
-                Cust.Initial = CustInit;
-                Cust.InterestDate = DateTime.Now;
-                Cust.IsActive = true;
-                Cust.IsInternational = false;
-                Cust.IsWholesale = false;
-                Cust.LastCrAmount = 0.0;
-                Cust.LastCrDate = DateTime.Now;
-                Cust.LegalActionAmount = 0.0;
-                Cust.LegalActionDate = DateTime.Now;
-                Cust.LegalActionNotes = "";
-                Cust.LegalActionStatus = "";
-                Cust.LegalActionTaken = false;
-                Cust.LegalDocExpiryDate = DateTime.Now;
-                Cust.LegalDocNumber = "";
-                Cust.LegalDocsRequired = false;
-                Cust.Notes = "";
-                Cust.PaymentTerms = 0;
-                // An empty string is not "0", so CustomerHasLoyaltyCard reports a card for a new
-                // customer. CleanupCustLoyaltyCardNumber changes only NULLs, not this value.
-                Cust.PINQuestion = "";
-                Cust.PostalAddress1 = "";
-                Cust.PostalAddress2 = "";
-                Cust.PostalAddress3 = "";
-                Cust.PostalAddress4 = "";
-                Cust.PostalAddressCode = "";
-                Cust.PriceCategory = "";
-                Cust.PrintInvoiceSerials = false;
-                Cust.PrintProformaSerials = false;
-                Cust.PrintStatement = true;
-                Cust.RefNo = "";
-                Cust.Salesman = "";
-                Cust.SettlementTerms = 0;
-                Cust.SMSNotify = true;
-                Cust.StatementStatus = "";
-                Cust.TelCellNumber = CustCell;
-                Cust.TelFaxCode = "";
-                Cust.TelFaxNumber = "";
-                Cust.TelHomeCode = "";
-                Cust.TelHomeNumber = "";
-                Cust.TelWorkCode = "";
-                Cust.TelWorkNumber = "";
-                Cust.Title = "";
-                Cust.Vatable = true;
-                Cust.VatNumber = "";
-                Cust.AccountHolder = "";
-                Cust.BankAccountNumber = "";
-                Cust.Bank = "";
-                Cust.AccountType = "Current";
-                Cust.BranchCode = "NA";
-                // SignPIN is where GetLoyaltyCommunity reads the community; it starts at "0".
-                Cust.SignPIN = "0";
-
-                DC.Customers.InsertOnSubmit(Cust);
                 DC.SubmitChanges();
             }
         }
