@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using EldaRia;
-using MelvinixDMS.Classes;
 
 #endregion Using Directives
 
@@ -157,7 +156,7 @@ namespace EldaRia
 
             // The DMS database is used when enabled, otherwise the general data database; both
             // must hold the same stored procedures and columns.
-            if (DMS.IsDMSDatabaseEnabled())
+            if (AppConfiguration.IsDMSDatabaseEnabled())
             {
                 // An indexer miss returns null, so a missing connection-string entry throws a
                 // NullReferenceException here.
@@ -212,7 +211,7 @@ namespace EldaRia
             ConfigurationManager.RefreshSection("connectionStrings");
             String connString = "";
 
-            if (DMS.IsDMSDatabaseEnabled())
+            if (AppConfiguration.IsDMSDatabaseEnabled())
             {
                 connString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.MelvinixDMSConnectionString"].ConnectionString;
             }
@@ -459,7 +458,7 @@ namespace EldaRia
             ConfigurationManager.RefreshSection("connectionStrings");
             String connString = "";
 
-            if (DMS.IsDMSDatabaseEnabled())
+            if (AppConfiguration.IsDMSDatabaseEnabled())
             {
                 connString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.MelvinixDMSConnectionString"].ConnectionString;
             }
@@ -499,7 +498,7 @@ namespace EldaRia
             ConfigurationManager.RefreshSection("connectionStrings");
             String connString = "";
 
-            if (DMS.IsDMSDatabaseEnabled())
+            if (AppConfiguration.IsDMSDatabaseEnabled())
             {
                 connString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.MelvinixDMSConnectionString"].ConnectionString;
             }

@@ -11,7 +11,7 @@ using System.Data.SqlClient;
 
 namespace EldaRia
 {
-    public static class SupplierCommDL
+    public static partial class SupplierCommDL
     {
         /// <summary>
         /// The empty default is what comes back if the read callback never runs, for example when

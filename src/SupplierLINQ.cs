@@ -15,7 +15,7 @@ using System.Data.SqlClient;
 
 namespace EldaRia
 {
-    public static class SupplierLINQ
+    public static partial class SupplierLINQ
     {
        public enum PaymentTerms { INVOICE, STATEMENT };
 

@@ -1,5 +1,4 @@
 using System.Data.SqlClient;
-using melvinix;
 using System;
 using System.Linq;
 using System.Collections.Generic;
@@ -60,7 +59,7 @@ namespace EldaRia
 
                 li = ( from T in data.ToDoTables      
                               where T.Closed == false
-                              where T.SenderName != PubClass.PUserName
+                              where T.SenderName != AppSession.UserName
                               select new OpenTaskList
                               {
                                   Priority = T.Priority,
@@ -85,11 +84,11 @@ namespace EldaRia
             {
               
 
-                // PubClass.PUserName is read when the query runs, so it has to be set before this
+                // AppSession.UserName is read when the query runs, so it has to be set before this
                 // is called.
                 li = (from T in data.ToDoTables
                       where T.New == true
-                      where T.SenderName != PubClass.PUserName
+                      where T.SenderName != AppSession.UserName
                       where T.Closed == false
                       where T.CompleteFlag == false
                       select new NewTaskList
@@ -367,8 +366,8 @@ namespace EldaRia
                       where T.Closed == false
                       where T.New == true
                       where T.CompleteFlag == false
-                      where T.RecName != PubClass.PUserName
-                      where T.SenderName == PubClass.PUserName
+                      where T.RecName != AppSession.UserName
+                      where T.SenderName == AppSession.UserName
                       select new NewTasksList
                       {
                           SenderName = T.SenderName,

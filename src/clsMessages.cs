@@ -8,7 +8,7 @@ using System.Linq;
 
 namespace EldaRia
 {
-    public static class clsMessages
+    public static partial class clsMessages
     {
         #region
 

@@ -111,6 +111,9 @@ namespace EldaRia.Mail
         public static readonly MailMatch None = new MailMatch();
     }
 
+    /// <summary>The fixed folders of the Mail view (MailStore.GetMailbox)</summary>
+    public enum MailFolder { Inbox, Sent, Unlinked }
+
     /// <summary>An account's folder in the Mail folder list, and how many mails in it are still unread</summary>
     public class MailAccountFolder
     {
