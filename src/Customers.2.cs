@@ -2151,6 +2151,9 @@ namespace EldaRia
                 Cust.Bank = "";
                 Cust.AccountType = "Current";
                 Cust.BranchCode = "NA";
+                Cust.Province = "";
+                Cust.City = "";
+                Cust.Suburb = "";
                 // SignPIN is the column read by GetLoyaltyCommunity.
                 Cust.SignPIN = "0";
                 dc.Customers.InsertOnSubmit(Cust);

@@ -257,9 +257,7 @@ namespace EldaRia
                 prmCOUT.Value = checkedout;
                 myCommand.Parameters.Add(prmCOUT);
 
-                // The parameter name carries a trailing space, which is passed to the stored
-                // procedure unchanged.
-                SqlParameter prmFileData = new SqlParameter("@fileData ", SqlDbType.VarBinary);
+                SqlParameter prmFileData = new SqlParameter("@fileData", SqlDbType.VarBinary);
                 if (dataStoreType == DataStoreType.Database)
                 {
                     prmFileData.Value = fileData;
