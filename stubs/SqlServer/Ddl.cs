@@ -157,7 +157,7 @@ public sealed partial class Session
         var t = Catalog.CachedType(TokenText(col.DataType));
         if (isIdentity) return $"{name} {(t.Name == "bigint" ? "integer" : "INTEGER")} PRIMARY KEY AUTOINCREMENT";
         var sb = new StringBuilder(name).Append(' ').Append(t.SqliteDecl());
-        if (t.IsString) sb.Append(" COLLATE TSQL");
+        if (t.IsString || t.Name == "uniqueidentifier") sb.Append(" COLLATE TSQL");
         bool notNull = false;
         foreach (var c in col.Constraints)
         {
