@@ -301,6 +301,7 @@ namespace EldaRia
                     J.Reason = Reason;
                     J.JournalType = Journaltype;
                     J.AccBalance = AccBalance;
+                    J.ByUser = AppSession.UserName ?? "";
 
                     context.SupplierJournals.InsertOnSubmit(J);
                     context.SubmitChanges();

@@ -87,6 +87,15 @@ namespace EldaRia.Tests
             return no;
         }
 
+        static void Journal(string customer, double amount, DateTime date, string desc = "Invoice", string reference = null)
+            => Row("Journal", "Client", customer, "Amount", amount, "JournalDate", date, "JournalDesc", desc, "Reference", reference ?? Unique("R"));
+
+        static double Col(string column, string customer)
+            => Convert.ToDouble(Scalar("SELECT " + column + " FROM Customer WHERE CustomerNumber = @p0", customer));
+
+        static void AgeingRow(string customer, double current, double d30, double d60, double d90, double d120)
+            => Row("rptCustomerAgeing", "CustomerNumber", customer, "Customer", "x", "Current", current, "30Days", d30, "60Days", d60, "90Days", d90, "120Days", d120);
+
         // ----- CustomerCommDL ----------------------------------------------------------------
 
         [Fact]
