@@ -166,6 +166,17 @@ namespace EldaRia.Tests
         }
 
         [Fact]
+        public void ClsMessages_AUsersMessagesByClass()
+        {
+            int user = new Random().Next(100000, int.MaxValue);
+            Row("UserMessage", "UserID", user, "MessageID", 2, "MessageClass", "Stock");
+            Row("UserMessage", "UserID", user, "MessageID", 1, "MessageClass", "Accounts");
+            Row("UserMessage", "UserID", user + 1, "MessageID", 3, "MessageClass", "Accounts");
+            Assert.Equal(new[] { 1, 2 }, clsMessages.GetUserMessages(user).Select(m => m.MessageID));
+            Assert.Empty(clsMessages.GetUserMessages(-5));
+        }
+
+        [Fact]
         public void CustomerCommDL_FindsTheCustomerOfADocument()
         {
             string no = NewCustomer();
