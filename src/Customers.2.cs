@@ -2154,7 +2154,6 @@ namespace EldaRia
                 Cust.Province = "";
                 Cust.City = "";
                 Cust.Suburb = "";
-                Cust.AllowConsignment = false;
                 // SignPIN is the column read by GetLoyaltyCommunity.
                 Cust.SignPIN = "0";
                 dc.Customers.InsertOnSubmit(Cust);

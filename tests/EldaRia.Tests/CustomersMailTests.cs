@@ -71,11 +71,15 @@ namespace EldaRia.Tests
             }
         }
 
+        /// <summary>Customer's text columns that its entity maps NOT NULL: LINQ to SQL can update no row that holds NULL in one.</summary>
+        static readonly object[] CustomerTexts = { "Salesman", "", "BranchCode", "NA", "Bank", "", "AccountType", "", "AccountHolder", "", "BankAccountNumber", "",
+            "Province", "", "City", "", "Suburb", "" };
+
         static string NewCustomer(string surname = "Smith", string email = null, string cell = "0821234567")
         {
             string no = Number("C");
-            Row("Customer", "CustomerNumber", no, "CustomerName", surname, "Initial", "J", "EmailAddress", email ?? no.ToLowerInvariant() + "@example.com",
-                "TelCellNumber", cell, "IdCoNo", no, "Notes", "", "LegalActionNotes", "", "PINQuestion", "0", "CreditLimit", 0.0);
+            Row("Customer", new object[] { "CustomerNumber", no, "CustomerName", surname, "Initial", "J", "EmailAddress", email ?? no.ToLowerInvariant() + "@example.com",
+                "TelCellNumber", cell, "IdCoNo", no, "Notes", "", "LegalActionNotes", "", "PINQuestion", "0", "CreditLimit", 0.0 }.Concat(CustomerTexts).ToArray());
             return no;
         }
 
@@ -95,6 +99,276 @@ namespace EldaRia.Tests
 
         static void AgeingRow(string customer, double current, double d30, double d60, double d90, double d120)
             => Row("rptCustomerAgeing", "CustomerNumber", customer, "Customer", "x", "Current", current, "30Days", d30, "60Days", d60, "90Days", d90, "120Days", d120);
+
+        // ----- Customers -------------------------------------------------------------------
+
+        [Fact]
+        public void Customers_LookUpACustomer_ByNumberIdOrAddress()
+        {
+            string no = NewCustomer("Pillay", "k.pillay@example.com", "0845550002");
+            Scalar("UPDATE Customer SET CustomertFirstName = 'Kumar', CompanyRegNumber = '2001/1', Account = 1, AllowConsignment = 1, IsWholesale = 1, Salesman = 'ann' WHERE CustomerNumber = @p0", no);
+
+            var c = Customers.GetCustomer(no);
+            Assert.Equal("Pillay", c.CustomerName);
+            Assert.Equal(no, Customers.GetCustomerByID(Customers.GetCustID(no)).CustomerNumber);
+            Assert.Equal(("Pillay", "Kumar", "k.pillay@example.com", "0845550002", no, "2001/1"),
+                (Customers.GetCustName(no), Customers.GetCustFirstName(no), Customers.GetCustEmail(no), Customers.GetCustCELLNumber(no),
+                 Customers.GetCustIDNumber(no), Customers.GetCustCompregNumber(no)));
+            Assert.True(Customers.IsCustAccount(no) && Customers.IsCustConsignment(no) && Customers.IsCustWholesale(no));
+            Assert.Equal("ann", Customers.GetCustDefaultSalesPerson(no));
+            Assert.True(Customers.CheckIfCustomerExist(no) && Customers.CheckIfCustomerExisteMail("k.pillay@example.com"));
+            Assert.Equal((no, "0845550002", "k.pillay@example.com"),
+                (Customers.GetCustomerNumberByID(no), Customers.GetCustomerCellNumberByID(no), Customers.GetCustomereMailByID(no)));
+            Assert.Equal(no, Customers.GetCustomerNumberByeMail("k.pillay@example.com"));
+            Assert.Null(Customers.GetCustomer(Number("C")));
+            Assert.False(Customers.CheckIfCustomerExist(Number("C")));
+
+            Row("InvoiceHeader", "InvoiceNumber", Unique("I"), "CustomerNumber", no, "Cancelled", false, "TransactionClosed", true, "ClosedDate", DateTime.Now.AddDays(-1), "Salesman", "bob", "IsWholesale", false);
+            Assert.Equal("BOB", Customers.GetLastInvoiceSalesPerson(no));
+            Assert.False(Customers.GetLastInvoiceWholesale(no));
+            Assert.Equal("None", Customers.GetLastInvoiceSalesPerson(Number("C")));
+        }
+
+        [Fact]
+        public void Customers_PickLists()
+        {
+            string a = NewCustomer("Zulu"), b = NewCustomer("Adams");
+            Scalar("UPDATE Customer SET BranchCode = 'PTA', Alert = 1, AlertMessage = 'COD only' WHERE CustomerNumber = @p0", a);
+            Journal(a, 75, DateTime.Now.AddDays(-3));
+
+            Assert.Contains(Customers.GetCustListWithNames(), x => x.CustNumber == a && x.CustName == "Zulu J");
+            Assert.Contains(Customers.GetCustListAll(), x => x.CustNo == b);
+            Assert.Equal(new[] { a }, Customers.GetCustListWithNamesByBranch(new[] { "PTA" }).Select(x => x.CustNumber).Where(n => n == a || n == b));
+            var alert = Customers.GetAlertCustomers().Single(x => x.CustomerNumber == a);
+            Assert.Equal(("COD only", 75.0), (alert.AlertMessage, alert.Balance));
+            Assert.DoesNotContain(Customers.GetAlertCustomers(), x => x.CustomerNumber == b);
+        }
+
+        [Fact]
+        public void Customers_BalancesAndStatementFigures_ComeFromTheJournal()
+        {
+            string no = NewCustomer();
+            Journal(no, 200, DateTime.Now.AddDays(-40), "Invoice");
+            Journal(no, -80, DateTime.Now.AddDays(-20), "Payment", "RC1001");
+            Journal(no, 15, DateTime.Now.AddDays(-10), "LBBonus");
+            Scalar("UPDATE Journal SET IntAmount = Amount * 2 WHERE Client = @p0", no);
+
+            Assert.Equal(135, Customers.GetCurrentBalance(no));
+            Assert.Equal(270, Customers.GetCurrentBalanceCons(no));
+            Assert.Equal(200, Customers.GetBalanceBFByDate(no, DateTime.Now.AddDays(-30), false));
+            Assert.Equal(120, Customers.GetBalanceBFByDate(no, DateTime.Now, true));
+            Assert.Equal(120, Customers.GetCustBalanceBF(no, DateTime.Now.AddDays(-15)));
+            Assert.Equal(new[] { "RC1001" }, Customers.GetCustomerReceiptNumbers(no).Select(r => r.ReceiptNumber));
+            Assert.Equal(new[] { 200.0, -80, 15 }, Customers.GetCustJournals(no, DateTime.Now.AddDays(-50)).Select(j => j.Amount));
+            Assert.Equal(0, Customers.GetCurrentBalance(Number("C")));
+        }
+
+        [Fact]
+        public void Customers_AgeingRecalculation_ForOne_ForAllFromTheReport_AndWithoutJournals()
+        {
+            string one = NewCustomer();
+            Journal(one, 100, DateTime.Now.AddDays(-10));
+            Journal(one, 50, DateTime.Now.AddDays(-45));
+            Journal(one, 40, DateTime.Now.AddDays(-200));
+            Journal(one, -30, DateTime.Now.AddDays(-5));
+            Scalar("UPDATE Customer SET Ageing04 = 999 WHERE CustomerNumber = @p0", one);
+            Customers.UpdateCustomerAgeing(one);
+            Assert.Equal(new[] { 70.0, 50, 0, 0, 40 }, new[] { "Ageing01", "Ageing02", "Ageing03", "Ageing04", "Ageing05" }.Select(c => Col(c, one)));
+            Assert.Equal(160, Col("BalanceLast01", one));
+
+            string all = NewCustomer(), noJournals = NewCustomer();
+            AgeingRow(all, 10.004, 20, 30, 40, 50);
+            AgeingRow(noJournals, 1, 2, 3, 4, 5);
+            Customers.UpdateCustomerAgeing();
+            Assert.Equal(new[] { 10.0, 20, 30, 40, 50 }, new[] { "Ageing01", "Ageing02", "Ageing03", "Ageing04", "Ageing05" }.Select(c => Col(c, all)));
+
+            Scalar("UPDATE rptCustomerAgeing SET [Current] = 7 WHERE CustomerNumber = @p0", noJournals);
+            Customers.UpdateCustomerAgeingNoJournals(noJournals);
+            Assert.Equal(new[] { 7.0, 2, 3, 4, 5 }, new[] { "Ageing01", "Ageing02", "Ageing03", "Ageing04", "Ageing05" }.Select(c => Col(c, noJournals)));
+        }
+
+        [Fact]
+        public void Customers_RunningSalesAndBalanceStatistics_AddUpAndReset()
+        {
+            string no = NewCustomer();
+            // Within the financial year whichever Parameters row there is (none: the year starts today).
+            Customers.UpdateCustBalanceSales(no, 150, DateTime.Now.AddDays(45));
+            Customers.UpdateCustBalanceSales(no, -50, DateTime.Now.AddDays(45));
+            var stats = Customers.GetCustFinStats(no);
+            Assert.Equal(12, stats.Count);
+            Assert.Equal((150.0, 100.0), (stats.Sum(s => s.SalesThis + s.SalesLast), stats.Sum(s => s.BalanceThis + s.BalanceLast)));
+
+            Customers.ResetCustStats(no);
+            Assert.All(Customers.GetCustFinStats(no), s => Assert.Equal(0, s.SalesThis + s.SalesLast + s.BalanceThis + s.BalanceLast));
+        }
+
+        [Fact]
+        public void Customers_CreditBalanceIsTheUnusedPartOfTheLimit()
+        {
+            string no = NewCustomer();
+            Journal(no, 300, DateTime.Now.AddDays(-2));
+            Customers.CalculateCustCreditBalance(no, 1000);
+            Assert.Equal((1000.0, 700.0), (Customers.GetCustCreditLimit(no), Customers.GetCustCreditBalance(no)));
+            Journal(no, 900, DateTime.Now.AddDays(-1));
+            Customers.CalculateCustCreditBalance(no, 1000);
+            Assert.Equal(0, Customers.GetCustCreditBalance(no));
+            Customers.UpdateCustCreditBalance(no, 50, 60);
+            Assert.Equal((60.0, 50.0), (Customers.GetCustCreditLimit(no), Customers.GetCustCreditBalance(no)));
+        }
+
+        [Fact]
+        public void Customers_LoyaltyCard_RegisterCardAndCommunity()
+        {
+            string no = NewCustomer();
+            Assert.False(Customers.CustomerHasLoyaltyCard(no));
+            Customers.UpdateCustLoyaltyCardNumber(no, "6007001234");
+            Customers.UpdateCustLoyaltyRegistered(no);
+            Scalar("UPDATE Customer SET SignPIN = 'FNB' WHERE CustomerNumber = @p0", no);
+            Assert.True(Customers.CustomerHasLoyaltyCard(no));
+            Assert.Equal(("6007001234", "FNB", true), (Customers.GetLoyaltyCardNumber(no), Customers.GetLoyaltyCommunity(no).Trim(), Customers.LoyaltyCustomerRegistered(no)));
+
+            string unset = NewCustomer();
+            Scalar("UPDATE Customer SET PINQuestion = NULL WHERE CustomerNumber = @p0", unset);
+            Customers.CleanupCustLoyaltyCardNumber();
+            Assert.Equal("0", Customers.GetLoyaltyCardNumber(unset));
+
+            string inv = Unique("I");
+            Row("InvoiceHeader", "InvoiceNumber", inv, "CustomerNumber", no, "PaymentType", "Account");
+            Assert.True(Customers.IsLoyaltyInvoiceAccount(no, inv));
+        }
+
+        [Fact]
+        public void Customers_FlagsAndNotes()
+        {
+            string no = NewCustomer();
+            Customers.UpdateCustNotes(no, "Prefers e-mail. ");
+            Customers.UpdateCustNotes(no, "Pays late.");
+            Assert.Equal("Prefers e-mail. Pays late.", Customers.GetCustNotes(no));
+            Customers.UpdateCustAlert(no, true);
+            Customers.UpdateCustAccount(no, true);
+            Customers.UpdateCustOnHold(no, true);
+            Assert.Equal((true, true, true), ((bool)Scalar("SELECT Alert FROM Customer WHERE CustomerNumber = @p0", no),
+                Customers.IsCustAccount(no), (bool)Scalar("SELECT Hold FROM Customer WHERE CustomerNumber = @p0", no)));
+            Customers.UpdateCustOnHold(no, false);
+            Assert.False((bool)Scalar("SELECT Hold FROM Customer WHERE CustomerNumber = @p0", no));
+        }
+
+        [Fact]
+        public void Customers_WalkInCustomerBecomesARealCustomer_WithItsDocuments()
+        {
+            string reference = Unique("WALK"), idNo = Unique("8001015009"), quote = Unique("Q"), invoice = Unique("I");
+            Customers.InsertTempCustomers(reference, "walk@in.example", idNo, "Mahlangu", "Sipho", "0720000000", DateTime.Today);
+            Assert.Contains(Customers.GetTempCustRef(), r => r.RefComp == reference);
+            int temp = Convert.ToInt32(Scalar("SELECT ID FROM TemporaryCustomer WHERE ReferenceComp = @p0", reference));
+            Assert.False(Customers.CheckIfTempCustIsCustomer(temp));
+            Assert.False(Customers.CheckIfCustomerExist(idNo));
+
+            Row("QuoteHeader", "QuoteNumber", quote, "CustomerNumber", "CASH");
+            Row("InvoiceHeader", "InvoiceNumber", invoice, "CustomerNumber", "CASH");
+            Journal("CASH", 99, DateTime.Now, "Invoice", invoice);
+            Scalar("UPDATE Journal SET RefInv = @p0 WHERE Reference = @p0", invoice);
+            Customers.InsertTempCustTransaction(temp, "Mahlangu", "Sipho", quote, idNo, Customers.TempTransactionType.QUOTATION);
+            Customers.InsertTempCustTransaction(temp, "Mahlangu", "Sipho", invoice, idNo, Customers.TempTransactionType.INVOICE);
+            Assert.Equal(new[] { "INVOICE", "QUOTATION" }, Customers.GetTempCustTransactions(temp).Select(t => t.TransType).OrderBy(t => t));
+            Assert.True(Customers.CheckIfTransactionsOnTempCust(temp));
+
+            string no = Number("C");
+            Customers.InsertNewCust("Sipho", "0720000000", "walk@in.example", "S", idNo, "1 Main Rd", "", no, "", "", "0001", "Mahlangu");
+            Customers.UpdateTempCustCustNo(temp, no);
+            Customers.UpdateTempCustQuotes(no, "Mahlangu", "1 Main Rd", "", "", "", "0001", quote);
+            Customers.UpdateTempCustInvoice(no, "Mahlangu", "1 Main Rd", "", "", "", "0001", invoice);
+            Customers.UpdateTempCustPaymAndJrnl(no, invoice);
+
+            Assert.True(Customers.CheckIfTempCustIsCustomer(temp));
+            Assert.Equal(no, Customers.GetCustomerNumberByID(idNo));
+            Assert.Equal(no, CustomerCommDL.GetCustNumFromQuotation(quote));
+            Assert.Equal(no, CustomerCommDL.GetCustNumFromInvoice(invoice));
+            Assert.Equal(99, Customers.GetCurrentBalance(no));
+            Customers.UpdateCustNotes(no, "Walk-in");
+            Assert.Equal("Walk-in", Customers.GetCustNotes(no));
+        }
+
+        [Fact]
+        public void Customers_RemoveDuplicateCustomers_KeepsTheFirstRowOfEachNumber()
+        {
+            string no = NewCustomer("First");
+            Row("Customer", new object[] { "CustomerNumber", no, "CustomerName", "Second" }.Concat(CustomerTexts).ToArray());
+            Row("Customer", new object[] { "CustomerNumber", no, "CustomerName", "Third" }.Concat(CustomerTexts).ToArray());
+            Customers.RemoveDuplicateCustomers();
+            Assert.Equal("First", Scalar("SELECT CustomerName FROM Customer WHERE CustomerNumber = @p0", no));
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM Customer WHERE CustomerNumber = @p0", no)));
+        }
+
+        [Fact]
+        public void Customers_AgeingReportRows()
+        {
+            string owing = NewCustomer(), settled = NewCustomer(), cash = NewCustomer();
+            Scalar("DELETE FROM Parameters");
+            Row("Parameters", "CashCustAccount", cash);
+            Row("rptCustomerAgeingSub2", "CustomerNumber", cash, "SumOfCurrent", 50.0, "SumOfPayments", 0.0, "SumOf120Days", 0.0, "SumOf90Days", 0.0, "SumOf60Days", 0.0, "SumOf30Days", 0.0);
+            AgeingRow(owing, 5, 0, 0, 0, 100);
+            AgeingRow(settled, 0, 0, 0, 0, 0.5);
+            Row("rptCustomerAgeingSub2", "CustomerNumber", owing, "SumOfCurrent", 5.0, "SumOf120Days", 100.0, "SumOfPayments", -20.0, "SumOf90Days", 0.0, "SumOf60Days", 0.0, "SumOf30Days", 0.0);
+            Row("rptCustomerAgeingSub2", "CustomerNumber", settled, "SumOfCurrent", 20.0, "SumOfPayments", -20.0, "SumOf120Days", 0.0, "SumOf90Days", 0.0, "SumOf60Days", 0.0, "SumOf30Days", 0.0);
+
+            var report = Customers.GetCustAgeingAll();
+            Assert.Contains(report, r => r.CustomerNumber == owing);
+            Assert.DoesNotContain(report, r => r.CustomerNumber == settled);
+            Assert.Equal(100, Customers.GetCustAgeing(owing)._120Days);
+            Assert.Null(Customers.GetCustAgeing(Number("C")));
+            var sub2 = Customers.GetCustAgeingAllSub2();
+            Assert.Contains(sub2, r => r.CustomerNumber == owing);
+            Assert.DoesNotContain(sub2, r => r.CustomerNumber == settled || r.CustomerNumber == cash);
+        }
+
+        // ----- SupplierLINQ ------------------------------------------------------------------
+
+        [Fact]
+        public void SupplierLINQ_LookUpsAndLists()
+        {
+            string no = NewSupplier("zeta traders"), gone = NewSupplier("Gone Ltd");
+            Scalar("UPDATE Supplier SET Address1 = '5 Dock St', FARLicense = NULL, SCurrency = NULL, IsBranch = 1 WHERE SupplierNumber = @p0", no);
+            SupplierCommDL.UpdateSupplierDeleted(gone, 1);
+
+            var head = SupplierLINQ.GetSupplierHeaderInfo(no);
+            Assert.Equal(("5 Dock St", "NA", "R"), (head.Address1, head.DealerCode, head.Currency));
+            Assert.Equal("R", SupplierLINQ.GetSupplier(no).SCurrency);
+            int id = SupplierLINQ.GetSuppID(no);
+            Assert.Equal(id, SupplierCommDL.GetSupplierID(no));
+            SupplierLINQ.UpdateSupplierCurrencyByID(id, "USD");
+            Assert.Equal("USD", SupplierLINQ.GetSupplierHeaderInfoByID(id).Currency);
+            Assert.True(SupplierLINQ.IsSupplierBranchSupplier(no));
+            Assert.False(SupplierCommDL.IsSupplierInternational(no));
+
+            var all = SupplierLINQ.GetSupplierListALL();
+            Assert.Contains(all, s => s.SupplierNumber == no && s.Name == "ZETA TRADERS");
+            Assert.DoesNotContain(all, s => s.SupplierNumber == gone);
+            Assert.Contains(SupplierLINQ.GetSupplierListNonStock(), s => s.SupplierNumber == no);
+
+            string grv = Unique("G");
+            Row("GRVHeader", "GRVNumber", grv, "SupplierNumber", no, "SupplierName", "zeta traders");
+            SupplierLINQ.UpdateSupplierNameAndAddress(no, "Zeta Traders (Pty)", "7 Quay", "", "", "", "8001");
+            Assert.Equal("Zeta Traders (Pty)", Scalar("SELECT SupplierName FROM GRVHeader WHERE GRVNumber = @p0", grv));
+        }
+
+        [Fact]
+        public void SupplierLINQ_JournalsBalanceAndAgeing()
+        {
+            string no = NewSupplier();
+            SupplierLINQ.InsertSupplierJournal(no, "Invoice", "INV1", -500, "INV1", DateTime.Now.AddDays(-10), false, "", "INV", 500);
+            SupplierLINQ.InsertSupplierJournal(no, "Invoice", "INV2", -200, "INV2", DateTime.Now.AddDays(-70), false, "", "INV", 700);
+            SupplierLINQ.InsertSupplierJournal(no, "Payment", "PAY1", 150, "", DateTime.Now.AddDays(-2), false, "", "PAY", 550);
+
+            Assert.Equal(new[] { "INV1", "INV2", "PAY1" }, SupplierLINQ.GetSupplierJournals(no).Select(j => j.Reference).OrderBy(r => r));
+            Assert.Equal(-700, SupplierLINQ.GetSupplierBalanceBFByDate(no, DateTime.Now.AddDays(-5)));
+            Assert.Equal(-550, SupplierLINQ.GetSupplierBalanceBFByDate(no, DateTime.Now));
+
+            SupplierLINQ.RefreshSupplierAgeingAtDate(no, DateTime.Now);
+            var ageing = new[] { "Ageing01", "Ageing02", "Ageing03", "Ageing04", "Ageing05" }
+                .Select(c => Convert.ToDouble(Scalar("SELECT " + c + " FROM Supplier WHERE SupplierNumber = @p0", no))).ToArray();
+            Assert.Equal(550, ageing.Sum());
+            Assert.Equal(0, ageing[4]);
+        }
 
         // ----- CustomerCommDL ----------------------------------------------------------------
 
