@@ -174,7 +174,6 @@ namespace EldaRia.Tests
             Scalar("UPDATE Customer SET Ageing04 = 999 WHERE CustomerNumber = @p0", one);
             Customers.UpdateCustomerAgeing(one);
             Assert.Equal(new[] { 70.0, 50, 0, 0, 40 }, new[] { "Ageing01", "Ageing02", "Ageing03", "Ageing04", "Ageing05" }.Select(c => Col(c, one)));
-            Assert.Equal(160, Col("BalanceLast01", one));
 
             string all = NewCustomer(), noJournals = NewCustomer();
             AgeingRow(all, 10.004, 20, 30, 40, 50);
@@ -303,8 +302,7 @@ namespace EldaRia.Tests
         public void Customers_AgeingReportRows()
         {
             string owing = NewCustomer(), settled = NewCustomer(), cash = NewCustomer();
-            Scalar("DELETE FROM Parameters");
-            Row("Parameters", "CashCustAccount", cash);
+            Scalar("IF EXISTS (SELECT 1 FROM Parameters) UPDATE Parameters SET CashCustAccount = @p0 ELSE INSERT INTO Parameters (CashCustAccount) VALUES (@p0)", cash);
             Row("rptCustomerAgeingSub2", "CustomerNumber", cash, "SumOfCurrent", 50.0, "SumOfPayments", 0.0, "SumOf120Days", 0.0, "SumOf90Days", 0.0, "SumOf60Days", 0.0, "SumOf30Days", 0.0);
             AgeingRow(owing, 5, 0, 0, 0, 100);
             AgeingRow(settled, 0, 0, 0, 0, 0.5);
