@@ -143,7 +143,7 @@ namespace EldaRia.Accounting
                 // at ReadCommitted with a 120-second timeout. The connection is opened inside the
                 // scope so that it takes part in it.
                 using (var scope = new AccSetupDL.OwnScope(new TransactionScope(TransactionScopeOption.RequiresNew,
-                    new TransactionOptions { IsolationLevel = IsolationLevel.ReadCommitted, Timeout = TimeSpan.FromSeconds(120) })))
+                    new TransactionOptions { IsolationLevel = System.Transactions.IsolationLevel.ReadCommitted, Timeout = TimeSpan.FromSeconds(120) })))
                 using (SqlConnection connection = AccSql.Open())
                 {
                     rule.FindUnposted(connection, cutover, cutover);

@@ -676,6 +676,8 @@ namespace EldaRia.Tests
 
             if (Convert.ToInt32(Scalar("SELECT COUNT(*) FROM dbo.Parameters")) == 0)
                 Insert("Parameters", new { TradingName = "Elda Trading", RegisteredName = "Elda Trading (Pty) Ltd", VATNumber = "4123" });
+            else
+                Scalar("UPDATE dbo.Parameters SET TradingName = @p0 WHERE TradingName IS NULL", "Elda Trading");
             var company = AccCompanyInfo.Load();
             Assert.Equal(Convert.ToString(Scalar("SELECT TOP 1 TradingName FROM dbo.Parameters")), company.TradingName);
 
