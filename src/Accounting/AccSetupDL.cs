@@ -1077,14 +1077,22 @@ GROUP BY LTRIM(RTRIM(JournalDesc)), LEFT(LTRIM(RTRIM(ISNULL(Reason, ''))), 100);
                 this.scope = scope;
             }
 
+            // Under Mono a scope should end while its connection is still open: Complete commits at once.
+            // Where the scope's connections are already closed, Mono's SqlClient commits or rolls back all
+            // the same and then reports the closed connection (ObjectDisposedException), which must
+            // neither fail a done commit nor hide the caller's own error.
             public void Complete()
             {
-                if (scope != null) scope.Complete();
+                if (scope == null) return;
+                scope.Complete();
+                try { scope.Dispose(); }
+                catch (TransactionAbortedException ex) when (ex.InnerException is ObjectDisposedException) { }
             }
 
             public void Dispose()
             {
-                if (scope != null) scope.Dispose();
+                try { if (scope != null) scope.Dispose(); }
+                catch (ObjectDisposedException) { }
             }
         }
 
