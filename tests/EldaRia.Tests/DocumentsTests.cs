@@ -417,5 +417,70 @@ namespace EldaRia.Tests
             Assert.Equal(inv, Col("CreditNoteLine", "InvoiceNumber", "CreditNoteNumber = @p0", cn));
             Assert.Equal("SN1", Col("CreditNoteSerials", "SerialNumber", "CreditNoteNumber = @p0 AND PartNumber = 'P1'", cn));
         }
+        [Fact]
+        public void UnpaidInvoices_WhatTheCustomerPaidSettlesTheOldestInvoicesFirst()
+        {
+            string cust = Unique("C"), older = Unique("INV"), newer = Unique("INV");
+            InsertRow("InvoiceHeader", new { InvoiceNumber = older, CustomerNumber = cust, ClosedDate = new DateTime(2030, 1, 1), Inclusive = 100.0, TransactionClosed = true, Cancelled = false, CustPaidInFull = 0, AmountPaid = 0.0, Balance = 0.0, Discount = 0.0 });
+            InsertRow("InvoiceHeader", new { InvoiceNumber = newer, CustomerNumber = cust, ClosedDate = new DateTime(2030, 2, 1), Inclusive = 50.0, TransactionClosed = true, Cancelled = false, CustPaidInFull = 0, AmountPaid = 0.0, Balance = 0.0, Discount = 0.0 });
+            Assert.Equal(150.0, TransactionsDLLinq.GetSumUnpaidInv(cust));
+
+            // The journal says 60 is still owed, so 90 was paid: all of it goes to the older invoice.
+            InsertRow("Journal", new { Client = cust, Amount = 60.0 });
+            var list = TransactionsDLLinq.GetUnpaidInvoiceList(cust);
+            Assert.Equal(new[] { older, newer }, list.Select(x => x.InvoiceNumber));
+            Assert.Equal(90.0, list[0].AmountPaid);
+            Assert.Equal(10.0, list[0].Balance);
+
+            // Once 100 is paid the older invoice is settled in full and drops off the list.
+            Scalar("UPDATE Journal SET Amount = 50 WHERE Client = @p0", cust);
+            Scalar("UPDATE InvoiceHeader SET AmountPaid = 0, Balance = 0, Paid = 0 WHERE CustomerNumber = @p0", cust);
+            Assert.Equal(new[] { newer }, TransactionsDLLinq.GetUnpaidInvoiceList(cust).Select(x => x.InvoiceNumber));
+            Assert.Equal(1, Convert.ToInt32(Col("InvoiceHeader", "CustPaidInFull", "InvoiceNumber = @p0", older)));
+        }
+
+        [Fact]
+        public void InvoicePayments_DepositsAddUpAndACashPaymentSettlesTheInvoice()
+        {
+            string inv = Unique("INV");
+            InsertRow("InvoiceHeader", new { InvoiceNumber = inv, AmountPaid = 0.0, Deposit = 0.0, Balance = 80.0 });
+            TransactionsDLLinq.UpdateInvoiceDepositPaid(inv, 20);
+            TransactionsDLLinq.UpdateInvoiceDepositPaid(inv, 30);
+            Assert.Equal(50.0, Convert.ToDouble(Col("InvoiceHeader", "Deposit", "InvoiceNumber = @p0", inv)));
+            Assert.True(Convert.ToBoolean(Col("InvoiceHeader", "DepositPaid", "InvoiceNumber = @p0", inv)));
+            TransactionsDLLinq.UpdateCashInvoicePaid(inv, 30);
+            Assert.Equal(80.0, Convert.ToDouble(Col("InvoiceHeader", "AmountPaid", "InvoiceNumber = @p0", inv)));
+            Assert.Equal(0.0, Convert.ToDouble(Col("InvoiceHeader", "Balance", "InvoiceNumber = @p0", inv)));
+            Assert.True(TransactionsDLLinq.IsInvoice(inv));
+        }
+
+        [Fact]
+        public void CreditExchange_HeaderIsWrittenInvoicedAndClosed()
+        {
+            string ce = Unique("CE"), inv = Unique("INV");
+            TransactionsDLLinq.InsertCreditExchangeHeader(ce, inv, new DateTime(2030, 1, 5), "CASH", "tester", "C1", "Customer", "a1", "a2", "a3", "a4", "0001", "MAIN", "Ann", false, false, "CASH");
+            TransactionsDLLinq.UpdateCreditExchangeExchangeHeaderInvoiced(ce, inv);
+            TransactionsDLLinq.UpdateCreditExchangeExchangeHeaderClosed(ce);
+            var header = TransactionsDLLinq.GetCredExchHeader(ce);
+            Assert.Equal("C1", header.CustomerNumber);
+            Assert.Equal(inv, header.InvoiceNumber);
+            Assert.Contains(TransactionsDLLinq.GetCredExchHeaderSalesPerson("Ann"), x => x.CreditExchangeNumber == ce);
+            Assert.Contains(CreditNoteDL.GetCreditExchNumbers(), x => x.CredExchangeNumber == ce);
+        }
+
+        [Fact]
+        public void PurchaseOrder_HeaderAndLinesWithTheCallersStockFigures()
+        {
+            string po = Unique("PO");
+            TransactionsDLLinq.InsertPurchaseOrderHeader(po, "S1", "Supplier", "A1", "a1", "a2", "a3", "a4", "0001", "tester", "EXTERNAL", new DateTime(2030, 1, 1),
+                100, 0, 100, 15, 115, "MAIN", false, false, new DateTime(2030, 1, 9), false, 0, "ZAR", 1, false, false, false);
+            TransactionsDLLinq.InsertPurchaseOrderLine(po, "P1", new string('d', 60), 2, 0, 0, 50, 100, 2, "MAIN", "STOCK", 0, "", 15, false, "", "", "",
+                new[] { 1.5, 30, 0, 10, 20, 8 });
+            Assert.Equal(115.0, Convert.ToDouble(Col("OrderHeader", "Inclusive", "OrderNumber = @p0", po)));
+            Assert.Equal(49, Col("OrderLine", "Description", "OrderNumber = @p0", po).ToString().Length);
+            Assert.Equal(8.0, Convert.ToDouble(Col("OrderLine", "OnHandQty", "OrderNumber = @p0", po)));
+            Assert.Equal(20.0, Convert.ToDouble(Col("OrderLine", "ROQ", "OrderNumber = @p0", po)));
+            Assert.Contains(TransactionsDLLinq.GetOpenPurchaseOrders("tester"), x => x.OrderNumber == po);
+        }
     }
 }
