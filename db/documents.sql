@@ -23,3 +23,18 @@ GO
 ALTER TABLE [dbo].[CreditNoteHeader] ADD [CustomerName] NVarChar(100) NULL, [Address1] NVarChar(50) NULL,
     [Address2] NVarChar(50) NULL, [Address3] NVarChar(50) NULL, [Address4] NVarChar(50) NULL, [AddressCode] NVarChar(50) NULL
 GO
+
+-- InvoiceSerials again, in the column order of the positional insert in InvoiceDL.InvoiceSerialInsert
+-- (part, warehouse, serial, invoice, firearm register id), like CCVSerials and CreditNoteSerials.
+DROP TABLE [dbo].[InvoiceSerials]
+GO
+CREATE TABLE [dbo].[InvoiceSerials] (
+    [ID] Int IDENTITY(1,1) NOT NULL,
+    [PartNumber] NVarChar(30) NULL,
+    [Warehouse] NVarChar(50) NULL,
+    [SerialNumber] NVarChar(50) NULL,
+    [InvoiceNumber] NVarChar(50) NULL,
+    [FARegID] Int NULL,
+    PRIMARY KEY ([ID])
+)
+GO
