@@ -19,7 +19,7 @@ using BarcodeLib;
 
 namespace EldaRia
 {
-    public static class CreateBarcodes
+    public static partial class CreateBarcodes
     {
         /// <summary>
         /// Requires Pcode to be non-null, and Itemcode too when Pcode is empty. Every branch ends

@@ -7,7 +7,6 @@
  * when it is missing. EnsureAliasWarehouse and AddItemAliasesToWarehouse create empty rows ahead
  * of such updates. The read methods only run SELECTs and return warning or report text.
  */
-using PawnDataLib;
 using System;
 using System.Collections.Generic;
 using System.Data;

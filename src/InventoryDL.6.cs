@@ -17,7 +17,7 @@ namespace EldaRia
       string serKey = "";
 
       System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-      string cs = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+      string cs = DbConfig.MainConnectionString;
 
       try
       {
@@ -67,7 +67,7 @@ namespace EldaRia
     public static void UpdateInventorySerialNumberSNALTSN(string SerialNumber, string AltSerialNumber, int FARegID)
     {
       System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-      string cs = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+      string cs = DbConfig.MainConnectionString;
 
       try
       {
@@ -97,50 +97,12 @@ namespace EldaRia
     }
 
     /// <summary>
-    /// Renames a serial number across all of its movement records. A null old serial matches rows
-    /// whose serial is "", not rows with NULL.
-    /// </summary>
-    public static void UpdateSerialTransactionSN(string SerialNumber, string NewSerialNumber)
-    {
-      System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-      string cs = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-
-
-      try
-      {
-
-        using (SqlConnection con = new SqlConnection(cs))
-        {
-          {
-            con.Open();
-
-            string sql =  "UPDATE SerialTransaction SET SerialNumber = @NewSerialNumber where SerialNumber = @SerialNumber";
-
-
-            SqlCommand cmd = new SqlCommand(sql, con);
-            cmd.CommandType = System.Data.CommandType.Text;
-            cmd.Parameters.AddWithValue("@NewSerialNumber", NewSerialNumber ?? "");
-            cmd.Parameters.AddWithValue("@SerialNumber", SerialNumber ?? "");
-            cmd.ExecuteNonQuery();
-
-            con.Close();
-          }
-
-        }
-      }
-      catch (SqlException ex)
-      {
-      }
-
-
-    }
-    /// <summary>
     /// Adds one received serial-numbered item. Regnumber is stored as the alternate serial number.
     /// </summary>
     public static void InventorySerialNumberInsertFAC(string ItemCode, string Warehouse, string SerialNumber, double Cost, string GRVNumber, string ObjectType, DateTime RecDate, int FARegID, int TransStore, string Regnumber, double SellingPrice)
     {
       System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-      string cs = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+      string cs = DbConfig.MainConnectionString;
 
 
 
@@ -181,134 +143,8 @@ namespace EldaRia
 
     }
 
-    /// <summary>
-    /// Records a serial movement stamped with the database server's clock through GETDATE(), not
-    /// the client's.
-    /// </summary>
-    public static void SerialTransactionInsert(string Warehouse, string SerialNumber, string TransType, string ItemCode, string TransNumber, string Username)
-    {
-      System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-      string cs = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
 
 
-
-      try
-      {
-        using (SqlConnection con = new SqlConnection(cs))
-        {
-          {
-            con.Open();
-
-            string sql = "INSERT INTO SerialTransaction (WareHouse, SerialNumber, TransactionType, PartNumber, TransactionNumber,[User],[TransDate] ) " +
-            "VALUES (@Warehouse, @SerialNumber, @TransType,@ItemCode, @TransNumber,@Username,GETDATE())";
-
-            SqlCommand cmd = new SqlCommand(sql, con);
-            cmd.CommandType = System.Data.CommandType.Text;
-            cmd.Parameters.AddWithValue("@Warehouse", Warehouse ?? "");
-            cmd.Parameters.AddWithValue("@SerialNumber", SerialNumber ?? "");
-            cmd.Parameters.AddWithValue("@TransType", TransType ?? "");
-            cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
-            cmd.Parameters.AddWithValue("@TransNumber", TransNumber ?? "");
-            cmd.Parameters.AddWithValue("@Username", Username ?? "");
-            cmd.ExecuteNonQuery();
-
-            con.Close();
-          }
-
-        }
-      }
-      catch (SqlException ex)
-      {
-      }
-
-
-    }
-
-    /// <summary>
-    /// Same as the overload above, but the caller supplies the transaction date, for example when
-    /// back-dating a movement.
-    /// </summary>
-    public static void SerialTransactionInsert(string Warehouse, string SerialNumber, string TransType, string ItemCode, string TransNumber, string Username, DateTime TransDate)
-    {
-      System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-      string cs = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-
-
-
-      try
-      {
-        using (SqlConnection con = new SqlConnection(cs))
-        {
-          {
-            con.Open();
-
-            string sql = "INSERT INTO SerialTransaction (WareHouse, SerialNumber, TransactionType, PartNumber, TransactionNumber,[User],[TransDate] ) " +
-            "VALUES (@Warehouse, @SerialNumber, @TransType,@ItemCode, @TransNumber,@Username, @TransDate)";
-
-            SqlCommand cmd = new SqlCommand(sql, con);
-            cmd.CommandType = System.Data.CommandType.Text;
-            cmd.Parameters.AddWithValue("@Warehouse", Warehouse ?? "");
-            cmd.Parameters.AddWithValue("@SerialNumber", SerialNumber ?? "");
-            cmd.Parameters.AddWithValue("@TransType", TransType ?? "");
-            cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
-            cmd.Parameters.AddWithValue("@TransNumber", TransNumber ?? "");
-            cmd.Parameters.AddWithValue("@Username", Username ?? "");
-            cmd.Parameters.AddWithValue("@TransDate", TransDate);
-            cmd.ExecuteNonQuery();
-
-            con.Close();
-          }
-
-        }
-      }
-      catch (SqlException ex)
-      {
-      }
-
-
-    }
-
-    /// <summary>
-    /// Marks every serial row for this FARegID as dispatched and overwrites its object type and
-    /// number.
-    /// </summary>
-    public static void UpdateInventorySerialNumberDispatched(DateTime DispDate, string ObjectType, string Objectnumber, int FARegID)
-    {
-      System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-      string cs = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-
-
-
-      try
-      {
-        using (SqlConnection con = new SqlConnection(cs))
-        {
-          {
-            con.Open();
-
-            // The ?? binds to the whole concatenation and never applies, because concatenation
-            // never yields null.
-            string sql =
-             "UPDATE InventorySerialNumber SET Dispatched = 1, DispDate =  @DispDate, Objecttype = @ObjectType, Objectnumber = @Objectnumber WHERE FARegID  = " + FARegID ?? "";
-
-            SqlCommand cmd = new SqlCommand(sql, con);
-            cmd.CommandType = System.Data.CommandType.Text;
-            cmd.Parameters.AddWithValue("@DispDate", DispDate);
-            cmd.Parameters.AddWithValue("@ObjectType", ObjectType ?? "");
-            cmd.Parameters.AddWithValue("@Objectnumber", Objectnumber ?? "");
-            cmd.ExecuteNonQuery();
-
-            con.Close();
-          }
-
-        }
-      }
-      catch (SqlException ex)
-      {
-      }
-
-
-    }
 
     /// <summary>
     /// The calibre is stored in InventoryGroupAlt2. The outer try catches only SqlException, and
@@ -319,7 +155,7 @@ namespace EldaRia
       try
       {
         System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-        string cs = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+        string cs = DbConfig.MainConnectionString;
 
 
 
@@ -366,7 +202,7 @@ namespace EldaRia
       int x = 0;
 
       System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-      string cs = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+      string cs = DbConfig.MainConnectionString;
 
       try
       {
@@ -421,7 +257,7 @@ namespace EldaRia
 
 
       System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-      string cs = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+      string cs = DbConfig.MainConnectionString;
 
 
       try
@@ -461,7 +297,7 @@ namespace EldaRia
 
 
       System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-      string cs = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+      string cs = DbConfig.MainConnectionString;
 
 
 
@@ -522,7 +358,7 @@ namespace EldaRia
 
 
       System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-      string cs = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+      string cs = DbConfig.MainConnectionString;
 
 
 
@@ -582,7 +418,7 @@ namespace EldaRia
       DateTime  sdatetime = Convert.ToDateTime("01/01/2000 00:00:01");
 
       System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-      string cs = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+      string cs = DbConfig.MainConnectionString;
 
 
 
@@ -641,7 +477,7 @@ namespace EldaRia
 
 
       System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-      string cs = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+      string cs = DbConfig.MainConnectionString;
 
 
 
@@ -692,58 +528,6 @@ namespace EldaRia
     }
 
     /// <summary>
-    /// True when this serial number exists on any part.
-    /// </summary>
-    public static Boolean IsSerialItem(string SerialString)
-    {
-
-
-      System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-      string cs = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-
-
-
-
-      Boolean ret = false;
-      try
-      {
-
-
-        using (SqlConnection con = new SqlConnection(cs))
-        {
-          con.Open();
-          string sql = "SELECT PartNumber FROM InventorySerialNumber WHERE  SerialNumber = @SerialString";
-
-
-          SqlCommand cmd = new SqlCommand(sql, con);
-          cmd.CommandType = System.Data.CommandType.Text;
-          cmd.Parameters.AddWithValue("@SerialString", SerialString ?? "");
-
-          SqlDataReader objdr = cmd.ExecuteReader();
-
-
-          ret = false;
-
-          while (objdr.Read())
-          {
-
-            ret = true;
-
-
-          }
-
-
-
-
-          con.Close();
-        }
-      }
-      catch (SqlException ex)
-      {
-      }
-      return ret;
-    }
-    /// <summary>
     /// Resolves a scanned barcode to a stored Inventory barcode, trying the full scan first and
     /// then the scan without its first character.
     /// </summary>
@@ -753,7 +537,7 @@ namespace EldaRia
       string retstring = "000000000000";
 
       System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-      string cs = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+      string cs = DbConfig.MainConnectionString;
 
 
 
@@ -833,85 +617,7 @@ namespace EldaRia
 
     }
 
-    /// <summary>
-    /// Returns the part number for a serial number. The last matching row wins, and twelve zeros
-    /// means not found.
-    /// </summary>
-    public static string GetItemPartNumberFromInvSerials(string SerialNum)
-    {
-      string retstring = "000000000000";
 
-      System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-      string cs = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-
-
-      try
-      {
-        using (SqlConnection con = new SqlConnection(cs))
-        {
-          con.Open();
-
-          string sql = "SELECT PartNumber FROM InventorySerialNumber WHERE  SerialNumber = @SerialNum";
-
-          SqlCommand cmd = new SqlCommand(sql, con);
-          cmd.CommandType = System.Data.CommandType.Text;
-          cmd.Parameters.AddWithValue("@SerialNum", SerialNum ?? "");
-
-          SqlDataReader objdr = cmd.ExecuteReader();
-
-          while (objdr.Read())
-          {
-            retstring = objdr.GetValue(0).ToString();
-          }
-
-          con.Close();
-        }
-      }
-      catch (SqlException Ex)
-      {
-      }
-      return retstring;
-    }
-
-    /// <summary>
-    /// Returns the trimmed barcode for a part number, or "NOT FOUND".
-    /// </summary>
-    public static string GetItemBarcodeSerial(string PartNumber)
-    {
-      System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-      string cs = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-
-      string retstring = "NOT FOUND";
-
-      try
-      {
-        using (SqlConnection con = new SqlConnection(cs))
-        {
-          con.Open();
-
-          string sql = "SELECT Barcode FROM Inventory WHERE  PartNumber = @PartNumber";
-
-
-          SqlCommand cmd = new SqlCommand(sql, con);
-          cmd.CommandType = System.Data.CommandType.Text;
-          cmd.Parameters.AddWithValue("@PartNumber", PartNumber ?? "");
-
-          SqlDataReader objdr = cmd.ExecuteReader();
-
-
-          while (objdr.Read())
-          {
-            retstring = objdr.GetValue(0).ToString().Trim();
-          }
-
-          con.Close();
-        }
-      }
-      catch (SqlException ex)
-      {
-      }
-      return retstring;
-    }
     /// <summary>
     /// Looks up the part number for a barcode, with the same two-pass, drop-first-character
     /// fallback as the scan lookup.
@@ -919,7 +625,7 @@ namespace EldaRia
     public static string GetItemPartNumber(string Barcode)
     {
       System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-      string cs = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+      string cs = DbConfig.MainConnectionString;
 
       // Callers must compare against "NOT FOUND", which is also what comes back after a swallowed
       // database error.
@@ -999,7 +705,7 @@ namespace EldaRia
     public static void UpdateStocklistFullFinalized(string PartNumber, string StockList)
     {
       System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-      string cs = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+      string cs = DbConfig.MainConnectionString;
 
 
 
@@ -1037,7 +743,7 @@ namespace EldaRia
     public static void UpdateInventorySerialBarcode(byte[] arrImage, string SerialNumber)
     {
       System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-      string cs = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+      string cs = DbConfig.MainConnectionString;
 
 
 
@@ -1068,99 +774,12 @@ namespace EldaRia
 
 
     }
-    public static void UpdateInventoryBarcodeImage(string ItemCode, byte[] arrImage)
-    {
-      try
-      {
-        System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-        string cs = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-
-
-
-        try
-        {
-          using (SqlConnection con = new SqlConnection(cs))
-          {
-            {
-              con.Open();
-
-              string sql =
-               "UPDATE Inventory SET BarcodeImage = @DATA  WHERE  PartNumber = @ItemCode";
-
-              SqlCommand cmd = new SqlCommand(sql, con);
-              cmd.CommandType = System.Data.CommandType.Text;
-              cmd.Parameters.AddWithValue("@DATA", arrImage);
-              cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
-              cmd.ExecuteNonQuery();
-
-              con.Close();
-            }
-
-          }
-        }
-        catch (SqlException ex)
-        {
-        }
-
-
-      }
-      catch (SqlException ex)
-      {
-      }
-
-
-    }
-    /// <summary>
-    /// Setting a barcode also flags BarcodeChanged and updates LastActionDate.
-    /// </summary>
-    public static void UpdateInventoryBarcodeString(string ItemCode, string Barcode)
-    {
-      try
-      {
-        System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-        string cs = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-
-
-
-        try
-        {
-          using (SqlConnection con = new SqlConnection(cs))
-          {
-            {
-              con.Open();
-
-              string sql =
-               "UPDATE Inventory SET Barcode = @Barcode, LastActionDate = GETDATE(), BarcodeChanged = 1  WHERE  PartNumber = @ItemCode";
-
-              SqlCommand cmd = new SqlCommand(sql, con);
-              cmd.CommandType = System.Data.CommandType.Text;
-              cmd.Parameters.AddWithValue("@Barcode", Barcode ?? "");
-              cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
-              cmd.ExecuteNonQuery();
-
-              con.Close();
-            }
-
-          }
-        }
-        catch (SqlException ex)
-        {
-        }
-
-
-      }
-      catch (SqlException ex)
-      {
-      }
-
-
-    }
     public static void UpdateInventoryPrintPrice(string ItemCode, int PrintPrice)
     {
       try
       {
         System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-        string cs = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+        string cs = DbConfig.MainConnectionString;
 
 
 
@@ -1197,110 +816,12 @@ namespace EldaRia
 
 
     }
-    /// <summary>
-    /// Exact match, unlike the LIKE lookups above.
-    /// </summary>
-    public static Boolean IsBarcodeInInv(string Barcode)
-    {
-
-      System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-      string cs = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-
-
-
-
-
-      Boolean ret = false;
-      try
-      {
-
-
-        using (SqlConnection con = new SqlConnection(cs))
-        {
-          con.Open();
-          string sql = "SELECT Barcode from Inventory where Barcode = @Barcode";
-
-
-          SqlCommand cmd = new SqlCommand(sql, con);
-          cmd.CommandType = System.Data.CommandType.Text;
-          cmd.Parameters.AddWithValue("@Barcode", Barcode ?? "");
-
-          SqlDataReader objdr = cmd.ExecuteReader();
-
-
-
-          while (objdr.Read())
-          {
-
-            ret = true;
-
-
-          }
-
-
-          con.Close();
-        }
-      }
-      catch (SqlException ex)
-      {
-      }
-      return ret;
-    }
-    /// <summary>
-    /// Checks alias barcodes only, not the main Inventory barcode.
-    /// </summary>
-    public static Boolean IsAliasBarcodeInInv(string Barcode)
-    {
-
-      System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-      string cs = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-
-
-
-
-
-      Boolean ret = false;
-      try
-      {
-
-
-        using (SqlConnection con = new SqlConnection(cs))
-        {
-          con.Open();
-          string sql = "SELECT AliasBarcode from InventoryAlias where AliasBarcode = @Barcode";
-
-
-          SqlCommand cmd = new SqlCommand(sql, con);
-          cmd.CommandType = System.Data.CommandType.Text;
-          cmd.Parameters.AddWithValue("@Barcode", Barcode ?? "");
-
-          SqlDataReader objdr = cmd.ExecuteReader();
-
-
-
-          while (objdr.Read())
-          {
-
-            ret = true;
-
-
-          }
-
-
-          con.Close();
-        }
-      }
-      catch (SqlException ex)
-      {
-      }
-      return ret;
-    }
     public static void UpdateInventoryROL(string ItemCode, double ThisQty)
     {
       try
       {
         System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-        string cs = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+        string cs = DbConfig.MainConnectionString;
 
 
 
@@ -1343,7 +864,7 @@ namespace EldaRia
       try
       {
         System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-        string cs = System.Configuration.ConfigurationManager.ConnectionStrings["ferox.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+        string cs = DbConfig.MainConnectionString;
 
 
 

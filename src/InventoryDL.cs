@@ -19,7 +19,7 @@ namespace EldaRia
 {
     //Class for all functions related to the Inventory tables
 
-    public static class InventoryDL
+    public static partial class InventoryDL
     {
         /// <summary>
         /// One shared AuditTrail instance serves every method here. Each Log call is handed the
@@ -1172,7 +1172,14 @@ namespace EldaRia
             QtyBuyLast,
 
             [System.ComponentModel.Description("UserFieldN14")]
-            QtySellLast
+            QtySellLast,
+
+            //Period value fields for UpdateInventoryWHValuesPeriod (InventoryDL.3.cs)
+            TransactionsInPeriod,
+            GrossQty,
+            GrossValue,
+            CostOfSales,
+            GrossSales
         }
         /// <summary>
         /// Serial rows store these names through ToString(), not the numbers. Renaming a member

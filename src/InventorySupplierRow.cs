@@ -2,7 +2,6 @@
  * Declares a plain record for one supplier of an item, tied to its part number, with costs, dates,
  * lead times and ordering flags.
  */
-using PawnDataLib;
 using System;
 using System.Data.SqlClient;
 

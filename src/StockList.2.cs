@@ -7,7 +7,7 @@ namespace EldaRia {
     /// two calls share a transaction. A failure part way through a sequence of calls leaves earlier
     /// writes in place.
     /// </summary>
-    public static class StockList {
+    public static partial class StockList {
         /// <summary>
         /// Returns the WareHouse of the first InventoryWarehouse row for the item. Returns "" when
         /// there is no row, when the value is NULL, or when the query raises a SqlException.
@@ -95,44 +95,6 @@ namespace EldaRia {
             return sResult;
         }
 
-        /// <summary>
-        /// Same pattern, reading Barcode from Inventory. Callers cannot tell an item with no
-        /// barcode from an item that does not exist.
-        /// </summary>
-        public static string GetItemBarcode(string ItemCode)
-        {
-            string sResult = "";
-
-            //Connect to database
-            System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-            string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-            try
-            {
-                using (System.Data.SqlClient.SqlConnection c = new System.Data.SqlClient.SqlConnection(connectionString))
-                {
-                    //Read required record
-                    c.Open();                    
-                    string strSql = "SELECT Barcode from Inventory where Partnumber = @ItemCode";                     
-                    System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(strSql, c);
-                    cmd.CommandType = System.Data.CommandType.Text;
-                    cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
-                    System.Data.SqlClient.SqlDataReader rdr = cmd.ExecuteReader();
-                    int i = 0;
-                    while (rdr.Read())
-                    {
-                        if (i == 0)
-                        { sResult = (String)rdr.GetValue(0).ToString(); }
-
-                        i += 1;
-                    }
-                }
-            }
-            catch (System.Data.SqlClient.SqlException)
-            {
-                //Do nothing 
-            }
-            return sResult;
-        }
 
 
         //Stocktake*************************************************
@@ -263,137 +225,8 @@ namespace EldaRia {
             }
         }
 
-        /// <summary>
-        /// Removes the StockTakeQ rows for the barcode, period and warehouse. This is a different
-        /// table from StockTake, so the stock-take record itself is left in place.
-        /// </summary>
-        public static void DeleteStockTakeQ(string Barcode, string Warehouse, string Period)
-        {
-            try
-            {
-                //Connect to database
-                System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-                string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-                try
-                {
-                    using (System.Data.SqlClient.SqlConnection c = new System.Data.SqlClient.SqlConnection(connectionString))
-                    {
-                        //Delete stocktake queue record
-                        c.Open();                    
-                        string strSql = "DELETE From [StockTakeQ]  where Barcode = @Barcode AND StockTakePeriod = @Period AND Warehouse = @Warehouse";
-                        System.Data.SqlClient.SqlCommand myCommand = new System.Data.SqlClient.SqlCommand(strSql, c);
-                        myCommand.CommandType = System.Data.CommandType.Text;
-                        myCommand.Parameters.AddWithValue("@Barcode", Barcode ?? "");
-                        myCommand.Parameters.AddWithValue("@Period", Period ?? "");
-                        myCommand.Parameters.AddWithValue("@Warehouse", Warehouse ?? "");
-                        myCommand.ExecuteNonQuery();
-                        c.Close();
-                    }
-                }
-                catch (System.Data.SqlClient.SqlException)
-                {
-                    //Do nothing 
-                }
-            }
-            catch (System.Data.SqlClient.SqlException)
-            {
-                //Do nothing 
-            }
-        }
 
-        /// <summary>
-        /// Overwrites OnHandQty with ThisQty, whereas the stock-take count is added to. Every
-        /// Inventory row with this PartNumber is set.
-        /// </summary>
-        public static void UpdateInventoryQtyOH(string ItemCode, double ThisQty)
-        {
-            try
-            {
-                //Connect to database
-                System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-                string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-                try
-                {               
-                    using (System.Data.SqlClient.SqlConnection c = new System.Data.SqlClient.SqlConnection(connectionString))
-                    {
-                        //Update inventory record
-                        c.Open();                    
-                        // If ThisQty has a fractional part and the column is an integer type, SQL
-                        // Server converts the float on assignment.
-                        string strSql = "UPDATE [Inventory] SET [OnHandQty] = @ThisQty WHERE  PartNumber = @ItemCode";
-                        System.Data.SqlClient.SqlCommand myCommand = new System.Data.SqlClient.SqlCommand(strSql, c);
-                        myCommand.CommandType = System.Data.CommandType.Text;
-                        myCommand.Parameters.AddWithValue("@ThisQty", ThisQty);
-                        myCommand.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
-                        myCommand.ExecuteNonQuery();
-                        c.Close();
-                    }
-                }
-                catch (System.Data.SqlClient.SqlException)
-                {
-                    //Do nothing 
-                }
-            }
-            catch (System.Data.SqlClient.SqlException)
-            {
-                //Do nothing 
-            }
-        }
 
-        /// <summary>
-        /// Inserts one StockTake row. Variance and SecVariance are stored as passed, not derived
-        /// from the counts here. Run UpdateStockTakeVar afterwards if they must match CountQty and
-        /// OnHandQty.
-        /// </summary>
-        public static void InsertStockTake(string StockTakePeriod, string PartNumber, string Barcode, string Description, int OnHandQty, int CountQty, int Variance, string Location, float StandardCost, float LastReceivedCost, DateTime STDate, string Warehouse, string InvGroup, string InvType, string InvBrand, int Finalized, int SecCountQty, int SecVariance)
-        {
-            //Connect to database
-            System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-            string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-            try
-            {
-                using (System.Data.SqlClient.SqlConnection c = new System.Data.SqlClient.SqlConnection(connectionString))
-                {
-                    //Insert to Stocktake
-                    c.Open();                    
-                    // The VALUES list has no column names, so the 18 parameters must be in the
-                    // same order as the table's columns, and the table must have exactly that
-                    // many. Adding or reordering a column breaks the insert.
-                    string strSql = "INSERT INTO StockTake VALUES (@StockTakePeriod, @PartNumber, @Barcode, @Description, @OnHandQty, @CountQty, @Variance, @Location, @StandardCost, @LastReceivedCost, @STDate, @Warehouse, @InvGroup, @InvType, @InvBrand, @Finalized, @SecCountQty, @SecVariance)";
-                    System.Data.SqlClient.SqlCommand myCommand = new System.Data.SqlClient.SqlCommand(strSql, c);
-                    myCommand.CommandType = System.Data.CommandType.Text;
-                    myCommand.Parameters.AddWithValue("@StockTakePeriod", StockTakePeriod ?? "");
-                    myCommand.Parameters.AddWithValue("@PartNumber", PartNumber ?? "");
-                    myCommand.Parameters.AddWithValue("@Barcode", Barcode ?? "");
-                    myCommand.Parameters.AddWithValue("@Description", Description ?? "");
-                    myCommand.Parameters.AddWithValue("@OnHandQty", OnHandQty);
-                    myCommand.Parameters.AddWithValue("@CountQty", CountQty);
-                    myCommand.Parameters.AddWithValue("@Variance", Variance);
-                    myCommand.Parameters.AddWithValue("@Location", Location ?? "");
-                    // The float costs are sent as SQL real.
-                    myCommand.Parameters.AddWithValue("@StandardCost", StandardCost);
-                    myCommand.Parameters.AddWithValue("@LastReceivedCost", LastReceivedCost);
-                    // Sent as datetime, so STDate must fall within that type's range, or the call
-                    // throws before the database is reached.
-                    myCommand.Parameters.AddWithValue("@STDate", STDate);
-                    myCommand.Parameters.AddWithValue("@Warehouse", Warehouse ?? "");
-                    myCommand.Parameters.AddWithValue("@InvGroup", InvGroup ?? "");
-                    myCommand.Parameters.AddWithValue("@InvType", InvType ?? "");
-                    myCommand.Parameters.AddWithValue("@InvBrand", InvBrand ?? "");
-                    myCommand.Parameters.AddWithValue("@Finalized", Finalized);
-                    myCommand.Parameters.AddWithValue("@SecCountQty", SecCountQty);
-                    myCommand.Parameters.AddWithValue("@SecVariance", SecVariance);
-                    // A duplicate key or any other SqlException is swallowed, so the caller cannot
-                    // tell whether the row was written.
-                    myCommand.ExecuteNonQuery();
-                    c.Close();
-                }
-            }
-            catch (System.Data.SqlClient.SqlException)
-            { 
-            //Do nothing 
-            }
-        }
 
         //StockList*************************************************
         public static Boolean IsInStockListFull(string Barcode, string StockList, string Location)
@@ -618,52 +451,6 @@ namespace EldaRia {
             }
     }
 
-    /// <summary>
-    /// Inserts a StockListFull row positionally. The 18 values must follow the table's column order
-    /// exactly.
-    /// </summary>
-    public static void InsertStockListFull(string StockList, string PartNumber, string Barcode, string Description, int ReqHandQty, int ActualQty, int Variance, string Location, float StandardCost, float LastReceivedCost, DateTime STDate, string Warehouse, string InvGroup, string InvType, string InvBrand, int Finalized, string SupplierID, int Pordered)
-    {
-            //Connect to database
-            System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-        string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-        try
-        {
-            using (System.Data.SqlClient.SqlConnection c = new System.Data.SqlClient.SqlConnection(connectionString))
-            {
-                    //Insert to stock list
-                    c.Open();                    
-                string strSql = "INSERT INTO StockListFull VALUES (@StockList, @PartNumber, @Barcode, @Description, @ReqHandQty, @ActualQty, @Variance, @Location, @StandardCost, @LastReceivedCost, @STDate, @Warehouse, @InvGroup, @InvType, @InvBrand, @Finalized, @SupplierID, @Pordered)";
-                System.Data.SqlClient.SqlCommand myCommand = new System.Data.SqlClient.SqlCommand(strSql, c);
-                    myCommand.CommandType = System.Data.CommandType.Text;
-                myCommand.Parameters.AddWithValue("@StockList", StockList ?? "");
-                myCommand.Parameters.AddWithValue("@PartNumber", PartNumber ?? "");
-                myCommand.Parameters.AddWithValue("@Barcode", Barcode ?? "");
-                myCommand.Parameters.AddWithValue("@Description", Description ?? "");
-                myCommand.Parameters.AddWithValue("@ReqHandQty", ReqHandQty);
-                myCommand.Parameters.AddWithValue("@ActualQty", ActualQty);
-                myCommand.Parameters.AddWithValue("@Variance", Variance);
-                myCommand.Parameters.AddWithValue("@Location", Location ?? "");
-                myCommand.Parameters.AddWithValue("@StandardCost", StandardCost);
-                myCommand.Parameters.AddWithValue("@LastReceivedCost", LastReceivedCost);
-                myCommand.Parameters.AddWithValue("@STDate", STDate);
-                myCommand.Parameters.AddWithValue("@Warehouse", Warehouse ?? "");
-                myCommand.Parameters.AddWithValue("@InvGroup", InvGroup ?? "");
-                myCommand.Parameters.AddWithValue("@InvType", InvType ?? "");
-                myCommand.Parameters.AddWithValue("@InvBrand", InvBrand ?? "");
-                myCommand.Parameters.AddWithValue("@Finalized", Finalized);
-                myCommand.Parameters.AddWithValue("@SupplierID", SupplierID ?? "");
-                // Pordered is the last column. UpdateStockListFullPOrdered later sets it to 1.
-                myCommand.Parameters.AddWithValue("@Pordered", Pordered);
-                myCommand.ExecuteNonQuery();
-                c.Close();
-            }
-        }
-        catch (System.Data.SqlClient.SqlException)
-        { 
-                //Do nothing 
-            }
-    }
 
     /// <summary>
     /// Returns the total quantity on InvoiceLine rows for the item whose invoice header is closed
@@ -961,25 +748,6 @@ namespace EldaRia {
     }
 
         #region Misc functions
-        /// <summary>
-        /// True when some StocktakeLocations row has a Location equal to the barcode once both are
-        /// trimmed. For example, " A01 " matches "A01". The comparison's case sensitivity follows
-        /// the database collation.
-        /// </summary>
-        public static bool IsBarcodeABinLocation(string barcode)
-        {
-            bool result = false;
-            // This uses LINQ to SQL rather than SqlClient, and nothing here catches database
-            // errors, so they reach the caller, unlike the other methods.
-            using (MelvinixDataContext db = new MelvinixDataContext())
-            {
-                // Trim() is called on the parameter, so a null barcode throws
-                // NullReferenceException. Location.Trim() is translated to SQL and applied to
-                // every row, so an index on Location cannot be used for the match.
-                result = db.StocktakeLocations.Any(x => x.Location.Trim() == barcode.Trim());
-            }
-            return result;
-        }
         #endregion
     }
 }

@@ -12,7 +12,7 @@ using System.Linq;
 
 namespace EldaRia
 {
-    public static class StockList
+    public static partial class StockList
     {
         public static string GetItemBarcode(string ItemCode)
         {
