@@ -795,7 +795,7 @@ namespace EldaRia
                 ? "UPDATE [InventoryWarehouse] SET [ConsOHQty] = @Qty, DateOHUpdated = GETDATE() WHERE PartNumber = @ItemCode AND WareHouse = @Warehouse"
                 : "UPDATE [InventoryWarehouse] SET [OnHandQty] = @Qty, DateOHUpdated = GETDATE() WHERE PartNumber = @ItemCode AND WareHouse = @Warehouse";
             AuditTrail.ActionType action = IsConsignment
-                ? AuditTrail.ActionType.InvSetWHConsOnHQty
+                ? AuditTrail.ActionType.InvSetWHOnHandQtyCons
                 : AuditTrail.ActionType.InvSetWHOnHandQty;
 
             //WITH AN EXTERNAL CONNECTION TO USE TRANSACTIONS - NO TRY/CATCH
