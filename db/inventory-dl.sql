@@ -1,0 +1,27 @@
+-- Tables that only the inventory ADO.NET part's SQL uses (InventorySupplierDL; its EnsureTable creates the same).
+
+CREATE TABLE dbo.InventorySupplier (
+    ID               int IDENTITY(1,1) NOT NULL CONSTRAINT PK_InventorySupplier PRIMARY KEY,
+    PartNumber       nvarchar(30)  NOT NULL,
+    SupplierNumber   nvarchar(20)  NOT NULL,
+    SupplierItemCode nvarchar(50)  NOT NULL CONSTRAINT DF_InventorySupplier_SupplierItemCode DEFAULT (''),
+    LastCost         float         NULL,
+    LastCostDate     datetime      NULL,
+    LastOrderDate    datetime      NULL,
+    LeadTimeDays     float         NULL,
+    MinOrderQty      float         NOT NULL CONSTRAINT DF_InventorySupplier_MinOrderQty DEFAULT (0),
+    IsPreferred      bit           NOT NULL CONSTRAINT DF_InventorySupplier_IsPreferred DEFAULT (0),
+    Active           bit           NOT NULL CONSTRAINT DF_InventorySupplier_Active DEFAULT (1),
+    Notes            nvarchar(250) NOT NULL CONSTRAINT DF_InventorySupplier_Notes DEFAULT (''),
+    CreatedDate      datetime      NOT NULL CONSTRAINT DF_InventorySupplier_CreatedDate DEFAULT (GETDATE()),
+    ListCost         float         NULL,
+    ListCostDate     datetime      NULL,
+    CONSTRAINT UX_InventorySupplier_Item_Supplier UNIQUE (PartNumber, SupplierNumber)
+)
+GO
+CREATE INDEX IX_InventorySupplier_SupplierNumber ON dbo.InventorySupplier (SupplierNumber)
+GO
+-- InventoryDL.InsertStockAdjustment writes the stock figure after the move.
+IF COL_LENGTH('dbo.InventoryTransaction', 'QtyAfter') IS NULL
+    ALTER TABLE dbo.InventoryTransaction ADD QtyAfter float NULL
+GO
