@@ -521,6 +521,16 @@ public sealed partial class Session
                     target = tr.Render(ins.Target).Trim();
                     var sb = new StringBuilder("INSERT INTO ").Append(target);
                     if (ins.Columns.Count > 0) sb.Append(" (").Append(string.Join(", ", ins.Columns.Select(c => Translator.Quote(c.MultiPartIdentifier.Identifiers[^1].Value)))).Append(')');
+                    // Without a column list SQL Server fills every column but the identity, in table order.
+                    else if (ins.Target is NamedTableReference nt0 && ins.InsertSource is not ValuesInsertSource { IsDefaultValues: true }
+                        && IdentityColumn(Translator.TableName(nt0.SchemaObject)) is string idc)
+                    {
+                        using var cc = Db.CreateCommand();
+                        cc.CommandText = $"SELECT name FROM pragma_table_info({Lit(Translator.Unquote(Translator.TableName(nt0.SchemaObject)))}) WHERE name <> {Lit(idc)} ORDER BY cid";
+                        var cols = new List<string>();
+                        using (var r = cc.ExecuteReader()) while (r.Read()) cols.Add(Translator.Quote(r.GetString(0)));
+                        sb.Append(" (").Append(string.Join(", ", cols)).Append(')');
+                    }
                     if (ins.InsertSource is ValuesInsertSource { IsDefaultValues: true }) sb.Append(" DEFAULT VALUES");
                     else if (ins.InsertSource is ExecuteInsertSource) throw new SqlError(40000, "INSERT ... EXEC is not supported by the stand-in.", 16, true);
                     else sb.Append(' ').Append(tr.Render(ins.InsertSource));
