@@ -25,3 +25,13 @@ GO
 IF COL_LENGTH('dbo.InventoryTransaction', 'QtyAfter') IS NULL
     ALTER TABLE dbo.InventoryTransaction ADD QtyAfter float NULL
 GO
+-- InventoryDL.InsertCodeLinksGT inserts without a column list, type first and group second: the table holds
+-- its columns in that order (the entity class maps them by name).
+DROP TABLE dbo.CodeLinksGT
+GO
+CREATE TABLE dbo.CodeLinksGT (
+    ID             int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    InventoryType  nvarchar(100) NULL,
+    InventoryGroup nvarchar(100) NULL
+)
+GO

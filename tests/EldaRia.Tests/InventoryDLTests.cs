@@ -1,0 +1,316 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using Xunit;
+
+namespace EldaRia.Tests
+{
+    /// <summary>The inventory ADO.NET part's jobs (InventoryDL and the stock helpers) against the SQL Server stand-in.</summary>
+    [Collection("db")]
+    public class InventoryDLTests
+    {
+        public InventoryDLTests() { AppSession.UserName = "tester"; }
+
+        static string U(string p) => p + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
+
+        static object Sql(string sql, params object[] nameValues)
+        {
+            using (var c = new SqlConnection(DbConfig.MainConnectionString))
+            using (var cmd = new SqlCommand(sql, c))
+            {
+                for (int i = 0; i < nameValues.Length; i += 2) cmd.Parameters.AddWithValue((string)nameValues[i], nameValues[i + 1]);
+                c.Open();
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        static double Num(string sql, params object[] nv) => Convert.ToDouble(Sql(sql, nv));
+
+        // A stock item as the item screen writes it, with the columns the jobs read.
+        static string Item(string group = "G", string brand = "B", double cost = 10, double sell = 20)
+        {
+            string p = U("P");
+            Sql("INSERT INTO Inventory (PartNumber, Description, InventoryGroup, InventoryType, InventoryCategory, Barcode, OnHandQty, ConsOHQty, OnOrderQty, " +
+                "LastReceivedCost, StandardCost, UnitPrice, NonStockItem, Serialised, SpecialPriceFromDate, SpecialPriceToDate, DateFromWeb, DateFromInv) " +
+                "VALUES (@p, 'Test item', @g, 'T', @b, @p, 0, 0, 0, @c, @c, @s, 0, 0, GETDATE(), GETDATE(), GETDATE(), GETDATE())",
+                "@p", p, "@g", group, "@b", brand, "@c", cost, "@s", sell);
+            return p;
+        }
+
+        [Fact]
+        public void StockPosting_WarehouseChangeRollsUpToTheItem()
+        {
+            string p = Item();
+            InventoryDL.AddItemToWarehouse(p, " W1 ", 5, 2, 10, "A1", "receipt");
+            InventoryDL.AddItemToWarehouse(p, "W2", 3, 0, 10, "", "receipt");
+            Assert.Equal(5, InventoryDL.GetInventoryWHOHQty(p, "W1"));
+            Assert.Equal(8, InventoryDL.GetInventoryOHQty(p));
+            Assert.Equal(2, InventoryDL.GetInventoryOHQtyCons(p));
+
+            Assert.True(InventoryDL.UpdateInventoryWarehouseQtyOH(p, 2, "W1", "-", "sale"));
+            Assert.True(InventoryDL.UpdateInventoryQtyFromWarehouse(p, "sale"));
+            Assert.Equal(6, InventoryDL.GetInventoryOHQty(p));
+            Assert.True(InventoryDL.UpdateInventoryWarehouseQtyOHCons(p, 1, "W1", "-", "sale"));
+            Assert.Equal(1, InventoryDL.GetInventoryWHOHQtyCons(p, "W1"));
+            Assert.Throws<ArgumentException>(() => InventoryDL.UpdateInventoryWarehouseQtyOHCons(p, 1, "W1", "*", "sale"));
+            Assert.False(InventoryDL.UpdateInventoryWarehouseQtyOH(p, 1, "NOWH", "+", "sale"));
+        }
+
+        [Fact]
+        public void StockTakeCount_SetsTheLineAbsolutely()
+        {
+            string p = Item();
+            InventoryDL.AddItemToWarehouse(p, "W1", 7, 0, 10, "", "receipt");
+            InventoryDL.UpdateInventoryWarehouseQtyOHSETA(p, 4, "W1", "count");
+            Assert.Equal(4, InventoryDL.GetInventoryWHOHQty(p, "W1"));
+            Assert.True(InventoryDL.UpdateInventoryWarehouseQtyOHNewQty(p, 9, "W1"));
+            Assert.Equal(9, InventoryDL.GetInventoryWHOHQty(p, "W1"));
+            InventoryDL.UpdateInventoryWarehouseQtyOHSETACons(p, 3, "W1", "count");
+            Assert.Equal(3, InventoryDL.GetInventoryWHOHQtyCons(p, "W1"));
+        }
+
+        [Fact]
+        public void StockMovement_IsLoggedWithItsDifference()
+        {
+            string p = Item();
+            InventoryDL.InsertInventoryTransaction("W1", p, 3, "ADJ", "found");
+            InventoryDL.InsertStockAdjustment("W1", p, 7, 4, "ADJ", "", "broken");
+            Assert.Equal(2, Num("SELECT COUNT(*) FROM InventoryTransaction WHERE PartNumber = @p", "@p", p));
+            Assert.Equal(-3, Num("SELECT Quantity FROM InventoryTransaction WHERE PartNumber = @p AND Reason = 'broken'", "@p", p));
+            Assert.Equal("NA", Sql("SELECT TransactionNumber FROM InventoryTransaction WHERE PartNumber = @p AND Reason = 'broken'", "@p", p));
+        }
+
+        [Fact]
+        public void OnOrder_IsRecalculatedFromOpenOrderLines()
+        {
+            string p = Item(), o1 = U("PO"), o2 = U("PO");
+            Sql("INSERT INTO OrderHeader (OrderNumber, SupplierNumber, OrderDate, EDDate, Closed, Cancelled) VALUES (@o, 'S1', GETDATE(), GETDATE(), 0, 0)", "@o", o1);
+            Sql("INSERT INTO OrderHeader (OrderNumber, SupplierNumber, OrderDate, EDDate, Closed, Cancelled) VALUES (@o, 'S1', GETDATE(), GETDATE(), 0, 1)", "@o", o2);
+            Sql("INSERT INTO OrderLine (OrderNumber, PartNumber, Quantity, GRVQty, Warehouse) VALUES (@o, @p, 10, 4, 'W1')", "@o", o1, "@p", p);
+            Sql("INSERT INTO OrderLine (OrderNumber, PartNumber, Quantity, GRVQty, Warehouse) VALUES (@o, @p, 50, 0, 'W1')", "@o", o2, "@p", p);
+            InventoryDL.RecalcOnOrder(p);
+            Assert.Equal(6, Num("SELECT OnOrderQty FROM Inventory WHERE PartNumber = @p", "@p", p));
+            Assert.Equal(6, Num("SELECT OnOrderQty FROM InventoryWarehouse WHERE PartNumber = @p AND WareHouse = 'W1'", "@p", p));
+            InventoryDL.UpdateInventoryWarehouseOOQty(p, 2, "W1", "+");
+            InventoryDL.UpdateInventoryOOQtyFromWarehouse(p);
+            Assert.Equal(8, Num("SELECT OnOrderQty FROM Inventory WHERE PartNumber = @p", "@p", p));
+        }
+
+        [Fact]
+        public void WarehouseLine_IsEnsuredOnce()
+        {
+            string p = Item();
+            Assert.False(InventoryDL.IsItemInInvWH(p, "W9"));
+            InventoryDL.EnsureInventoryWarehouse(p, "W9", null);
+            InventoryDL.EnsureInventoryWarehouse(p, "W9", null);
+            Assert.True(InventoryDL.IsItemInInvWH(p, "W9"));
+            Assert.Equal(1, Num("SELECT COUNT(*) FROM InventoryWarehouse WHERE PartNumber = @p", "@p", p));
+            Assert.Equal("W9", InventoryDL.GetItemWarehouse(p).Trim());
+        }
+
+        [Fact]
+        public void ShortStock_WarnsOncePerItemAndWarehouse()
+        {
+            string p = Item();
+            InventoryDL.AddItemToWarehouse(p, "W1", 2, 0, 10, "", "receipt");
+            var warned = new HashSet<string>();
+            var lines = new[] { Tuple.Create(p, "W1", 3.0), Tuple.Create(p, "W1", 5.0) };
+            var w = InventoryDL.ItemShortWarnings(lines, warned);
+            Assert.Single(w);
+            Assert.Contains("shows 2 in stock in W1", w[0].Value);
+            Assert.Empty(InventoryDL.ItemShortWarnings(new[] { Tuple.Create(p, "W1", 2.0) }, new HashSet<string>()));
+        }
+
+        [Fact]
+        public void Pricing_ReadsAndWritesPricesAndCosts()
+        {
+            string p = Item(cost: 10, sell: 20);
+            Assert.Equal(10, InventoryDL.GetInventoryStandardCost(p));
+            InventoryDL.UpdateInventorySelling(p, 25);
+            Assert.Equal(25, InventoryDL.GetInventoryCurrentUnitPrice(p));
+            InventoryDL.UpdateInventorySCLastRC(p, 12);
+            Assert.Equal(12, Num("SELECT LastReceivedCost FROM Inventory WHERE PartNumber = @p", "@p", p));
+            Assert.Equal(199, InventoryDL.RoundSell(197.3));
+            Assert.NotNull(InventoryDL.PriceVsCostWarning(500, 10));
+            Assert.Null(InventoryDL.PriceVsCostWarning(50, 10));
+        }
+
+        [Fact]
+        public void Attributes_AreUpdatedAndReadBack()
+        {
+            string p = Item();
+            InventoryDL.UpdateInventoryGroup(p, "NEWG");
+            InventoryDL.UpdateInventoryType(p, "NEWT");
+            InventoryDL.UpdateInventoryBrand(p, "NEWB");
+            Assert.Equal("NEWG", InventoryDL.GetInventoryItemGroup(p));
+            Assert.Equal("NEWT", InventoryDL.GetInventoryItemType(p));
+            Assert.Equal("NEWB", Sql("SELECT InventoryCategory FROM Inventory WHERE PartNumber = @p", "@p", p));
+            Assert.False(InventoryDL.GetInventoryNonStock(p));
+            InventoryDL.UpdateInventoryBarcodeString(p, "6001234567890");
+            Assert.True(InventoryDL.IsBarcodeInInv("6001234567890"));
+            Assert.Equal("6001234567890", InventoryDL.GetItemBarcode(p));
+        }
+
+        [Fact]
+        public void CodeLinks_AreInsertedAndDeleted()
+        {
+            string t = U("T"), g = U("G");
+            InventoryDL.InsertCodeLinksGT(t, g);
+            InventoryDL.InsertCodeLinksTB(t, g);
+            Assert.Equal(1, Num("SELECT COUNT(*) FROM CodeLinksGT WHERE InventoryType = @t AND InventoryGroup = @g", "@t", t, "@g", g));
+            Assert.Equal(1, Num("SELECT COUNT(*) FROM CodeLinksTB WHERE InventoryType = @t AND InventoryBrand = @g", "@t", t, "@g", g));
+            InventoryDL.DeleteCodeLinksTB(g);
+            Assert.Equal(0, Num("SELECT COUNT(*) FROM CodeLinksTB WHERE InventoryType = @t", "@t", t));
+            InventoryDL.DeleteCodeLinksGTTypes(t);
+            Assert.Equal(0, Num("SELECT COUNT(*) FROM CodeLinksGT WHERE InventoryType = @t", "@t", t));
+        }
+
+        [Fact]
+        public void SafeDelete_RefusesAnItemOnADocument()
+        {
+            string used = Item(), free = Item();
+            Sql("INSERT INTO InvoiceLine (InvoiceNumber, PartNumber, Quantity) VALUES ('INV1', @p, 1)", "@p", used);
+            Assert.False(InventoryDL.CanDeleteInventory(used));
+            Assert.True(InventoryDL.CanDeleteInventory(free));
+            InventoryDL.DeleteFromInventory(free);
+            Assert.Equal(0, Num("SELECT COUNT(*) FROM Inventory WHERE PartNumber = @p", "@p", free));
+        }
+
+        [Fact]
+        public void AliasMerge_RepointsDocumentLinesToTheMasterCode()
+        {
+            string master = Item(), dup = Item();
+            Sql("INSERT INTO InvoiceLine (InvoiceNumber, PartNumber, Quantity) VALUES ('INV2', @p, 1)", "@p", dup);
+            InventoryDL.InsertAltNumbers(master, "ALT" + dup, dup);
+            InventoryDL.UpdateInvoiceLine(master, dup);
+            Assert.Equal(1, Num("SELECT COUNT(*) FROM InvoiceLine WHERE PartNumber = @p", "@p", master));
+            Assert.Equal(1, Num("SELECT COUNT(*) FROM InventoryAltNumbers WHERE PartNumber = @p", "@p", master));
+        }
+
+        [Fact]
+        public void SerialRegister_TracksStockThroughSale()
+        {
+            string p = Item(), s1 = U("S"), s2 = U("S");
+            InventoryDL.InventorySerialNumberInsert(p, "W1", "PO1", "GRV1", s1, "", 100);
+            InventoryDL.InventorySerialNumberInsert(p, "W1", "PO1", "GRV1", s2, "", 100);
+            Assert.Equal(2, InventoryDL.GetSerialNumbersInStock(p).Count);
+            Assert.True(InventoryDL.IsSerialItem(s1));
+            Assert.Equal(p, InventoryDL.GetItemPartNumberFromInvSerials(s1));
+            Assert.True(InventoryDL.UpdateInvSerialNumObjectType("INV9", InventoryDL.ObjectType.INVOICE, p, s1));
+            Assert.Equal(new[] { s2 }, InventoryDL.GetSerialNumbersInStock(p));
+            InventoryDL.UpdateInvSerialNumWH(s2, "W2");
+            Assert.Equal("W2", InventoryDL.GetInventorySerialNumberWarehouse(p, s2, 0));
+            InventoryDL.SerialTransactionInsert("W1", s1, "INVOICE", p, "INV9", "tester");
+            Assert.Equal(1, Num("SELECT COUNT(*) FROM SerialTransaction WHERE SerialNumber = @s", "@s", s1));
+        }
+
+        [Fact]
+        public void SerialCounts_WarnWhenStockAndSerialsDiffer()
+        {
+            string p = Item();
+            Sql("UPDATE Inventory SET Serialised = 1 WHERE PartNumber = @p", "@p", p);
+            InventoryDL.AddItemToWarehouse(p, "W1", 2, 0, 10, "", "receipt");
+            InventoryDL.InventorySerialNumberInsert(p, "W1", "PO1", "GRV1", U("S"), "", 100);
+            Assert.Equal(1, InventoryDL.GetExpectedQtyFAInteg(p));
+            var warnings = InventoryDL.SerialCountWarnings(new[] { Tuple.Create(p, "W1", 0.0, true) }, new HashSet<string>());
+            Assert.NotEmpty(warnings);
+        }
+        [Fact]
+        public void OlderJobs_CommissionSpecialClearanceAndLeadTime()
+        {
+            string p = Item(), sup = U("S");
+            Sql("UPDATE Inventory SET CommissionPerc = 7.5, PayComm = 1 WHERE PartNumber = @p", "@p", p);
+            Assert.Equal(7.5, InventoryDL.GetInventoryCommissionPerc(p));
+            InventoryDL.UpdateInventorySpecialPrice(p, 15);
+            InventoryDL.UpdateInventorySpecialPriceDates(p, new DateTime(2026, 1, 1), new DateTime(2026, 1, 31));
+            Assert.Equal(15, InventoryDL.GetInventoryCurrentSpecialPrice(p));
+            Assert.Equal(new DateTime(2026, 1, 31), Convert.ToDateTime(Sql("SELECT SpecialPriceToDate FROM Inventory WHERE PartNumber = @p", "@p", p)).Date);
+            InventoryDL.UpdateInventoryClearance(p, 1);
+            Assert.True(Convert.ToBoolean(Sql("SELECT Clearance FROM Inventory WHERE PartNumber = @p", "@p", p)));
+            Sql("INSERT INTO Supplier (SupplierNumber, SupplierName, LeadTime) VALUES (@s, 'Sup', 21)", "@s", sup);
+            Assert.Equal(21, InventoryDL.GetSupplierLeadTime(sup));
+            Assert.Equal(14, InventoryDL.GetSupplierLeadTime(U("NONE")));
+            Assert.Equal(p, InventoryDL.GetItemBarcodeScan(p));
+        }
+
+        [Fact]
+        public void Aliases_SaleMovesAliasAndWarehouseAndRollsUpToTheItem()
+        {
+            string p = Item(), a = p + "-RED-M";
+            Sql("UPDATE Inventory SET LotSize = 1 WHERE PartNumber = @p", "@p", p);
+            Sql("INSERT INTO InventoryAlias (Itemcode, Colour, Size, Alias, AliasBarcode, OnHandQty, ConsOnHandQty, LastReceivedDate, LastSellingDate) " +
+                "VALUES (@p, 'RED', 'M', @a, '', 0, 0, GETDATE(), GETDATE())", "@p", p, "@a", a);
+            Sql("INSERT INTO InventoryAliasWarehouse (Alias, OnHandQty, ConsOnHandQty, WareHouse) VALUES (@a, 5, 0, 'W1')", "@a", a);
+            Assert.True(InventoryAliasDL.UpdateAliasOHOut(a, 2, "W1"));
+            InventoryAliasDL.RecalcItemFromAliases(p, "sale");
+            Assert.Equal(3, Num("SELECT OnHandQty FROM InventoryAliasWarehouse WHERE Alias = @a", "@a", a));
+            Assert.Equal(3, Num("SELECT OnHandQty FROM InventoryAlias WHERE Alias = @a", "@a", a));
+            Assert.Equal(3, InventoryDL.GetInventoryOHQty(p));
+            int id = Convert.ToInt32(Sql("SELECT ID FROM InventoryAlias WHERE Alias = @a", "@a", a));
+            Assert.True(InventoryAliasDL.SetAliasBarcode(id, "2001234567893"));
+            Assert.False(InventoryAliasDL.SetAliasBarcode(id, " 2001234567893 "));
+            Assert.True(InventoryDL.IsAliasBarcodeInInv("2001234567893"));
+        }
+
+        [Fact]
+        public void ItemMerge_MovesStockAndReferencesIntoTheKeptItem()
+        {
+            string keep = Item(), old = Item();
+            InventoryDL.AddItemToWarehouse(keep, "W1", 2, 0, 10, "", "receipt");
+            InventoryDL.AddItemToWarehouse(old, "W1", 3, 0, 10, "", "receipt");
+            Sql("INSERT INTO InvoiceLine (InvoiceNumber, PartNumber, Quantity) VALUES ('INV3', @p, 1)", "@p", old);
+            ItemMergeResult r;
+            using (var c = new SqlConnection(DbConfig.MainConnectionString))
+            {
+                c.Open();
+                using (var tx = c.BeginTransaction()) { r = ItemMerge.Merge(c, tx, keep, old); tx.Commit(); }
+            }
+            Assert.True(r.Merged, r.ToString());
+            Assert.False(ItemMerge.ItemExists(DbConfig.MainConnectionString, old));
+            Assert.Equal(5, InventoryDL.GetInventoryOHQty(keep));
+            Assert.Equal(1, Num("SELECT COUNT(*) FROM InvoiceLine WHERE PartNumber = @p", "@p", keep));
+        }
+
+        [Fact]
+        public void Msp_ValuesStockOnHandForAGroupAndBrand()
+        {
+            string g = U("G"), b = U("B");
+            string p = Item(g, b, cost: 4);
+            Sql("UPDATE Inventory SET OnHandQty = 3 WHERE PartNumber = @p", "@p", p);
+            Assert.Equal(12, MSP.GetCurrentSOH(g, b));
+        }
+
+        [Fact]
+        public void Barcode_NewCodeIsThirteenDigitsWithAnImageThatEncodesIt()
+        {
+            string p = Item();
+            CreateBarcodes.CreateNewBarcode("12345678901", p);
+            string code = (string)Sql("SELECT Barcode FROM Inventory WHERE PartNumber = @p", "@p", p);
+            Assert.Matches("^00[0-9]{11}$", code);
+            var png = (byte[])Sql("SELECT BarcodeImage FROM Inventory WHERE PartNumber = @p", "@p", p);
+            using (var bmp = new System.Drawing.Bitmap(new System.IO.MemoryStream(png)))
+                Assert.Equal(code, new ZXing.BarcodeReader().Decode(bmp)?.Text);
+        }
+
+        [Fact]
+        public void ProcessLocks_SeedOneRowAndSetItsFlags()
+        {
+            ProcessLocks.CheckForLockedRecord();
+            ProcessLocks.CheckForLockedRecord();
+            Assert.Equal(1, Num("SELECT COUNT(*) FROM ProcessingLocks"));
+            ProcessLocks.UpdateSupplierRefreshLocked(true, "tester");
+            Assert.True(ProcessLocks.IsSupplierRefreshLocked());
+            ProcessLocks.UpdateSupplierRefreshLocked(false, "tester");
+            Assert.False(ProcessLocks.IsSupplierRefreshLocked());
+        }
+
+        [Fact]
+        public void Statistics_ForecastAndSpread()
+        {
+            Assert.Equal(31, Statistics.Forcast(new double[] { 1, 2, 3 }, new double[] { 2, 3, 4 }), 6);
+            Assert.Equal(2.5, new double[] { 4, 1, 3, 2 }.Median());
+            Assert.Equal(1, new double[] { 2, 4 }.Variance());
+        }
+    }
+}
