@@ -79,6 +79,8 @@ namespace EldaRia
                     ISN.FARegID = 0;
                     ISN.TransStore = TransStore;
                     ISN.SellingPrice = 0;
+                    // FADescription is NOT NULL: left null, the insert failed and was swallowed. 'NA' as InventoryDL's serial insert.
+                    ISN.FADescription = "NA";
 
                     DB.InventorySerialNumbers.InsertOnSubmit(ISN);
                     DB.SubmitChanges();

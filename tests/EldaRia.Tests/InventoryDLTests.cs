@@ -312,5 +312,43 @@ namespace EldaRia.Tests
             Assert.Equal(2.5, new double[] { 4, 1, 3, 2 }.Median());
             Assert.Equal(1, new double[] { 2, 4 }.Variance());
         }
+        [Fact]
+        public void ItemSuppliers_PreferredSupplierAndCost()
+        {
+            string p = Item(), s1 = U("S"), s2 = U("S");
+            Sql("INSERT INTO Supplier (SupplierNumber, SupplierName) VALUES (@s, 'One')", "@s", s1);
+            Sql("INSERT INTO Supplier (SupplierNumber, SupplierName) VALUES (@s, 'Two')", "@s", s2);
+            InventorySupplierDL.AddSupplier(p, s1);
+            InventorySupplierDL.AddSupplier(p, s2);
+            Assert.Equal(s1, Sql("SELECT SupplierNumber FROM InventorySupplier WHERE PartNumber = @p AND IsPreferred = 1", "@p", p));
+            InventorySupplierDL.SetPreferred(p, s2);
+            Assert.Equal(s2, Sql("SELECT Supplier FROM Inventory WHERE PartNumber = @p", "@p", p));
+            Sql("UPDATE InventorySupplier SET LastCost = 10, LastCostDate = @d1, ListCost = 12, ListCostDate = @d2 WHERE PartNumber = @p AND SupplierNumber = @s",
+                "@p", p, "@s", s2, "@d1", new DateTime(2026, 1, 1), "@d2", new DateTime(2026, 2, 1));
+            Assert.Equal(12, InventorySupplierDL.GetSupplierCost(p, s2));
+            Assert.Equal(0, InventorySupplierDL.GetSupplierCost(p, "0"));
+        }
+
+        [Fact]
+        public void StockList_CountSetsStockAndBinLocationsAreRecognised()
+        {
+            string p = Item(), bin = U("BIN");
+            StockList.UpdateInventoryQtyOH(p, 4);
+            Assert.Equal(4, InventoryDL.GetInventoryOHQty(p));
+            Assert.Equal(p, StockList.GetItemBarcode(p));
+            Sql("INSERT INTO StocktakeLocations (Location) VALUES (@b)", "@b", bin + " ");
+            Assert.True(StockList.IsBarcodeABinLocation(" " + bin));
+            Assert.False(StockList.IsBarcodeABinLocation(U("BIN")));
+        }
+
+        [Fact]
+        public void SerialNumbers_RegisterAndLogThroughTheContext()
+        {
+            string p = Item(), s = U("S");
+            SerialNumbers.InsertInventorySerialNumber(p, "W1", "PO1", "GRV1", s, "", SerialNumbers.SerObjectType.GRV, false, 50);
+            SerialNumbers.InsertSerialTransaction(p, "W1", "GRV1", s, SerialNumbers.SerialTransactionType.GRV);
+            Assert.Equal(new[] { s }, InventoryDL.GetSerialNumbersInStock(p));
+            Assert.Equal(1, Num("SELECT COUNT(*) FROM SerialTransaction WHERE SerialNumber = @s", "@s", s));
+        }
     }
 }
