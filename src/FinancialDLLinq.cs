@@ -20,7 +20,7 @@ namespace EldaRia
     {
         // Adds an optional branch filter to a payment aggregate and keeps missing data as zero.
         private static double SumPayments(System.Linq.Expressions.Expression<Func<Payment, bool>> filter,
-            System.Linq.Expressions.Expression<Func<Payment, double>> amount,
+            System.Linq.Expressions.Expression<Func<Payment, double?>> amount,
             string[] branches = null, string connectionString = null)
         {
             // Any failure ends in the catch and yields 0, including an unreachable database or a
@@ -524,74 +524,6 @@ namespace EldaRia
                     obj = ctx.SupplierJournals.Where(T => T.Reference == PONumber).FirstOrDefault();
                     obj.PaidInFull = PaidInFull;
                     ctx.SubmitChanges();
-                }
-            }
-            catch (Exception) { }
-        }
-
-        public static void UpdateOrderClosed(string PONumber)
-        {
-            try
-            {
-                using (MelvinixDataContext ctx = new MelvinixDataContext())
-                {
-                    // ExecuteCommand sends {0} as a SQL parameter, so PONumber is not spliced into
-                    // the text, and every order row with that number is closed.
-                    ctx.ExecuteCommand("Update OrderHeader SET Closed = 1 WHERE OrderNumber = {0}", PONumber);
-                }
-            }
-            catch (Exception) { }
-        }
-
-        /// <summary>
-        /// Marks one payable as paid in full by ID; an unmatched ID updates nothing and raises no
-        /// error.
-        /// </summary>
-        public static void UpdateAccPayablePaidInFull(int ID)
-        {
-            try
-            {
-                using (MelvinixDataContext ctx = new MelvinixDataContext())
-                {
-                    ctx.ExecuteCommand("UPDATE AccountsPayable SET PaidInFull = 1  WHERE ID = " + ID);
-                }
-            }
-            catch (Exception) { }
-        }
-
-        /// <summary>
-        /// Records a payment against one payable: AmountPaid is increased inside SQL, while
-        /// DatePaid, PaymentRef, Balance and the method flags are overwritten with the caller's
-        /// values.
-        /// </summary>
-        public static void UpdateAccPayablePayments(DateTime DatePaid, string PaymentRef,
-            double ThisPayment, int PaidInFull, int Cheque, int Cash, int EFT,
-            double NewBalance, int ID)
-        {
-            try
-            {
-                using (MelvinixDataContext ctx = new MelvinixDataContext())
-                {
-                    // CONVERT style 103 reads the date as day/month/year, so DatePaid.ToString()
-                    // must yield day-first text under the current culture. AmountPaid = AmountPaid
-                    // + ThisPayment accumulates (100 already paid plus 40 gives 140), whereas
-                    // Balance takes NewBalance as computed by the caller. PaymentRef is passed as
-                    // the {0} parameter.
-                    ctx.ExecuteCommand("UPDATE AccountsPayable SET DatePaid = CONVERT(DATETIME,'" + DatePaid.ToString() + "',103), PaymentRef = {0}, AmountPaid = AmountPaid + " + ThisPayment + ", PaidInFull = " + PaidInFull + ", Cheque = " + Cheque + ", EFT = " + EFT + " , Cash = " + Cash + ", Balance = " + NewBalance + " WHERE ID = " + ID, PaymentRef);
-                }
-            }
-            catch (Exception) { }
-        }
-
-        public static void UpdateAccPayableOtherDebit(int ID, double SupInvTotal)
-        {
-            try
-            {
-                using (MelvinixDataContext ctx = new MelvinixDataContext())
-                {
-                    // OtherDebit accumulates rather than being replaced; for example, an existing
-                    // 50 plus SupInvTotal 25 leaves 75.
-                    ctx.ExecuteCommand("UPDATE AccountsPayable SET OtherDebit = OtherDebit + " + SupInvTotal + "  WHERE ID = " + ID);
                 }
             }
             catch (Exception) { }
