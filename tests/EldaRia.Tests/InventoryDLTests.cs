@@ -350,5 +350,75 @@ namespace EldaRia.Tests
             Assert.Equal(new[] { s }, InventoryDL.GetSerialNumbersInStock(p));
             Assert.Equal(1, Num("SELECT COUNT(*) FROM SerialTransaction WHERE SerialNumber = @s", "@s", s));
         }
+        [Fact]
+        public void NewSelling_IsCostTimesMarkUpWithTaxWhenPricesIncludeIt()
+        {
+            string p = Item(cost: 20);
+            Sql("UPDATE Inventory SET MarkUpPerc = 50, TaxType = 'VAT' WHERE PartNumber = @p", "@p", p);
+            AppSession.TaxTypes = new List<TaxType> { new TaxType { TType = "VAT", Percentage = 15 } };
+            Assert.Equal(FinancialDLLinq.GetRetailPriceInclusive() ? 35 : 30, InventoryDL.GetInventoryNewSelling(p));
+        }
+
+        [Fact]
+        public void CodeSpelling_FindsTheSpellingAlreadyInUse()
+        {
+            string g = "Fire Arms " + U("");
+            Item(group: g); Item(group: g);
+            var found = InventoryDL.SimilarCodeInUse("InventoryGroup", g.ToUpperInvariant().Replace(" ", "-"));
+            Assert.Equal(Tuple.Create(g, 2), found);
+            Assert.Null(InventoryDL.SimilarCodeInUse("InventoryGroup", g));
+            Assert.Throws<ArgumentException>(() => InventoryDL.SimilarCodeInUse("Description", g));
+        }
+
+        [Fact]
+        public void MinusStock_SummaryNamesTheWarehouseAndItem()
+        {
+            string p = Item(), wh = U("M");
+            InventoryDL.AddItemToWarehouse(p, wh, -3, 0, 10, "", "sale");
+            Assert.Contains(wh + ": ", InventoryDL.MinusStockSummary());
+            Assert.Contains(p, InventoryDL.MinusStockSummary());
+        }
+
+        [Fact]
+        public void Dispatch_MarksFirearmAndOtherSerialsGone()
+        {
+            string p = Item(), s1 = U("S"), s2 = U("S");
+            int reg = new Random().Next(100000, 999999);
+            InventoryDL.InventorySerialNumberInsert(p, "W1", "PO1", "GRV1", s1, "ALT-" + s1, 100);
+            InventoryDL.InventorySerialNumberInsert(p, "W1", "PO1", "GRV1", s2, "", 100);
+            InventoryDL.UpdateInventorySerialNumberFARegID(s2, 0, reg);
+            Assert.True(InventoryDL.UpdateNonFirearmSerialDispatch("D1", InventoryDL.ObjectType.DISPATCHED, true, p, s1));
+            InventoryDL.UpdateInventorySerialNumberDispatched(DateTime.Now, "DISPATCHED", "D2", reg);
+            Assert.Empty(InventoryDL.GetSerialNumbersInStock(p));
+            Assert.Equal(s1 + " on item " + p + " (GRV1)", InventoryDL.AltSerialInUseBy("ALT-" + s1));
+            Assert.Null(InventoryDL.AltSerialInUseBy("ALT-" + s1, s1));
+            Assert.Null(InventoryDL.AltSerialInUseBy("NA"));
+        }
+
+        [Fact]
+        public void OlderJobs_WarehouseConsignmentReorderAndSerialCost()
+        {
+            string p = Item(), s = U("S");
+            InventoryDL.InventoryWHInsertCons(p, "W1", 4);
+            Assert.Equal(4, InventoryDL.GetInventoryWHOHQtyCons(p, "W1"));
+            InventoryDL.UpdateInventoryROL(p, 3);
+            InventoryDL.UpdateInventoryROQ(p, 12);
+            Assert.Equal(3, Num("SELECT ReOrderPoint FROM Inventory WHERE PartNumber = @p", "@p", p));
+            Assert.Equal(12, Num("SELECT ReOrderQty FROM Inventory WHERE PartNumber = @p", "@p", p));
+            InventoryDL.InventorySerialNumberInsert(p, "W1", "PO1", "GRV1", s, "", 100);
+            InventoryDL.UpdateInventorySerialNumberCostPrice(p, s, 80, 120, 0);
+            Assert.Equal(80, Num("SELECT CostPrice FROM InventorySerialNumber WHERE SerialNumber = @s", "@s", s));
+            Assert.True(InventoryDL.IsItemInInvSerialNumbers(p, s));
+            Assert.False(InventoryDL.IsItemWholesale(p));
+        }
+
+        [Fact]
+        public void AliasBarcode_IsThirteenDigitsAndNotInUse()
+        {
+            string p = Item();
+            string code = CreateBarcodes.GenerateAliasBarcode(p, "RED", "M");
+            Assert.Matches("^[0-9]{13}$", code);
+            Assert.False(InventoryDL.IsAliasBarcodeInInv(code));
+        }
     }
 }
