@@ -26,7 +26,7 @@ namespace BarcodeLib
             {
                 Format = BarcodeFormat.CODE_128,
                 // Centred bars fill the width; left or right bars keep their narrowest size.
-                Options = new EncodingOptions { Width = Alignment == AlignmentPositions.CENTER ? width : 0, Height = height, Margin = 0, PureBarcode = !IncludeLabel }
+                Options = new EncodingOptions { Width = Alignment == AlignmentPositions.CENTER ? width : 0, Height = height, PureBarcode = !IncludeLabel }
             };
             Bitmap bars = writer.Write(data);
             if (Alignment == AlignmentPositions.CENTER || bars.Width >= width)

@@ -420,5 +420,64 @@ namespace EldaRia.Tests
             Assert.Matches("^[0-9]{13}$", code);
             Assert.False(InventoryDL.IsAliasBarcodeInInv(code));
         }
+        [Fact]
+        public void SizeChecks_CompareTheItemWithItsSizes()
+        {
+            string p = Item(), a = p + "-BLU-L", wh = U("W");
+            Sql("UPDATE Inventory SET LotSize = 1 WHERE PartNumber = @p", "@p", p);
+            Sql("INSERT INTO InventoryAlias (Itemcode, Colour, Size, Alias, AliasBarcode, OnHandQty, ConsOnHandQty, LastReceivedDate, LastSellingDate) " +
+                "VALUES (@p, 'BLU', 'L', @a, '', 2, 0, GETDATE(), GETDATE())", "@p", p, "@a", a);
+            Sql("INSERT INTO InventoryAliasWarehouse (Alias, OnHandQty, ConsOnHandQty, WareHouse) VALUES (@a, 2, 0, @w)", "@a", a, "@w", wh);
+            InventoryDL.AddItemToWarehouse(p, wh, 5, 0, 10, "", "receipt");
+            Assert.Equal(p + " in " + wh + ": item would be 5, its sizes hold 2", InventoryAliasDL.ItemAdjustVsSizes(p, wh, null, null));
+            Assert.Null(InventoryAliasDL.ItemAdjustVsSizes(p, wh, 2, null));
+            Assert.Contains(p + " in " + wh + ": item 5, sizes 2", InventoryAliasDL.ItemsWhereSizesDiffer());
+            var w = InventoryAliasDL.SizeShortWarnings(new[] { Tuple.Create(a, wh, 3.0) }, new HashSet<string>());
+            Assert.Single(w);
+            Assert.False(InventoryAliasDL.AliasEverSold(p, a, ""));
+            Sql("INSERT INTO InvoiceLine (InvoiceNumber, PartNumber, AliasItemcode, Quantity) VALUES ('INV7', @p, @a, 1)", "@p", p, "@a", a);
+            Assert.True(InventoryAliasDL.AliasEverSold(p, a, ""));
+            Assert.False(InventoryAliasDL.AliasEverSold(p, a, "INV7"));
+        }
+
+        [Fact]
+        public void ItemMerge_PreviewListsTheItemCodeColumnsAndNothingToDoForOneCode()
+        {
+            using (var c = new SqlConnection(DbConfig.MainConnectionString))
+            {
+                c.Open();
+                var cols = ItemMerge.DescribeItemCodeColumns(c, null).ToList();
+                Assert.Contains("InvoiceLine.PartNumber", cols);
+                Assert.DoesNotContain("InventoryWarehouse.PartNumber", cols);
+                Assert.True(ItemMerge.Merge(c, null, "A1", " a1 ").NothingToDo);
+                Assert.Throws<InvalidOperationException>(() => ItemMerge.Merge(c, null, U("NOPE"), Item()));
+            }
+        }
+
+        [Fact]
+        public void Msp_ReceiptsAfterADateAndLastSuppliers()
+        {
+            string g = U("G"), b = U("B"), p = Item(g, b), grv = U("GRV"), po = U("PO");
+            Sql("INSERT INTO GRVHeader (GRVNumber, SupplierNumber, DeliveryDate) VALUES (@g, 'SUPA', @d)", "@g", grv, "@d", new DateTime(2026, 3, 1));
+            Sql("INSERT INTO GRVLine (GRVNumber, PartNumber, Qty, Price) VALUES (@g, @p, 3, 10)", "@g", grv, "@p", p);
+            Sql("INSERT INTO GRVLine (GRVNumber, PartNumber, Qty, Price) VALUES (@g, @p, 2, 4.5)", "@g", grv, "@p", p);
+            Sql("INSERT INTO OrderHeader (OrderNumber, SupplierNumber, OrderDate, EDDate) VALUES (@o, 'SUPB', GETDATE(), GETDATE())", "@o", po);
+            Sql("INSERT INTO OrderLine (OrderNumber, PartNumber, Quantity) VALUES (@o, @p, 1)", "@o", po, "@p", p);
+            Assert.Equal(39, MSP.GetSOHGRVAfter(new DateTime(2026, 2, 1), g, b));
+            Assert.Equal(0, MSP.GetSOHGRVAfter(new DateTime(2026, 4, 1), g, b));
+            Assert.Equal("SUPA", InventoryDL.GetGRVSupplier(p));
+            Assert.Equal("SUPB", InventoryDL.GetPOSupplier(p));
+        }
+
+        [Fact]
+        public void SerialLabel_StoresAnImageOfTheSerial()
+        {
+            string p = Item(), s = U("S");
+            InventoryDL.InventorySerialNumberInsert(p, "W1", "PO1", "GRV1", s, "", 100);
+            CreateBarcodes.CreateSerialLabel(s);
+            var png = (byte[])Sql("SELECT SerialBarcodeImage FROM InventorySerialNumber WHERE SerialNumber = @s", "@s", s);
+            using (var bmp = new System.Drawing.Bitmap(new System.IO.MemoryStream(png)))
+                Assert.Equal(s, new ZXing.BarcodeReader().Decode(bmp)?.Text);
+        }
     }
 }
