@@ -479,5 +479,44 @@ namespace EldaRia.Tests
             using (var bmp = new System.Drawing.Bitmap(new System.IO.MemoryStream(png)))
                 Assert.Equal(s, new ZXing.BarcodeReader().Decode(bmp)?.Text);
         }
+        [Fact]
+        public void PeriodFigures_SalesAndAdjustmentsGoToThePeriodColumn()
+        {
+            string p = Item();
+            InventoryDL.AddItemToWarehouse(p, "W1", 10, 0, 10, "", "receipt");
+            InventoryDL.UpdateInventoryWarehouseQtySell(p, 2, "W1", "+", "3", DbConfig.MainConnectionString);
+            InventoryDL.UpdateInventoryWarehouseQtySell(p, 9, "W1", "*", "3", DbConfig.MainConnectionString);
+            Assert.Equal(2, Num("SELECT QtySellThis03 FROM InventoryWarehouse WHERE PartNumber = @p", "@p", p));
+            Assert.Equal(2, Num("SELECT QtySellLast FROM InventoryWarehouse WHERE PartNumber = @p", "@p", p));
+            AppSession.ThisPeriod = "4";
+            InventoryDL.UpdateInventoryWarehouseQtyAdjust(p, 2, 5);
+            Assert.Equal(2, Num("SELECT QtyAdjustThis04 FROM InventoryWarehouse WHERE PartNumber = @p", "@p", p));
+            Assert.Equal(5, Num("SELECT QtyAdjustLast FROM InventoryWarehouse WHERE PartNumber = @p", "@p", p));
+        }
+
+        [Fact]
+        public void FirearmSerial_CapturedWithItsRegisterEntry()
+        {
+            string p = Item(), s = U("S");
+            int reg = new Random().Next(100000, 999999);
+            InventoryDL.InventorySerialNumberInsertFAC(p, "W1", s, 500, "GRV9", "GRV", DateTime.Today, reg, 0, "REG1", 0);
+            Assert.Equal("GRV", InventoryDL.GetObjectTypeInvSerialNumbers(p, s, reg));
+            InventoryDL.InventorySerialTransferInsert(p, "W2", s);
+            Assert.Equal(1, Num("SELECT COUNT(*) FROM InventorySerialTransfer WHERE SerialNumber = @s", "@s", s));
+            InventoryDL.DeleteFromInventorySerialNumber(s, reg);
+            Assert.False(InventoryDL.IsSerialItem(s));
+        }
+
+        [Fact]
+        public void StockTakeEdits_CountAddsUpAndVarianceFollows()
+        {
+            string p = Item(), period = U("PX");
+            Sql("INSERT INTO StockTake (StockTakePeriod, PartNumber, Barcode, OnHandQty, CountQty, Warehouse) VALUES (@s, @p, @p, 5, 0, 'W1')", "@s", period, "@p", p);
+            Assert.True(StockList.IsInStockTake(p, "W1", period));
+            StockList.UpdateStockTakeQty(p, "W1", period, 3);
+            StockList.UpdateStockTakeQty(p, "W1", period, 1);
+            StockList.UpdateStockTakeVar(p, "W1", period);
+            Assert.Equal(-1, Num("SELECT Variance FROM StockTake WHERE PartNumber = @p", "@p", p));
+        }
     }
 }
