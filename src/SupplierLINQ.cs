@@ -15,7 +15,7 @@ using System.Data.SqlClient;
 
 namespace EldaRia
 {
-    public static class SupplierLINQ
+    public static partial class SupplierLINQ
     {
        public enum PaymentTerms { INVOICE, STATEMENT };
 
@@ -301,6 +301,7 @@ namespace EldaRia
                     J.Reason = Reason;
                     J.JournalType = Journaltype;
                     J.AccBalance = AccBalance;
+                    J.ByUser = AppSession.UserName ?? "";
 
                     context.SupplierJournals.InsertOnSubmit(J);
                     context.SubmitChanges();
