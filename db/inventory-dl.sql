@@ -35,3 +35,28 @@ CREATE TABLE dbo.CodeLinksGT (
     InventoryGroup nvarchar(100) NULL
 )
 GO
+-- StockList.InsertStockListFull inserts without a column list, in this order; the entity class maps a subset by name.
+DROP TABLE dbo.StockListFull
+GO
+CREATE TABLE dbo.StockListFull (
+    ID               int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    StockList        nvarchar(50)  NULL,
+    PartNumber       nvarchar(30)  NULL,
+    Barcode          nvarchar(50)  NULL,
+    Description      nvarchar(100) NULL,
+    ReqHandQty       float         NULL,
+    ActualQty        int           NULL,
+    Variance         int           NULL,
+    Location         nvarchar(50)  NULL,
+    StandardCost     float         NULL,
+    LastReceivedCost float         NULL,
+    STDate           datetime      NULL,
+    Warehouse        nvarchar(50)  NULL,
+    InvGroup         nvarchar(50)  NULL,
+    InvType          nvarchar(50)  NULL,
+    InvBrand         nvarchar(50)  NULL,
+    Finalized        bit           NULL,
+    SupplierID       int           NULL,
+    POrdered         bit           NULL
+)
+GO

@@ -518,5 +518,19 @@ namespace EldaRia.Tests
             StockList.UpdateStockTakeVar(p, "W1", period);
             Assert.Equal(-1, Num("SELECT Variance FROM StockTake WHERE PartNumber = @p", "@p", p));
         }
+        [Fact]
+        public void StockListFull_BuildEditAndFinalizeAList()
+        {
+            string p = Item(), list = U("L");
+            StockList.InsertStockListFull(list, p, p, "Test item", 6, 0, 0, "A1", 10f, 10f, DateTime.Today, "W1", "G", "T", "B", 0, "17", 0);
+            Assert.True(StockList.IsInStockListFull(p, list, "A1"));
+            StockList.UpdateStockListFullQty(p, list, "A1", 2);
+            Assert.Equal(8, Num("SELECT ReqHandQty FROM StockListFull WHERE StockList = @l", "@l", list));
+            InventoryDL.UpdateStocklistFullFinalized(p, list);
+            StockList.UpdateStockListFullPOrdered(p, list);
+            Assert.Equal(1, Num("SELECT COUNT(*) FROM StockListFull WHERE StockList = @l AND Finalized = 1 AND POrdered = 1 AND SupplierID = 17", "@l", list));
+            StockList.DeleteStockListFULL(p, list);
+            Assert.False(StockList.IsInStockListFullPN(p, list));
+        }
     }
 }
