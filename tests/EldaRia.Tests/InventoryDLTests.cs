@@ -173,8 +173,17 @@ namespace EldaRia.Tests
             Sql("INSERT INTO InvoiceLine (InvoiceNumber, PartNumber, Quantity) VALUES ('INV1', @p, 1)", "@p", used);
             Assert.False(InventoryDL.CanDeleteInventory(used));
             Assert.True(InventoryDL.CanDeleteInventory(free));
+            InventoryDL.UpdateInventoryDeleted(free, free, 1);
+            Assert.True(Convert.ToBoolean(Sql("SELECT Deleted FROM Inventory WHERE PartNumber = @p", "@p", free)));
+            InventoryDL.AddItemToWarehouse(free, "W1", 1, 0, 10, "", "receipt");
+            Assert.False(InventoryDL.CanDeleteInventoryWH(free));
+            InventoryDL.DeleteFromInventoryPB(free, "OTHER");
+            Assert.Equal(1, Num("SELECT COUNT(*) FROM Inventory WHERE PartNumber = @p", "@p", free));
             InventoryDL.DeleteFromInventory(free);
             Assert.Equal(0, Num("SELECT COUNT(*) FROM Inventory WHERE PartNumber = @p", "@p", free));
+            Assert.True(InventoryDL.CanDeleteInventoryWH(free));
+            InventoryDL.DeleteFromInventoryWH(free);
+            Assert.Equal(0, Num("SELECT COUNT(*) FROM InventoryWarehouse WHERE PartNumber = @p", "@p", free));
         }
 
         [Fact]
@@ -184,6 +193,9 @@ namespace EldaRia.Tests
             Sql("INSERT INTO InvoiceLine (InvoiceNumber, PartNumber, Quantity) VALUES ('INV2', @p, 1)", "@p", dup);
             InventoryDL.InsertAltNumbers(master, "ALT" + dup, dup);
             InventoryDL.UpdateInvoiceLine(master, dup);
+            InventoryDL.AddItemToWarehouse(master, "W1", 2, 0, 10, "", "receipt");
+            InventoryDL.UpdateInventoryWHMBB(master, "W1", 3, 1, 0);
+            Assert.Equal(5, InventoryDL.GetInventoryWHOHQty(master, "W1"));
             Assert.Equal(1, Num("SELECT COUNT(*) FROM InvoiceLine WHERE PartNumber = @p", "@p", master));
             Assert.Equal(1, Num("SELECT COUNT(*) FROM InventoryAltNumbers WHERE PartNumber = @p", "@p", master));
         }
@@ -531,6 +543,20 @@ namespace EldaRia.Tests
             Assert.Equal(1, Num("SELECT COUNT(*) FROM StockListFull WHERE StockList = @l AND Finalized = 1 AND POrdered = 1 AND SupplierID = 17", "@l", list));
             StockList.DeleteStockListFULL(p, list);
             Assert.False(StockList.IsInStockListFullPN(p, list));
+        }
+        [Fact]
+        public void OlderLookups_ReadTheItemAndSupplierFields()
+        {
+            string p = Item(brand: "BR"), sup = U("S");
+            Sql("UPDATE Inventory SET MarkUpPerc = 40, NotTally = 1 WHERE PartNumber = @p", "@p", p);
+            Assert.Equal("BR", InventoryDL.GetInventoryItemBrand(p));
+            Assert.Equal(40, InventoryDL.GetInventoryCurrentMarkup(p));
+            Assert.True(InventoryDL.GetInventoryNotTally(p));
+            Assert.Equal("Test item", InventoryDL.GetItemDescr(p));
+            InventoryDL.AddItemToWarehouse(p, "W1", 6, 0, 10, "", "receipt");
+            Assert.Equal(6, InventoryDL.GetInventoryWHOHQtyNoWH(p));
+            Sql("INSERT INTO Supplier (SupplierNumber, SupplierName, IsInternational) VALUES (@s, 'Intl', 1)", "@s", sup);
+            Assert.True(InventoryDL.IsSupplierInternational(sup));
         }
     }
 }
