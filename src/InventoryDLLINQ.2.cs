@@ -20,9 +20,7 @@ global using System.Net;
 global using System.Net.Mail;
 using System.Data.Linq.SqlClient;
 using System.Drawing;
-using BarcodeLib;
 using System.Transactions;
-using static EldaRia.Connection;
 namespace EldaRia
 {
     public static partial class InventoryDLLINQ
@@ -255,7 +253,7 @@ namespace EldaRia
                     NIL.MasterAction = false;
                     // The wholesale price is rounded to two decimals with Math.Round's default
                     // to-even rule, so 2.125 is stored as 2.12, not 2.13.
-                    NIL.WholesalePrice = Convert.ToDouble(Math.Round(Convert.ToDouble(Inv.WholesalePrice), 2));
+                    NIL.WholesalePrice = Convert.ToInt32(Math.Round(Convert.ToDouble(Inv.WholesalePrice), 2));
                     NIL.Units = Inv.Units;
                     NIL.LastActionDate = DateTime.Now;
                     NIL.MasterAction = false;
@@ -350,7 +348,7 @@ namespace EldaRia
                     NIL.LastActionDate = DateTime.Now;
                     // The "Unit Price" label also controls the wholesale price, which is rounded
                     // to two decimals as on insert.
-                    NIL.WholesalePrice = (SelectedUpdates.Contains("Unit Price")) ? Convert.ToDouble(Math.Round(Convert.ToDouble(Inv.WholesalePrice), 2)) : NIL.WholesalePrice;
+                    NIL.WholesalePrice = (SelectedUpdates.Contains("Unit Price")) ? Convert.ToInt32(Math.Round(Convert.ToDouble(Inv.WholesalePrice), 2)) : NIL.WholesalePrice;
                     // The field changes are submitted before the quantity step. If
                     // SetImportedWarehouseQty then throws, the saved fields stay saved and only
                     // the quantity is lost.

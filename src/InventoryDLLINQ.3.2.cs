@@ -1,19 +1,10 @@
 using System;
 using System.Linq;
 using System.Linq.Expressions;
-using DevExpress.Utils;
 using System.Data.SqlClient;
 using System.Data;
-using FeroxAccount;
 using System.Windows.Forms;
-using FeroxDataClasses;
-using DevExpress.XtraGrid.Views.Grid;
-using BarcodeLib;
-using DevExpress.XtraEditors;
 using Microsoft.VisualBasic;
-using DevExpress.XtraGrid.Views.Card.ViewInfo;
-using FeroxCore;
-using FeroxDMS;
 using System.Data.Linq;
 
 namespace EldaRia
@@ -36,7 +27,7 @@ namespace EldaRia
             {
                 // The context is disposed as soon as the value is read. Nothing is tracked or
                 // cached between calls.
-                using (FeroxDataContext FDC = new FeroxDataContext())
+                using (MelvinixDataContext FDC = new MelvinixDataContext())
                 {
                     switch (Period)
                     {
@@ -138,7 +129,7 @@ namespace EldaRia
         {
             try
             {
-                using (FeroxDataContext FDC = new FeroxDataContext())
+                using (MelvinixDataContext FDC = new MelvinixDataContext())
                 {
 
                     // FirstOrDefault returns null when no row matches. The first assignment in the

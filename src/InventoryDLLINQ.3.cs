@@ -12,7 +12,6 @@ using System;
 using System.Data.Linq;
 using System.Data.SqlClient;
 using System.Data;
-using GPCBDLLinq;
 using System.Linq;
 using System.Collections.Generic;
 #endregion
@@ -295,7 +294,7 @@ namespace EldaRia
 
         /// <summary>
         /// Returns [cost, selling] for the first InventoryAlias row whose Alias matches, each
-        /// rounded up to whole cents. A missing row, a null column or any exception gives 0, which
+        /// rounded up to whole cents. A missing row or any exception gives 0, which
         /// callers read as "no alias value".
         /// </summary>
         public static double[] GetAliasCostAndSelling(string AliasItemcode)
@@ -318,8 +317,8 @@ namespace EldaRia
                     }
                     else
                     {
-                        ItemCostSelling[0] = Math.Ceiling((AliasResult.Cost ?? 0) * 100) / 100;
-                        ItemCostSelling[1] = Math.Ceiling((AliasResult.Selling ?? 0) * 100) / 100;
+                        ItemCostSelling[0] = Math.Ceiling(AliasResult.Cost * 100) / 100;
+                        ItemCostSelling[1] = Math.Ceiling(AliasResult.Selling * 100) / 100;
                     }
                 }
             }

@@ -180,7 +180,7 @@ namespace EldaRia
                 using (MelvinixDataContext db = new MelvinixDataContext())
                 {
                     // First I check the difrent between the current qty and transaction qty
-                    var itemqty = GetTransactionQuantities(TransDate, ItemCode.ToString());
+                    var itemqty = GetTransactionQuantities(TransDate, ItemCode.ToString(), false, "NA", false, "", false);
                     var CurrentQty = db.Inventories.Where(x => x.PartNumber == ItemCode).Select(x => x.OnHandQty).FirstOrDefault().Value;
                     var TotalCurrentQty = CurrentQty + itemqty[0] - itemqty[1] - itemqty[2] + itemqty[3] - itemqty[2];
 

@@ -695,7 +695,7 @@ namespace EldaRia
                         UpdPrice = LastCost * (CurMarkUp / 100 + 1);
                         UpdPrice = RoundSell(UpdPrice);
 
-                        CurInvItem.WholesalePrice = Math.Round(UpdPrice, 2);
+                        CurInvItem.WholesalePrice = Convert.ToInt32(Math.Round(UpdPrice, 2));
                         CurInvItem.LastActionDate = DateTime.Now;
                         dbContext.SubmitChanges();
                     }
