@@ -327,9 +327,9 @@ namespace EldaRia
                     // output on order qty group by item code
                     var itemOnOrder = onorderDetails.GroupBy(OL => OL.OL.PartNumber).Select(OG => (
                                            Convert.ToDouble(
-                                            from x in OG
+                                            (from x in OG
                                             select (x.OL.Quantity - x.OL.GRVQty) ?? 0.00).Sum()
-                                           )).SingleOrDefault();
+                                           ))).SingleOrDefault();
 
                     // Every row shares one part number, so there is at most one group. With no
                     // open lines, SingleOrDefault yields 0, and that 0 is written, clearing any
@@ -373,9 +373,9 @@ namespace EldaRia
                     // output on order qty group by item code
                     var itemOnOrder = onorderDetails.GroupBy(OL => OL.OL.AliasItemcode).Select(OG => (
                                            Convert.ToDouble(
-                                            from x in OG
+                                            (from x in OG
                                             select (x.OL.Quantity - x.OL.GRVQty) ?? 0.00).Sum()
-                                           )).SingleOrDefault();
+                                           ))).SingleOrDefault();
 
                     OnOrderQty = itemOnOrder;
 

@@ -88,7 +88,7 @@ namespace EldaRia
                                   h.IBTDate >= fromDate &&
                                   (IsAlias ? l.AliasItemcode == aliasItemCode : l.PartNumber == itemCode) &&
                                   (ByDivision ? l.Warehouse == division : true)
-                                  select isConsignment ? l.ConsTransQty : l.OHTransQty
+                                  select isConsignment ? (double?)l.ConsTransQty : l.OHTransQty
                                   ).Sum() ?? 0;
 
                 }
