@@ -829,7 +829,7 @@ CREATE TABLE [dbo].[Inventory] (
     [ID] Int IDENTITY(1,1) NOT NULL,
     [IsWholesale] Bit NOT NULL,
     [InventoryDivision] NVarChar(MAX) NULL,
-    [Discontinued] Int NULL,
+    [Discontinued] Bit NULL,
     [Deleted] Bit NOT NULL,
     [OnOrderQty] Float NULL,
     [OnHandQty] Float NULL,
