@@ -115,6 +115,7 @@ public static partial class InventoryDLLINQ
                         ConsOOQty = 0,
                         LastActionDate = DateTime.Now,
                         MasterAction = false,
+                        TaxType = "VAT", FAAction = "NA", FAModel = "NA", FAType = "NA", ItemcodeFrom = "",
                     };
 
                     // InsertOnSubmit only queues the row in this context; nothing reaches the
