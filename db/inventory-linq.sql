@@ -18,3 +18,6 @@ CREATE TABLE [dbo].[TransferStockInTransit] (
     PRIMARY KEY ([ID])
 )
 GO
+-- UpdateWareHouseName also renames the warehouse on quotes; the QuoteHeader entity maps no Warehouse column.
+ALTER TABLE [dbo].[QuoteHeader] ADD [Warehouse] NVarChar(50) NULL
+GO

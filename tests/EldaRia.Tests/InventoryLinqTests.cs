@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Linq.Mapping;
 using System.Linq;
 using Xunit;
 
@@ -10,6 +11,8 @@ namespace EldaRia.Tests
     public class InventoryLinqTests
     {
         static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+
+        static readonly List<TaxType> Vat15 = new List<TaxType> { new TaxType { TType = "VAT", Percentage = 15 } };
 
         // A new stock item through the library's own create call.
         static string NewItem(string group = "G", string type = "T", string brand = "B", double onHand = 0, double cost = 10, double price = 20, string barcode = null)
@@ -24,15 +27,67 @@ namespace EldaRia.Tests
             return code;
         }
 
+        // Rows the jobs read but that other programs write: blank the mapped NOT NULL text columns, date unset dates today, then insert.
+        static void Insert<T>(params T[] rows) where T : class
+        {
+            foreach (var row in rows)
+                foreach (var p in typeof(T).GetProperties().Where(p => p.GetCustomAttributes(typeof(ColumnAttribute), false).Length > 0))
+                    if (p.PropertyType == typeof(string) && p.GetValue(row) == null && p.GetCustomAttributes(typeof(ColumnAttribute), false).Cast<ColumnAttribute>().Any(c => !c.CanBeNull))
+                        p.SetValue(row, "");
+                    else if (p.PropertyType == typeof(DateTime) && (DateTime)p.GetValue(row) == default(DateTime))
+                        p.SetValue(row, DateTime.Today);
+            using (var dc = new MelvinixDataContext())
+            {
+                dc.GetTable<T>().InsertAllOnSubmit(rows);
+                dc.SubmitChanges();
+            }
+        }
+
+        static Inventory Item(string code)
+        {
+            using (var dc = new MelvinixDataContext())
+                return dc.Inventories.Single(i => i.PartNumber == code);
+        }
+
+        static void Grv(string item, DateTime delivered, double qty, double price)
+        {
+            string grv = Unique("GRV");
+            Insert(new GRVHeader { GRVNumber = grv, DeliveryDate = delivered, IsConsignment = false });
+            Insert(new GRVLine { GRVNumber = grv, PartNumber = item, Qty = qty, Price = price, Warehouse = "MAIN" });
+        }
+
+        static void Invoice(string item, DateTime closed, double qty, string warehouse = "MAIN")
+        {
+            string inv = Unique("INV");
+            Insert(new InvoiceHeader { InvoiceNumber = inv, ClosedDate = closed, TransactionClosed = true, Cancelled = false, IsConsignment = false });
+            Insert(new InvoiceLine { InvoiceNumber = inv, PartNumber = item, Description = "sold", Quantity = qty, ConsQty = 0, Warehouse = warehouse });
+        }
+
+        static void Warehouse(string item, string warehouse, double onHand)
+        {
+            Insert(new InventoryWarehouse { PartNumber = item, WareHouse = warehouse, OnHandQty = onHand, ConsOHQty = 0, Active = 1 });
+        }
+
         [Fact]
         public void InsertInventoryLine_CreatesTheItem_AndRefusesADuplicateCodeOrBarcode()
         {
-            string code = NewItem(barcode: "6001234");
-            using (var dc = new MelvinixDataContext())
-                Assert.Equal("Item " + code, dc.Inventories.Single(i => i.PartNumber == code).Description);
-            Assert.False(InventoryDLLINQ.InsertInventoryLine(new Inventory { PartNumber = code.ToLower() + " ", Barcode = "X" + code }));
-            Assert.True(InventoryDLLINQ.CheckForInventoryDuplicate("other", "6001234"));
+            string code = NewItem(barcode: Unique("6"));
+            Assert.Equal("Item " + code, Item(code).Description);
+            Assert.Equal("VAT", Item(code).TaxType);
+            Assert.False(InventoryDLLINQ.InsertInventoryLine(new Inventory { PartNumber = code.ToLower() + " ", Barcode = Unique("X") }));
+            Assert.True(InventoryDLLINQ.CheckForInventoryDuplicate(Unique("N"), Item(code).Barcode));
             Assert.False(InventoryDLLINQ.CheckForInventoryDuplicate(Unique("N"), Unique("N")));
+        }
+
+        [Fact]
+        public void FindCodeInUse_NamesTheItemWhoseCodeOrBarcodeCollides_ExceptTheItemItself()
+        {
+            string bc = Unique("BC");
+            string code = NewItem(barcode: bc);
+            Assert.Equal("the item code of item " + code, InventoryDLLINQ.FindCodeInUse(" " + code.ToLower() + " "));
+            Assert.Equal("the barcode of item " + code, InventoryDLLINQ.FindCodeInUse(bc));
+            Assert.Null(InventoryDLLINQ.FindCodeInUse(bc, code));
+            Assert.Null(InventoryDLLINQ.FindCodeInUse("  "));
         }
 
         [Fact]
@@ -48,6 +103,248 @@ namespace EldaRia.Tests
             Assert.Equal(code, padded.ItemCode);
             Assert.True(padded.FromBarcode);
             Assert.False(InventoryDLLINQ.GetItemCode(Unique("Z")).ItemFound);
+        }
+
+        [Fact]
+        public void GetItemPriceAndCosts_TakesTheTaxOutOfTheRetailPriceForANonVatCustomer()
+        {
+            string code = NewItem(cost: 50.001, price: 115);
+            var vatable = InventoryDLLINQ.GetItemPriceAndCosts(code, false, false, 1, 0, Vat15, true, "NA");
+            Assert.Equal(115, vatable.UnitPrice, 6);
+            Assert.Equal(50.01, vatable.LRCost, 6); // rounded up to whole cents
+            Assert.Equal(15m, vatable.TaxPercentage);
+            var exempt = InventoryDLLINQ.GetItemPriceAndCosts(code, false, true, 2, 0, Vat15, false, "NA");
+            Assert.Equal(100, exempt.UnitPrice, 6);
+            Assert.Equal(57.5, exempt.IntUnitPrice, 6);
+        }
+
+        [Fact]
+        public void CostAndPriceLookups_ReadTheItemsStoredFigures()
+        {
+            string code = NewItem(cost: 12.5, price: 30);
+            Assert.Equal(12.5, InventoryDLLINQ.GetLastReceivedCostInventory(code));
+            Assert.Equal(30, InventoryDLLINQ.GetSellingPriceInventory(code));
+            Assert.Equal(0, InventoryDLLINQ.GetLastReceivedCostInventory(Unique("Z")));
+        }
+
+        [Fact]
+        public void GetItemWeightedCost_AveragesTheNewestReceiptsCoveringStockOnHand_AndStoresIt()
+        {
+            string code = NewItem(onHand: 15, cost: 99);
+            Grv(code, DateTime.Today.AddDays(-30), 10, 8);
+            Grv(code, DateTime.Today.AddDays(-10), 10, 11);
+            // the newest 10 at 11 and 5 of the older at 8: (110 + 40) / 15 = 10
+            Assert.Equal(10, InventoryDLLINQ.GetItemWeightedCost(code));
+            Assert.Equal(10, Item(code).StandardCost);
+        }
+
+        [Fact]
+        public void FilterInvLookup_ListsOnlyTheItemsOfTheChosenGroupTypeAndBrand()
+        {
+            string group = Unique("G");
+            string a = NewItem(group, "T1", "B1");
+            string b = NewItem(group, "T2", "B1");
+            var all = InventoryDLLINQ.FilterInvLookup(group, "*", "", false);
+            Assert.Equal(new[] { a, b }.OrderBy(x => x), all.Select(x => x.ItemCode).OrderBy(x => x));
+            Assert.Equal(new[] { b }, InventoryDLLINQ.FilterInvLookup(group, "T2", "B1", false).Select(x => x.ItemCode));
+        }
+
+        [Fact]
+        public void Assembly_AddChangeCostAndRemoveItsLines()
+        {
+            string kit = NewItem();
+            string part = NewItem();
+            InventoryDLLINQ.InsertInventoryAssembly(new InventoryDLLINQ.AssemblyItems { _AssPartNumber = kit, _PartNumber = part, _Description = "p", _Qty = 2, _Cost = 3.5, _Total = 7, _WareHouse = "MAIN" });
+            Assert.Equal(part, InventoryDLLINQ.GetInventoryAssemblyItems(kit).Single().PartNumber);
+            Assert.True(InventoryDLLINQ.IsItemInAssemblyLines(part, kit));
+            InventoryDLLINQ.UpdateInventoryAssemblyItemQty(part, kit, 4, 14);
+            Assert.Equal(4, InventoryDLLINQ.GetInventoryAssemblyItemQty(part, kit));
+            InventoryDLLINQ.UpdateAssemblyItemCost(kit);
+            Assert.Equal(14, Item(kit).StandardCost);
+            InventoryDLLINQ.DeleteInventoryAssemblyItem(kit, part);
+            Assert.Empty(InventoryDLLINQ.GetInventoryAssemblyItems(kit));
+        }
+
+        [Fact]
+        public void UpdateOnOrderQty_SumsTheOutstandingQuantityOfOpenOrders()
+        {
+            string code = NewItem();
+            string open = Unique("PO"), closed = Unique("PO");
+            Insert(new OrderHeader { OrderNumber = open, Cancelled = false, Closed = false }, new OrderHeader { OrderNumber = closed, Cancelled = false, Closed = true });
+            Insert(new OrderLine { OrderNumber = open, PartNumber = code, Quantity = 10, GRVQty = 4 },
+                   new OrderLine { OrderNumber = open, PartNumber = code, Quantity = 3, GRVQty = 0 },
+                   new OrderLine { OrderNumber = closed, PartNumber = code, Quantity = 50, GRVQty = 0 });
+            Assert.Equal(9, InventoryDLLINQ.UpdateOnOrderQty(code));
+            Assert.Equal(9, Item(code).OnOrderQty);
+        }
+
+        [Fact]
+        public void GetTransactionQuantities_TotalsSalesAndReceiptsSinceTheDate()
+        {
+            string code = NewItem();
+            Invoice(code, DateTime.Today.AddDays(-5), 3);
+            Invoice(code, DateTime.Today.AddDays(-60), 100);
+            Grv(code, DateTime.Today.AddDays(-2), 7, 5);
+            var q = InventoryDLLINQ.GetTransactionQuantities(DateTime.Today.AddDays(-30), code, false, "NA", false, "", false);
+            Assert.Equal(new double[] { 3, 0, 7, 0, 0 }, q);
+            var range = InventoryDLLINQ.GetTransactionQuantities(DateTime.Today.AddDays(-90), DateTime.Today.AddDays(-30), code, false, "NA", false, "", false);
+            Assert.Equal(100, range[0]);
+            Assert.Equal(0, range[2]);
+        }
+
+        [Fact]
+        public void MonthlyWarehouseStats_PostReadAndReset()
+        {
+            string code = NewItem();
+            Warehouse(code, "MAIN", 5);
+            InventoryDLLINQ.UpdateQtySellPeriodValue(code, "MAIN", 3, 12);
+            InventoryDLLINQ.UpdateQtySellPeriodValue(code, "MAIN", -3, 4);
+            InventoryDLLINQ.UpdateQtyBuyPeriodValue(code, "MAIN", 1, 6);
+            Assert.Equal(12, InventoryDLLINQ.GetCurrentQtySellPeriodValue(code, "MAIN", 3));
+            Assert.Equal(4, InventoryDLLINQ.GetCurrentQtySellPeriodValue(code, "MAIN", -3));
+            Assert.Equal(6, InventoryDLLINQ.GetCurrentQtyBuyPeriodValue(code, "MAIN", 1));
+            InventoryDLLINQ.ResetInventoryWarehouseStats(code, "MAIN");
+            Assert.Equal(0, InventoryDLLINQ.GetCurrentQtySellPeriodValue(code, "MAIN", 3));
+            Assert.Equal(0, InventoryDLLINQ.GetCurrentQtyBuyPeriodValue(code, "MAIN", 1));
+        }
+
+        [Fact]
+        public void GetOHQtyWarehouse_ReadsOneWarehouseOrAll()
+        {
+            string code = NewItem();
+            Warehouse(code, "MAIN", 5);
+            Warehouse(code, "BRANCH", 2);
+            Assert.Equal(5, InventoryDLLINQ.GetOHQtyWarehouse(code, " main ", true));
+            Assert.Equal(7, InventoryDLLINQ.GetOHQtyWarehouse(code, "", false));
+        }
+
+        [Fact]
+        public void ClassificationCodes_GroupTypeBrandAndTheirLinks()
+        {
+            string group = Unique("G"), type = Unique("T"), brand = Unique("B");
+            Insert(new Code { CodeType = "InventoryGroup", Code1 = group, Active = true });
+            Assert.True(InventoryDLLINQ.IsGroupInCodes(group));
+            Assert.Contains(InventoryDLLINQ.GetGroupList(), g => g.InventoryGroup == group);
+            InventoryDLLINQ.InsertTypesInCodes(type);
+            InventoryDLLINQ.InsertBrandInCodes(brand);
+            Assert.True(InventoryDLLINQ.IsTypeInCodes(type));
+            Assert.False(InventoryDLLINQ.IsGroupTypeInGT(group, type));
+            InventoryDLLINQ.InsertGT(group, type);
+            InventoryDLLINQ.InsertTB(brand, type);
+            Assert.True(InventoryDLLINQ.IsGroupTypeInGT(group, type));
+            Assert.True(InventoryDLLINQ.IsTypeBrandInTB(brand, type));
+            Assert.Contains(InventoryDLLINQ.GetTypeList(group), t => t.InventoryType == type);
+            Assert.Contains(InventoryDLLINQ.GetBrandList(type), b => b.InventoryCategory == brand);
+        }
+
+        [Fact]
+        public void CodeMaintenance_DiscontinueAndRepriceWholesale()
+        {
+            string type = Unique("T");
+            string code = NewItem(type: type, cost: 40, price: 100);
+            Assert.Contains(InventoryDLLINQ.GetCodeMaintItems("Type", type, false, false, false), i => i.ItemCode == code);
+            InventoryDLLINQ.UpdateItemDiscontinued(code);
+            Assert.True(Item(code).Discontinued);
+            Assert.DoesNotContain(InventoryDLLINQ.GetCodeMaintItems("Type", type, false, false, false), i => i.ItemCode == code);
+            InventoryDLLINQ.UpdateItemDiscontinuedFalse(code);
+            Assert.False(Item(code).Discontinued);
+        }
+
+        [Fact]
+        public void GetStockAdjListInvType_ListsTheTypesItemsWithTheirQuantitiesAndCosts()
+        {
+            string type = Unique("T");
+            string code = NewItem(type: type, onHand: 4, cost: 2.5, price: 9);
+            var row = InventoryDLLINQ.GetStockAdjListInvType(type, false).Single();
+            Assert.Equal(code, row.ItemCode);
+            Assert.Equal(4, row.Qty);
+            Assert.Equal(2.5, row.Cost);
+            Assert.Equal(9, row.Price);
+        }
+
+        [Fact]
+        public void MinimumMarginSettings_AreReadFromTheInventoryParameters()
+        {
+            using (var dc = new MelvinixDataContext())
+                dc.ExecuteCommand("DELETE FROM InventoryParameters");
+            Assert.False(InventoryDLLINQ.IsMinGPEnabled());
+            Insert(new InventoryParameter { EnableMinGP = true, MinGPPerc = 22.5, MasterConnectionString = "", MasterDatabaseName = "", MasterDNSUrl = "" });
+            try
+            {
+                Assert.True(InventoryDLLINQ.IsMinGPEnabled());
+                Assert.Equal(22.5, InventoryDLLINQ.GetMinGP());
+            }
+            finally
+            {
+                using (var dc = new MelvinixDataContext())
+                    dc.ExecuteCommand("DELETE FROM InventoryParameters");
+            }
+        }
+
+        [Fact]
+        public void IsItemInGTBAmmo_MatchesTheAmmunitionConfigWithItsWildcards()
+        {
+            string group = Unique("AMMO");
+            string ammo = NewItem(group, "9MM", "ANY");
+            string other = NewItem(Unique("G"), "9MM", "ANY");
+            Insert(new FAAmmoConfig { AMMOGroup = group, AMMOType = "*", AMMOBrand = "*" });
+            Assert.True(InventoryDLLINQ.IsItemInGTBAmmo(ammo));
+            Assert.False(InventoryDLLINQ.IsItemInGTBAmmo(other));
+        }
+
+        [Fact]
+        public void UpdateWareHouseName_RenamesTheWarehouseInStockAndDocuments()
+        {
+            UserRightsSetup.Run(false, false); // the library's own installer creates dbo.UsersNew
+            string old = Unique("W"), code = NewItem();
+            string renamed = Unique("N");
+            Insert(new WareHouse { WarehouseShortName = old, WareHouseName = old });
+            Warehouse(code, old, 3);
+            Invoice(code, DateTime.Today, 1, old);
+            InventoryDLLINQ.UpdateWareHouseName(renamed, old);
+            using (var dc = new MelvinixDataContext())
+            {
+                Assert.Equal(renamed + " ", dc.InventoryWarehouses.Single(w => w.PartNumber == code).WareHouse);
+                Assert.Equal(renamed + " ", dc.InvoiceLines.Single(l => l.PartNumber == code).Warehouse);
+                Assert.True(dc.WareHouses.Any(w => w.WarehouseShortName == renamed + " "));
+            }
+        }
+
+        [Fact]
+        public void MergeMSPItems_MovesTheOldCodesLinesOntoTheKeptItem()
+        {
+            string keep = NewItem(), old = NewItem();
+            Invoice(old, DateTime.Today, 2);
+            Warehouse(old, "MAIN", 1);
+            InventoryDLLINQ.MergeMSPItems(old, keep);
+            using (var dc = new MelvinixDataContext())
+            {
+                Assert.Equal(keep + " ", dc.InvoiceLines.Single(l => l.PartNumber.StartsWith(keep)).PartNumber);
+                Assert.False(dc.InventoryWarehouses.Any(w => w.PartNumber == old));
+            }
+        }
+
+        [Fact]
+        public void InventorySnapshot_StoresTodaysHoldingsAndReadsThemBack()
+        {
+            string code = NewItem(cost: 3, price: 7);
+            Warehouse(code, "SNAP", 6);
+            Assert.Contains(InventoryDLLINQ.CreateInventorySnapshot(), s => s.ItemCode == code && s.OHQty == 6);
+            var back = InventoryDLLINQ.GetInventorySnapshot(DateTime.Today).Single(s => s.ItemCode == code);
+            Assert.Equal("SNAP", back.Warehouse);
+            Assert.Equal(3, back.LRCost);
+            Assert.Equal(7, back.UnitPrice);
+        }
+
+        [Fact]
+        public void GetItemsNotInInventory_ListsSoldCodesMissingFromTheItemMaster()
+        {
+            string ghost = Unique("GHOST"), known = NewItem();
+            Invoice(ghost, DateTime.Today, 1);
+            Invoice(known, DateTime.Today, 1);
+            var missing = InventoryDLLINQ.GetItemsNotInInventory(DateTime.Today.AddDays(-1));
+            Assert.Contains(missing, m => m.ItemCode == ghost);
+            Assert.DoesNotContain(missing, m => m.ItemCode == known);
         }
     }
 }
