@@ -49,10 +49,19 @@ namespace EldaRia.Tests
                 return dc.Inventories.Single(i => i.PartNumber == code);
         }
 
+        static void Change(string code, Action<Inventory> change)
+        {
+            using (var dc = new MelvinixDataContext())
+            {
+                change(dc.Inventories.Single(i => i.PartNumber == code));
+                dc.SubmitChanges();
+            }
+        }
+
         static void Grv(string item, DateTime delivered, double qty, double price)
         {
             string grv = Unique("GRV");
-            Insert(new GRVHeader { GRVNumber = grv, DeliveryDate = delivered, IsConsignment = false });
+            Insert(new GRVHeader { GRVNumber = grv, DeliveryDate = delivered, IsConsignment = false, DiscountPerc = 0 });
             Insert(new GRVLine { GRVNumber = grv, PartNumber = item, Qty = qty, Price = price, Warehouse = "MAIN" });
         }
 
@@ -119,6 +128,28 @@ namespace EldaRia.Tests
         }
 
         [Fact]
+        public void GetItemPriceAndCosts_UsesTheWholesalePriceForAWholesaleItem_AndTheSpecialPriceInsideItsWindow()
+        {
+            string code = NewItem(price: 115);
+            Change(code, i => { i.IsWholesale = true; i.WholesalePrice = 80; i.SpecialPrice = 92; i.SpecialPriceFromDate = DateTime.Now.AddDays(-1); i.SpecialPriceToDate = DateTime.Now.AddDays(1); });
+            Assert.Equal(80, InventoryDLLINQ.GetItemPriceAndCosts(code, true, false, 1, 0, Vat15, true, "NA").UnitPrice, 6);
+            Assert.Equal(92, InventoryDLLINQ.GetItemPriceAndCosts(code, false, false, 1, 0, Vat15, true, "NA").UnitPrice, 6);
+        }
+
+        [Fact]
+        public void AliasLookupAndAliasCost_FindTheOwningItem_AndRoundTheAliasFiguresUpToCents()
+        {
+            string code = NewItem(), alias = Unique("AL");
+            Insert(new InventoryAlia { Itemcode = code, Alias = alias, AliasBarcode = alias + "B", AltCost = 3.331, AltSelling = 9.991, LastReceivedDate = DateTime.Today, LastSellingDate = DateTime.Today });
+            var found = InventoryDLLINQ.GetItemCode(alias);
+            Assert.True(found.ItemFound && found.IsAlias);
+            Assert.Equal(code, found.ItemCode);
+            Assert.Equal(alias, found.AliasItemCode);
+            Assert.Equal(new[] { 3.34, 10.0 }, InventoryDLLINQ.GetAliasCostAndSelling(alias));
+            Assert.Equal(new[] { 0.0, 0.0 }, InventoryDLLINQ.GetAliasCostAndSelling(Unique("Z")));
+        }
+
+        [Fact]
         public void CostAndPriceLookups_ReadTheItemsStoredFigures()
         {
             string code = NewItem(cost: 12.5, price: 30);
@@ -136,6 +167,17 @@ namespace EldaRia.Tests
             // the newest 10 at 11 and 5 of the older at 8: (110 + 40) / 15 = 10
             Assert.Equal(10, InventoryDLLINQ.GetItemWeightedCost(code));
             Assert.Equal(10, Item(code).StandardCost);
+        }
+
+        [Fact]
+        public void GetItemActualCostInvQty_RollsStockBackToTheDate_AndCostsItFromTheReceiptsUpToThen()
+        {
+            string code = NewItem(onHand: 10);
+            Grv(code, DateTime.Today.AddDays(-60), 10, 7);
+            Grv(code, DateTime.Today.AddDays(-30), 10, 5);
+            Invoice(code, DateTime.Today.AddDays(-5), 3);
+            // 13 on hand at the date: the newest 10 at 5 and 3 of the older at 7 = 71 / 13
+            Assert.Equal(5.46, InventoryDLLINQ.GetItemActualCostInvQty(code, 1, DateTime.Today.AddDays(-20)));
         }
 
         [Fact]
@@ -248,6 +290,24 @@ namespace EldaRia.Tests
             Assert.DoesNotContain(InventoryDLLINQ.GetCodeMaintItems("Type", type, false, false, false), i => i.ItemCode == code);
             InventoryDLLINQ.UpdateItemDiscontinuedFalse(code);
             Assert.False(Item(code).Discontinued);
+        }
+
+        [Fact]
+        public void UpdateItemWholesalePrice_KeepsTheMarkUpOnTheNewCost_RoundedToASellingPrice()
+        {
+            string code = NewItem(cost: 70);
+            Change(code, i => i.WholesalePrice = 100);
+            InventoryDLLINQ.UpdateItemWholesalePrice(code, 60); // 40% on 70 = 98, sold at 99
+            Assert.Equal(99, Item(code).WholesalePrice);
+        }
+
+        [Fact]
+        public void InsertInventoryLineCustom_ImportsAnItemWithItsWholesalePriceInTheWholeNumberColumn()
+        {
+            string code = Unique("IMP");
+            InventoryDLLINQ.InsertInventoryLineCustom(new InventoryDLLINQ.InventoryData { ItemCode = code, Description = "imported", Barcode = code, InventoryGroup = "G", InventoryType = "T", InventoryCategory = "B", Location = "", UnitPrice = 20, WholesalePrice = 15.4, LastUpDate = DateTime.Now });
+            Assert.Equal(15, Item(code).WholesalePrice);
+            Assert.Equal("VAT", Item(code).TaxType);
         }
 
         [Fact]
