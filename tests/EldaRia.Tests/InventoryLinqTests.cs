@@ -235,6 +235,20 @@ namespace EldaRia.Tests
         }
 
         [Fact]
+        public void CalcLeadTimeDemand_UsesSalesHistoryForPastMonthsAndTheStatisticsAfter_WithGrowth()
+        {
+            string code = NewItem();
+            DateTime from = DateTime.Today.AddMonths(-3);
+            Invoice(code, from.AddDays(1), 20);
+            double[] stats = Enumerable.Repeat(20.0, 12).ToArray();
+            stats[6] = 0;
+            var demand = InventoryDLLINQ.CalcLeadTimeDemand(3, stats, 5, from, code);
+            Assert.Equal(21, demand[0]); // 20 sold in the first month, plus 5%
+            Assert.Equal(21, demand[11]);
+            Assert.Equal(2, demand[6]); // an empty month plans a tenth of itself and the next: 2.1
+        }
+
+        [Fact]
         public void MonthlyWarehouseStats_PostReadAndReset()
         {
             string code = NewItem();
@@ -290,6 +304,8 @@ namespace EldaRia.Tests
             Assert.DoesNotContain(InventoryDLLINQ.GetCodeMaintItems("Type", type, false, false, false), i => i.ItemCode == code);
             InventoryDLLINQ.UpdateItemDiscontinuedFalse(code);
             Assert.False(Item(code).Discontinued);
+            InventoryDLLINQ.UpdateItemExpired(code, true);
+            Assert.DoesNotContain(InventoryDLLINQ.FilterInvLookup("*", type, "*", false), i => i.ItemCode == code);
         }
 
         [Fact]
