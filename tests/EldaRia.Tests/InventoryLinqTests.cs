@@ -218,6 +218,10 @@ namespace EldaRia.Tests
                    new OrderLine { OrderNumber = closed, PartNumber = code, Quantity = 50, GRVQty = 0 });
             Assert.Equal(9, InventoryDLLINQ.UpdateOnOrderQty(code));
             Assert.Equal(9, Item(code).OnOrderQty);
+            string alias = Unique("AL");
+            Insert(new OrderLine { OrderNumber = open, PartNumber = code, AliasItemcode = alias, Quantity = 5, GRVQty = 1 });
+            Assert.Equal(4, InventoryDLLINQ.UpdateAliasOnOrderQty(alias));
+            Assert.Equal(0, InventoryDLLINQ.UpdateOnOrderQty(NewItem()));
         }
 
         [Fact]
@@ -227,8 +231,18 @@ namespace EldaRia.Tests
             Invoice(code, DateTime.Today.AddDays(-5), 3);
             Invoice(code, DateTime.Today.AddDays(-60), 100);
             Grv(code, DateTime.Today.AddDays(-2), 7, 5);
+            string ibt = Unique("IBT");
+            Insert(new TransfersIBTHeader { IBTNumber = ibt, IBTDate = DateTime.Today.AddDays(-1) });
+            Insert(new TransfersIBTLine { IBTNumber = ibt, PartNumber = code, OHTransQty = 4, ConsTransQty = 1, Warehouse = "MAIN" });
+            string cn = Unique("CN");
+            using (var dc = new MelvinixDataContext())
+            {
+                dc.ExecuteCommand("INSERT INTO CreditNoteHeader (CreditNoteNumber, CreditNoteDate) VALUES ({0}, {1})", cn, DateTime.Today.AddDays(-3));
+                dc.ExecuteCommand("INSERT INTO CreditNoteLine (CreditNoteNumber, PartNumber, Quantity, Warehouse) VALUES ({0}, {1}, 2, 'MAIN')", cn, code);
+            }
             var q = InventoryDLLINQ.GetTransactionQuantities(DateTime.Today.AddDays(-30), code, false, "NA", false, "", false);
-            Assert.Equal(new double[] { 3, 0, 7, 0, 0 }, q);
+            Assert.Equal(new double[] { 3, 0, 7, 2, 4 }, q);
+            Assert.Equal(1, InventoryDLLINQ.GetTransactionQuantities(DateTime.Today.AddDays(-30), code, false, "NA", false, "", true)[4]);
             var range = InventoryDLLINQ.GetTransactionQuantities(DateTime.Today.AddDays(-90), DateTime.Today.AddDays(-30), code, false, "NA", false, "", false);
             Assert.Equal(100, range[0]);
             Assert.Equal(0, range[2]);
