@@ -263,6 +263,23 @@ namespace EldaRia.Tests
         }
 
         [Fact]
+        public void GetSupplierInventoryItems_ListsTheSuppliersItemsWithTheirMarkUpExcludingVat()
+        {
+            string group = Unique("G");
+            string code = NewItem(group, cost: 50, price: 115);
+            var saved = AppSession.TaxTypes;
+            AppSession.TaxTypes = Vat15;
+            try
+            {
+                var row = InventoryDLLINQ.GetSupplierInventoryItems("0", group, "*", "*", false).Single();
+                Assert.Equal(code, row.ItemCode);
+                Assert.Equal(100, row.CurrentMarkUp); // 115 less VAT is 100, twice the cost of 50
+                Assert.Empty(InventoryDLLINQ.GetSupplierInventoryItems(Unique("S"), group, "*", "*", false));
+            }
+            finally { AppSession.TaxTypes = saved; }
+        }
+
+        [Fact]
         public void MonthlyWarehouseStats_PostReadAndReset()
         {
             string code = NewItem();
