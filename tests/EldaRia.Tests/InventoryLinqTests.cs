@@ -287,6 +287,10 @@ namespace EldaRia.Tests
             InventoryDLLINQ.UpdateQtySellPeriodValue(code, "MAIN", 3, 12);
             InventoryDLLINQ.UpdateQtySellPeriodValue(code, "MAIN", -3, 4);
             InventoryDLLINQ.UpdateQtyBuyPeriodValue(code, "MAIN", 1, 6);
+            InventoryDLLINQ.UpdateSalesPeriodValue(code, "MAIN", -12, 250.5);
+            InventoryDLLINQ.UpdateCostPeriodValue(code, "MAIN", 2, 80);
+            Assert.Equal(250.5, InventoryDLLINQ.GetCurrentSalesPeriodValue(code, "MAIN", -12));
+            Assert.Equal(80, InventoryDLLINQ.GetCurrentCostPeriodValue(code, "MAIN", 2));
             Assert.Equal(12, InventoryDLLINQ.GetCurrentQtySellPeriodValue(code, "MAIN", 3));
             Assert.Equal(4, InventoryDLLINQ.GetCurrentQtySellPeriodValue(code, "MAIN", -3));
             Assert.Equal(6, InventoryDLLINQ.GetCurrentQtyBuyPeriodValue(code, "MAIN", 1));
