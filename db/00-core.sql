@@ -832,7 +832,7 @@ CREATE TABLE [dbo].[Inventory] (
     [ID] Int IDENTITY(1,1) NOT NULL,
     [IsWholesale] Bit NOT NULL DEFAULT 0,
     [InventoryDivision] NVarChar(MAX) NULL,
-    [Discontinued] Int NULL,
+    [Discontinued] Bit NULL,
     [Deleted] Bit NOT NULL DEFAULT 0,
     [OnOrderQty] Float NULL,
     [OnHandQty] Float NULL,
