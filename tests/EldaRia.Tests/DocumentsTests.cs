@@ -482,5 +482,85 @@ namespace EldaRia.Tests
             Assert.Equal(20.0, Convert.ToDouble(Col("OrderLine", "ROQ", "OrderNumber = @p0", po)));
             Assert.Contains(TransactionsDLLinq.GetOpenPurchaseOrders("tester"), x => x.OrderNumber == po);
         }
+        [Fact]
+        public void Invoice_LinesSerialTransactionsAndCloseCancelAnnotate()
+        {
+            string inv = Unique("INV"), cust = Unique("C"), serial = Unique("S");
+            InsertRow("InvoiceHeader", new { InvoiceNumber = inv, CustomerNumber = cust, InvoiceDate = new DateTime(2030, 3, 4), TransactionClosed = false, Inclusive = 115.0 });
+            InvoiceDL.InsertInvoiceLine(inv, "P1", "Part", 1, 100, 100, 0, 100, 60, 60, "MAIN", serial, 0, 0, 0, 0, 15);
+            Assert.True(InvoiceDL.IsInInvoiceLine(inv, "P1"));
+            InvoiceDL.UpdateInvoiceLineQty(inv, "P1");
+            Assert.Equal(2.0, Convert.ToDouble(Col("InvoiceLine", "Quantity", "InvoiceNumber = @p0", inv)));
+            InvoiceDL.DeleteFromInvLine("P1", inv);
+            Assert.False(InvoiceDL.IsInInvoiceLine(inv, "P1"));
+
+            InvoiceDL.SerialTransactionInsert("MAIN", serial, InvoiceDL.TransType.INVOICE, "P1", "tester", inv);
+            Assert.Equal(inv, Col("SerialTransaction", "TransactionNumber", "SerialNumber = @p0 AND TransactionType = 'INVOICE'", serial));
+            InvoiceDL.SerialTransactionDelete("MAIN", serial, InvoiceDL.TransType.INVOICE);
+            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM SerialTransaction WHERE SerialNumber = @p0", serial)));
+
+            Assert.Equal(new DateTime(2030, 3, 4), InvoiceDL.GetInvoiceDate(inv).Date);
+            Assert.Equal(115.0, InvoiceDL.GetInvoiceInclusive(inv));
+            Assert.Contains(InvoiceDL.GetInvoiceNumbers(cust), x => x.InvoiceNumber == inv);
+            Assert.False(InvoiceDL.IsInvoiceClosed(inv));
+            InvoiceDL.UpdateInvoiceTransClosed(inv);
+            Assert.True(InvoiceDL.IsInvoiceClosed(inv));
+            InvoiceDL.UpdateInvoiceNotes(inv, "note");
+            InvoiceDL.UpdateInvoiceCancelled(inv, "boss", "void");
+            Assert.True(Convert.ToBoolean(Col("InvoiceHeader", "Cancelled", "InvoiceNumber = @p0", inv)));
+            Assert.Equal("void", Col("InvoiceHeader", "Notes", "InvoiceNumber = @p0", inv));
+            Assert.True(InvoiceDL.UpdateInvoiceSalesPerson(inv, "Ann"));
+            Assert.Equal("Ann", InvoiceDL.GetInvoiceSalesPerson(inv));
+        }
+
+        [Fact]
+        public void SupplierConsignment_MovementsGiveTheBalanceAndTheUsageIsMarkedPaid()
+        {
+            string sup = Unique("S"), part = Unique("P");
+            InsertRow("Inventory", new { PartNumber = part, ConsOHQty = 7.0 });
+            Consignment.InsertConsignments("G1", Consignment.DocType.GRV, part, 10, 5, 50, "NONE", sup, "MAIN", 50, "", false, "", "", "");
+            Consignment.InsertConsignments("I1", Consignment.DocType.INVOICE, part, 3, 5, 15, "NONE", sup, "MAIN", 15, "", false, "", "", "");
+            Assert.Equal(7.0, Consignment.GetSupplierItemConsQty(part, sup));
+            var total = Assert.Single(Consignment.GetConsignmentTotals(sup));
+            Assert.Equal(part, total.PartNumber);
+            Assert.Equal(5.0, total.LastReceivedCost);
+
+            Consignment.UpdateUsageInvPaid(sup, "CI9");
+            Assert.True(Convert.ToBoolean(Col("Consignments", "Paid", "DocumentNo = 'I1' AND SupplierNumber = @p0", sup)));
+            Assert.False(Convert.ToBoolean(Col("Consignments", "Paid", "DocumentNo = 'G1' AND SupplierNumber = @p0", sup)));
+            Assert.Equal("CI9", Col("Consignments", "ConsInvNo", "DocumentNo = 'I1' AND SupplierNumber = @p0", sup));
+        }
+        [Fact]
+        public void IBT_ProcessingMovesStockChargesTheBranchCustomerAndMarksItProcessed()
+        {
+            string ibt = Unique("IBT"), part = Unique("P"), cust = Unique("C");
+            EmptyPool("RECEIPT", "ReceiptNumberPrefix", "RC", "ReceiptNumberStart", 300);
+            InsertRow("Inventory", new { PartNumber = part, NonStockItem = false, OnHandQty = 5.0 });
+            InsertRow("InventoryWarehouse", new { PartNumber = part, Warehouse = "MAIN", OnHandQty = 5.0 });
+            InsertRow("TransfersIBTHeader", new { IBTNumber = ibt, CustomerNumber = cust, Inclusive = 46.0 });
+            var header = new TransfersIBTHeader { IBTNumber = ibt, CustomerNumber = cust, CustomerName = "Branch two", Inclusive = 46.0 };
+            var line = new TransfersIBTLine { IBTNumber = ibt, PartNumber = part, Warehouse = "MAIN", OHTransQty = 2, UnitCost = 20, Total = 46 };
+            bool firearms;
+            AppSession.UserName = "tester"; // the signed-in user the audit entry names
+            TransfersDL.ProcessIBT(header, new List<TransfersIBTLine> { line }, new List<TransfersIBTSerialNumber>(), "BR1", "BR2", false, "BR1", "D1", out firearms);
+
+            Assert.False(firearms);
+            Assert.Equal(3.0, Convert.ToDouble(Col("InventoryWarehouse", "OnHandQty", "PartNumber = @p0", part)));
+            Assert.Equal(3.0, Convert.ToDouble(Col("Inventory", "OnHandQty", "PartNumber = @p0", part)));
+            Assert.True(Convert.ToBoolean(Col("TransfersIBTHeader", "Processed", "IBTNumber = @p0", ibt)));
+            Assert.Equal(46.0, Convert.ToDouble(Scalar("SELECT SUM(Amount) FROM Journal WHERE Client = @p0", cust)));
+            Assert.Equal("0", Slot("RECEIPT", 1));
+        }
+        [Fact]
+        public void Invoice_SerialsAreAddedFoundAndRemoved()
+        {
+            string inv = Unique("INV"), serial = Unique("S");
+            InvoiceDL.InvoiceSerialInsert("P1", "MAIN", serial, inv, 12);
+            Assert.True(InvoiceDL.IsInInvoiceSerialLine(inv, "P1", serial));
+            Assert.Equal(12, InvoiceDL.GetSerialNumberFAREGID("P1", serial, inv));
+            Assert.Equal(serial, CreditNoteDL.GetInvoiceSerialItemNumber(inv, "P1"));
+            InvoiceDL.InvoiceSerialDelete(inv, "P1", serial);
+            Assert.False(InvoiceDL.IsInInvoiceSerialLine(inv, "P1", serial));
+        }
     }
 }
