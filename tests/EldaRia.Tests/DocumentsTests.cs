@@ -383,6 +383,14 @@ namespace EldaRia.Tests
                 Assert.Contains(session.GetTransferRequests(TransfersSession.TransferRequestFilter.Incomplete), x => x.TRNumber == tr);
                 Assert.DoesNotContain(session.GetTransferRequests(TransfersSession.TransferRequestFilter.Completed), x => x.TRNumber == tr);
             }
+            TransfersDL.MarkTransferRequestSent(tr, " BR1");
+            TransfersDL.CancelTransferRequest(tr, " BR1", "no stock");
+            using (var session = new TransfersSession())
+            {
+                var cancelled = session.GetTransferRequests(TransfersSession.TransferRequestFilter.Cancelled).Single(x => x.TRNumber == tr);
+                Assert.True(cancelled.RequestSent);
+                Assert.Equal("no stock", cancelled.CancelReason);
+            }
 
             // Inter-warehouse transfer lines.
             InsertRow("IWTHeader", new { IWTNumber = iwt, TransactionClosed = false });
@@ -561,6 +569,21 @@ namespace EldaRia.Tests
             Assert.Equal(serial, CreditNoteDL.GetInvoiceSerialItemNumber(inv, "P1"));
             InvoiceDL.InvoiceSerialDelete(inv, "P1", serial);
             Assert.False(InvoiceDL.IsInInvoiceSerialLine(inv, "P1", serial));
+        }
+        [Fact]
+        public void SalesCommission_IsTheSalespersonsShareOfTheInvoiceLinesLessVat()
+        {
+            string user = Unique("U"), inv = Unique("INV"), part = Unique("P");
+            InsertRow("Users", new { Username = user, CommissionPerc = 10.0 });
+            if (Convert.ToInt32(Scalar("SELECT COUNT(*) FROM Parameters")) == 0) InsertRow("Parameters", new { QuoteHeader = "" });
+            Scalar("UPDATE Parameters SET VATPercentage = 15");
+            InsertRow("Inventory", new { PartNumber = part });
+            InsertRow("InvoiceHeader", new { InvoiceNumber = inv, SalesMan = user, ClosedDate = new DateTime(2030, 5, 10), InvoiceDate = new DateTime(2030, 5, 10), IsWholesale = false });
+            InsertRow("InvoiceLine", new { InvoiceNumber = inv, PartNumber = part });
+            Scalar("UPDATE InvoiceLine SET [Discounted Total] = 200 WHERE InvoiceNumber = @p0", inv);
+
+            InvoiceDL.CalcComm(new DateTime(2030, 5, 1), new DateTime(2030, 5, 31), user);
+            Assert.Equal(17.0, Convert.ToDouble(Col("InvoiceHeader", "CommPayable", "InvoiceNumber = @p0", inv)));
         }
     }
 }
