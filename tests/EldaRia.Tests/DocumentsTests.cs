@@ -549,8 +549,10 @@ namespace EldaRia.Tests
             var header = new TransfersIBTHeader { IBTNumber = ibt, CustomerNumber = cust, CustomerName = "Branch two", Inclusive = 46.0 };
             var line = new TransfersIBTLine { IBTNumber = ibt, PartNumber = part, Warehouse = "MAIN", OHTransQty = 2, UnitCost = 20, Total = 46 };
             bool firearms;
+            string user = AppSession.UserName;
             AppSession.UserName = "tester"; // the signed-in user the audit entry names
-            TransfersDL.ProcessIBT(header, new List<TransfersIBTLine> { line }, new List<TransfersIBTSerialNumber>(), "BR1", "BR2", false, "BR1", "D1", out firearms);
+            try { TransfersDL.ProcessIBT(header, new List<TransfersIBTLine> { line }, new List<TransfersIBTSerialNumber>(), "BR1", "BR2", false, "BR1", "D1", out firearms); }
+            finally { AppSession.UserName = user; }
 
             Assert.False(firearms);
             Assert.Equal(3.0, Convert.ToDouble(Col("InventoryWarehouse", "OnHandQty", "PartNumber = @p0", part)));
@@ -584,6 +586,24 @@ namespace EldaRia.Tests
 
             InvoiceDL.CalcComm(new DateTime(2030, 5, 1), new DateTime(2030, 5, 31), user);
             Assert.Equal(17.0, Convert.ToDouble(Col("InvoiceHeader", "CommPayable", "InvoiceNumber = @p0", inv)));
+        }
+        [Fact]
+        public void SupplierConsignment_UsageReportGroupsTheSoldItemsWithTheirMarkUp()
+        {
+            string sup = Unique("S"), part = Unique("P");
+            var taxTypes = AppSession.TaxTypes;
+            AppSession.TaxTypes = new List<TaxType> { new TaxType { TType = "VAT", Percentage = 15 } };
+            InsertRow("Inventory", new { PartNumber = part, Description = "Consigned", TaxType = "VAT", StandardCost = 80.0, LastReceivedCost = 80.0, UnitPrice = 115.0,
+                WholesalePrice = 0, SpecialPrice = 0.0, Units = 1, Clearance = false, NotTally = false, InventoryType = "STOCK" });
+            Consignment.InsertConsignments("I1", Consignment.DocType.INVOICE, part, 3, 80, 240, "NONE", sup, "MAIN", 240, "", false, "", "", "");
+            Consignment.InsertConsignments("C1", Consignment.DocType.CREDIT, part, -1, 80, -80, "NONE", sup, "MAIN", -80, "", false, "", "", "");
+
+            var line = Assert.Single(Consignment.GetConsignmentUsageInfoNew(sup, Consignment.DocType.INVOICE, false));
+            Assert.Equal(2.0, line.TransQty);
+            Assert.Equal(160.0, line.TransTotal);
+            Assert.Equal(25.0, line.CurrentMarkUp);
+            Assert.Empty(Consignment.GetConsignmentUsageInfoNew(sup, Consignment.DocType.GRV, false));
+            AppSession.TaxTypes = taxTypes;
         }
     }
 }
