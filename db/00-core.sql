@@ -242,15 +242,38 @@ CREATE TABLE [dbo].[CreditExchangeHeader] (
     PRIMARY KEY ([ID])
 )
 GO
+-- CreditNoteHeader as CreditNoteHeader.cs maps it (HistoryModel's eight-column mapping is a subset).
 CREATE TABLE [dbo].[CreditNoteHeader] (
+    [ID] Int IDENTITY(1,1) NOT NULL,
     [CreditNoteNumber] NVarChar(50) NOT NULL DEFAULT N'',
     [InvoiceNumber] NVarChar(50) NULL,
+    [JobNumber] NVarChar(50) NULL,
+    [OrderNumber] NVarChar(50) NULL,
     [User] NVarChar(50) NULL,
     [CreditNoteDate] DateTime NULL,
     [CustomerNumber] NVarChar(50) NULL,
+    [CustomerName] NVarChar(100) NULL,
+    [AccountNumber] NVarChar(50) NULL,
+    [Address1] NVarChar(50) NULL,
+    [Address2] NVarChar(50) NULL,
+    [Address3] NVarChar(50) NULL,
+    [Address4] NVarChar(50) NULL,
+    [AddressCode] NVarChar(50) NULL,
     [Warehouse] NVarChar(50) NULL,
+    [Salesman] NVarChar(50) NULL,
+    [Notes] NText NULL,
+    [NoVat] Bit NOT NULL DEFAULT 0,
+    [Printed] Bit NOT NULL DEFAULT 0,
+    [IsWholeSale] Bit NOT NULL DEFAULT 0,
+    [SubTotal] Float NOT NULL DEFAULT 0,
+    [Exclusive] Float NOT NULL DEFAULT 0,
+    [VAT] Float NULL,
     [Inclusive] Float NULL,
-    [Salesman] NVarChar(50) NULL
+    [UseAddr2] Bit NULL,
+    [Posted] Bit NOT NULL DEFAULT 0,
+    [Rounding] Float NOT NULL DEFAULT 0,
+    [IsConsignment] Bit NOT NULL DEFAULT 0,
+    PRIMARY KEY ([ID])
 )
 GO
 CREATE TABLE [dbo].[CreditNoteLine] (
@@ -2401,6 +2424,7 @@ CREATE TABLE [dbo].[InventoryTransaction] (
     [DateTime] NVarChar(30) NULL,
     [ID] Int IDENTITY(1,1) NOT NULL,
     [Posted] Bit NOT NULL DEFAULT 0,
+    [QtyAfter] Float NULL,
     PRIMARY KEY ([ID])
 )
 GO

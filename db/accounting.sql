@@ -63,46 +63,4 @@ ALTER TABLE dbo.AccConfig ADD
     CreditEFTBankAccount NVARCHAR(50) NOT NULL CONSTRAINT DF_AccConfig_CreditEFTBankAccount DEFAULT (N'((0000/000))');
 GO
 
--- db/00-core.sql makes CreditNoteHeader from the eight-column mapping in HistoryModel/CustomerModel.cs; the posting
--- rules read the table as CreditNoteHeader.cs maps it (ID, Exclusive, VAT, ...).
-IF COL_LENGTH('dbo.CreditNoteHeader', 'ID') IS NULL
-BEGIN
-    DROP TABLE dbo.CreditNoteHeader;
-    CREATE TABLE dbo.CreditNoteHeader (
-        [ID] Int NOT NULL IDENTITY(1,1) PRIMARY KEY,
-        [CreditNoteNumber] NVarChar(50) NOT NULL DEFAULT (''),
-        [InvoiceNumber] NVarChar(50),
-        [JobNumber] NVarChar(50),
-        [OrderNumber] NVarChar(50),
-        [User] NVarChar(50),
-        [CreditNoteDate] DateTime,
-        [CustomerNumber] NVarChar(50),
-        [CustomerName] NVarChar(100),
-        [AccountNumber] NVarChar(50),
-        [Address1] NVarChar(50),
-        [Address2] NVarChar(50),
-        [Address3] NVarChar(50),
-        [Address4] NVarChar(50),
-        [AddressCode] NVarChar(50),
-        [Warehouse] NVarChar(50),
-        [Salesman] NVarChar(50),
-        [Notes] NText,
-        [NoVat] Bit NOT NULL DEFAULT (0),
-        [Printed] Bit NOT NULL DEFAULT (0),
-        [IsWholeSale] Bit NOT NULL DEFAULT (0),
-        [SubTotal] Float NOT NULL DEFAULT (0),
-        [Exclusive] Float NOT NULL DEFAULT (0),
-        [VAT] Float,
-        [Inclusive] Float,
-        [UseAddr2] Bit,
-        [Posted] Bit NOT NULL DEFAULT (0),
-        [Rounding] Float NOT NULL DEFAULT (0),
-        [IsConsignment] Bit NOT NULL DEFAULT (0)
-    );
-END
-GO
 
--- The stock adjustment rule posts the change that InventoryDL.cs logs with the quantity it left.
-IF COL_LENGTH('dbo.InventoryTransaction', 'QtyAfter') IS NULL
-    ALTER TABLE dbo.InventoryTransaction ADD QtyAfter FLOAT NULL;
-GO

@@ -21,10 +21,6 @@ CREATE TABLE dbo.InventorySupplier (
 GO
 CREATE INDEX IX_InventorySupplier_SupplierNumber ON dbo.InventorySupplier (SupplierNumber)
 GO
--- InventoryDL.InsertStockAdjustment writes the stock figure after the move.
-IF COL_LENGTH('dbo.InventoryTransaction', 'QtyAfter') IS NULL
-    ALTER TABLE dbo.InventoryTransaction ADD QtyAfter float NULL
-GO
 -- InventoryDL.InsertCodeLinksGT inserts without a column list, type first and group second: the table holds
 -- its columns in that order (the entity class maps them by name).
 DROP TABLE dbo.CodeLinksGT

@@ -21,7 +21,3 @@ GO
 -- UpdateWareHouseName also renames the warehouse on quotes; the QuoteHeader entity maps no Warehouse column.
 ALTER TABLE [dbo].[QuoteHeader] ADD [Warehouse] NVarChar(50) NULL
 GO
--- The stock totals (GetTransactionQuantities, GetCreditQtyForPeriod) filter credit notes on the header's consignment
--- flag, which the CreditNoteHeader entity maps (Bit NOT NULL) but db/00-core.sql lacks.
-ALTER TABLE [dbo].[CreditNoteHeader] ADD [IsConsignment] Bit NOT NULL DEFAULT 0
-GO

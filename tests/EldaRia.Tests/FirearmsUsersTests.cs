@@ -130,11 +130,14 @@ namespace EldaRia.Tests
             return FirearmsDL.GetFARegID(serial, reg);
         }
 
-        // Entities whose text columns are NOT NULL get "" where the test gives nothing.
+        // Entities whose text and date columns are NOT NULL get "" and today where the test gives nothing.
         static T Filled<T>(T entity)
         {
-            foreach (var p in typeof(T).GetProperties().Where(p => p.PropertyType == typeof(string) && p.CanWrite))
-                if (p.GetValue(entity) == null) p.SetValue(entity, "");
+            foreach (var p in typeof(T).GetProperties().Where(p => p.CanWrite))
+            {
+                if (p.PropertyType == typeof(string) && p.GetValue(entity) == null) p.SetValue(entity, "");
+                if (p.PropertyType == typeof(DateTime) && (DateTime)p.GetValue(entity) == default(DateTime)) p.SetValue(entity, DateTime.Today);
+            }
             return entity;
         }
 
@@ -241,6 +244,32 @@ namespace EldaRia.Tests
 
             Assert.True(FirearmsLINQ.UpdateFirearmRegisterSupplierInfo(id, "Supplier Two", "3 Hill Rd", "700303", "S002"));
             Assert.Equal("Supplier Two", Row(id).NAME);
+        }
+
+        [Fact]
+        public void RegisteredFirearmIsPutUpForAuctionWithItsFee()
+        {
+            string serial = Unique("SN"), part = Unique("P");
+            int id = Register(serial, Unique("R"));
+            using (var dc = new MelvinixDataContext())
+            {
+                dc.Inventories.InsertOnSubmit(Filled(new Inventory { PartNumber = part, Description = "Rifle", UnitPrice = 1000, LastReceivedCost = 600 }));
+                dc.InventorySerialNumbers.InsertOnSubmit(Filled(new InventorySerialNumber { PartNumber = part, Warehouse = "HQ", SerialNumber = serial, FARegID = id, Objecttype = "STOCK" }));
+                if (!dc.WBGConfigs.Any()) dc.WBGConfigs.InsertOnSubmit(Filled(new WBGConfig { AuctionFee = 7.5 }));
+                dc.SubmitChanges();
+                dc.WBGConfigs.First().AuctionFee = 7.5;
+                dc.SubmitChanges();
+            }
+            Assert.True(WBGAuctionDL.AddFAToAuction(id, "tester"));
+            using (var dc = new MelvinixDataContext())
+            {
+                var listed = dc.WBGFirearms.Single(w => w.FARegID == id);
+                Assert.Equal(75.00m, listed.AuctionFee);
+                Assert.Equal("STOCK", listed.Status);
+                Assert.Equal("AUCTION", dc.InventorySerialNumbers.Single(x => x.FARegID == id).Objecttype);
+                Assert.True(dc.FIREARMSALLs.Single(f => f.ID == id).OnAuction);
+            }
+            Assert.False(WBGAuctionDL.AddFAToAuction(id + 100000, "tester"));
         }
 
         [Fact]
