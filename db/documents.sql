@@ -20,9 +20,6 @@ ALTER TABLE [dbo].[CCVLine] ADD [Description] NVarChar(MAX) NULL, [POQty] Float 
 GO
 ALTER TABLE [dbo].[CreditNoteLine] ADD [InvoiceNumber] NVarChar(50) NULL
 GO
-ALTER TABLE [dbo].[CreditNoteHeader] ADD [CustomerName] NVarChar(100) NULL, [Address1] NVarChar(50) NULL,
-    [Address2] NVarChar(50) NULL, [Address3] NVarChar(50) NULL, [Address4] NVarChar(50) NULL, [AddressCode] NVarChar(50) NULL
-GO
 
 -- InvoiceSerials again, in the column order of the positional insert in InvoiceDL.InvoiceSerialInsert
 -- (part, warehouse, serial, invoice, firearm register id), like CCVSerials and CreditNoteSerials.
