@@ -110,63 +110,7 @@ namespace EldaRia
                }
            }
 
-           /// <summary>
-           /// Clears the ShortSupply flag on every GRV line with this part number, not on just one
-           /// line. If nothing matches, nothing changes and no error is raised.
-           /// </summary>
-           public static void GRVLineUpdateShortSupply(string GRVNumber, string ItemCode)
-           {
-               ConfigurationManager.RefreshSection("connectionStrings");
-               string connectionString = DbConfig.MainConnectionString;
-               try
-               {
-                   using (SqlConnection cnn = new SqlConnection(connectionString))
-                   {
-                       cnn.Open();
-                       string sqlText;
-                       sqlText = "UPDATE GRVLine set ShortSupply = 0  WHERE GRVNumber = @GRVNumber and PartNumber = @ItemCode";
-                       SqlCommand cmd = new SqlCommand(sqlText, cnn);
-                       cmd.CommandType = CommandType.Text;
-                       cmd.Parameters.AddWithValue("@GRVNumber", GRVNumber ?? "");
-                       cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
-                       cmd.ExecuteNonQuery();
-                       cnn.Close();
-                   }
-               }
-               catch (SqlException)
-               {
 
-               }
-           }
-
-           /// <summary>
-           /// Clears the NotONotR flag on every matching GRV line. It has the same scope and silent
-           /// no-match behaviour as the short-supply update above.
-           /// </summary>
-           public static void GRVLineUpdateNotONotR(string GRVNumber, string ItemCode)
-           {
-               ConfigurationManager.RefreshSection("connectionStrings");
-               string connectionString = DbConfig.MainConnectionString;
-               try
-               {
-                   using (SqlConnection cnn = new SqlConnection(connectionString))
-                   {
-                       cnn.Open();
-                       string sqlText;
-                       sqlText = "UPDATE GRVLine set NotONotR = 0  WHERE GRVNumber = @GRVNumber and PartNumber = @ItemCode";
-                       SqlCommand cmd = new SqlCommand(sqlText, cnn);
-                       cmd.CommandType = CommandType.Text;
-                       cmd.Parameters.AddWithValue("@GRVNumber", GRVNumber ?? "");
-                       cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
-                       cmd.ExecuteNonQuery();
-                       cnn.Close();
-                   }
-               }
-               catch (SqlException)
-               {
-
-               }
-           }
 
             /// <summary>
             /// Marks every line for this part on the document as dispatched. If the part appears on

@@ -44,29 +44,6 @@ namespace EldaRia
             }
         }
 
-        public static void DeleteConsignmentsGRVItem(string GRVNumber, string Itemcode)
-        {
-            ConfigurationManager.RefreshSection("connectionStrings");
-            string constr = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-
-            try
-            {
-                using (SqlConnection conn = new SqlConnection(constr))
-                {
-                    conn.Open();
-                    string sqlsc = "DELETE FROM Consignments WHERE DocumentNo = @DocumentNo AND PartNumber = @PartNumber";
-                    SqlCommand nd = new SqlCommand(sqlsc, conn);
-                    nd.CommandType = CommandType.Text;
-                    nd.Parameters.AddWithValue("@DocumentNo", GRVNumber ?? string.Empty);
-                    nd.Parameters.AddWithValue("@PartNumber", Itemcode ?? string.Empty);
-                    nd.ExecuteNonQuery();
-                    conn.Close();
-                }
-            }
-            catch (SqlException)
-            {
-            }
-        }
         #endregion
 
         #region Get Item Supplier Number

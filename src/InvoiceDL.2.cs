@@ -56,45 +56,6 @@ namespace EldaRia
 
         }
 
-        public static void InvoiceSerialDelete(string InvoiceNumber, string ItemCode, string SerialNumber)
-        {
-
-
-
-
-            ConfigurationManager.RefreshSection("connectionStrings");
-
-            string strConnString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-
-            try
-            {
-
-                using (SqlConnection conn = new SqlConnection(strConnString))
-                {
-                    conn.Open();
-
-
-                    string sql = "DELETE FROM InvoiceSerials WHERE InvoiceNumber = @InvoiceNumber AND PartNumber = @ItemCode AND SerialNumber = @SerialNumber";
-                    SqlCommand cmd = new SqlCommand(sql, conn);
-                    cmd.CommandType = System.Data.CommandType.Text;
-                    cmd.Parameters.AddWithValue("@InvoiceNumber", InvoiceNumber ?? "");
-                    cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
-                    cmd.Parameters.AddWithValue("@SerialNumber", SerialNumber ?? "");
-
-                    cmd.ExecuteNonQuery();
-
-                    conn.Close();
-
-                 
-
-                }
-            }
-            catch (SqlException)
-            {
-              
-            }
-
-        }
 
         public static void InvoiceSerialInsert(string ItemCode, string Warehouse, string SerialNumber, string InvoiceNumber, int FARegID)
         {
@@ -333,50 +294,6 @@ namespace EldaRia
 
 
 
-        public static void SerialTransactionDelete(string Warehouse, string SerialNumber, TransType TransT)
-        {
-
-
-
-
-
-            ConfigurationManager.RefreshSection("connectionStrings");
-
-            string strConnString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-
-            try
-            {
-
-                using (SqlConnection conn = new SqlConnection(strConnString))
-                {
-                    conn.Open();
-
-
-                    // Every row for this serial, warehouse and type is removed, whichever
-                    // transaction number it had.
-                    string sql = "DELETE FROM SerialTransaction WHERE SerialNumber = @SerialNumber AND " +
-                                " Warehouse = @Warehouse AND TransactionType = @TransType";
-                    SqlCommand cmd = new SqlCommand(sql, conn);
-                    cmd.CommandType = System.Data.CommandType.Text;
-                    cmd.Parameters.AddWithValue("@SerialNumber", SerialNumber ?? "");
-                    cmd.Parameters.AddWithValue("@Warehouse", Warehouse ?? "");
-                    // This matches on the enum name, the same text SerialTransactionInsert stores.
-                    cmd.Parameters.AddWithValue("@TransType", TransT.ToString());
-
-                    cmd.ExecuteNonQuery();
-
-                    conn.Close();
-
-                 
-
-                }
-            }
-            catch (SqlException )
-            {
-              
-            }
-
-        }
 
         /// <summary>
         /// Returns 0 when the invoice is not found or the query fails.
@@ -614,53 +531,6 @@ namespace EldaRia
             }
         }
 
-        /// <summary>
-        /// Also marks the quote's transaction as closed, whatever value is passed for Invoiced.
-        /// </summary>
-        public static void UpdateQuoteInvoiced(string QuoteNumber, string InvoiceNumber, int Invoiced)
-        {
-
-            try
-            {
-
-
-                ConfigurationManager.RefreshSection("connectionStrings");
-
-                string strConnString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-
-                try
-                {
-
-                    using (SqlConnection conn = new SqlConnection(strConnString))
-                    {
-                        conn.Open();
-
-
-                        string sql = "UPDATE QuoteHeader SET Invoiced  = @Invoiced, InvoiceNumber  = @InvoiceNumber, TransactionClosed = 1  WHERE  QuoteNumber = @QuoteNumber";
-                        SqlCommand cmd = new SqlCommand(sql, conn);
-                        cmd.CommandType = System.Data.CommandType.Text;
-                        cmd.Parameters.AddWithValue("@Invoiced", Invoiced);
-                        cmd.Parameters.AddWithValue("@InvoiceNumber", InvoiceNumber ?? "");
-                        cmd.Parameters.AddWithValue("@QuoteNumber", QuoteNumber ?? "");
-
-                        cmd.ExecuteNonQuery();
-
-                        conn.Close();
-
-                    }
-                }
-                catch (SqlException )
-                {
-                  
-                }
-
-            }
-            catch (SqlException )
-            {
-              
-            }
-
-        }
 
         /// <summary>
         /// Sets the flag only. No amounts change.
@@ -929,49 +799,6 @@ namespace EldaRia
             }
         }
 
-        public static void UpdateInvoiceTransClosed(string InvoiceNumber)
-        {
-
-            try
-            {
-
-
-                ConfigurationManager.RefreshSection("connectionStrings");
-
-                string strConnString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-
-                try
-                {
-
-                    using (SqlConnection conn = new SqlConnection(strConnString))
-                    {
-                        conn.Open();
-
-
-                        // ClosedDate takes the database server's clock, and CalcComm selects
-                        // invoices by this date.
-                        string sql = "UPDATE InvoiceHeader SET TransactionClosed  = 1, ClosedDate = GETDATE() WHERE  InvoiceNumber = @InvoiceNumber";
-                        SqlCommand cmd = new SqlCommand(sql, conn);
-                        cmd.CommandType = System.Data.CommandType.Text;
-                        cmd.Parameters.AddWithValue("@InvoiceNumber", InvoiceNumber ?? "");
-
-                        cmd.ExecuteNonQuery();
-
-                        conn.Close();
-
-                    }
-                }
-                catch (SqlException )
-                {
-                   
-                }
-
-            }
-            catch (SqlException )
-            {
-              
-            }
-        }
 
 
         /// <summary>

@@ -274,62 +274,7 @@ namespace EldaRia
             }
         }
 
-        /// <summary>
-        /// Resets the goods-received fields of every line on the order to zero and not complete. It
-        /// pairs with UpdatePONOGRV, which resets the header. The two run on separate connections,
-        /// so a failure between them can leave lines and header disagreeing.
-        /// </summary>
-        public static void UpdatePOLineNOGRV(string OrderNumber)
-        {
-            ConfigurationManager.RefreshSection("connectionStrings");
-            string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
 
-            try
-            {
-                using (SqlConnection con = new SqlConnection(connectionString))
-                {
-                    con.Open();
-                    string command = "UPDATE OrderLine SET MovementQty = 0, GRVComplete = 0, GRVQty = 0   WHERE OrderNumber = @OrderNumber";
-                    SqlCommand Cmd = new SqlCommand(command, con);
-                    Cmd.CommandType = CommandType.Text;
-                    Cmd.Parameters.AddWithValue("@OrderNumber", OrderNumber ?? string.Empty);
-                    Cmd.ExecuteNonQuery();
-                    con.Close();
-                }
-            }
-            catch (SqlException exp)
-            {
-
-            }
-        }
-
-        /// <summary>
-        /// Reopens the order header. It clears Closed, GRV, GRVCount and Completed, so the order
-        /// appears again in GetPONumbersIncomplete.
-        /// </summary>
-        public static void UpdatePONOGRV(string OrderNumber)
-        {
-            ConfigurationManager.RefreshSection("connectionStrings");
-            string connectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
-
-            try
-            {
-                using (SqlConnection con = new SqlConnection(connectionString))
-                {
-                    con.Open();
-                    string command = "UPDATE OrderHeader SET Closed = 0, GRV = 0, GRVCount = 0 , Completed = 0  WHERE OrderNumber = @OrderNumber";
-                    SqlCommand Cmd = new SqlCommand(command, con);
-                    Cmd.CommandType = CommandType.Text;
-                    Cmd.Parameters.AddWithValue("@OrderNumber", OrderNumber ?? string.Empty);
-                    Cmd.ExecuteNonQuery();
-                    con.Close();
-                }
-            }
-            catch (SqlException exp)
-            {
-
-            }
-        }
 
 
 

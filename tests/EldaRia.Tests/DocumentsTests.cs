@@ -329,6 +329,16 @@ namespace EldaRia.Tests
             GRV.UpdateGRVImportCostsDone(grv);
             Assert.Contains(GRV.GetGRVNumbers(), x => x.GRVNumber == grv);
 
+            // A return to the supplier gets its CCV order header once.
+            string ccvOrder = Unique("PO");
+            GRV.InsertPOrderHeaderCCV(ccvOrder, "S1", "Supplier", 0);
+            GRV.InsertPOrderHeaderCCV(ccvOrder, "S1", "Supplier", 0);
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM OrderHeader WHERE OrderNumber = @p0", ccvOrder)));
+            Assert.Equal("CCV", Col("OrderHeader", "Notes", "OrderNumber = @p0", ccvOrder));
+            Scalar("UPDATE GRVLine SET ShortSupply = 1 WHERE GRVNumber = @p0", grv);
+            CCVGIN.GRVLineUpdateShortSupply(grv, part);
+            Assert.False(Convert.ToBoolean(Col("GRVLine", "ShortSupply", "GRVNumber = @p0", grv)));
+
             GRV.GRVLineDeleteAll(grv);
             GRV.GRVHeaderDelete(grv);
             Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM GRVHeader WHERE GRVNumber = @p0", grv)));
