@@ -380,6 +380,16 @@ namespace EldaRia.Tests
             var m = Security.GetModules().Single(x => x.Name == name);
             Assert.True(m.Active);
             Assert.False(m.DisabledByLicense);
+
+            // A module the licence state switches off is reported inactive.
+            Licensing.LicenseManager.Current.Disabled.Add(name);
+            try
+            {
+                m = Security.GetModules().Single(x => x.Name == name);
+                Assert.False(m.Active);
+                Assert.True(m.DisabledByLicense);
+            }
+            finally { Licensing.LicenseManager.Current.Disabled.Remove(name); }
         }
     }
 }
