@@ -267,6 +267,14 @@ namespace EldaRia.Tests
             Assert.True(FinancialDLLinq.IsAccInvoiceMialEnabled());
             Assert.False(FinancialDLLinq.IsItemInGTBDepositRequired(U("P"), out double perc));
             Assert.Equal(0, perc);
+            string part = U("P");
+            using (var dc = new MelvinixDataContext())
+            {
+                dc.Inventories.InsertOnSubmit(Filled(new Inventory { PartNumber = part, InventoryGroup = "gtb " }));
+                dc.SubmitChanges();
+            }
+            Assert.True(FinancialDLLinq.IsItemInGTBDepositRequired(part, out perc));
+            Assert.Equal(10, perc);
         }
 
         [Fact]
