@@ -106,13 +106,6 @@ namespace EldaRia.Tests
             Scalar("DELETE FROM NumberPool WHERE NUMBERTYPE = 'CUSTCONS'");
             Assert.Throws<InvalidOperationException>(() => NumberPool.GetNextItemNumber(NumberPool.NumberType.CUSTCONS));
         }
-        /// <summary>An entity with every unset text column filled with "" (the columns are NOT NULL).</summary>
-        static T Filled<T>(T entity)
-        {
-            foreach (var p in typeof(T).GetProperties().Where(p => p.PropertyType == typeof(string) && p.CanWrite && p.GetValue(entity) == null))
-                p.SetValue(entity, "");
-            return entity;
-        }
 
         [Fact]
         public void NumberpoolDLLinq_ChecksOutTheSmallestFreeNumberAndCleanUpFreesCheckedOutSlots()
@@ -139,11 +132,11 @@ namespace EldaRia.Tests
             // that Run opens and closes inside the completed scope throws on Close.
             Func<MelvinixDataContext> open = () => { var d = new MelvinixDataContext(); d.Connection.Open(); return d; };
             using (var db = open())
-                InvoiceNumberGuard.InsertNewHeader(db, Filled(new InvoiceHeader { InvoiceNumber = number, TransactionClosed = true }), (n, s) => throw new Exception("renumbered"));
+                InvoiceNumberGuard.InsertNewHeader(db, TestRows.Filled(new InvoiceHeader { InvoiceNumber = number, TransactionClosed = true }), (n, s) => throw new Exception("renumbered"));
 
             string newNumber = null; int slot = 0;
             using (var db = open())
-                InvoiceNumberGuard.InsertNewHeader(db, Filled(new InvoiceHeader { InvoiceNumber = number }), (n, s) => { newNumber = n; slot = s; });
+                InvoiceNumberGuard.InsertNewHeader(db, TestRows.Filled(new InvoiceHeader { InvoiceNumber = number }), (n, s) => { newNumber = n; slot = s; });
             Assert.Equal("GI7000", newNumber);
             Assert.Equal(1, slot);
             Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM InvoiceHeader WHERE InvoiceNumber = @p0", newNumber)));
@@ -379,8 +372,8 @@ namespace EldaRia.Tests
             string tr = Unique("TR"), iwt = Unique("IWT"), list = Unique("SL");
             using (var session = new TransfersSession())
             {
-                session.Insert(Filled(new TransferRequestHeader { TRNumber = tr, FromBranchCode = " BR1" }));
-                session.Insert(Filled(new TransferRequestLine { TRNumber = tr, BranchCode = "BR1", PartNumber = "P1", QTyRequest = 2 }));
+                session.Insert(TestRows.Filled(new TransferRequestHeader { TRNumber = tr, FromBranchCode = " BR1" }));
+                session.Insert(TestRows.Filled(new TransferRequestLine { TRNumber = tr, BranchCode = "BR1", PartNumber = "P1", QTyRequest = 2 }));
                 session.SaveChanges();
             }
             using (var session = new TransfersSession())

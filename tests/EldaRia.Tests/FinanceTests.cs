@@ -26,28 +26,20 @@ namespace EldaRia.Tests
             string no = U("S");
             using (var dc = new MelvinixDataContext())
             {
-                dc.Suppliers.InsertOnSubmit(Filled(new Supplier { SupplierNumber = no, SupplierName = "supplier " + no, PaymentTerms2 = terms, MonthEnd = monthEnd, IsInternational = international }));
+                dc.Suppliers.InsertOnSubmit(TestRows.Filled(new Supplier { SupplierNumber = no, SupplierName = "supplier " + no, PaymentTerms2 = terms, MonthEnd = monthEnd, IsInternational = international }));
                 dc.SubmitChanges();
             }
             return no;
         }
 
         // Blank text, zero and today's date for what the test leaves unset (the table takes no NULLs there).
-        static T Filled<T>(T row)
-        {
-            foreach (var p in typeof(T).GetProperties().Where(p => p.CanWrite))
-                if (p.PropertyType == typeof(string) && p.GetValue(row) == null) p.SetValue(row, "");
-                else if (p.PropertyType == typeof(DateTime) && (DateTime)p.GetValue(row) == default(DateTime)) p.SetValue(row, DateTime.Today);
-                else if (Nullable.GetUnderlyingType(p.PropertyType) is Type t && p.GetValue(row) == null) p.SetValue(row, t == typeof(DateTime) ? DateTime.Today : Activator.CreateInstance(t));
-            return row;
-        }
 
         static string NewCustomer(bool wholesale = false)
         {
             string no = U("C");
             using (var dc = new MelvinixDataContext())
             {
-                dc.Customers.InsertOnSubmit(Filled(new Customer { CustomerNumber = no, CustomerName = "customer " + no, Initial = "a", IsActive = true, IsWholesale = wholesale }));
+                dc.Customers.InsertOnSubmit(TestRows.Filled(new Customer { CustomerNumber = no, CustomerName = "customer " + no, Initial = "a", IsActive = true, IsWholesale = wholesale }));
                 dc.SubmitChanges();
             }
             return no;
@@ -58,7 +50,7 @@ namespace EldaRia.Tests
             using (var dc = new MelvinixDataContext())
             {
                 var p = dc.Parameters.FirstOrDefault();
-                if (p == null) dc.Parameters.InsertOnSubmit(p = Filled(new Parameter()));
+                if (p == null) dc.Parameters.InsertOnSubmit(p = TestRows.Filled(new Parameter()));
                 set(p);
                 dc.SubmitChanges();
             }
@@ -255,10 +247,10 @@ namespace EldaRia.Tests
             using (var dc = new MelvinixDataContext())
             {
                 var d = dc.DepositParametersInvs.FirstOrDefault();
-                if (d == null) dc.DepositParametersInvs.InsertOnSubmit(d = Filled(new DepositParametersInv()));
+                if (d == null) dc.DepositParametersInvs.InsertOnSubmit(d = TestRows.Filled(new DepositParametersInv()));
                 d.EnableMinimumDeposit = true; d.MinimumDepositPerc = 20; d.AllAccInvoices = false; d.EnableAccInvoiceEmail = true;
                 if (!dc.DepositInvConfigs.Any(c => c.DepositGroup == "GTB"))
-                    dc.DepositInvConfigs.InsertOnSubmit(Filled(new DepositInvConfig { DepositGroup = "GTB", DepositType = "*", DepositBrand = "*", PercDeposit = 10 }));
+                    dc.DepositInvConfigs.InsertOnSubmit(TestRows.Filled(new DepositInvConfig { DepositGroup = "GTB", DepositType = "*", DepositBrand = "*", PercDeposit = 10 }));
                 dc.SubmitChanges();
             }
             Assert.True(FinancialDLLinq.GetMinimumInvoiceDepositEnable());
@@ -270,7 +262,7 @@ namespace EldaRia.Tests
             string part = U("P");
             using (var dc = new MelvinixDataContext())
             {
-                dc.Inventories.InsertOnSubmit(Filled(new Inventory { PartNumber = part, InventoryGroup = "gtb " }));
+                dc.Inventories.InsertOnSubmit(TestRows.Filled(new Inventory { PartNumber = part, InventoryGroup = "gtb " }));
                 dc.SubmitChanges();
             }
             Assert.True(FinancialDLLinq.IsItemInGTBDepositRequired(part, out perc));

@@ -130,22 +130,12 @@ namespace EldaRia.Tests
             return FirearmsDL.GetFARegID(serial, reg);
         }
 
-        // Entities whose text and date columns are NOT NULL get "" and today where the test gives nothing.
-        static T Filled<T>(T entity)
-        {
-            foreach (var p in typeof(T).GetProperties().Where(p => p.CanWrite))
-            {
-                if (p.PropertyType == typeof(string) && p.GetValue(entity) == null) p.SetValue(entity, "");
-                if (p.PropertyType == typeof(DateTime) && (DateTime)p.GetValue(entity) == default(DateTime)) p.SetValue(entity, DateTime.Today);
-            }
-            return entity;
-        }
 
         static void LegacyUser(string name, string password, bool maintainer = false)
         {
             using (var dc = new MelvinixDataContext())
             {
-                dc.Users.InsertOnSubmit(Filled(new User { Username = name, Password = password, Active = true, Salesman = true, UserMaintenance = maintainer }));
+                dc.Users.InsertOnSubmit(TestRows.Filled(new User { Username = name, Password = password, Active = true, Salesman = true, UserMaintenance = maintainer }));
                 dc.SubmitChanges();
             }
         }
@@ -178,7 +168,7 @@ namespace EldaRia.Tests
             int id = Register(serial, reg);
             using (var dc = new MelvinixDataContext())
             {
-                dc.FirearmRETLegalOwners.InsertOnSubmit(Filled(new FirearmRETLegalOwner { LegalOwnerName = owner, LegalOwnerIDNo = "7001015000080" }));
+                dc.FirearmRETLegalOwners.InsertOnSubmit(TestRows.Filled(new FirearmRETLegalOwner { LegalOwnerName = owner, LegalOwnerIDNo = "7001015000080" }));
                 dc.SubmitChanges();
             }
             int ownerId = FirearmsDL.GetLegalOwnerID(owner);
@@ -253,9 +243,9 @@ namespace EldaRia.Tests
             int id = Register(serial, Unique("R"));
             using (var dc = new MelvinixDataContext())
             {
-                dc.Inventories.InsertOnSubmit(Filled(new Inventory { PartNumber = part, Description = "Rifle", UnitPrice = 1000, LastReceivedCost = 600 }));
-                dc.InventorySerialNumbers.InsertOnSubmit(Filled(new InventorySerialNumber { PartNumber = part, Warehouse = "HQ", SerialNumber = serial, FARegID = id, Objecttype = "STOCK" }));
-                if (!dc.WBGConfigs.Any()) dc.WBGConfigs.InsertOnSubmit(Filled(new WBGConfig { AuctionFee = 7.5 }));
+                dc.Inventories.InsertOnSubmit(TestRows.Filled(new Inventory { PartNumber = part, Description = "Rifle", UnitPrice = 1000, LastReceivedCost = 600 }));
+                dc.InventorySerialNumbers.InsertOnSubmit(TestRows.Filled(new InventorySerialNumber { PartNumber = part, Warehouse = "HQ", SerialNumber = serial, FARegID = id, Objecttype = "STOCK" }));
+                if (!dc.WBGConfigs.Any()) dc.WBGConfigs.InsertOnSubmit(TestRows.Filled(new WBGConfig { AuctionFee = 7.5 }));
                 dc.SubmitChanges();
                 dc.WBGConfigs.First().AuctionFee = 7.5;
                 dc.SubmitChanges();
