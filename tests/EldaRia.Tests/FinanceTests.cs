@@ -32,8 +32,6 @@ namespace EldaRia.Tests
             return no;
         }
 
-        // Blank text, zero and today's date for what the test leaves unset (the table takes no NULLs there).
-
         static string NewCustomer(bool wholesale = false)
         {
             string no = U("C");
