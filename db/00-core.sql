@@ -4338,6 +4338,7 @@ CREATE TABLE [dbo].[CreditExchangeCreditLine] (
     PRIMARY KEY ([CNLineID])
 )
 GO
+-- TransactionsDLLinq.InsertCreditExchangeInvoiceLine sets no colour, size or alias, so they allow NULL here.
 CREATE TABLE [dbo].[CreditExchangeInvoiceLine] (
     [ILineID] Int IDENTITY(1,1) NOT NULL,
     [CreditExchangeNumber] NVarChar(50) NULL,
@@ -4355,9 +4356,9 @@ CREATE TABLE [dbo].[CreditExchangeInvoiceLine] (
     [ConsQty] Float NULL,
     [TAX] Float NOT NULL DEFAULT 0,
     [IsAlias] Bit NOT NULL DEFAULT 0,
-    [Colour] NVarChar(50) NOT NULL DEFAULT N'',
-    [Size] NVarChar(50) NOT NULL DEFAULT N'',
-    [AliasItemcode] NVarChar(50) NOT NULL DEFAULT N'',
+    [Colour] NVarChar(50) NULL,
+    [Size] NVarChar(50) NULL,
+    [AliasItemcode] NVarChar(50) NULL,
     PRIMARY KEY ([ILineID])
 )
 GO

@@ -477,6 +477,11 @@ namespace EldaRia.Tests
             Assert.Equal(inv, header.InvoiceNumber);
             Assert.Contains(TransactionsDLLinq.GetCredExchHeaderSalesPerson("Ann"), x => x.CreditExchangeNumber == ce);
             Assert.Contains(CreditNoteDL.GetCreditExchNumbers(), x => x.CredExchangeNumber == ce);
+
+            TransactionsDLLinq.InsertCreditExchangeInvoiceLine(ce, "P1", "Replacement item", 2, 50, 100, 0, 100, "MAIN", "", false, 2, 0, 15);
+            Assert.True(TransactionsDLLinq.IsItemInCEInvoiceLine("P1", ce));
+            Assert.Equal(2, TransactionsDLLinq.GetCEInvoiceLineQty("P1", ce));
+            Assert.Single(TransactionsDLLinq.GetCredExchInvLines(ce));
         }
 
         [Fact]
