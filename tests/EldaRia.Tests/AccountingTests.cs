@@ -50,18 +50,7 @@ namespace EldaRia.Tests
             return b;
         }
 
-        static object Scalar(string sql, params object[] args)
-        {
-            using (var conn = new SqlConnection(DbConfig.MainConnectionString))
-            {
-                conn.Open();
-                using (var cmd = new SqlCommand(sql, conn))
-                {
-                    for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
-                    return cmd.ExecuteScalar();
-                }
-            }
-        }
+        static object Scalar(string sql, params object[] args) => TestRows.Scalar(sql, args);
 
         /// <summary>Inserts a row, giving every other NOT NULL column without a default its zero value.</summary>
         static void Insert(string table, object values, params object[] more)

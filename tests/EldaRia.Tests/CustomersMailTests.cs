@@ -26,13 +26,8 @@ namespace EldaRia.Tests
 
         static object Scalar(string sql, params object[] args)
         {
-            using (var c = Open())
-            using (var cmd = new SqlCommand(sql, c))
-            {
-                for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i] ?? DBNull.Value);
-                var v = cmd.ExecuteScalar();
-                return v is DBNull ? null : v;
-            }
+            var v = TestRows.Scalar(sql, args);
+            return v is DBNull ? null : v;
         }
 
         /// <summary>Inserts a row, giving every NOT NULL column the test leaves out an empty value of its type.</summary>

@@ -13,16 +13,7 @@ namespace EldaRia.Tests
     {
         static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
 
-        static object Scalar(string sql, params object[] values)
-        {
-            using (var c = new SqlConnection(DbConfig.MainConnectionString))
-            using (var cmd = new SqlCommand(sql, c))
-            {
-                c.Open();
-                for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
-                return cmd.ExecuteScalar();
-            }
-        }
+        static object Scalar(string sql, params object[] values) => TestRows.Scalar(sql, values);
 
         /// <summary>Inserts a row with the given values; every other NOT NULL column gets 0, '' or today.</summary>
         static void InsertRow(string table, object values)

@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.Linq;
 
 namespace EldaRia.Tests
@@ -16,6 +17,18 @@ namespace EldaRia.Tests
                 else if (p.PropertyType == typeof(DateTime) && (DateTime)p.GetValue(row) == default(DateTime)) p.SetValue(row, DateTime.Today);
                 else if (Nullable.GetUnderlyingType(p.PropertyType) is Type t && p.GetValue(row) == null) p.SetValue(row, t == typeof(DateTime) ? DateTime.Today : Activator.CreateInstance(t));
             return row;
+        }
+
+        /// <summary>Runs SQL on the main connection with the values as @p0, @p1, ... (null as NULL) and returns the first cell.</summary>
+        public static object Scalar(string sql, params object[] values)
+        {
+            using (var c = new SqlConnection(DbConfig.MainConnectionString))
+            using (var cmd = new SqlCommand(sql, c))
+            {
+                c.Open();
+                for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
+                return cmd.ExecuteScalar();
+            }
         }
     }
 }
