@@ -1832,6 +1832,7 @@ CREATE TABLE [dbo].[Files] (
     PRIMARY KEY ([Id])
 )
 GO
+-- FirearmsDL's plain-SQL register inserts set no LastActionDate: it takes the time of the insert.
 CREATE TABLE [dbo].[FIREARMSALL] (
     [ID] Int IDENTITY(1,1) NOT NULL,
     [REG] NVarChar(255) NULL,
@@ -1874,7 +1875,7 @@ CREATE TABLE [dbo].[FIREARMSALL] (
     [FrameMakeFrame] NVarChar(255) NOT NULL DEFAULT N'',
     [ReceiverSerialNumber] NVarChar(255) NOT NULL DEFAULT N'',
     [ReceiverMake] NVarChar(255) NOT NULL DEFAULT N'',
-    [LastActionDate] DateTime NOT NULL,
+    [LastActionDate] DateTime NOT NULL DEFAULT GETDATE(),
     [OnAuction] Bit NOT NULL DEFAULT 0,
     [SupplierNumber] NVarChar(50) NOT NULL DEFAULT N'',
     PRIMARY KEY ([ID])

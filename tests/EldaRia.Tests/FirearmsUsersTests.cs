@@ -162,6 +162,24 @@ namespace EldaRia.Tests
         }
 
         [Fact]
+        public void FirearmsFromASupplierTransferSaleAndStorageAreRegistered()
+        {
+            string c3 = Unique("SN-C3"), c4 = Unique("SN-C4"), r3 = Unique("R"), r4 = Unique("R");
+            FirearmsDL.FirearmsRegisterInsert("Supplier One", "1 Main Rd", "800101", "RIFLE", "M1", ".308", c3, 0, r3);
+            FirearmsDL.FirearmsRegisterInsert("Supplier One", "1 Main Rd", "800101", "PISTOL", "P9", "9mm", c4, 1, r4);
+            Assert.True(FirearmsDL.GetFARegID(c3, r3) > 0);
+            Assert.True(Row(FirearmsDL.GetFARegID(c4, r4)).StorageOnly);
+
+            string t = Unique("SN"), s = Unique("SN"), o = Unique("SN"), rt = Unique("R"), rs = Unique("R"), ro = Unique("R");
+            FirearmsDL.FirearmsRegisterInsertTransfer(rt, "Estate", "2 Side St", "900202", "RIFLE", "M1", ".308", t, "Safe 1");
+            FirearmsDL.FirearmsRegisterInsertSell(rs, "Owner", "2 Side St", "900202", "RIFLE", "M1", ".308", s, "Safe 1");
+            FirearmsDL.FirearmsRegisterInsertStoreOnly(ro, "Owner", "2 Side St", "900202", "RIFLE", "M1", ".308", o, "Safe 1");
+            Assert.True(Row(FirearmsDL.GetFARegID(t, rt)).TransferEstate);
+            Assert.False(Row(FirearmsDL.GetFARegID(s, rs)).StorageOnly);
+            Assert.True(Row(FirearmsDL.GetFARegID(o, ro)).StorageOnly);
+        }
+
+        [Fact]
         public void LegalOwnerAndStoredFirearmAreLinked()
         {
             string owner = Unique("Estate "), serial = Unique("SN"), reg = Unique("R");
