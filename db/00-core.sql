@@ -4319,6 +4319,7 @@ CREATE TABLE [dbo].[QuoteLine] (
     PRIMARY KEY ([ID])
 )
 GO
+-- TransactionsDLLinq.InsertCreditExchangeCreditLines sets no colour, size or alias, so they allow NULL here.
 CREATE TABLE [dbo].[CreditExchangeCreditLine] (
     [CNLineID] Int IDENTITY(1,1) NOT NULL,
     [CreditExchangeNumber] NVarChar(50) NULL,
@@ -4333,9 +4334,9 @@ CREATE TABLE [dbo].[CreditExchangeCreditLine] (
     [Serialnumber] NVarChar(50) NULL,
     [TAX] Float NOT NULL DEFAULT 0,
     [IsAlias] Bit NOT NULL DEFAULT 0,
-    [Colour] NVarChar(50) NOT NULL DEFAULT N'',
-    [Size] NVarChar(50) NOT NULL DEFAULT N'',
-    [AliasItemcode] NVarChar(50) NOT NULL DEFAULT N'',
+    [Colour] NVarChar(50) NULL,
+    [Size] NVarChar(50) NULL,
+    [AliasItemcode] NVarChar(50) NULL,
     PRIMARY KEY ([CNLineID])
 )
 GO

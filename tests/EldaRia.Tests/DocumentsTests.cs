@@ -476,6 +476,17 @@ namespace EldaRia.Tests
         }
 
         [Fact]
+        public void CreditExchange_TheInvoicesLinesBecomeCreditLines()
+        {
+            string ce = Unique("CE"), inv = Unique("INV");
+            Scalar("INSERT INTO InvoiceLine (InvoiceNumber, PartNumber, Description, Quantity, [Discounted Total], CreditQty, Warehouse, TAX) " +
+                "VALUES (@p0, 'PX', 'Item X', 2, 100, 0, 'MAIN', 15), (@p0, 'PY', 'Item Y', 1, 30, 0, 'MAIN', 15)", inv);
+            var lines = TransactionsDLLinq.ProcessNewCreditExchangeCreditLines(inv, ce);
+            Assert.Equal(new[] { "PX", "PY" }, lines.Select(l => l.PartNumber).OrderBy(p => p));
+            Assert.Equal(50.0, lines.Single(l => l.PartNumber == "PX").UnitPrice);
+        }
+
+        [Fact]
         public void PurchaseOrder_HeaderAndLinesWithTheCallersStockFigures()
         {
             string po = Unique("PO");
