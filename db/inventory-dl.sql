@@ -56,3 +56,10 @@ CREATE TABLE dbo.StockListFull (
     POrdered         bit           NULL
 )
 GO
+-- StockList.DeleteStockList deletes its lines by barcode, list and location.
+CREATE TABLE dbo.StockList (
+    Barcode   nvarchar(50) NULL,
+    StockList nvarchar(50) NULL,
+    Location  nvarchar(50) NULL
+)
+GO

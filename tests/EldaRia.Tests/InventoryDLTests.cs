@@ -354,6 +354,15 @@ namespace EldaRia.Tests
         }
 
         [Fact]
+        public void StockList_DeleteTakesOnlyTheLineAtThatLocation()
+        {
+            string list = U("SL");
+            Sql("INSERT INTO [StockList] (Barcode, StockList, Location) VALUES ('B1', @l, 'A1'), ('B1', @l, 'A2')", "@l", list);
+            StockList.DeleteStockList("B1", list, "A1");
+            Assert.Equal("A2", Sql("SELECT Location FROM [StockList] WHERE StockList = @l", "@l", list));
+        }
+
+        [Fact]
         public void SerialNumbers_RegisterAndLogThroughTheContext()
         {
             string p = Item(), s = U("S");
