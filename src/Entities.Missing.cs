@@ -1871,7 +1871,7 @@ namespace EldaRia
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Notes", DbType="NText")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Notes", DbType="NText", UpdateCheck=UpdateCheck.Never)]
 		public string Notes
 		{
 			get
@@ -6488,7 +6488,7 @@ namespace EldaRia
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Notes", DbType="NText")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Notes", DbType="NText", UpdateCheck=UpdateCheck.Never)]
 		public string Notes
 		{
 			get
@@ -8728,7 +8728,7 @@ namespace EldaRia
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Message", DbType="NText")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Message", DbType="NText", UpdateCheck=UpdateCheck.Never)]
 		public string Message
 		{
 			get
@@ -10366,7 +10366,7 @@ namespace EldaRia
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Notes", DbType="NText")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Notes", DbType="NText", UpdateCheck=UpdateCheck.Never)]
 		public string Notes
 		{
 			get
@@ -11578,7 +11578,7 @@ namespace EldaRia
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Message", DbType="NText")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Message", DbType="NText", UpdateCheck=UpdateCheck.Never)]
 		public string Message
 		{
 			get
@@ -11808,7 +11808,7 @@ namespace EldaRia
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TANDC", DbType="NText")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TANDC", DbType="NText", UpdateCheck=UpdateCheck.Never)]
 		public string TANDC
 		{
 			get

@@ -614,6 +614,17 @@ namespace EldaRia.Tests
             Assert.Empty(TasksDL.CheckIfLinkIdRecordExist(link));
         }
 
+        [Fact]
+        public void TasksDL_ATasksNotesAndResponseNotesAreRewritten()
+        {
+            int link = new Random().Next(600000, 900000);
+            TasksDL.InsertToDoNotes(link);
+            TasksDL.UpdateToDoNotesNotes("Phone the client", link);
+            Assert.Equal("Phone the client", Scalar("SELECT Notes FROM ToDoNotes WHERE LinkIDKey = @p0", link));
+            TasksDL.UpdateToDoNotesResponseNotes("Phone the client\nClient called back", link);
+            Assert.Equal("Phone the client\nClient called back", Scalar("SELECT Notes FROM ToDoNotes WHERE LinkIDKey = @p0", link));
+        }
+
         // ----- mail ------------------------------------------------------------------------
 
         static MailStore NewMailStore()
