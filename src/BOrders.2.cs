@@ -24,12 +24,10 @@ namespace EldaRia
                 using (var sqlConnection = new SqlConnection(connectionString))
                 {
                     sqlConnection.Open();
-                    // The INSERT is positional, with no column list. The values must match the
-                    // OrderHeader column count and order exactly, and a change to the table's
-                    // columns breaks this statement. GETDATE() stamps the header with the database
-                    // server's clock, not the client's. The literal 0s and '' fill the columns
-                    // this method does not take as arguments.
-                    string cmdText = "INSERT INTO OrderHeader VALUES (@OrderNumber,@SupplierNumber,@SupplierName,@AccountNumber, @Address1,@Address2,@Address3, @Address4,@AddressCode,@User,@Type,GETDATE(),@SubTotal,@Discount,@Exclusive,@VAT,@Inclusive,@Notes,0,0 ,@WarehouseShortName,@NoVat,0,@RequiredDate,0,'',0,0,@SCurrency,0,0,0,0,@StockList,0,0,0,0,0,0,0,0)";
+                    // GETDATE() stamps the header with the database server's clock, not the
+                    // client's. The literal 0s and '' fill the columns this method does not take
+                    // as arguments.
+                    string cmdText = "INSERT INTO OrderHeader (OrderNumber, SupplierNumber, SupplierName, AccountNumber, Address1, Address2, Address3, Address4, AddressCode, [User], Type, OrderDate, SubTotal, Discount, Exclusive, VAT, Inclusive, Notes, GRV, Closed, WarehouseShortName, NoVat, PPO, EDDate, Cancelled, CancelReason, IsInternational, InternationalCost, SCurrency, Completed, ExchRate, POPO, GRVCount, StockList, IsConsignment, UseAddr2, DiscountPerc, InternationalDiscount) VALUES (@OrderNumber,@SupplierNumber,@SupplierName,@AccountNumber, @Address1,@Address2,@Address3, @Address4,@AddressCode,@User,@Type,GETDATE(),@SubTotal,@Discount,@Exclusive,@VAT,@Inclusive,@Notes,0,0 ,@WarehouseShortName,@NoVat,0,@RequiredDate,0,'',0,0,@SCurrency,0,0,0,0,@StockList,0,0,0,0)";
                     var cmd = new SqlCommand(cmdText, sqlConnection)
                     {
                         CommandType = System.Data.CommandType.Text
@@ -82,10 +80,9 @@ namespace EldaRia
                 using (var sqlConnection = new SqlConnection(connectionString))
                 {
                     sqlConnection.Open();
-                    // The INSERT is positional, like the header insert. The ten arguments, the
-                    // literal 0s in the middle and the trailing 14 must line up with the OrderLine
-                    // column order.
-                    string cmdText = "INSERT INTO OrderLine VALUES (@OrderNumber,@PartNumber,@Description,@Quantity,@IntPrice,@IntTotal,@Price,@Total,@MovementQty,@Warehouse,0,0,@InventoryType,@Qty,@BONumber,14)";
+                    // The literal 0s fill GRVComplete and GRVQty, and the trailing 14 is the TAX
+                    // rate.
+                    string cmdText = "INSERT INTO OrderLine (OrderNumber, PartNumber, Description, Quantity, IntPrice, IntTotal, Price, Total, MovementQty, Warehouse, GRVComplete, GRVQty, InventoryType, BOQty, BONumber, TAX) VALUES (@OrderNumber,@PartNumber,@Description,@Quantity,@IntPrice,@IntTotal,@Price,@Total,@MovementQty,@Warehouse,0,0,@InventoryType,@Qty,@BONumber,14)";
                     var cmd = new SqlCommand(cmdText, sqlConnection)
                     {
                         CommandType = System.Data.CommandType.Text

@@ -748,9 +748,7 @@ namespace EldaRia
         }
 
         /// <summary>
-        /// The INSERT lists no columns, so the 20 values are matched to Payment's columns by
-        /// position. The table's column order must match this list exactly, with the second value
-        /// as the server's current time.
+        /// The PaymentDate is the server's current time, not the PaymentDate passed in.
         /// </summary>
         public static void InsertPaymentLegal(string InvoiceNumber, DateTime PaymentDate, string CustomerNumber,
         string CustomerName, string CustomerAccount, string JobNumber, string User, double AmountDue, double Cash,
@@ -765,9 +763,9 @@ namespace EldaRia
                 using (SqlConnection conn = new SqlConnection(strConnString))
                 {
                     conn.Open();
-                    // Adding, removing or reordering a column in Payment breaks this statement.
-                    // Keep the order here in step with the table.
-                    string SQL = "INSERT INTO Payment " +
+                    string SQL = "INSERT INTO Payment (InvoiceNumber, PaymentDate, CustomerNumber, CustomerName, CustomerAccount, JobNumber, [User], " +
+                                    "AmountDue, Cash, Cheque, CreditCard, Voucher, BankTransfer, Change, [Receipt Number], [Cashed Up], " +
+                                    "[Payment Type], Account, TillNo, CashDrawer, VoucherNumber) " +
                                     "VALUES (@InvoiceNumber" +
                                             ",GETDATE(),@CustomerNumber" +
                                             ",@CustomerName" +

@@ -651,10 +651,9 @@ namespace EldaRia {
     }
 
     /// <summary>
-    /// Inserts an OrderHeader row positionally. The literals between the parameters fill fixed
-    /// columns. These are the creation date and a second date from GETDATE() on the server's clock,
-    /// several zero flags, and an empty string. So the VALUES list must keep exactly the table's
-    /// column order and count.
+    /// Inserts an OrderHeader row. The literals between the parameters fill fixed columns: the
+    /// order date and EDDate from GETDATE() on the server's clock, several zero flags, and an
+    /// empty CancelReason.
     /// </summary>
     public static void InsertPOrderHeader(string OrderNumber, string SupplierNumber, string SupplierName, string AccountNumber, string Address1, string Address2, string Address3, string Address4, string AddressCode, string User, string Type, double SubTotal, double Discount, double Exclusive, double VAT, double Inclusive, string Notes, string WarehouseShortName, int NoVat, string SCurrency, string StockList)
     {
@@ -669,7 +668,7 @@ namespace EldaRia {
                     c.Open();                    
                 // GETDATE() is evaluated by SQL Server, so the stored dates follow the server's
                 // clock and time zone, not the client's.
-                string strSql = "INSERT INTO OrderHeader VALUES (@OrderNumber, @SupplierNumber, @SupplierName, @AccountNumber, @Address1, @Address2, @Address3, @Address4, @AddressCode, @User, @Type, GETDATE(), @SubTotal, @Discount, @Exclusive, @VAT, @Inclusive, @Notes, 0, 0, @WarehouseShortName, @NoVat, 0, GETDATE(), 0, '', 0, 0, @SCurrency, 0, 0, 0, 0, @StockList)";
+                string strSql = "INSERT INTO OrderHeader (OrderNumber, SupplierNumber, SupplierName, AccountNumber, Address1, Address2, Address3, Address4, AddressCode, [User], Type, OrderDate, SubTotal, Discount, Exclusive, VAT, Inclusive, Notes, GRV, Closed, WarehouseShortName, NoVat, PPO, EDDate, Cancelled, CancelReason, IsInternational, InternationalCost, SCurrency, Completed, ExchRate, POPO, GRVCount, StockList) VALUES (@OrderNumber, @SupplierNumber, @SupplierName, @AccountNumber, @Address1, @Address2, @Address3, @Address4, @AddressCode, @User, @Type, GETDATE(), @SubTotal, @Discount, @Exclusive, @VAT, @Inclusive, @Notes, 0, 0, @WarehouseShortName, @NoVat, 0, GETDATE(), 0, '', 0, 0, @SCurrency, 0, 0, 0, 0, @StockList)";
                 System.Data.SqlClient.SqlCommand myCommand = new System.Data.SqlClient.SqlCommand(strSql, c);
                     myCommand.CommandType = System.Data.CommandType.Text;
                 myCommand.Parameters.AddWithValue("@OrderNumber", OrderNumber ?? "");
@@ -706,9 +705,8 @@ namespace EldaRia {
     }
 
     /// <summary>
-    /// Inserts an OrderLine row positionally. The two literal zeros fill the columns between
-    /// Warehouse and InventoryType. Nothing checks that the order header exists; only a database
-    /// constraint would reject an orphan line.
+    /// Inserts an OrderLine row. The two literal zeros fill GRVComplete and GRVQty. Nothing checks
+    /// that the order header exists; only a database constraint would reject an orphan line.
     /// </summary>
     public static void InsertPOrderLine(string OrderNumber, string PartNumber, string Description, double Quantity, double IntPrice, double IntTotal, double Price, double Total, int MovementQty, string Warehouse, string InventoryType)
     {
@@ -721,7 +719,7 @@ namespace EldaRia {
             {
                     //Insert to order line
                     c.Open();                    
-                string strSql = "INSERT INTO OrderLine VALUES (@OrderNumber, @PartNumber, @Description, @Quantity, @IntPrice, @IntTotal, @Price, @Total, @MovementQty, @Warehouse, 0, 0, @InventoryType)";
+                string strSql = "INSERT INTO OrderLine (OrderNumber, PartNumber, Description, Quantity, IntPrice, IntTotal, Price, Total, MovementQty, Warehouse, GRVComplete, GRVQty, InventoryType) VALUES (@OrderNumber, @PartNumber, @Description, @Quantity, @IntPrice, @IntTotal, @Price, @Total, @MovementQty, @Warehouse, 0, 0, @InventoryType)";
                 System.Data.SqlClient.SqlCommand myCommand = new System.Data.SqlClient.SqlCommand(strSql, c);
                     myCommand.CommandType = System.Data.CommandType.Text;
                 myCommand.Parameters.AddWithValue("@OrderNumber", OrderNumber ?? "");

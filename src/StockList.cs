@@ -84,10 +84,10 @@ namespace EldaRia
                 using (System.Data.SqlClient.SqlConnection con = new System.Data.SqlClient.SqlConnection(connectionString))
                 {
                     con.Open();
-                    // The INSERT names no columns, so the eighteen values fill StockTake's columns
-                    // in table order; any added or reordered value must follow the table's column
-                    // order exactly.
-                    System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("INSERT INTO StockTake VALUES (" +
+                    // The eighteen values fill the columns named; the others keep their defaults.
+                    System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("INSERT INTO StockTake (StockTakePeriod, PartNumber, Barcode, Description, " +
+                        "OnHandQty, CountQty, Variance, Location, StandardCost, LastReceivedCost, STDate, Warehouse, InvGroup, InvType, InvBrand, " +
+                        "Finalized, SecCountQty, SecVariance) VALUES (" +
                         "@StockTakePeriod, @PartNumber, @Barcode, @Description, @OnHandQty, @CountQty, @Variance, @Location, " +
                         "@StandardCost, @LastReceivedCost, @STDate, @Warehouse, @InvGroup, @InvType, @InvBrand, " +
                         "@Finalized, @SecCountQty, @SecVariance)", con);

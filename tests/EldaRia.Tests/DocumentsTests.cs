@@ -275,6 +275,26 @@ namespace EldaRia.Tests
         }
 
         [Fact]
+        public void PurchaseOrder_WithTwoLinesIsWritten_FromAStockListAndFromABackOrder()
+        {
+            string po = Unique("PO"), bpo = Unique("PO");
+            StockList.InsertPOrderHeader(po, "S1", "Supplier", "ACC", "a1", "a2", "a3", "a4", "0001", "clerk", "STOCK", 100, 0, 100, 15, 115, "n", "MAIN", 0, "ZAR", "L1");
+            StockList.InsertPOrderLine(po, "P1", "Part", 2, 0, 0, 10, 20, 2, "MAIN", "STOCK");
+            StockList.InsertPOrderLine(po, "P2", "Part", 8, 0, 0, 10, 80, 8, "MAIN", "STOCK");
+            Assert.Equal("L1", Col("OrderHeader", "StockList", "OrderNumber = @p0", po));
+            Assert.Equal(115.0, Convert.ToDouble(Col("OrderHeader", "Inclusive", "OrderNumber = @p0", po)));
+            Assert.Equal(100.0, Convert.ToDouble(Col("OrderLine", "SUM(Total)", "OrderNumber = @p0", po)));
+
+            BOrders.InsertPOrderHeader(bpo, "S1", "Supplier", "ACC", "a1", "a2", "a3", "a4", "0001", "clerk", "BORDER", 50, 0, 50, 7.5, 57.5, "n", "MAIN", 0, "ZAR", "L2", new DateTime(2030, 1, 2));
+            BOrders.InsertPOrderLine(bpo, "P1", "Part", 5, 0, 0, 10, 50, 5, "MAIN", "STOCK", 5, "BO1");
+            BOrders.InsertPOrderLine(bpo, "P2", "Part", 1, 0, 0, 0, 0, 1, "MAIN", "STOCK", 1, "BO1");
+            Assert.Equal(new DateTime(2030, 1, 2), Col("OrderHeader", "EDDate", "OrderNumber = @p0", bpo));
+            Assert.Equal("L2", Col("OrderHeader", "StockList", "OrderNumber = @p0", bpo));
+            Assert.Equal(2, Convert.ToInt32(Col("OrderLine", "COUNT(*)", "OrderNumber = @p0 AND BONumber = 'BO1'", bpo)));
+            Assert.Equal(5.0, Convert.ToDouble(Col("OrderLine", "BOQty", "OrderNumber = @p0 AND PartNumber = 'P1'", bpo)));
+        }
+
+        [Fact]
         public void PurchaseOrder_LinesAreAddedCountedRemovedAndTheOrderClosed()
         {
             string po = Unique("PO");

@@ -399,6 +399,14 @@ namespace EldaRia.Tests
         }
 
         [Fact]
+        public void InsertPaymentLegal_WritesThePayment_TheCashUpCountsIt()
+        {
+            string drawer = U("D");
+            FinancialDL.InsertPaymentLegal(U("I"), DateTime.Now, "C1", "Customer", "ACC", "", "clerk", 45, 45, 0, 0, 0, 0, 0, U("R"), 0, "Acc Payment", 0, "T1", drawer, "");
+            Assert.Equal(45, FinancialDLLinq.GetAccPaymentsCash(DateTime.Today, DateTime.Today.AddDays(1), drawer));
+        }
+
+        [Fact]
         public void CashUpSummary_TotalsEachTenderOfTheBranchAndDates()
         {
             string branch = U("B");

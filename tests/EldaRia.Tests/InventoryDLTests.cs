@@ -520,10 +520,12 @@ namespace EldaRia.Tests
         }
 
         [Fact]
-        public void StockTakeEdits_CountAddsUpAndVarianceFollows()
+        public void StockTake_CountOfTwoItemsIsWritten_ThenAddsUpAndVarianceFollows()
         {
-            string p = Item(), period = U("PX");
-            Sql("INSERT INTO StockTake (StockTakePeriod, PartNumber, Barcode, OnHandQty, CountQty, Warehouse) VALUES (@s, @p, @p, 5, 0, 'W1')", "@s", period, "@p", p);
+            string p = Item(), q = Item(), period = U("PX");
+            StockList.InsertStockTake(period, p, p, "Test item", 5, 0, 0, "A1", 10f, 10f, DateTime.Today, "W1", "G", "T", "B", 0, 0, 0);
+            StockList.InsertStockTake(period, q, q, "Test item", 2, 2, 0, "A1", 10f, 10f, DateTime.Today, "W1", "G", "T", "B", 0, 0, 0);
+            Assert.Equal(2, Num("SELECT COUNT(*) FROM StockTake WHERE StockTakePeriod = @s", "@s", period));
             Assert.True(StockList.IsInStockTake(p, "W1", period));
             StockList.UpdateStockTakeQty(p, "W1", period, 3);
             StockList.UpdateStockTakeQty(p, "W1", period, 1);
