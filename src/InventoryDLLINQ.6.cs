@@ -182,7 +182,7 @@ namespace EldaRia
                     // First I check the difrent between the current qty and transaction qty
                     var itemqty = GetTransactionQuantities(TransDate, ItemCode.ToString(), false, "NA", false, "", false);
                     var CurrentQty = db.Inventories.Where(x => x.PartNumber == ItemCode).Select(x => x.OnHandQty).FirstOrDefault().Value;
-                    var TotalCurrentQty = CurrentQty + itemqty[0] - itemqty[1] - itemqty[2] + itemqty[3] - itemqty[2];
+                    var TotalCurrentQty = CurrentQty + itemqty[0] - itemqty[1] - itemqty[2] + itemqty[3] - itemqty[4];
 
                     // Now I get all my recived on the applicable date to calculate that cost against the new qty
                     var iGrvs = (from GL in db.GRVLines

@@ -172,11 +172,12 @@ namespace EldaRia.Tests
         [Fact]
         public void GetItemActualCostInvQty_RollsStockBackToTheDate_AndCostsItFromTheReceiptsUpToThen()
         {
-            string code = NewItem(onHand: 10);
+            string code = NewItem(onHand: 14);
             Grv(code, DateTime.Today.AddDays(-60), 10, 7);
             Grv(code, DateTime.Today.AddDays(-30), 10, 5);
             Invoice(code, DateTime.Today.AddDays(-5), 3);
-            // 13 on hand at the date: the newest 10 at 5 and 3 of the older at 7 = 71 / 13
+            Grv(code, DateTime.Today.AddDays(-2), 4, 9);
+            // 13 on hand at the date (14 + 3 sold - 4 received since): the newest 10 at 5 and 3 of the older at 7 = 71 / 13
             Assert.Equal(5.46, InventoryDLLINQ.GetItemActualCostInvQty(code, 1, DateTime.Today.AddDays(-20)));
         }
 
