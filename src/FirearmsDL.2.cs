@@ -72,40 +72,6 @@ namespace EldaRia
         }
 
 
-     /// <summary>
-     /// Stamps an invoice number on one register row. InvoiceDate and LastActionDate both come from
-     /// the server clock via GETDATE(), not from the client, so they match the server's time zone.
-     /// </summary>
-     public  static void UpdateInvNoAndDateFALL(string InvoiceNumber, DateTime ThisDate, int FARegID)
-        {
-            ConfigurationManager.RefreshSection("connectionStrings");
-            string MyConn = DbConfig.MainConnectionString;
-            try
-            {
-                using (SqlConnection conn = new SqlConnection(MyConn))
-                {
-                    conn.Open();
-                    // When no row has this ID, the UPDATE changes nothing and no error is raised.
-                    string SQLString = "UPDATE FIREARMSALL SET InvoiceNO = @InvoiceNumber , InvoiceDate = GETDATE() , LastActionDate = GETDATE() WHERE ID = " + FARegID + "";
-
-                    SqlCommand cmd = new SqlCommand(SQLString, conn);
-
-                    cmd.CommandType = System.Data.CommandType.Text;
-                    cmd.Parameters.AddWithValue("@InvoiceNumber", InvoiceNumber ?? "");
-                    cmd.ExecuteNonQuery();
-                    conn.Close();
-
-                }
-
-            }
-
-            catch (SqlException)
-            {
-
-            }
-
-        }
-
         /// <summary>
         /// Puts a dispatched firearm back into stock by clearing Dispatched and setting OnHand,
         /// keyed only on the row ID. The two flags are always written together, so they stay
@@ -125,40 +91,6 @@ namespace EldaRia
                     SqlCommand cmd = new SqlCommand(SQLString, conn);
 
                     cmd.CommandType = System.Data.CommandType.Text;
-                    cmd.ExecuteNonQuery();
-                    conn.Close();
-
-                }
-
-            }
-
-            catch (SqlException)
-            {
-
-            }
-
-        }
-
-
-   /// <summary>
-   /// Writes the invoice number onto the FirearmRETFirearms rows linked to a register ID. Every
-   /// linked row is updated, not just one.
-   /// </summary>
-   public     static void UpdateInvNoAndDateFARetFA(string InvoiceNumber, DateTime ThisDate,  int FARegID)
-        {
-            ConfigurationManager.RefreshSection("connectionStrings");
-            string MyConn = DbConfig.MainConnectionString;
-            try
-            {
-                using (SqlConnection conn = new SqlConnection(MyConn))
-                {
-                    conn.Open();
-                    string SQLString = "UPDATE FirearmRETFirearms SET InvoiceNumber = @InvoiceNumber , InvoiceDate = GETDATE(), LastActionDate = GETDATE()  WHERE FARegID = " + FARegID + "";
-
-                    SqlCommand cmd = new SqlCommand(SQLString, conn);
-
-                    cmd.CommandType = System.Data.CommandType.Text;
-                    cmd.Parameters.AddWithValue("@InvoiceNumber", InvoiceNumber ?? "");
                     cmd.ExecuteNonQuery();
                     conn.Close();
 
@@ -223,38 +155,6 @@ namespace EldaRia
             {
 
             }
-
-        }
-
-        /// <summary>
-        /// Deletes a register row only when both the serial number and the ID match. A wrong
-        /// pairing deletes nothing.
-        /// </summary>
-        public     static void FirearmsRegisterDelete(string SerialNumber, int FARegID)
-        {
-            ConfigurationManager.RefreshSection("connectionStrings");
-            string MyConn = DbConfig.MainConnectionString;
-            try
-            {
-                using (SqlConnection conn = new SqlConnection(MyConn))
-                {
-                    conn.Open();
-                    string SQLString = "DELETE FROM FIREARMSALL WHERE SERNUM = @SerialNumber AND ID = " + FARegID + "";
-                    SqlCommand cmd = new SqlCommand(SQLString, conn);
-                    cmd.CommandType = System.Data.CommandType.Text;
-                    cmd.Parameters.AddWithValue("@SerialNumber", SerialNumber ?? "");
-                    cmd.ExecuteNonQuery();
-                    conn.Close();
-
-                }
-
-            }
-
-            catch (SqlException)
-            {
-
-            }
-
 
         }
 

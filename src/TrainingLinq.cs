@@ -174,7 +174,7 @@ namespace EldaRia
 
             using (MelvinixDataContext db = new MelvinixDataContext())
             {
-                result = db.Customers.Where(T => T.IdCoNo == CustIDNo).Select(T => Convert.ToInt32(T)).FirstOrDefault();
+                result = db.Customers.Where(T => T.IdCoNo == CustIDNo).Select(T => T.CustID).FirstOrDefault();
             }
 
             return result;

@@ -175,11 +175,13 @@ namespace EldaRia.Tests
             Assert.True(ownerId > 0);
             FirearmsDL.FirearmRETFirearmsInsert(ownerId.ToString(), reg, serial, "RIFLE", "M1", ".308", DateTime.Now, id);
             FirearmsDL.UpdateFirearmRETFirearmsLocation("Safe 2", id);
+            FirearmsDL.UpdateInvNoAndDateFARetFA("INV7", DateTime.Now, id);
             using (var dc = new MelvinixDataContext())
             {
                 var stored = dc.FirearmRETFirearms.Single(f => f.FARegID == id);
                 Assert.Equal(serial, stored.SerNumber);
                 Assert.Equal("Safe 2", stored.StorageLocation);
+                Assert.Equal("INV7", stored.InvoiceNumber);
             }
         }
 
@@ -432,6 +434,7 @@ namespace EldaRia.Tests
                 var c = dc.Customers.Single(x => x.CustomerNumber == number);
                 Assert.Equal(idNo, c.IdCoNo);
                 Assert.True(c.ChargeInterest);
+                Assert.Equal(c.CustID, TrainingLinq.CheckIfCustomerExists(idNo));
             }
         }
     }
