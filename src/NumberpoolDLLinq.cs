@@ -8,7 +8,7 @@ using System;
 
 namespace EldaRia
 {
-    public static class NumberpoolDLLinq
+    public static partial class NumberpoolDLLinq
     {
         /// <summary>
         /// This function gets the Number from the number pool

@@ -99,17 +99,19 @@ namespace EldaRia.Tests
         }
 
         [Fact]
-        public void NumberpoolDLLinq_ChecksOutTheSmallestFreeNumberAndCleanUpFreesCheckedOutSlots()
+        public void NumberpoolDLLinq_ChecksOutTheSmallestFreeNumberAndCleanUpGivesBackNumbersNoDocumentHolds()
         {
             EmptyPool("GRV", "GRVNumberPrefix", "GX", "GRVNumberStart", 1);
+            EmptyPool("INVOICE", "InvoiceNumberPrefix", "GY", "InvoiceNumberStart", 1);
             Scalar("UPDATE NumberPool SET Num1 = 'GX7', Num2 = 'GX5', Num3 = 'GX9,INUSE' WHERE NUMBERTYPE = 'GRV'");
 
             Assert.Equal("GX5,2", NumberpoolDLLinq.GetNextItemNumber(NumberpoolDLLinq.NumberType.GRV));
             Assert.Equal("GX5,INUSE", Slot("GRV", 2));
 
-            // Checked-out slots of types other than INVOICE are emptied.
+            // A checked-out number that a GRV holds is emptied; the other goes back free.
+            InsertRow("GRVHeader", new { GRVNumber = "GX9" });
             NumberpoolDLLinq.CleanUpNumberPool();
-            Assert.Equal("0", Slot("GRV", 2));
+            Assert.Equal("GX5", Slot("GRV", 2));
             Assert.Equal("0", Slot("GRV", 3));
             Assert.Equal("GX7", Slot("GRV", 1));
         }
