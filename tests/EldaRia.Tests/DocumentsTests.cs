@@ -99,17 +99,19 @@ namespace EldaRia.Tests
         }
 
         [Fact]
-        public void NumberpoolDLLinq_ChecksOutTheSmallestFreeNumberAndCleanUpFreesCheckedOutSlots()
+        public void NumberpoolDLLinq_ChecksOutTheSmallestFreeNumberAndCleanUpGivesBackNumbersNoDocumentHolds()
         {
             EmptyPool("GRV", "GRVNumberPrefix", "GX", "GRVNumberStart", 1);
+            EmptyPool("INVOICE", "InvoiceNumberPrefix", "GY", "InvoiceNumberStart", 1);
             Scalar("UPDATE NumberPool SET Num1 = 'GX7', Num2 = 'GX5', Num3 = 'GX9,INUSE' WHERE NUMBERTYPE = 'GRV'");
 
             Assert.Equal("GX5,2", NumberpoolDLLinq.GetNextItemNumber(NumberpoolDLLinq.NumberType.GRV));
             Assert.Equal("GX5,INUSE", Slot("GRV", 2));
 
-            // Checked-out slots of types other than INVOICE are emptied.
+            // A checked-out number that a GRV holds is emptied; the other goes back free.
+            InsertRow("GRVHeader", new { GRVNumber = "GX9" });
             NumberpoolDLLinq.CleanUpNumberPool();
-            Assert.Equal("0", Slot("GRV", 2));
+            Assert.Equal("GX5", Slot("GRV", 2));
             Assert.Equal("0", Slot("GRV", 3));
             Assert.Equal("GX7", Slot("GRV", 1));
         }
@@ -272,6 +274,26 @@ namespace EldaRia.Tests
             BOrders.CloseBO(bo2);
             Assert.True(Convert.ToBoolean(Col("InventoryBackOrder", "Cancelled", "BONumber = @p0", bo)));
             Assert.True(Convert.ToBoolean(Col("InventoryBackOrder", "Closed", "BONumber = @p0", bo2)));
+        }
+
+        [Fact]
+        public void PurchaseOrder_WithTwoLinesIsWritten_FromAStockListAndFromABackOrder()
+        {
+            string po = Unique("PO"), bpo = Unique("PO");
+            StockList.InsertPOrderHeader(po, "S1", "Supplier", "ACC", "a1", "a2", "a3", "a4", "0001", "clerk", "STOCK", 100, 0, 100, 15, 115, "n", "MAIN", 0, "ZAR", "L1");
+            StockList.InsertPOrderLine(po, "P1", "Part", 2, 0, 0, 10, 20, 2, "MAIN", "STOCK");
+            StockList.InsertPOrderLine(po, "P2", "Part", 8, 0, 0, 10, 80, 8, "MAIN", "STOCK");
+            Assert.Equal("L1", Col("OrderHeader", "StockList", "OrderNumber = @p0", po));
+            Assert.Equal(115.0, Convert.ToDouble(Col("OrderHeader", "Inclusive", "OrderNumber = @p0", po)));
+            Assert.Equal(100.0, Convert.ToDouble(Col("OrderLine", "SUM(Total)", "OrderNumber = @p0", po)));
+
+            BOrders.InsertPOrderHeader(bpo, "S1", "Supplier", "ACC", "a1", "a2", "a3", "a4", "0001", "clerk", "BORDER", 50, 0, 50, 7.5, 57.5, "n", "MAIN", 0, "ZAR", "L2", new DateTime(2030, 1, 2));
+            BOrders.InsertPOrderLine(bpo, "P1", "Part", 5, 0, 0, 10, 50, 5, "MAIN", "STOCK", 5, "BO1");
+            BOrders.InsertPOrderLine(bpo, "P2", "Part", 1, 0, 0, 0, 0, 1, "MAIN", "STOCK", 1, "BO1");
+            Assert.Equal(new DateTime(2030, 1, 2), Col("OrderHeader", "EDDate", "OrderNumber = @p0", bpo));
+            Assert.Equal("L2", Col("OrderHeader", "StockList", "OrderNumber = @p0", bpo));
+            Assert.Equal(2, Convert.ToInt32(Col("OrderLine", "COUNT(*)", "OrderNumber = @p0 AND BONumber = 'BO1'", bpo)));
+            Assert.Equal(5.0, Convert.ToDouble(Col("OrderLine", "BOQty", "OrderNumber = @p0 AND PartNumber = 'P1'", bpo)));
         }
 
         [Fact]
