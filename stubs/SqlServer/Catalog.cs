@@ -240,7 +240,8 @@ public static class Catalog
                   CASE m.type WHEN 'table' THEN 'USER_TABLE' ELSE 'VIEW' END AS type_desc, 1 AS schema_id, 0 AS parent_object_id, 0 AS is_ms_shipped
            FROM main.sqlite_master m WHERE m.type IN ('table', 'view') AND {Visible}
            UNION ALL SELECT -m.rowid, m.name, 'U', 'USER_TABLE', 1, 0, 0 FROM temp.sqlite_master m WHERE m.type = 'table'
-           UNION ALL SELECT 1000000 + p.rowid, p.name, 'P', 'SQL_STORED_PROCEDURE', 1, 0, 0 FROM main.__procs p",
+           UNION ALL SELECT 1000000 + p.rowid, p.name, 'P', 'SQL_STORED_PROCEDURE', 1, 0, 0 FROM main.__procs p
+           UNION ALL SELECT 2000000 + t.rowid, t.name, 'TR', 'SQL_TRIGGER', 1, 0, 0 FROM main.__triggers t",
         @"CREATE TEMP VIEW ""sys.tables"" AS SELECT object_id, name, schema_id, type, type_desc, parent_object_id, is_ms_shipped FROM ""sys.objects"" WHERE type = 'U' AND object_id > 0",
         @"CREATE TEMP VIEW ""sys.views"" AS SELECT object_id, name, schema_id, type, type_desc, parent_object_id, is_ms_shipped FROM ""sys.objects"" WHERE type = 'V'",
         @"CREATE TEMP VIEW ""sys.procedures"" AS SELECT object_id, name, schema_id, type, type_desc FROM ""sys.objects"" WHERE type = 'P'",

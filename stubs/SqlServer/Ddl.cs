@@ -74,9 +74,16 @@ public sealed partial class Session
                     catch (SqliteException) { throw new SqlError(2714, $"There is already an object named '{name}' in the database.", 16, true); }
                     break;
                 }
-            case CreateTriggerStatement:
-                // Triggers are accepted but not run: the stand-in does not enforce what they guard.
-                break;
+            case CreateTriggerStatement tg: // kept with its table's name; Dml runs it (Session.Triggered)
+                {
+                    string name = tg.Name.BaseIdentifier.Value;
+                    using var c = Db.CreateCommand();
+                    c.CommandText = "INSERT INTO __triggers (name, tbl, definition) VALUES ($n, $t, $d)";
+                    c.Parameters.AddWithValue("$n", name); c.Parameters.AddWithValue("$t", tg.TriggerObject.Name.BaseIdentifier.Value); c.Parameters.AddWithValue("$d", TokenText(tg));
+                    try { c.ExecuteNonQuery(); }
+                    catch (SqliteException) { throw new SqlError(2714, $"There is already an object named '{name}' in the database.", 16, true); }
+                    break;
+                }
             case DropProcedureStatement dp:
                 foreach (var o in dp.Objects) Exec($"DELETE FROM __procs WHERE name = {Lit(o.BaseIdentifier.Value)} COLLATE NOCASE");
                 break;

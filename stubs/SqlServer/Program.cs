@@ -27,6 +27,7 @@ public sealed class Server
         cmd.CommandText = "PRAGMA foreign_keys = ON; PRAGMA busy_timeout = 30000; PRAGMA case_sensitive_like = OFF;" +
                           "CREATE TABLE IF NOT EXISTS main.__procs (name TEXT PRIMARY KEY COLLATE NOCASE, definition TEXT);" +
                           "CREATE TABLE IF NOT EXISTS main.__views (name TEXT PRIMARY KEY COLLATE NOCASE, definition TEXT);" +
+                          "CREATE TABLE IF NOT EXISTS main.__triggers (name TEXT PRIMARY KEY COLLATE NOCASE, tbl TEXT COLLATE NOCASE, definition TEXT);" +
                           string.Join(";", Catalog.Views);
         cmd.ExecuteNonQuery();
         return c;

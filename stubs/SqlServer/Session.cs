@@ -26,6 +26,8 @@ public sealed partial class Session
     long rowcount;
     object scopeIdentity;
     int trancount;
+    bool statementTx; // the transaction of one statement that fires triggers, which the client is not told of
+    string updated;   // in a trigger: the columns the firing UPDATE sets, as |a|b|, for UPDATE(column)
     long txId;
     static long txCounter;
     int schemaSeen = -1;
@@ -164,7 +166,7 @@ public sealed partial class Session
         try { Exec("ROLLBACK"); } catch (SqliteException) { }
         trancount = 0;
         server.Locks.ReleaseAll(this, true);
-        w?.EnvChange(10, Array.Empty<byte>(), BitConverter.GetBytes(txId));
+        if (!statementTx) w?.EnvChange(10, Array.Empty<byte>(), BitConverter.GetBytes(txId));
     }
 
     // ---------- running text ----------
@@ -241,7 +243,7 @@ public sealed partial class Session
             {
                 "@__rowcount" => rowcount, "@__scope_identity" or "@__identity" => scopeIdentity, "@__trancount" => (long)trancount,
                 "@__error" => 0L, "@__dbname" => Database, "@__spid" => 51L, "@__version" => "Microsoft SQL Server 2008 R2 (SP3) - 10.50.6000 (stand-in on SQLite)",
-                "@__servername" => TdsConnection.ServerName, "@__fetch_status" => -1L,
+                "@__servername" => TdsConnection.ServerName, "@__fetch_status" => -1L, "@__updated" => updated,
                 _ => ctx.Vars.TryGetValue(v, out var x) ? x.value : throw new SqlError(137, $"Must declare the scalar variable \"{v}\".", 15, true),
             };
             c.Parameters.AddWithValue(v, val ?? DBNull.Value);
@@ -557,6 +559,9 @@ public sealed partial class Session
         if (stmt is InsertStatement { WithCtesAndXmlNamespaces: not null } ist) sql = tr.Render(ist.WithCtesAndXmlNamespaces) + " " + sql;
         if (spec.OutputIntoClause != null) { OutputInto(sql, tr, spec, ctx, w, cmd); return; }
         if (spec.OutputClause != null) { Output(sql, tr, spec, ctx, w); return; }
+        if (spec is UpdateDeleteSpecificationBase ud && (ud.FromClause != null ? Target(ud.Target, ud.FromClause).table : ud.Target is NamedTableReference tt ? Translator.TableName(tt.SchemaObject) : null) is string table
+            && TriggersOn(table, spec is UpdateSpecification ? TriggerActionType.Update : TriggerActionType.Delete) is { Count: > 0 } trigs)
+        { Triggered(sql, tr, ud, table, trigs, ctx, w, cmd); return; }
         using var c = Command(sql, tr, ctx);
         int n = c.ExecuteNonQuery();
         rowcount = n;
@@ -606,6 +611,57 @@ public sealed partial class Session
         }
         rowcount = rows.Count;
         Done(w, ctx, cmd, rows.Count, true);
+    }
+
+    /// <summary>The triggers of a table (by its quoted name) that an UPDATE or DELETE fires.</summary>
+    List<CreateTriggerStatement> TriggersOn(string table, TriggerActionType action)
+    {
+        using var c = Db.CreateCommand();
+        c.CommandText = "SELECT definition FROM __triggers WHERE tbl = $t ORDER BY rowid";
+        c.Parameters.AddWithValue("$t", Translator.Unquote(table));
+        var list = new List<CreateTriggerStatement>();
+        using (var r = c.ExecuteReader()) while (r.Read()) list.AddRange(Parse(r.GetString(0)).Batches.SelectMany(b => b.Statements).OfType<CreateTriggerStatement>());
+        return list.Where(t => t.TriggerActions.Any(a => a.TriggerActionType == action)).ToList();
+    }
+
+    /// <summary>An UPDATE or DELETE that fires triggers: a SQLite trigger of the session copies the old and new rows
+    /// into the temp tables deleted and inserted (and, for INSTEAD OF, skips the change); then the triggers' T-SQL
+    /// runs. The statement has a transaction of its own when the client has none; a ROLLBACK in a trigger ends the
+    /// batch with error 3609, as in SQL Server.</summary>
+    void Triggered(string sql, Translator tr, UpdateDeleteSpecificationBase spec, string table, List<CreateTriggerStatement> trigs, Ctx ctx, TdsWriter w, ushort cmd)
+    {
+        bool update = spec is UpdateSpecification, instead = trigs.Any(t => t.TriggerType == TriggerType.InsteadOf), own = trancount == 0;
+        var cols = TableColumns(table).Select(c => Translator.Quote(c.Item1)).ToList();
+        string list = string.Join(", ", cols), old = string.Join(", ", cols.Select(c => "OLD." + c)), nw = string.Join(", ", cols.Select(c => "NEW." + c));
+        if (own) { Exec("BEGIN IMMEDIATE"); trancount = 1; statementTx = true; }
+        int n;
+        try
+        {
+            // a row changed twice in one statement (by a date or rowversion trigger) keeps its first old and last new values
+            Exec($"CREATE TEMP TABLE \"deleted\" AS SELECT {list} FROM {table} WHERE 0; CREATE TEMP TABLE \"inserted\" AS SELECT {list} FROM {table} WHERE 0; " +
+                 $"CREATE TEMP TRIGGER \"__capture\" {(instead ? "BEFORE" : "AFTER")} {(update ? "UPDATE" : "DELETE")} ON {table} BEGIN " +
+                 $"INSERT OR IGNORE INTO \"deleted\" (rowid, {list}) VALUES (OLD.rowid, {old}); " +
+                 (update ? $"INSERT OR REPLACE INTO \"inserted\" (rowid, {list}) VALUES (NEW.rowid, {nw}); " : "") + (instead ? "SELECT RAISE(IGNORE); " : "") + "END");
+            using (var c = Command(sql, tr, ctx)) n = c.ExecuteNonQuery();
+            Exec("DROP TRIGGER temp.\"__capture\"");
+            updated = "|" + (spec is UpdateSpecification up ? string.Join("|", up.SetClauses.OfType<AssignmentSetClause>().Where(s => s.Column != null)
+                .Select(s => s.Column.MultiPartIdentifier.Identifiers[^1].Value.ToLowerInvariant())) + "|" : "");
+            foreach (var t in trigs)
+            {
+                try { ExecList(t.StatementList.Statements, new Ctx { DoneToken = 0xFF, Proc = t.Name.BaseIdentifier.Value }, w); }
+                catch (ReturnSignal) { }
+                if (trancount == 0) throw new SqlError(3609, "The transaction ended in the trigger. The batch has been aborted.", 16, true);
+            }
+        }
+        catch (Exception) when (own && trancount > 0) { RollbackTran(null, null, true); throw; }
+        finally
+        {
+            updated = null; statementTx = false;
+            Exec("DROP TRIGGER IF EXISTS temp.\"__capture\"; DROP TABLE IF EXISTS temp.\"deleted\"; DROP TABLE IF EXISTS temp.\"inserted\"");
+        }
+        if (own) { Exec("COMMIT"); trancount = 0; }
+        rowcount = n;
+        Done(w, ctx, cmd, n, true);
     }
 
     string PlainDml(Translator tr, TSqlStatement stmt, DataModificationSpecification spec)

@@ -17,6 +17,9 @@ public sealed class Translator
     // CROSS/OUTER APPLY of a subquery giving at most one row: the APPLY becomes a join with a one-row table
     // (ON EXISTS (subquery) for CROSS), and each alias.column becomes a correlated scalar subquery.
     readonly Dictionary<string, QuerySpecification> applies = new(StringComparer.OrdinalIgnoreCase);
+    // APPLY of a subquery giving several rows: a join with json_each of the subquery's rows as JSON arrays
+    // (its arguments may name the tables before it), and each alias.column becomes that row's element.
+    readonly Dictionary<string, List<string>> rowApplies = new(StringComparer.OrdinalIgnoreCase);
 
     public Translator(TSqlFragment root)
     {
@@ -32,12 +35,13 @@ public sealed class Translator
         public override void Visit(UnqualifiedJoin n)
         {
             if (n.UnqualifiedJoinType is not (UnqualifiedJoinType.CrossApply or UnqualifiedJoinType.OuterApply)) return;
-            if (n.SecondTableReference is QueryDerivedTable { QueryExpression: QuerySpecification q } d && d.Alias != null && OneRow(q))
-            {
-                t.applies[d.Alias.Value] = q;
-                t.Add(n);
-            }
+            if (n.SecondTableReference is not QueryDerivedTable d || d.Alias == null) return;
+            if (d.QueryExpression is QuerySpecification q && OneRow(q)) t.applies[d.Alias.Value] = q;
+            else t.rowApplies[d.Alias.Value] = First(d.QueryExpression).SelectElements.OfType<SelectScalarExpression>().Select(ColumnName).ToList();
+            t.Add(n);
         }
+        static QuerySpecification First(QueryExpression e) =>
+            e is BinaryQueryExpression b ? First(b.FirstQueryExpression) : e is QueryParenthesisExpression p ? First(p.QueryExpression) : (QuerySpecification)e;
         static bool OneRow(QuerySpecification q) =>
             q.FromClause == null || q.TopRowFilter != null && q.TopRowFilter.Expression is IntegerLiteral { Value: "1" } or ParenthesisExpression { Expression: IntegerLiteral { Value: "1" } }
             || q.GroupByClause == null && q.SelectElements.All(e => e is SelectScalarExpression { Expression: FunctionCall f } && f.FunctionName.Value.ToUpperInvariant() is "SUM" or "MIN" or "MAX" or "COUNT" or "AVG");
@@ -70,8 +74,10 @@ public sealed class Translator
         public override void Visit(OutputClause n) => t.Add(n);
         public override void Visit(ColumnReferenceExpression n)
         {
-            if (n.MultiPartIdentifier?.Count == 2 && t.applies.ContainsKey(n.MultiPartIdentifier.Identifiers[0].Value)) t.Add(n);
+            if (n.MultiPartIdentifier?.Count == 2 && (t.applies.ContainsKey(n.MultiPartIdentifier.Identifiers[0].Value) || t.rowApplies.ContainsKey(n.MultiPartIdentifier.Identifiers[0].Value))) t.Add(n);
         }
+        public override void Visit(QueryDerivedTable n) { if (n.Columns.Count > 0) t.Add(n); }
+        public override void Visit(UpdateCall n) => t.Add(n);
         public override void Visit(SelectScalarExpression n) { if (n.ColumnName != null && n.ColumnName.FirstTokenIndex < n.Expression.FirstTokenIndex) t.Add(n); }
     }
 
@@ -219,6 +225,24 @@ public sealed class Translator
                 return Render(s.Expression) + " AS " + Quote(s.ColumnName.Value ?? Unquote(toks[s.ColumnName.FirstTokenIndex].Text));
             case FunctionCall fc: return Function(fc);
             case OutputClause: return "";
+            case UnqualifiedJoin j when j.SecondTableReference is QueryDerivedTable d && rowApplies.TryGetValue(d.Alias.Value, out var names):
+                {
+                    string rows = $"json_each((SELECT json_group_array(json_array({string.Join(", ", names.Select(Quote))})) FROM ({Render(d.QueryExpression)}))) AS {Quote(d.Alias.Value)}";
+                    return Render(j.FirstTableReference) + (j.UnqualifiedJoinType == UnqualifiedJoinType.CrossApply ? " JOIN " + rows : " LEFT JOIN " + rows + " ON 1");
+                }
+            case ColumnReferenceExpression c when rowApplies.TryGetValue(c.MultiPartIdentifier.Identifiers[0].Value, out var names):
+                {
+                    int i = names.FindIndex(n => n.Equals(c.MultiPartIdentifier.Identifiers[1].Value, StringComparison.OrdinalIgnoreCase));
+                    return i < 0 ? Render(c.FirstTokenIndex, c.LastTokenIndex) : $"json_extract({Quote(c.MultiPartIdentifier.Identifiers[0].Value)}.value, '$[{i}]')";
+                }
+            case QueryDerivedTable d: // a derived table with a column list: x(u) as a WITH that names the columns
+                {
+                    string alias = Quote(d.Alias.Value);
+                    return $"(WITH {alias}({string.Join(", ", d.Columns.Select(c => Quote(c.Value)))}) AS ({Render(d.QueryExpression)}) SELECT * FROM {alias}) AS {alias}";
+                }
+            case UpdateCall u: // UPDATE(column) in a trigger: whether the firing UPDATE sets the column
+                Variables.Add("@__updated");
+                return $"(instr(@__updated, {Lit("|" + u.Identifier.Value.ToLowerInvariant() + "|")}) > 0)";
             case UnqualifiedJoin j:
                 {
                     var q = applies[((QueryDerivedTable)j.SecondTableReference).Alias.Value];
@@ -230,8 +254,7 @@ public sealed class Translator
                 {
                     var q = applies[c.MultiPartIdentifier.Identifiers[0].Value];
                     string col = c.MultiPartIdentifier.Identifiers[1].Value;
-                    var e = q.SelectElements.OfType<SelectScalarExpression>().FirstOrDefault(x =>
-                        (x.ColumnName?.Value ?? (x.Expression as ColumnReferenceExpression)?.MultiPartIdentifier?.Identifiers[^1].Value ?? "").Equals(col, StringComparison.OrdinalIgnoreCase));
+                    var e = q.SelectElements.OfType<SelectScalarExpression>().FirstOrDefault(x => ColumnName(x).Equals(col, StringComparison.OrdinalIgnoreCase));
                     if (e == null) return Render(c.FirstTokenIndex, c.LastTokenIndex);
                     var sb = new StringBuilder("(SELECT ").Append(Render(e.Expression));
                     int from = q.FromClause?.FirstTokenIndex ?? -1;
@@ -242,6 +265,9 @@ public sealed class Translator
         }
         return Render(f.FirstTokenIndex, f.LastTokenIndex);
     }
+
+    static string ColumnName(SelectScalarExpression x) =>
+        x.ColumnName?.Value ?? (x.Expression as ColumnReferenceExpression)?.MultiPartIdentifier?.Identifiers[^1].Value ?? "";
 
     int ForStart(QuerySpecification q)
     {

@@ -122,6 +122,26 @@ namespace EldaRia.Tests
         }
 
         [Fact]
+        public void PostedLedgerRows_CannotBeChangedAndABatchIsMarkedReversedOnlyOnce()
+        {
+            string bank = NewAccount(3, 25), expense = NewAccount(2, 12);
+            var date = new DateTime(2027, 4, 12);
+            int id = AccEngine.PostAll(new[] { Manual(date, expense, bank, 30m, "P2") }, "tester", false).Single();
+
+            var entry = Assert.Throws<SqlException>(() => Scalar("UPDATE dbo.AccEntry SET Description = 'x' WHERE BatchId = @p0", id));
+            Assert.Contains("AccEntry rows cannot be changed or deleted", entry.Message);
+            Assert.Contains("AccEntry rows cannot be changed or deleted", Assert.Throws<SqlException>(() => Scalar("DELETE FROM dbo.AccEntry WHERE BatchId = @p0", id)).Message);
+            var batch = Assert.Throws<SqlException>(() => Scalar("UPDATE dbo.AccBatch SET Description = 'changed' WHERE Id = @p0", id));
+            Assert.Contains("AccBatch rows cannot be changed or deleted", batch.Message);
+            Assert.Equal("test P2", Scalar("SELECT Description FROM dbo.AccBatch WHERE Id = @p0", id));
+            Assert.Equal(2, AccQueries.ListBatchLines(id).Count);
+
+            int reversal = AccEngine.Reverse(id, date, "tester", null, false);
+            Assert.Throws<SqlException>(() => Scalar("UPDATE dbo.AccBatch SET ReversedByBatchId = NULL WHERE Id = @p0", id));
+            Assert.Equal(reversal, Convert.ToInt32(Scalar("SELECT ReversedByBatchId FROM dbo.AccBatch WHERE Id = @p0", id)));
+        }
+
+        [Fact]
         public void Post_RefusesUnbalancedBatchesClosedPeriodsAndUnknownAccounts()
         {
             string bank = NewAccount(3, 25), expense = NewAccount(2, 12);

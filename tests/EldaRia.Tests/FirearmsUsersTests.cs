@@ -330,6 +330,21 @@ namespace EldaRia.Tests
         }
 
         [Fact]
+        public void UsersWithoutTransactionsLeaveOutThoseWhoInvoiced()
+        {
+            UserRightsSetup.EnsureReadyAtLogin();
+            string a = Unique("u"), b = Unique("u"), c = Unique("u"), d = Unique("u");
+            foreach (var n in new[] { a, b, c, d }) Exec("INSERT INTO UsersNew (Username) VALUES (@n)", new SqlParameter("@n", n));
+            Exec("INSERT INTO InvoiceHeader (InvoiceNumber, [User]) VALUES (@n, @u)", new SqlParameter("@n", Unique("I")), new SqlParameter("@u", a));
+            Exec("INSERT INTO InvoiceHeader (InvoiceNumber, Salesman) VALUES (@n, @u)", new SqlParameter("@n", Unique("I")), new SqlParameter("@u", b));
+            var names = UserAccountsDL.GetUsersWithoutTransactions().Rows.Cast<System.Data.DataRow>().Select(r => (string)r["Username"]).ToList();
+            Assert.Contains(c, names);
+            Assert.Contains(d, names);
+            Assert.DoesNotContain(a, names);
+            Assert.DoesNotContain(b, names);
+        }
+
+        [Fact]
         public void PrintersOfTheUserAtThisTillAreFound()
         {
             string user = Unique("u");

@@ -342,6 +342,33 @@ namespace EldaRia.Tests
         }
 
         [Fact]
+        public void ItemSuppliers_SeededFromReceiptsAndTheItemThenKeptByReceiptsOrdersAndPriceLists()
+        {
+            string p = Item(), sa = U("S"), sb = U("S"), grv = U("GRV");
+            Sql("INSERT INTO Supplier (SupplierNumber, SupplierName) VALUES (@s, 'A')", "@s", sa);
+            Sql("INSERT INTO Supplier (SupplierNumber, SupplierName) VALUES (@s, 'B')", "@s", sb);
+            Sql("UPDATE Inventory SET Supplier = @s WHERE PartNumber = @p", "@s", sb, "@p", p);
+            Sql("INSERT INTO GRVHeader (GRVNumber, SupplierNumber, DeliveryDate) VALUES (@g, @s, @d)", "@g", grv, "@s", sa, "@d", new DateTime(2026, 3, 1));
+            Sql("INSERT INTO GRVLine (GRVNumber, PartNumber, Qty, DiscountedTotal) VALUES (@g, @p, 10, 45)", "@g", grv, "@p", p);
+
+            var rows = InventorySupplierDL.GetItemSuppliers(p);
+            Assert.Equal(new[] { sb, sa }, rows.Select(r => r.SupplierNumber));
+            Assert.Equal(4.5, rows[1].LastCost);
+            Assert.True(rows[0].IsPreferred);
+
+            using (var c = new SqlConnection(DbConfig.MainConnectionString))
+            {
+                c.Open();
+                InventorySupplierDL.RecordReceipt(p, sa, 5.5, new DateTime(2026, 4, 1), c);
+                InventorySupplierDL.RecordOrder(p, sa, new DateTime(2026, 4, 2), true, c);
+            }
+            Assert.Equal(5.5, InventorySupplierDL.GetSupplierCost(p, sa));
+            Assert.Equal(sa, Sql("SELECT Supplier FROM Inventory WHERE PartNumber = @p", "@p", p));
+            InventorySupplierDL.RecordPriceList(p, sb, 7, "B-1", new DateTime(2026, 4, 3));
+            Assert.Equal(7, InventorySupplierDL.GetSupplierCost(p, sb));
+        }
+
+        [Fact]
         public void StockList_CountSetsStockAndBinLocationsAreRecognised()
         {
             string p = Item(), bin = U("BIN");
