@@ -1,6 +1,6 @@
 -- The tables that the library's LINQ to SQL entity classes map (generated from their Column attributes).
--- A table mapped by several classes gets the union of their columns. View-like classes without a key
--- (rpt*, *NotInCode*, OutstandingOrders, ...) are plain tables here.
+-- A table mapped by several classes gets the union of their columns. A view-like class that no library code
+-- writes is a view where its name and columns make plain what it selects; the others (rpt*, ...) are plain tables.
 -- A NOT NULL column outside the key defaults to 0 or an empty string, as the raw-SQL inserts that leave it out need.
 
 CREATE TABLE [dbo].[Associations] (
@@ -1257,35 +1257,8 @@ CREATE TABLE [dbo].[Payment] (
     PRIMARY KEY ([ID])
 )
 GO
-CREATE TABLE [dbo].[PaymentTrans] (
-    [ID] Int IDENTITY(1,1) NOT NULL,
-    [Payment Type] NVarChar(50) NULL,
-    [PaymentDate] DateTime NOT NULL,
-    [Cashed Up] Bit NOT NULL DEFAULT 0,
-    [BranchCode] NVarChar(50) NULL,
-    [AmountDue] Float NULL,
-    [BankTransfer] Float NULL,
-    [CreditCard] Float NULL,
-    [Cash] Float NULL,
-    [Cheque] Float NULL,
-    [Voucher] Float NULL,
-    [Change] Float NULL,
-    [Loyalty] Float NULL,
-    [Account] Float NULL,
-    [CashDrawer] NVarChar(50) NULL,
-    [InvoiceNumber] NVarChar(50) NULL,
-    [Receipt Number] NVarChar(50) NULL,
-    [User] NVarChar(50) NULL,
-    [TillNo] NVarChar(50) NULL,
-    [CustomerNumber] NVarChar(20) NULL,
-    [CustomerName] NVarChar(50) NULL,
-    [CustomerAccount] NVarChar(50) NULL,
-    [JobNumber] NVarChar(50) NULL,
-    [VoucherNumber] NVarChar(50) NULL,
-    [Reference] NVarChar(50) NULL,
-    [Reconciled] Bit NOT NULL DEFAULT 0,
-    PRIMARY KEY ([ID])
-)
+CREATE VIEW [dbo].[PaymentTrans] AS
+SELECT * FROM [dbo].[Payment]
 GO
 CREATE TABLE [dbo].[OrderHeader] (
     [ID] Int IDENTITY(1,1) NOT NULL,
@@ -2338,14 +2311,13 @@ CREATE TABLE [dbo].[InventoryAssemblies] (
     PRIMARY KEY ([AssID])
 )
 GO
-CREATE TABLE [dbo].[InventoryBrandsNotInCodes] (
-    [InventoryCategory] NVarChar(30) NULL
-)
+CREATE VIEW [dbo].[InventoryBrandsNotInCodes] AS
+SELECT DISTINCT i.InventoryCategory FROM [dbo].[Inventory] i
+WHERE i.InventoryCategory <> '' AND NOT EXISTS (SELECT 1 FROM [dbo].[Codes] c WHERE c.CodeType = 'InventoryCategory' AND c.Code = i.InventoryCategory)
 GO
-CREATE TABLE [dbo].[InventoryCodesWH] (
-    [PartNumber] NVarChar(30) NULL,
-    [CodeText] NVarChar(50) NULL
-)
+CREATE VIEW [dbo].[InventoryCodesWH] AS
+SELECT i.PartNumber, c.CodeText FROM [dbo].[Inventory] i
+JOIN [dbo].[Codes] c ON c.CodeType = 'InventoryGroup' AND c.Code = i.InventoryGroup
 GO
 CREATE TABLE [dbo].[InventoryColour] (
     [ID] Int IDENTITY(1,1) NOT NULL,
@@ -2355,9 +2327,9 @@ CREATE TABLE [dbo].[InventoryColour] (
     PRIMARY KEY ([ID])
 )
 GO
-CREATE TABLE [dbo].[InventoryGroupsNotInCodes] (
-    [InventoryGroup] NVarChar(30) NULL
-)
+CREATE VIEW [dbo].[InventoryGroupsNotInCodes] AS
+SELECT DISTINCT i.InventoryGroup FROM [dbo].[Inventory] i
+WHERE i.InventoryGroup <> '' AND NOT EXISTS (SELECT 1 FROM [dbo].[Codes] c WHERE c.CodeType = 'InventoryGroup' AND c.Code = i.InventoryGroup)
 GO
 CREATE TABLE [dbo].[InventoryImpCostHistory] (
     [ID] Int IDENTITY(1,1) NOT NULL,
@@ -2428,9 +2400,9 @@ CREATE TABLE [dbo].[InventoryTransaction] (
     PRIMARY KEY ([ID])
 )
 GO
-CREATE TABLE [dbo].[InventoryTypesNotInCodes] (
-    [InventoryType] NVarChar(30) NULL
-)
+CREATE VIEW [dbo].[InventoryTypesNotInCodes] AS
+SELECT DISTINCT i.InventoryType FROM [dbo].[Inventory] i
+WHERE i.InventoryType <> '' AND NOT EXISTS (SELECT 1 FROM [dbo].[Codes] c WHERE c.CodeType = 'InventoryType' AND c.Code = i.InventoryType)
 GO
 CREATE TABLE [dbo].[InventoryWarehouse] (
     [PartNumber] NVarChar(30) NULL,
@@ -2769,12 +2741,10 @@ CREATE TABLE [dbo].[InvoiceLineCons] (
     PRIMARY KEY ([LineID])
 )
 GO
-CREATE TABLE [dbo].[InvoicelinePartNotInInventory] (
-    [PartNumber] NVarChar(30) NULL,
-    [Description] NVarChar(50) NULL,
-    [Warehouse] NVarChar(255) NULL,
-    [ClosedDate] DateTime NULL
-)
+CREATE VIEW [dbo].[InvoicelinePartNotInInventory] AS
+SELECT l.PartNumber, l.Description, l.Warehouse, h.ClosedDate FROM [dbo].[InvoiceLine] l
+JOIN [dbo].[InvoiceHeader] h ON h.InvoiceNumber = l.InvoiceNumber
+WHERE h.TransactionClosed = 1 AND h.Cancelled = 0 AND NOT EXISTS (SELECT 1 FROM [dbo].[Inventory] i WHERE i.PartNumber = l.PartNumber)
 GO
 CREATE TABLE [dbo].[JobCard] (
     [ID] Int IDENTITY(1,1) NOT NULL,
@@ -3561,16 +3531,10 @@ CREATE TABLE [dbo].[OrderLineBO] (
     PRIMARY KEY ([OLBOID])
 )
 GO
-CREATE TABLE [dbo].[OutstandingOrders] (
-    [OrderNumber] NVarChar(50) NULL,
-    [PartNumber] NVarChar(50) NULL,
-    [Description] NVarChar(MAX) NULL,
-    [Quantity] Float NULL,
-    [GRVQty] Float NULL,
-    [SupplierNumber] NVarChar(50) NULL,
-    [OrderDate] DateTime NOT NULL,
-    [Price] Float NULL
-)
+CREATE VIEW [dbo].[OutstandingOrders] AS
+SELECT l.OrderNumber, l.PartNumber, l.Description, l.Quantity, l.GRVQty, h.SupplierNumber, h.OrderDate, l.Price FROM [dbo].[OrderLine] l
+JOIN [dbo].[OrderHeader] h ON h.OrderNumber = l.OrderNumber
+WHERE h.Cancelled = 0 AND h.Closed = 0 AND l.Quantity > l.GRVQty
 GO
 CREATE TABLE [dbo].[PFFinance] (
     [ID] Int IDENTITY(1,1) NOT NULL,
@@ -4203,11 +4167,9 @@ CREATE TABLE [dbo].[SupplierIPLine] (
     PRIMARY KEY ([id])
 )
 GO
-CREATE TABLE [dbo].[SupplierItemsSupplied] (
-    [PartNumber] NVarChar(50) NULL,
-    [SupplierNumber] NVarChar(50) NULL,
-    [DeliveryDate] DateTime NULL
-)
+CREATE VIEW [dbo].[SupplierItemsSupplied] AS
+SELECT l.PartNumber, h.SupplierNumber, h.DeliveryDate FROM [dbo].[GRVLine] l
+JOIN [dbo].[GRVHeader] h ON h.GRVNumber = l.GRVNumber
 GO
 CREATE TABLE [dbo].[SupplierJournal] (
     [JournalKey] Int IDENTITY(1,1) NOT NULL,

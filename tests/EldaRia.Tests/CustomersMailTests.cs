@@ -363,6 +363,31 @@ namespace EldaRia.Tests
             Assert.Equal(0, ageing[4]);
         }
 
+        [Fact]
+        public void SupplierLINQ_OutstandingOrdersAndItemsSupplied()
+        {
+            string no = NewSupplier(), open = Unique("PO"), cancelled = Unique("PO"), part = Unique("P"), early = Unique("P");
+            Row("OrderHeader", "OrderNumber", open, "SupplierNumber", no, "OrderDate", DateTime.Today);
+            Row("OrderHeader", "OrderNumber", cancelled, "SupplierNumber", no, "OrderDate", DateTime.Today, "Cancelled", true);
+            Row("OrderLine", "OrderNumber", open, "PartNumber", part, "Quantity", 10.0, "GRVQty", 4.0);
+            Row("OrderLine", "OrderNumber", open, "PartNumber", early, "Quantity", 5.0, "GRVQty", 5.0);
+            Row("OrderLine", "OrderNumber", cancelled, "PartNumber", part, "Quantity", 3.0, "GRVQty", 0.0);
+            var line = Assert.Single(SupplierLINQ.GetSupplierOutstandingOrders(no));
+            Assert.Equal((open, part), (line.OrderNumber, line.PartNumber));
+            Assert.Equal(4, line.GRVQty);
+
+            string grv = Unique("G"), old = Unique("G");
+            Row("Inventory", "PartNumber", part);
+            Row("Inventory", "PartNumber", early);
+            Row("GRVHeader", "GRVNumber", grv, "SupplierNumber", no, "DeliveryDate", DateTime.Today);
+            Row("GRVLine", "GRVNumber", grv, "PartNumber", part);
+            Row("GRVHeader", "GRVNumber", old, "SupplierNumber", no, "DeliveryDate", DateTime.Today.AddDays(-30));
+            Row("GRVLine", "GRVNumber", old, "PartNumber", early);
+            SupplierLINQ.UpdateInventorySupplierItems(no, DateTime.Today.AddDays(-1));
+            Assert.Equal(no, Scalar("SELECT Supplier FROM Inventory WHERE PartNumber = @p0", part));
+            Assert.NotEqual(no, Scalar("SELECT Supplier FROM Inventory WHERE PartNumber = @p0", early));
+        }
+
         // ----- CustomerCommDL ----------------------------------------------------------------
 
         [Fact]

@@ -59,19 +59,14 @@ namespace EldaRia.Tests
         {
             string branch = U("B");
             DateTime day = Day();
-            using (var dc = new MelvinixDataContext())
-            {
-                dc.PaymentTrans.InsertOnSubmit(new PaymentTrans { BranchCode = branch, PaymentDate = day, User = "ann", TillNo = "T1", Payment_Type = "Cash", Cash = 50, Change = 5, CreditCard = 0, Cheque = 0, Voucher = 0, BankTransfer = 0, Loyalty = 0, Account = 0, AmountDue = 45 });
-                dc.PaymentTrans.InsertOnSubmit(new PaymentTrans { BranchCode = branch, PaymentDate = day, User = "ann", TillNo = "T1", Payment_Type = "Cash", Cash = 0, Change = 0, CreditCard = 20, Cheque = 0, Voucher = 0, BankTransfer = 0, Loyalty = 0, Account = 0, AmountDue = 20 });
-                dc.PaymentTrans.InsertOnSubmit(new PaymentTrans { BranchCode = branch, PaymentDate = day, User = "bob", TillNo = "T2", Payment_Type = "Cash", Cash = 10, Change = 0, CreditCard = 0, Cheque = 0, Voucher = 0, BankTransfer = 0, Loyalty = 0, Account = 0, AmountDue = 10 });
-                dc.SubmitChanges();
-            }
-            Assert.Equal(3, FinancialDLLinq.GetCashUpPaymentsByDateListByBranch(day, day.AddDays(1), new[] { branch }).Count);
+            Pay(branch, day, "Cash", cash: 50, change: 5, due: 45, user: "ann", till: "T1");
+            Pay(branch, day, "Card", card: 20, due: 20, user: "bob", till: "T2");
+            Assert.Equal(2, FinancialDLLinq.GetCashUpPaymentsByDateListByBranch(day, day.AddDays(1), new[] { branch }).Count);
+            Assert.Contains(FinancialDLLinq.GetCashUpPaymentsNotCashedUPListByBranch(new[] { branch }), p => p.User == "ann" && p.Cash == 45);
             var users = FinancialDLLinq.GetCashUpUserInfoByDateByBranch(day, day.AddDays(1), new[] { branch }).OrderBy(u => u.User).ToList();
             Assert.Equal(new[] { "ann", "bob" }, users.Select(u => u.User));
-            Assert.Equal(45, users[0].Cash);
-            Assert.Equal(65, users[0].Total);
-            Assert.Contains(FinancialDLLinq.GetCashUpUserInfoNotCashedUpByBranch(new[] { branch }), u => u.User == "bob" && u.Total == 10);
+            Assert.Equal(new[] { 45.0, 20.0 }, users.Select(u => u.Total));
+            Assert.Contains(FinancialDLLinq.GetCashUpUserInfoNotCashedUpByBranch(new[] { branch }), u => u.User == "bob" && u.Till == "T2" && u.Total == 20);
             Assert.Equal(2, FinancialDLLinq.GetCashUpUserInfoByDate(day, day.AddDays(1)).Count);
         }
 

@@ -329,6 +329,38 @@ namespace EldaRia.Tests
         }
 
         [Fact]
+        public void NotInCodes_ListTheGroupsTypesAndBrandsThatItemsCarryAndCodesLack()
+        {
+            string zeta = Unique("ZETA"), kits = Unique("KITS"), known = Unique("G"), type = Unique("T"), brand = Unique("B");
+            Insert(new Code { CodeType = "InventoryGroup", Code1 = known, Active = true });
+            NewItem(group: zeta, type: type, brand: brand);
+            NewItem(group: kits);
+            NewItem(group: known);
+            var groups = InventoryDLLINQ.GetGroupsNotInCodes().Select(c => c.CodeText).ToList();
+            Assert.Contains(zeta, groups);
+            Assert.Contains(kits, groups);
+            Assert.DoesNotContain(known, groups);
+            Assert.Contains(InventoryDLLINQ.GetTypesNotInCodes(), c => c.CodeText == type);
+            Assert.Contains(InventoryDLLINQ.GetBrandsNotInCodes(), c => c.CodeText == brand);
+        }
+
+        [Fact]
+        public void InventoryCodesWareHouse_MovesEachItemsLinesToItsGroupsWarehouse()
+        {
+            string group = Unique("G"), wh = Unique("W"), old = Unique("OLD");
+            InventoryDLLINQ.InsertGroupsInCodes(group, wh);
+            string first = NewItem(group: group), second = NewItem(group: group);
+            Invoice(first, DateTime.Today, 1, "MAIN");
+            Warehouse(second, old, 3);
+
+            InventoryDLLINQ.GetInventoryCodesWareHouse();
+            Assert.Equal(wh, TestRows.Scalar("SELECT Warehouse FROM InvoiceLine WHERE PartNumber = @p0", first).ToString().Trim());
+
+            InventoryDLLINQ.GetInventoryCodesWareHouseByWH(old, wh);
+            Assert.Equal(wh, TestRows.Scalar("SELECT Warehouse FROM InventoryWarehouse WHERE PartNumber = @p0", second).ToString().Trim());
+        }
+
+        [Fact]
         public void CodeMaintenance_DiscontinueAndRepriceWholesale()
         {
             string type = Unique("T");
