@@ -346,7 +346,7 @@ namespace EldaRia.Accounting
                     {
                         if (string.IsNullOrWhiteSpace(config.VatControl))
                         {
-                            problems.Add("Set the VAT control account in the accounting settings first.");
+                            problems.Add(prefix + "set the VAT control account in the accounting settings first.");
                             continue;
                         }
                         decimal net;
@@ -517,7 +517,7 @@ namespace EldaRia.Accounting
                     creditColumn = credit;
                     // The description, reference and balance columns are optional. A missing one
                     // stays -1, and Cell turns that into an empty string.
-                    descriptionColumn = cells.FindIndex(c => c.Contains("desc") || c.Contains("narr") || c.Contains("detail") || c.Contains("transaction"));
+                    descriptionColumn = cells.FindIndex(c => c != cells[date] && (c.Contains("desc") || c.Contains("narr") || c.Contains("detail") || c.Contains("transaction")));
                     referenceColumn = cells.FindIndex(c => c.Contains("ref"));
                     balanceColumn = cells.FindIndex(c => c.Contains("balance"));
                 }

@@ -435,6 +435,8 @@ namespace EldaRia.Tests
             var lines = AccBank.ParseStatementCsv("Date,Description,Reference,Amount,Balance\n2027-09-04,Bank charges,CHG,-50.00,-50.00\n2027-09-06,Deposit from walk-in,DEP1,200.00,150.00\nnot a date,x,y,1,1\n", out notes);
             Assert.Equal(2, lines.Count);
             Assert.Single(notes);
+            // A "Transaction Date" heading is the date column; the description comes from its own column.
+            Assert.Equal("Bank charges", AccBank.ParseStatementCsv("Transaction Date,Description,Amount\n2027-09-04,Bank charges,-50.00\n", out notes).Single().Description);
             var ofx = AccBank.ParseOfx("<OFX><BANKTRANLIST><STMTTRN><TRNTYPE>DEBIT<DTPOSTED>20270904<TRNAMT>-50.00<FITID>1<NAME>Bank charges</STMTTRN></BANKTRANLIST></OFX>");
             Assert.Equal(50m, ofx.Single().MoneyOut);
 
@@ -523,6 +525,7 @@ namespace EldaRia.Tests
             var again = AccPostingRunner.Run(rules, new DateTime(2027, 12, 1), new DateTime(2027, 12, 31), new DateTime(2027, 3, 1), "runner", false);
             Assert.All(rules, r => Assert.Equal(0, again.PostedByRule[r.Name] + again.FailedByRule[r.Name]));
         }
+
 
         [Fact]
         public void JournalPosting_WritesTheCustomersJournalRowAndRefreshesItsAgeing()
