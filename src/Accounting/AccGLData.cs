@@ -329,7 +329,8 @@ namespace EldaRia.Accounting
             // placeholders 9 to 34.
             int reportIndex = 1;
             // Adds one row per month column, and never exports the Total column. FirstDayDate is
-            // From plus i months, so with From on 1 Mar the rows are dated 1 Mar, 1 Apr and so on.
+            // the first day of each month column, so with From on 15 Mar the rows are dated 1 Mar,
+            // 1 Apr and so on.
             Action<AccGLDataAmounts, string, int> add = (amounts, type, index) =>
             {
                 for (int i = 0; i < result.Months.Count; i++)
@@ -338,7 +339,7 @@ namespace EldaRia.Accounting
                     {
                         GLAccountName = amounts.AccountName, GLAccountNo = amounts.AccountNumber, GLAccountType = type,
                         ReportDesc = amounts.AccountName, ReportIndex = index,
-                        FirstDayDate = result.From.AddMonths(i).Date, Amount = (double)amounts.Month(i)
+                        FirstDayDate = result.Months[i], Amount = (double)amounts.Month(i)
                     });
                 }
             };
@@ -359,7 +360,7 @@ namespace EldaRia.Accounting
                     {
                         GLAccountName = row[0], GLAccountNo = row[1], GLAccountType = row[2],
                         ReportDesc = row[3], ReportIndex = reportIndex,
-                        FirstDayDate = result.From.AddMonths(i).Date, Amount = 0
+                        FirstDayDate = result.Months[i], Amount = 0
                     });
                 }
                 reportIndex++;
@@ -458,11 +459,12 @@ namespace EldaRia.Accounting
                                     Desc = row.ReportDesc ?? "", Index = row.ReportIndex, Day = row.FirstDayDate, Amount = amount });
                             inserted++;
                         }
-                        else if (existing.Amount != amount && amount > 0)
+                        else if (existing.Amount != amount && (amount > 0 || row.GLAccountType == "INCOME"
+                            || row.GLAccountType == "EXPENSE" || row.GLAccountType == "NET PL"))
                         {
-                            // An existing row is overwritten only when the amount differs and is
-                            // greater than zero. A zero or negative amount never replaces a stored
-                            // one.
+                            // An existing row is overwritten when the amount differs. For report
+                            // lines any amount is written; for placeholders a zero or negative
+                            // amount never replaces a stored one.
                             AccSql.Execute(conn, "UPDATE dbo.AccFinReport SET Amount = @Amount WHERE ID = @Id;",
                                 new { Amount = amount, Id = existing.ID });
                             updated++;

@@ -258,6 +258,12 @@ namespace EldaRia.Tests
             Assert.Contains(master, m => m.GLAccountNo == expense && m.Amount == 300d);
             Assert.Equal(master.Count, AccGLData.ExportToMaster(gl)[0]);
             Assert.Equal(0, AccGLData.ExportToMaster(gl)[0]);
+            // From in mid-month still dates the rows on the month's first day.
+            Assert.All(AccGLData.MasterRows(AccGLData.Build(AccGLData.Expense, new DateTime(2027, 7, 15), to, null)), m => Assert.Equal(from, m.FirstDayDate));
+            // Once the expense is reversed, the next export writes its zero over the stored 300.
+            AccEngine.Reverse(Convert.ToInt32(Scalar("SELECT TOP 1 BatchId FROM dbo.AccEntry WHERE AccountNumber = @p0", expense)), new DateTime(2027, 7, 20), "tester", "corrected", false);
+            AccGLData.ExportToMaster(AccGLData.Build(AccGLData.Expense, from, to, null));
+            Assert.Equal(0d, Convert.ToDouble(Scalar("SELECT Amount FROM dbo.AccFinReport WHERE GLAccountNo = @p0", expense)));
         }
 
         [Fact]
