@@ -115,8 +115,8 @@ namespace EldaRia.Accounting
             // Names shared by two or more ledger rows are dropped entirely. For example, two
             // accounts both named "Petty" leave "Petty" unmapped unless a bank-account row
             // supplies it.
-            foreach (NameNumber nn in AccSql.Query<NameNumber>(conn, "SELECT name AS Name, account_number AS Number FROM dbo.AccAccount WHERE name IS NOT NULL;").GroupBy((NameNumber n) => n.Name.Trim(), StringComparer.OrdinalIgnoreCase).Where((g) => g.Count() == 1).Select((g) => g.First()))
-                c.bankAccounts[nn.Name.Trim()] = nn.Number;
+            foreach (NameNumber nn in AccSql.Query<NameNumber>(conn, "SELECT name AS Name, account_number AS Number FROM dbo.AccAccount WHERE name IS NOT NULL;").GroupBy((NameNumber n) => n.Name.Trim(), StringComparer.OrdinalIgnoreCase).Where((g) => g.Count() == 1).Select((g) => g.First()).Where((n) => !string.IsNullOrWhiteSpace(n.Number)))
+                c.bankAccounts[nn.Name.Trim()] = nn.Number.Trim();
             // Bank-account rows run second, so they overwrite any same-named ledger entry.
             foreach (NameNumber nn in AccSql.Query<NameNumber>(conn, "SELECT name AS Name, account_number AS Number FROM dbo.AccBankAccounts WHERE name IS NOT NULL AND account_number IS NOT NULL;"))
                 c.bankAccounts[nn.Name.Trim()] = nn.Number.Trim();
