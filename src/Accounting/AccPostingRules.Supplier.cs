@@ -183,7 +183,7 @@ namespace EldaRia.Accounting
             /// </summary>
             protected abstract int Sign { get; }
 
-            // The supplier journal type written when this document is captured; that row's
+            // The supplier journal description written when this document is captured; that row's
             // date is the capture date.
             protected abstract string JournalType { get; }
 
@@ -203,7 +203,7 @@ namespace EldaRia.Accounting
                     // only when that falls before the cut-over or in a closed period.
                     return string.Format(@"dbo.{0} h
                         OUTER APPLY (SELECT TOP 1 j.JournalDate AS CaptureDate FROM dbo.SupplierJournal j
-                                     WHERE j.Supplier = h.SupplierNumber AND j.RefInv = h.{1} AND j.JournalType = N'{2}'
+                                     WHERE j.Supplier = h.SupplierNumber AND j.RefInv = h.{1} AND j.JournalDesc = N'{2}'
                                      ORDER BY CASE WHEN ABS(ABS(j.Amount) - ABS(h.Inclusive)) < 0.01 THEN 0 ELSE 1 END,
                                               ABS(DATEDIFF(day, h.{3}, j.JournalDate)), j.JournalKey) cap
                         CROSS APPLY (SELECT CASE WHEN cap.CaptureDate > h.{3}

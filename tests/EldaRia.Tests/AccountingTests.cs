@@ -532,6 +532,23 @@ namespace EldaRia.Tests
             Assert.All(rules, r => Assert.Equal(0, again.PostedByRule[r.Name] + again.FailedByRule[r.Name]));
         }
 
+        [Fact]
+        public void PostingRunner_PostsASupplierInvoiceDatedBeforeTheCutoverOnItsCaptureDate()
+        {
+            Schema();
+            Insert("Supplier", new { SupplierNumber = "CAPS1", SupplierName = "Capture Supplier" });
+            // Dated before the cut-over of 1 Mar 2027; its journal row says it was captured on 10 Jun 2027.
+            Insert("SupplierInvoiceHeader", new { SupplierInvoiceNumber = "CAP-SI1", SupplierNumber = "CAPS1", SupplierName = "Capture Supplier",
+                                                  InvoiceDate = new DateTime(2027, 2, 20), Exclusive = 100d, VAT = 15d, Inclusive = 115d, DefaultExpenseAccount = "3200/000" });
+            Insert("SupplierJournal", new { Supplier = "CAPS1", JournalDate = new DateTime(2027, 6, 10), JournalDesc = "Non Stock Supplier Invoice", RefInv = "CAP-SI1",
+                                            Amount = 115d, JournalType = "SPLR" });
+
+            var rule = AccPostingRules.Standard().Single(r => r.Name == "Supplier invoices");
+            var result = AccPostingRunner.Run(new[] { rule }, new DateTime(2027, 6, 1), new DateTime(2027, 6, 30), new DateTime(2027, 3, 1), "runner", false);
+            Assert.Equal(1, result.PostedByRule[rule.Name]);
+            Assert.Equal(new DateTime(2027, 6, 10), Convert.ToDateTime(Scalar(@"SELECT b.TxDate FROM dbo.AccBatch b JOIN dbo.AccPostedDocument d ON d.BatchId = b.Id
+                JOIN dbo.SupplierInvoiceHeader h ON d.DocKey = CAST(h.ID AS nvarchar(20)) WHERE d.DocType = 'SupplierInvoice' AND h.SupplierInvoiceNumber = 'CAP-SI1'")));
+        }
 
         [Fact]
         public void JournalPosting_WritesTheCustomersJournalRowAndRefreshesItsAgeing()
