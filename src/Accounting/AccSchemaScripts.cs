@@ -225,6 +225,7 @@ IF OBJECT_ID('dbo.TR_AccEntry_NoChange') IS NULL
 IF OBJECT_ID('dbo.TR_AccBatch_NoChange') IS NULL
     EXEC ('CREATE TRIGGER dbo.TR_AccBatch_NoChange ON dbo.AccBatch AFTER UPDATE, DELETE AS
            BEGIN
+               IF NOT EXISTS (SELECT 1 FROM deleted) RETURN;
                IF NOT EXISTS (SELECT 1 FROM inserted)
                   OR UPDATE(BatchType) OR UPDATE(PeriodId) OR UPDATE(TxDate) OR UPDATE(Reference) OR UPDATE(Description)
                   OR UPDATE(SourceTable) OR UPDATE(SourceKey) OR UPDATE(ReversesBatchId) OR UPDATE(CreatedBy)
