@@ -314,22 +314,20 @@ namespace EldaRia
                                @HostName, @IPAddress, @Reason)", conn)
                     )
                 {
-                    // Every string argument must be non-null. AddWithValue keeps null rather than
-                    // DBNull.Value, SqlCommand treats that as a parameter not supplied, and
-                    // ExecuteNonQuery throws.
-                    cmd.Parameters.AddWithValue("@UserName", userName);
+                    // Null string arguments are mapped to DBNull.Value, so they store NULL.
+                    cmd.Parameters.AddWithValue("@UserName", (object)userName ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@FunctionType", thisFunction.ToString());
                     // For example, ActionType.InvAddItem is stored as the text "InvAddItem", not
                     // 100.
                     cmd.Parameters.AddWithValue("@ActionType", thisAction.ToString());
-                    cmd.Parameters.AddWithValue("@ObjectID", objectID);
+                    cmd.Parameters.AddWithValue("@ObjectID", (object)objectID ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@ObjectType", objectType.ToString());
-                    cmd.Parameters.AddWithValue("@ObjectName", objectName);
-                    cmd.Parameters.AddWithValue("@OldValue", oldValue);
-                    cmd.Parameters.AddWithValue("@NewValue", newValue);
+                    cmd.Parameters.AddWithValue("@ObjectName", (object)objectName ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@OldValue", (object)oldValue ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@NewValue", (object)newValue ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@HostName", myHost);
                     cmd.Parameters.AddWithValue("@IPAddress", myIP);
-                    cmd.Parameters.AddWithValue("@Reason", reason);
+                    cmd.Parameters.AddWithValue("@Reason", (object)reason ?? DBNull.Value);
 
                     cmd.ExecuteNonQuery();
                 }

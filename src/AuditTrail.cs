@@ -65,20 +65,20 @@ namespace EldaRia
                 using (SqlCommand sqlCmd = new SqlCommand(SQL, conn))
                 {
                     // AddWithValue with a null string passes a CLR null rather than DBNull, so
-                    // null arguments make the command fail instead of storing NULL.
-                    sqlCmd.Parameters.AddWithValue("@UserName", userName);
+                    // null arguments are mapped to DBNull.Value to store NULL.
+                    sqlCmd.Parameters.AddWithValue("@UserName", (object)userName ?? DBNull.Value);
                     // Enum names, not their numbers, are stored, so renaming a member changes what
                     // later rows contain and breaks matching against older rows.
                     sqlCmd.Parameters.AddWithValue("@FunctionType", thisFunction.ToString());
                     sqlCmd.Parameters.AddWithValue("@ActionType", thisAction.ToString());
-                    sqlCmd.Parameters.AddWithValue("@ObjectID", objectID);
+                    sqlCmd.Parameters.AddWithValue("@ObjectID", (object)objectID ?? DBNull.Value);
                     sqlCmd.Parameters.AddWithValue("@ObjectType", objectType.ToString());
-                    sqlCmd.Parameters.AddWithValue("@ObjectName", objectName);
-                    sqlCmd.Parameters.AddWithValue("@OldValue", oldValue);
-                    sqlCmd.Parameters.AddWithValue("@NewValue", newValue);
+                    sqlCmd.Parameters.AddWithValue("@ObjectName", (object)objectName ?? DBNull.Value);
+                    sqlCmd.Parameters.AddWithValue("@OldValue", (object)oldValue ?? DBNull.Value);
+                    sqlCmd.Parameters.AddWithValue("@NewValue", (object)newValue ?? DBNull.Value);
                     sqlCmd.Parameters.AddWithValue("@HostName", this.myHost);
                     sqlCmd.Parameters.AddWithValue("@IPAddress", remoteHost);
-                    sqlCmd.Parameters.AddWithValue("@Reason", reason);
+                    sqlCmd.Parameters.AddWithValue("@Reason", (object)reason ?? DBNull.Value);
 
                     sqlCmd.ExecuteNonQuery();
                 }

@@ -125,16 +125,16 @@ namespace EldaRia.Tests
         }
 
         [Fact]
-        public void AuditTrailLog_WithANullArgument_ThrowsAndWritesNothing()
+        public void AuditTrailLog_WithANullArgument_WritesTheRowWithNull()
         {
             string user = Unique("n");
-            Assert.Throws<SqlException>(() => new AuditTrail().Log(DateTime.Now, user, AuditTrail.FunctionType.User,
-                AuditTrail.ActionType.Logout, null, AuditTrail.ObjectType.GRV, "x", "", "", ""));
+            new AuditTrail().Log(DateTime.Now, user, AuditTrail.FunctionType.User,
+                AuditTrail.ActionType.Logout, null, AuditTrail.ObjectType.GRV, "x", "", "", "");
             using (var c = Open())
-            using (var cmd = new SqlCommand("SELECT COUNT(*) FROM AuditTrail WHERE UserName = @u", c))
+            using (var cmd = new SqlCommand("SELECT COUNT(*) FROM AuditTrail WHERE UserName = @u AND ObjectID IS NULL", c))
             {
                 cmd.Parameters.AddWithValue("@u", user);
-                Assert.Equal(0, (int)cmd.ExecuteScalar());
+                Assert.Equal(1, (int)cmd.ExecuteScalar());
             }
         }
 
