@@ -418,7 +418,7 @@ namespace EldaRia
         /// Adds BOQty to the back-ordered quantity on the customer's OrderLine and tags the line
         /// with BONumber. With a connection, the addition happens in one statement, treating NULL
         /// as 0 through ISNULL: a stored 2 plus BOQty 3 gives 5. Without one, the current value is
-        /// read first and the sum is written in a second statement.
+        /// read first and the addition is then made in the database in a second statement.
         /// </summary>
         public static void UpdateOrderLineQty(
             string ItemCode, string BONumber, string OrderNumber, double BOQty,
@@ -466,19 +466,19 @@ namespace EldaRia
                             {
                             }
 
-                            // Any exception during the read is discarded and DBOQty stays 0, in
-                            // which case NewBOQty equals BOQty alone.
+                            // Any exception during the read is discarded and DBOQty stays 0;
+                            // NewBOQty is not written, as the UPDATE below adds to the stored value.
                             double NewBOQty = DBOQty + BOQty;
 
-                            // The write is a separate statement on a second connection, so the sum
-                            // is computed here rather than in the database as in the
-                            // shared-connection branch.
+                            // The write is a separate statement on a second connection and, as in
+                            // the shared-connection branch, adds to the stored value in the
+                            // database.
                             using (var myCon2 = new SqlConnection(connectionString))
                             {
                                 myCon2.Open();
-                                SqlCommand myCommand2 = new SqlCommand("UPDATE OrderLine SET BOQty = @BOQty, BONumber = @BONumber  where PartNumber = @ItemCode AND OrderNumber = @OrderNumber", myCon2);
+                                SqlCommand myCommand2 = new SqlCommand("UPDATE OrderLine SET BOQty = ISNULL(BOQty, 0) + @BOQty, BONumber = @BONumber  where PartNumber = @ItemCode AND OrderNumber = @OrderNumber", myCon2);
                                 myCommand2.CommandType = CommandType.Text;
-                                myCommand2.Parameters.Add(new SqlParameter("@BOQty", NewBOQty));
+                                myCommand2.Parameters.Add(new SqlParameter("@BOQty", BOQty));
                                 myCommand2.Parameters.Add(Db.Text("@BONumber", BONumber));
                                 myCommand2.Parameters.Add(Db.Text("@ItemCode", ItemCode));
                                 myCommand2.Parameters.Add(Db.Text("@OrderNumber", OrderNumber));
@@ -549,9 +549,9 @@ namespace EldaRia
                             using (var myCon2 = new SqlConnection(connectionString))
                             {
                                 myCon2.Open();
-                                SqlCommand myCommand2 = new SqlCommand("UPDATE OrderLine SET BOQty = @BOQty, BONumber = @BONumber  where AliasItemcode = @ItemCode AND OrderNumber = @OrderNumber", myCon2);
+                                SqlCommand myCommand2 = new SqlCommand("UPDATE OrderLine SET BOQty = ISNULL(BOQty, 0) + @BOQty, BONumber = @BONumber  where AliasItemcode = @ItemCode AND OrderNumber = @OrderNumber", myCon2);
                                 myCommand2.CommandType = CommandType.Text;
-                                myCommand2.Parameters.Add(new SqlParameter("@BOQty", NewBOQty));
+                                myCommand2.Parameters.Add(new SqlParameter("@BOQty", BOQty));
                                 myCommand2.Parameters.Add(Db.Text("@BONumber", BONumber));
                                 myCommand2.Parameters.Add(Db.Text("@ItemCode", ItemCode));
                                 myCommand2.Parameters.Add(Db.Text("@OrderNumber", OrderNumber));
