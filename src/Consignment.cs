@@ -229,6 +229,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
