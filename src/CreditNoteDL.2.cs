@@ -83,7 +83,7 @@ namespace EldaRia
                     conn.Close();
                 }
             }
-            catch (SqlException) { }
+            catch (SqlException) { throw; }
         }
 
         /// <summary>
@@ -115,7 +115,7 @@ namespace EldaRia
 
                 }
             }
-            catch (SqlException) { }
+            catch (SqlException) { throw; }
             return serial;
         }        
 
@@ -147,9 +147,9 @@ namespace EldaRia
                          conn.Close();
                      }
                  }
-                 catch (SqlException) { }
+                 catch (SqlException) { throw; }
             }
-            catch (SqlException) { }
+            catch (SqlException) { throw; }
         }
 
 
