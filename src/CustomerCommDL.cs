@@ -112,7 +112,7 @@ namespace EldaRia
             string connectionString = DbConfig.MainConnectionString;
 
             // Any SqlException from opening, reading or updating is caught below and not rethrown,
-            // as in the other write methods here, so callers get no sign of failure.
+            // as in most other write methods here, so callers get no sign of failure.
             try
             {
                 using SqlConnection conn = new SqlConnection(connectionString);
@@ -414,7 +414,7 @@ namespace EldaRia
 
                 conn.Close();
             }
-            catch (SqlException ex) { }
+            catch (SqlException) { throw; }
         }
 
         public static int GetCustCommID(string CustNumber, string TempKey)

@@ -105,7 +105,7 @@ namespace EldaRia
 
                 conn.Close();
             }
-            catch (SqlException ex) { }
+            catch (SqlException) { throw; }
         }
 
         /// <summary>
