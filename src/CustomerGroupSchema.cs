@@ -58,7 +58,13 @@ END;";
             // and later ones find the tables already there. A waiter waits up to 30 seconds for
             // the lock.
             Run(connectionString,
-                @"EXEC sp_getapplock @Resource = N'Melvinix.CustomerGroupSchema', @LockMode = N'Exclusive', @LockOwner = N'Transaction', @LockTimeout = 30000;
+                @"DECLARE @lockResult int;
+EXEC @lockResult = sp_getapplock @Resource = N'Melvinix.CustomerGroupSchema', @LockMode = N'Exclusive', @LockOwner = N'Transaction', @LockTimeout = 30000;
+IF @lockResult < 0
+BEGIN
+    RAISERROR(N'Could not acquire the customer-group schema lock.', 16, 1);
+    RETURN;
+END;
 IF OBJECT_ID(N'dbo.CustomerGroup', N'U') IS NULL
 BEGIN
     CREATE TABLE dbo.CustomerGroup (
