@@ -268,7 +268,7 @@ namespace EldaRia
                 else
                 {
                     // With file-system storage the row stores no content, which is what later
-                    // makes GetItem read the FileUrl and FolderUrl columns.
+                    // makes GetItem report ContainsFile as false.
                     prmFileData.Value = DBNull.Value;
                 }
                 myCommand.Parameters.Add(prmFileData);
@@ -301,20 +301,20 @@ namespace EldaRia
                 // behind it.
                 if (dataStoreType == DataStoreType.FileSystem)
                 {
-                    // The streams are closed only on the normal path; an exception while copying
-                    // leaves the output file handle open until it is collected.
-                    Stream inStream = new MemoryStream(this.fileData);
-                    // File.OpenWrite does not truncate, so writing a shorter file over a longer
-                    // one at the same path leaves the old trailing bytes in place.
-                    Stream outStream = File.OpenWrite(filePath);
-                    byte[] buffer = new byte[1024];
-                    int length;
-                    while ((length = inStream.Read(buffer, 0, 1024)) > 0)
+                    // The using blocks close both streams, also when copying throws.
+                    using (Stream inStream = new MemoryStream(this.fileData))
+                    // File.Create truncates an existing file at the same path before writing.
+                    using (Stream outStream = File.Create(filePath))
                     {
-                        outStream.Write(buffer, 0, length);
+                        byte[] buffer = new byte[1024];
+                        int length;
+                        while ((length = inStream.Read(buffer, 0, 1024)) > 0)
+                        {
+                            outStream.Write(buffer, 0, length);
+                        }
+                        inStream.Close();
+                        outStream.Close();
                     }
-                    inStream.Close();
-                    outStream.Close();
                 }
                 return retVal;
             }
@@ -344,12 +344,16 @@ namespace EldaRia
                 // ContainsFile reports which branch was taken.
                 fileData = (byte[])myReader[myReader.GetOrdinal("FileData")];
                 containsFile = true;
+
+                fileUrl = myReader["FileUrl"] as string;
+                folderUrl = myReader["FolderUrl"] as string;
+                keywords = myReader["KeyWords"] as string;
+                entitynumber = myReader["EntityNumber"] as string;
             }
             else
             {
-                // FileUrl, FolderUrl, KeyWords and EntityNumber are read only when FileData is
-                // null, so a row whose content is stored in the database leaves these four fields
-                // null even if the columns hold values.
+                // With the content stored on disk, FileUrl, FolderUrl, KeyWords and EntityNumber
+                // are expected to hold values.
                 fileUrl = myReader.GetString(myReader.GetOrdinal("FileUrl"));
                 containsFile = false;
 

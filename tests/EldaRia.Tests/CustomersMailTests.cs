@@ -574,10 +574,13 @@ namespace EldaRia.Tests
             Assert.True(back.ContainsFile);
             Assert.Equal(bytes, back.FileData);
             Assert.Equal("quote.pdf", back.OriginalName);
+            Assert.Equal("C100", back.EntityNumber);
+            Assert.Equal(folder + "/", back.FolderUrl);
 
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");
             try
             {
+                File.WriteAllBytes(path, new byte[] { 1, 2, 3, 4, 5 });
                 var onDisk = new FileDMS("text/plain", "note.txt", new byte[] { 65, 66 }, folder + "/", "anna", "Note", 1, 0, 0, "note", "C100");
                 Assert.True(onDisk.Save(path));
                 Assert.Equal(new byte[] { 65, 66 }, File.ReadAllBytes(path));
