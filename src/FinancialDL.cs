@@ -8,8 +8,9 @@ namespace EldaRia
 {
     /// <summary>
     /// Static data access for the customer and supplier ledgers. Every method opens its own
-    /// connection from the NewDataSQLConnectionString entry. SQL errors are caught and ignored, so
-    /// a failed write leaves no trace, and a failed read returns its default value.
+    /// connection from the NewDataSQLConnectionString entry. SQL errors are caught and ignored,
+    /// except in InsertJournal, which passes them on to the caller, so a failed write elsewhere
+    /// leaves no trace, and a failed read returns its default value.
     /// </summary>
     public static class FinancialDL
     {
@@ -97,6 +98,7 @@ namespace EldaRia
             }
             catch (SqlException )
             {
+                throw;
             }
         }
 
@@ -542,8 +544,11 @@ namespace EldaRia
                         SqlDataReader readeratl = cmdatl.ExecuteReader();
                         while (readeratl.Read())
                         {
-                            //this one throws the error when its null!!
-                            mAmt = readeratl.GetDouble(0);
+                            // A NULL total leaves mAmt at 0.
+                            if (readeratl.GetValue(0) != System.DBNull.Value)
+                            {
+                                mAmt = readeratl.GetDouble(0);
+                            }
                         }
 
                         // The reader is still open on this connection. Closing and reopening
@@ -1539,8 +1544,11 @@ namespace EldaRia
                     SqlDataReader readeratl = cmdatl.ExecuteReader();
                     while (readeratl.Read())
                     {
-                        //this one throws the error when its null!!
-                        mvalue = Convert.ToDouble(readeratl.GetValue(0).ToString());
+                        // A NULL sum leaves mvalue at 0.
+                        if (readeratl.GetValue(0) != System.DBNull.Value)
+                        {
+                            mvalue = Convert.ToDouble(readeratl.GetValue(0).ToString());
+                        }
                     }
                 }
             }
@@ -1572,8 +1580,11 @@ namespace EldaRia
                     SqlDataReader readeratl = cmdatl.ExecuteReader();
                     while (readeratl.Read())
                     {
-                        //this one throws the error when its null!!
-                        mvalue = Convert.ToDouble(readeratl.GetValue(0).ToString());
+                        // A NULL sum leaves mvalue at 0.
+                        if (readeratl.GetValue(0) != System.DBNull.Value)
+                        {
+                            mvalue = Convert.ToDouble(readeratl.GetValue(0).ToString());
+                        }
                     }
                     conn.Close();
                 }
@@ -3134,9 +3145,9 @@ namespace EldaRia
                 }
                 else
                 {
-                    // An invoice dated before the first period start, so months below 1, goes into
+                    // An invoice dated before the first period start, so months below 0, goes into
                     // the oldest bucket, "05".
-                    if (months < 1)
+                    if (months < 0)
                     {
                         periodcheck = "5";
                     }
@@ -3147,8 +3158,8 @@ namespace EldaRia
                         // period 6 and an invoice in period 4, monthdiff is 2 and the bucket is
                         // "03".
                         int monthdiff = (Convert.ToInt32(AppSession.ThisPeriod) - Convert.ToInt32(months + 1));
-                        // A gap of more than five periods also lands in the oldest bucket, "05".
-                        if (monthdiff > 5)
+                        // A gap of more than four periods also lands in the oldest bucket, "05".
+                        if (monthdiff > 4)
                         {
                             periodcheck = "5";
                         }

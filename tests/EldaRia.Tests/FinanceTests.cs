@@ -328,6 +328,8 @@ namespace EldaRia.Tests
             FinancialDL.UpdateAccPayableOtherDebit(grv, po, 4);
             Assert.Equal(10, FinancialDL.GetOtherCreditAccPayable(grv));
             Assert.Equal(-6, FinancialDL.GetAccPayableBalance(grv));
+            Assert.Equal(0, FinancialDL.GetAccPayableBalance(U("G")));
+            Assert.Equal(0, FinancialDL.GetAccPayableBalanceCCV(U("PO")));
             FinancialDL.UpdateAccPayableGRV(grv, "SI1", DateTime.Today, 100, 15, 115, DateTime.Today.AddDays(30), DateTime.Today);
             Assert.Equal("SI1", FinancialDL.GetSupInvNoAccPayableGRV(grv));
             FinancialDL.UpdateAccPayablePaymentsLocal(DateTime.Today, "CHQ1", 50, 0, 1, 0, 0, 65, grv, po, "SI1", supp);
@@ -368,6 +370,10 @@ namespace EldaRia.Tests
             AppSession.ThisPeriod = "3";
             Assert.Equal("01", FinancialDL.GetSupplierAgeingPeriod(supp, DateTime.Today));
             Assert.Equal("02", FinancialDL.GetSupplierAgeingPeriod(supp, start.AddMonths(1)));
+            Assert.Equal("03", FinancialDL.GetSupplierAgeingPeriod(supp, start));
+            AppSession.ThisPeriod = "7";
+            Assert.Equal("05", FinancialDL.GetSupplierAgeingPeriod(supp, start.AddMonths(1)));
+            AppSession.ThisPeriod = "3";
             Assert.Equal(31, FinancialDL.GetSupplierMonthEnd(supp));
             Assert.Equal(new DateTime(2026, 4, 30), FinancialDL.GetStatementDate(new DateTime(2026, 4, 3), 31));
         }
