@@ -49,7 +49,7 @@ namespace EldaRia
                     DateTime thelastday = General.GetTheLastDayOfMonth(_TransDate); // Last day to count +1 month
 
                     General.DateTimeSpan Transdat = General.DateTimeSpan.CompareDates(thelastday.AddDays(1), _datFirstFinPeriodLastYear);
-                    int TransLastdaymonths = Transdat.Months;
+                    int TransLastdaymonths = Transdat.Months + Transdat.Years * 12;
 
                     period = TransLastdaymonths;
                 }
@@ -105,7 +105,7 @@ namespace EldaRia
                     DateTime thelastday = General.GetTheLastDayOfMonth(_TransDate); // Last day to count +1 month
 
                     General.DateTimeSpan Transdat = General.DateTimeSpan.CompareDates(thelastday.AddDays(1), _datFirstFinPeriodLastYear);
-                    int TransLastdaymonths = Transdat.Months;
+                    int TransLastdaymonths = Transdat.Months + Transdat.Years * 12;
 
                     period = TransLastdaymonths;
                 }

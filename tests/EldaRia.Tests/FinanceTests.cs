@@ -236,6 +236,8 @@ namespace EldaRia.Tests
             Assert.True(FinancialDLLinq.GetNotifyEnable());
             Assert.Equal(3, FinancialDLLinq.GetFinancialPeriod(DateTime.Today));
             Assert.Equal(3, FinancialDLLinq.GetFinancialPeriod(DateTime.Today, DbConfig.MainConnectionString));
+            Assert.Equal(12, FinancialDLLinq.GetFinancialPeriod(start.AddMonths(11)));
+            Assert.Equal(12, FinancialDLLinq.GetFinancialPeriod(start.AddMonths(11), DbConfig.MainConnectionString));
 
             using (var dc = new MelvinixDataContext())
             {
