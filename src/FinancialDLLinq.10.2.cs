@@ -125,7 +125,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
-
+                throw;
             }
 
             return BankTransfer;
@@ -266,7 +266,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
-
+                throw;
             }
 
             return Cash;
@@ -396,7 +396,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
-
+                throw;
             }
 
             return Cash;
