@@ -2,7 +2,7 @@
  * Builds one cash-up row for each cashier and till from the payment transactions in a date range.
  * Each tender type is summed, with cash taken net of change, and the six sums are added into a
  * total. The query runs inside a data context that is disposed once the rows are materialised. Any
- * exception is written to debug output, and the list is returned empty.
+ * exception is written to debug output and then rethrown.
  */
 using System;
 using System.Collections.Generic;
@@ -46,10 +46,10 @@ namespace EldaRia
             catch (Exception e)
             {
                 Debug.WriteLine(e.Message);
+                throw;
             }
 
-            // An empty list means either that no payments matched or that the query failed, and
-            // callers cannot tell which.
+            // An empty list means that no payments matched.
             return CashUpUserInfoList;
         }
     }
