@@ -26,9 +26,10 @@ namespace EldaRia
 
             try
             {
-                // Starts from an always-true predicate, so each branch condition is combined onto
-                // it rather than replacing it.
-                var predicate = PredicateBuilder.True<Payment>();
+                // Starts from an always-false predicate for several branches and an always-true
+                // one for a single branch, so each branch condition is combined onto it rather
+                // than replacing it.
+                var predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
 
                 //Pass in Array of Branches
                 foreach (String Branch in SelectedBranches)
@@ -188,7 +189,7 @@ namespace EldaRia
             {
                 // Same branch-predicate construction as the other ByBranch methods. A single
                 // branch is ANDed, and several are ORed.
-                var predicate = PredicateBuilder.True<Payment>();
+                var predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
 
                 //Pass in Array of Branches
                 foreach (String Branch in SelectedBranches)
@@ -288,7 +289,7 @@ namespace EldaRia
 
             try
             {
-                var predicate = PredicateBuilder.True<Payment>();
+                var predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
 
                 //Pass in Array of Branches
                 foreach (String Branch in SelectedBranches)
@@ -391,7 +392,7 @@ namespace EldaRia
             try
             {
 
-                var predicate = PredicateBuilder.True<Payment>();
+                var predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
 
                 //Pass in Array of Branches
                 foreach (String Branch in SelectedBranches)
@@ -492,7 +493,7 @@ namespace EldaRia
 
             try
             {
-                var predicate = PredicateBuilder.True<Payment>();
+                var predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
 
                 //Pass in Array of Branches
                 foreach (String Branch in SelectedBranches)
@@ -628,7 +629,7 @@ namespace EldaRia
 
             try
             {
-                var predicate = PredicateBuilder.True<Payment>();
+                var predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
 
                 //Pass in Array of Branches
                 foreach (String Branch in SelectedBranches)
@@ -712,6 +713,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return dblAmountPaid;
         }
