@@ -17,8 +17,8 @@ namespace EldaRia
         /// </summary>
         public static List<CashUpUserInfo> GetCashUpUserInfoByDateByBranch(DateTime FromDate, DateTime ToDate, string[] SelectedBranches)
         {
-            // Initialised here so that an exception, which the catch swallows, yields an empty
-            // list instead of null.
+            // Initialised here; an exception is passed on to the caller rather than yielding
+            // an empty list.
             List<CashUpUserInfo> retObj = new List<CashUpUserInfo>();
             try
             {
@@ -45,8 +45,9 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
-            // Reached both on success and after a swallowed exception.
+            // Reached only on success.
             return retObj;
         }
     }
