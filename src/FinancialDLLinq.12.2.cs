@@ -22,9 +22,9 @@ namespace EldaRia
             double dReturn = 0;
             try
             {
-                // The predicate starts as always-true. It is then combined with one BranchCode
-                // test per selected code.
-                var predicate = PredicateBuilder.True<Payment>();
+                // The predicate starts as always-true, or always-false when several codes are
+                // Or-ed. It is then combined with one BranchCode test per selected code.
+                var predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 // Since C# 5 each foreach iteration gets a fresh item. Each lambda therefore keeps
                 // its own branch code rather than the last one.
                 foreach (string item in SelectedBranches)
@@ -91,7 +91,7 @@ namespace EldaRia
             double dReturn = 0;
             try
             {
-                var predicate = PredicateBuilder.True<Payment>();
+                var predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (string item in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1)
@@ -155,8 +155,8 @@ namespace EldaRia
             try
             {
                 // Branch predicate built as in GetInternetSalesByBranch. One code is And-ed onto
-                // the true seed, several are Or-ed.
-                var predicate = PredicateBuilder.True<Payment>();
+                // the true seed, several are Or-ed onto a false seed.
+                var predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (string item in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1)
@@ -210,7 +210,7 @@ namespace EldaRia
             double dReturn = 0;
             try
             {
-                var predicate = PredicateBuilder.True<Payment>();
+                var predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (string item in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1)
@@ -268,7 +268,7 @@ namespace EldaRia
             double dReturn = 0;
             try
             {
-                var predicate = PredicateBuilder.True<Payment>();
+                var predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (string item in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1)
@@ -322,7 +322,7 @@ namespace EldaRia
             double dReturn = 0;
             try
             {
-                var predicate = PredicateBuilder.True<Payment>();
+                var predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (string item in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1)
@@ -382,7 +382,7 @@ namespace EldaRia
             double dReturn = 0;
             try
             {
-                var predicate = PredicateBuilder.True<Payment>();
+                var predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (string item in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1)
@@ -436,7 +436,7 @@ namespace EldaRia
             double dReturn = 0;
             try
             {
-                var predicate = PredicateBuilder.True<Payment>();
+                var predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (string item in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1)
@@ -496,7 +496,7 @@ namespace EldaRia
             double dReturn = 0;
             try
             {
-                var predicate = PredicateBuilder.True<Payment>();
+                var predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (string item in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1)
