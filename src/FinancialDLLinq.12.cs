@@ -29,9 +29,8 @@ namespace EldaRia
         {
             CashUpSummary result = new CashUpSummary();
 
-            // If any lookup throws, the exception is caught and discarded and the method still
-            // returns result. Fields assigned before the failure keep their values, and the rest
-            // keep whatever the new CashUpSummary held.
+            // If any lookup throws, the exception is passed on to the caller and no partly
+            // filled summary is returned.
             try
             {
                 // Gift card sales are split over cash, cheque, card and bank transfer only; this
@@ -175,6 +174,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
 
             return result;

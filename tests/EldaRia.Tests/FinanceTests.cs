@@ -443,6 +443,11 @@ namespace EldaRia.Tests
             Assert.Equal(50, FinancialDLLinq.GetAccPaymentsCreditCardExt(day, day.AddDays(1), DbConfig.MainConnectionString));
             Assert.Equal(97, FinancialDLLinq.GetCashSalesCash(day, day.AddDays(1)));
             Assert.Equal(0, FinancialDLLinq.GetCashSalesCash(day.AddDays(2), day.AddDays(3)));
+
+            // A database it cannot reach gives an error, not totals of zero.
+            string unreachable = "Data Source=127.0.0.1,1;Initial Catalog=NewDataSQL;Connect Timeout=2";
+            Assert.ThrowsAny<Exception>(() => FinancialDLLinq.GetAccPaymentsCreditCardExt(day, day.AddDays(1), unreachable));
+            Assert.ThrowsAny<Exception>(() => FinancialDLLinq.GetCashUpSummaryByDateExternal(day, day.AddDays(1), unreachable));
         }
 
         [Fact]
