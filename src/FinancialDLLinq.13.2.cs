@@ -53,8 +53,8 @@ namespace EldaRia
                             ).Sum(); }
 
                     
-                        // Any exception, including a failed connection, is caught below, and the
-                        // method then returns 0.
+                        // Any exception, including a failed connection, is caught below and passed
+                        // on to the caller.
                         return ReturnValue;
                      
                     
@@ -62,14 +62,14 @@ namespace EldaRia
                  
                 }
             }
-            catch (Exception Ex) { }
+            catch (Exception Ex) { throw; }
 
             return ReturnValue;
         }
 
         /// <summary>
         /// Same total as GetAccCreditNotes, limited to the branch codes in SelectedBranches. A null
-        /// array throws on Length inside the try, so the method returns 0.
+        /// array throws on Length inside the try, and the exception reaches the caller.
         /// </summary>
         public static double GetAccCreditNotesByBranch(DateTime FromDate, DateTime ToDate, string[] SelectedBranches)
         {
@@ -124,8 +124,8 @@ namespace EldaRia
                     }
 
 
-                    // ReturnValue is set only after Sum finishes, so any exception caught below
-                    // returns 0 and never a partial total.
+                    // ReturnValue is set only after Sum finishes, and any exception caught below
+                    // is passed on, so a partial total is never returned.
                     return ReturnValue;
 
 
@@ -133,7 +133,7 @@ namespace EldaRia
 
                 }
             }
-            catch (Exception Ex) { }
+            catch (Exception Ex) { throw; }
 
             return ReturnValue;
         }
@@ -169,7 +169,7 @@ namespace EldaRia
 
                 }
             }
-            catch (Exception Ex) { }
+            catch (Exception Ex) { throw; }
 
             return ReturnValue;
         }
@@ -217,7 +217,7 @@ namespace EldaRia
 
                 }
             }
-            catch (Exception Ex) { }
+            catch (Exception Ex) { throw; }
 
             return ReturnValue;
         }
@@ -259,7 +259,7 @@ namespace EldaRia
                 }
             }
             catch (Exception Ex)
-            { }
+            { throw; }
             return ReturnValue;
         }
 
@@ -314,7 +314,7 @@ namespace EldaRia
                 }
             }
             catch (Exception Ex)
-            { }
+            { throw; }
             return ReturnValue;
         }
 
@@ -350,7 +350,7 @@ namespace EldaRia
 
                 }
             }
-            catch (Exception Ex) { }
+            catch (Exception Ex) { throw; }
 
             return ReturnValue;
         }
@@ -398,7 +398,7 @@ namespace EldaRia
 
                 }
             }
-            catch (Exception Ex) { }
+            catch (Exception Ex) { throw; }
 
             return ReturnValue;
         }
@@ -439,7 +439,7 @@ namespace EldaRia
                 }
             }
             catch (Exception Ex)
-            { }
+            { throw; }
             return ReturnValue;
         }
 
@@ -490,7 +490,7 @@ namespace EldaRia
                 }
             }
             catch (Exception Ex)
-            { }
+            { throw; }
             return ReturnValue;
         }
 
@@ -531,7 +531,7 @@ namespace EldaRia
 
                 }
             }
-            catch (Exception Ex) { }
+            catch (Exception Ex) { throw; }
 
             return ReturnValue;
         }
@@ -579,7 +579,7 @@ namespace EldaRia
 
                 }
             }
-            catch (Exception Ex) { }
+            catch (Exception Ex) { throw; }
 
             return ReturnValue;
         }
@@ -621,7 +621,7 @@ namespace EldaRia
                 }
             }
             catch (Exception Ex)
-            { }
+            { throw; }
             return ReturnValue;
         }
 
@@ -670,7 +670,7 @@ namespace EldaRia
                 }
             }
             catch (Exception Ex)
-            { }
+            { throw; }
             return ReturnValue;
         }
 
@@ -708,7 +708,7 @@ namespace EldaRia
 
                 }
             }
-            catch (Exception Ex) { }
+            catch (Exception Ex) { throw; }
 
             return ReturnValue;
         }
@@ -754,7 +754,7 @@ namespace EldaRia
 
                 }
             }
-            catch (Exception Ex) { }
+            catch (Exception Ex) { throw; }
 
             return ReturnValue;
         }
@@ -795,7 +795,7 @@ namespace EldaRia
                 }
             }
             catch (Exception Ex)
-            { }
+            { throw; }
             return ReturnValue;
         }
     }
