@@ -4,7 +4,8 @@
  * keeps a context or cache between calls, so every call queries the database afresh and callers
  * need no particular order. Most readers catch every exception and return a fixed value instead
  * (zero, false, one, or the current time). GetVatPercentage and IsItemInGTBDepositRequired have no
- * catch, so their failures reach the caller. The nested classes and enums are plain shapes for
+ * catch, and the two loyalty totals and the connection-string GetFirstFinancialPeriodThis rethrow,
+ * so their failures reach the caller. The nested classes and enums are plain shapes for
  * cash-up, refund and lookup results and hold no logic.
  */
 namespace EldaRia
@@ -20,8 +21,8 @@ namespace EldaRia
         /// <summary>
         /// Sums Loyalty over "Acc Payment" rows whose PaymentDate lies in FromDate..ToDate, both
         /// ends included. It uses the given connection string rather than the context's
-        /// parameterless constructor. It returns 0 when nothing qualifies or when anything throws,
-        /// because the catch swallows every exception.
+        /// parameterless constructor. It returns 0 when nothing qualifies, and any exception is
+        /// rethrown to the caller.
         /// </summary>
         public static double GetLoyaltyAccExt(DateTime FromDate, DateTime ToDate, string ConnectionString)
         {
@@ -48,6 +49,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             // Math.Round with two places uses the default midpoint-to-even rule, so 0.125 becomes
             // 0.12 rather than 0.13.
@@ -57,7 +59,7 @@ namespace EldaRia
         /// <summary>
         /// Uses the same count-then-sum steps as GetLoyaltyAccExt, but for Payment_Type "Cash". The
         /// local keeps the name loyaltyAcc although it holds the cash total. The result is likewise
-        /// 0 on an empty range or any error.
+        /// 0 on an empty range, and any error reaches the caller.
         /// </summary>
         public static double GetLoyaltyCashExt(DateTime FromDate, DateTime ToDate, string ConnectionString)
         {
@@ -78,6 +80,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return Math.Round(loyaltyAcc, 2);
         }
@@ -106,7 +109,7 @@ namespace EldaRia
 
         /// <summary>
         /// Performs the same read as the parameterless overload, but against the database named by
-        /// strConnString, with the same DateTime.Now result on any failure.
+        /// strConnString. Any failure reaches the caller instead of giving DateTime.Now.
         /// </summary>
         public static DateTime GetFirstFinancialPeriodThis(string strConnString)
         {
@@ -120,6 +123,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return fromDate;
         }
