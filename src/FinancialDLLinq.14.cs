@@ -19,9 +19,10 @@ namespace EldaRia
 
             try
             {
-                // The filter starts from PredicateBuilder.True so the first branch condition has
+                // The filter starts from an always-false seed when several branches are Or-ed, and
+                // from PredicateBuilder.True otherwise, so the first branch condition has
                 // something to combine with.
-                System.Linq.Expressions.Expression<Func<MelvinixDataClasses.Payment, bool>> predicateBuilder = PredicateBuilder.True<MelvinixDataClasses.Payment>();
+                System.Linq.Expressions.Expression<Func<MelvinixDataClasses.Payment, bool>> predicateBuilder = SelectedBranches.Length > 1 ? (I => false) : PredicateBuilder.True<MelvinixDataClasses.Payment>();
 
                 // Each lambda captures its own Branch value, because a C# 5 or later foreach
                 // variable is fresh on every iteration.
@@ -76,12 +77,11 @@ namespace EldaRia
                 using (MelvinixDataContext db = new MelvinixDataContext())
                 {
                     // The emptiness check selects only Cash, but the total below subtracts Change.
-                    var Count = (from PMT in db.Payments where PMT.Cashed_Up == false && PMT.Payment_Type == "GiftCard Sale" select (double)PMT.Cash).ToList();
+                    var Count = (from PMT in db.Payments where PMT.Cashed_Up == false && PMT.Payment_Type == "GiftCard Sale" select (double)(PMT.Cash ?? 0)).ToList();
 
-                    // A Cash or Change value that is null in the database makes the double cast
-                    // fail; the catch then turns the whole total into 0.
+                    // A Cash or Change value that is null in the database counts as 0.
                     if (Count.Count > 0)
-                        result = (double)(from PMT in db.Payments where PMT.Cashed_Up == false && PMT.Payment_Type == "GiftCard Sale" select (double)PMT.Cash - (double)PMT.Change).Sum();
+                        result = (double)(from PMT in db.Payments where PMT.Cashed_Up == false && PMT.Payment_Type == "GiftCard Sale" select (double)(PMT.Cash ?? 0) - (double)(PMT.Change ?? 0)).Sum();
                 }
             }
             catch (Exception err)
@@ -100,7 +100,7 @@ namespace EldaRia
 
             try
             {
-                System.Linq.Expressions.Expression<Func<MelvinixDataClasses.Payment, bool>> predicateBuilder = PredicateBuilder.True<MelvinixDataClasses.Payment>();
+                System.Linq.Expressions.Expression<Func<MelvinixDataClasses.Payment, bool>> predicateBuilder = SelectedBranches.Length > 1 ? (I => false) : PredicateBuilder.True<MelvinixDataClasses.Payment>();
 
                 foreach (string Branch in SelectedBranches)
 
@@ -119,10 +119,10 @@ namespace EldaRia
                     // The branch predicate is applied before the other conditions, and both
                     // queries must use the same predicate so the emptiness check matches the
                     // summed set.
-                    var Count = (from PMT in db.Payments.Where(predicateBuilder) where PMT.Cashed_Up == false && PMT.Payment_Type == "GiftCard Sale" select (double)PMT.Cash).ToList();
+                    var Count = (from PMT in db.Payments.Where(predicateBuilder) where PMT.Cashed_Up == false && PMT.Payment_Type == "GiftCard Sale" select (double)(PMT.Cash ?? 0)).ToList();
 
                     if (Count.Count > 0)
-                        result = (double)(from PMT in db.Payments.Where(predicateBuilder) where PMT.Cashed_Up == false && PMT.Payment_Type == "GiftCard Sale" select (double)PMT.Cash - (double)PMT.Change).Sum();
+                        result = (double)(from PMT in db.Payments.Where(predicateBuilder) where PMT.Cashed_Up == false && PMT.Payment_Type == "GiftCard Sale" select (double)(PMT.Cash ?? 0) - (double)(PMT.Change ?? 0)).Sum();
                 }
             }
             catch (Exception err)
@@ -147,10 +147,10 @@ namespace EldaRia
                 {
                     // ToDate is compared as a full date-time, so a midnight ToDate leaves out
                     // later sales on that day.
-                    var Count = (from PMT in db.Payments where PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Payment_Type == "GiftCard Sale" select (double)PMT.Cash).ToList();
+                    var Count = (from PMT in db.Payments where PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Payment_Type == "GiftCard Sale" select (double)(PMT.Cash ?? 0)).ToList();
 
                     if (Count.Count > 0)
-                        result = (double)(from PMT in db.Payments where PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Payment_Type == "GiftCard Sale" select (double)PMT.Cash - (double)PMT.Change).Sum();
+                        result = (double)(from PMT in db.Payments where PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Payment_Type == "GiftCard Sale" select (double)(PMT.Cash ?? 0) - (double)(PMT.Change ?? 0)).Sum();
                 }
             }
             catch (Exception err)
@@ -174,10 +174,10 @@ namespace EldaRia
                 {
                     // Both sides are upper-cased, so the drawer match ignores case. A null
                     // CashDrawer argument throws here, and the method returns 0.
-                    var Count = (from PMT in db.Payments where PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Payment_Type == "GiftCard Sale" && PMT.CashDrawer.ToUpper() == CashDrawer.ToUpper() select (double)PMT.Cash).ToList();
+                    var Count = (from PMT in db.Payments where PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Payment_Type == "GiftCard Sale" && PMT.CashDrawer.ToUpper() == CashDrawer.ToUpper() select (double)(PMT.Cash ?? 0)).ToList();
 
                     if (Count.Count > 0)
-                        result = (double)(from PMT in db.Payments where PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Payment_Type == "GiftCard Sale" && PMT.CashDrawer.ToUpper() == CashDrawer.ToUpper() select (double)PMT.Cash - (double)PMT.Change).Sum();
+                        result = (double)(from PMT in db.Payments where PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Payment_Type == "GiftCard Sale" && PMT.CashDrawer.ToUpper() == CashDrawer.ToUpper() select (double)(PMT.Cash ?? 0) - (double)(PMT.Change ?? 0)).Sum();
                 }
             }
             catch (Exception err)
@@ -196,7 +196,7 @@ namespace EldaRia
 
             try
             {
-                System.Linq.Expressions.Expression<Func<MelvinixDataClasses.Payment, bool>> predicateBuilder = PredicateBuilder.True<MelvinixDataClasses.Payment>();
+                System.Linq.Expressions.Expression<Func<MelvinixDataClasses.Payment, bool>> predicateBuilder = SelectedBranches.Length > 1 ? (I => false) : PredicateBuilder.True<MelvinixDataClasses.Payment>();
 
                 foreach (string Branch in SelectedBranches)
 
@@ -211,10 +211,10 @@ namespace EldaRia
 
                 using (MelvinixDataContext db = new MelvinixDataContext())
                 {
-                    var Count = (from PMT in db.Payments.Where(predicateBuilder) where PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Payment_Type == "GiftCard Sale" select (double)PMT.Cash).ToList();
+                    var Count = (from PMT in db.Payments.Where(predicateBuilder) where PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Payment_Type == "GiftCard Sale" select (double)(PMT.Cash ?? 0)).ToList();
 
                     if (Count.Count > 0)
-                        result = (double)(from PMT in db.Payments.Where(predicateBuilder) where PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Payment_Type == "GiftCard Sale" select (double)PMT.Cash - (double)PMT.Change).Sum();
+                        result = (double)(from PMT in db.Payments.Where(predicateBuilder) where PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Payment_Type == "GiftCard Sale" select (double)(PMT.Cash ?? 0) - (double)(PMT.Change ?? 0)).Sum();
                 }
             }
             catch (Exception err)
@@ -261,7 +261,7 @@ namespace EldaRia
 
             try
             {
-                System.Linq.Expressions.Expression<Func<MelvinixDataClasses.Payment, bool>> predicateBuilder = PredicateBuilder.True<MelvinixDataClasses.Payment>();
+                System.Linq.Expressions.Expression<Func<MelvinixDataClasses.Payment, bool>> predicateBuilder = SelectedBranches.Length > 1 ? (I => false) : PredicateBuilder.True<MelvinixDataClasses.Payment>();
 
                 foreach (string Branch in SelectedBranches)
 
@@ -323,7 +323,7 @@ namespace EldaRia
 
             try
             {
-                System.Linq.Expressions.Expression<Func<MelvinixDataClasses.Payment, bool>> predicateBuilder = PredicateBuilder.True<MelvinixDataClasses.Payment>();
+                System.Linq.Expressions.Expression<Func<MelvinixDataClasses.Payment, bool>> predicateBuilder = SelectedBranches.Length > 1 ? (I => false) : PredicateBuilder.True<MelvinixDataClasses.Payment>();
 
                 foreach (string Branch in SelectedBranches)
 
@@ -385,7 +385,7 @@ namespace EldaRia
 
             try
             {
-                System.Linq.Expressions.Expression<Func<MelvinixDataClasses.Payment, bool>> predicateBuilder = PredicateBuilder.True<MelvinixDataClasses.Payment>();
+                System.Linq.Expressions.Expression<Func<MelvinixDataClasses.Payment, bool>> predicateBuilder = SelectedBranches.Length > 1 ? (I => false) : PredicateBuilder.True<MelvinixDataClasses.Payment>();
 
                 foreach (string Branch in SelectedBranches)
 
@@ -473,7 +473,7 @@ namespace EldaRia
 
             try
             {
-                System.Linq.Expressions.Expression<Func<MelvinixDataClasses.Payment, bool>> predicateBuilder = PredicateBuilder.True<MelvinixDataClasses.Payment>();
+                System.Linq.Expressions.Expression<Func<MelvinixDataClasses.Payment, bool>> predicateBuilder = SelectedBranches.Length > 1 ? (I => false) : PredicateBuilder.True<MelvinixDataClasses.Payment>();
 
                 foreach (string Branch in SelectedBranches)
 
