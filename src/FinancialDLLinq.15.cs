@@ -21,13 +21,13 @@ namespace EldaRia
             double BankTransfer = 0;
             try
             {
-                Expression<Func<Payment, bool>> predicate = PredicateBuilder.True<Payment>();
+                Expression<Func<Payment, bool>> predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 // An empty array adds no branch condition, so the predicate stays True and the
                 // query is not limited by branch.
                 foreach (string i in SelectedBranches)
                 {
-                    // With more than one branch, each branch is joined with Or onto the starting
-                    // True predicate. With exactly one branch, it is joined with And, so only that
+                    // With more than one branch, each branch is joined with Or onto a starting
+                    // False predicate. With exactly one branch, it is joined with And, so only that
                     // branch's rows are kept.
                     if (SelectedBranches.Length > 1) { predicate = predicate.Or(I => I.BranchCode == i.ToString()); }
                     else { predicate = predicate.And(I => I.BranchCode == i.ToString()); }
@@ -128,7 +128,7 @@ namespace EldaRia
             double BankTransfer = 0;
             try
             {
-                Expression<Func<Payment, bool>> predicate = PredicateBuilder.True<Payment>();
+                Expression<Func<Payment, bool>> predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (string i in SelectedBranches)
                 {
                     // The branch predicate is built the same way as in the other ByBranch methods,
@@ -200,7 +200,7 @@ namespace EldaRia
             double Cash = 0;
             try
             {
-                Expression<Func<Payment, bool>> predicate = PredicateBuilder.True<Payment>();
+                Expression<Func<Payment, bool>> predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (string i in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1) { predicate = predicate.Or(I => I.BranchCode == i.ToString()); }
@@ -292,7 +292,7 @@ namespace EldaRia
             double Cash = 0;
             try
             {
-                Expression<Func<Payment, bool>> predicate = PredicateBuilder.True<Payment>();
+                Expression<Func<Payment, bool>> predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (string i in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1) { predicate = predicate.Or(I => I.BranchCode == i.ToString()); }
@@ -356,7 +356,7 @@ namespace EldaRia
             double Cheque = 0;
             try
             {
-                Expression<Func<Payment, bool>> predicate = PredicateBuilder.True<Payment>();
+                Expression<Func<Payment, bool>> predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (string i in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1) { predicate = predicate.Or(I => I.BranchCode == i.ToString()); }
@@ -419,7 +419,7 @@ namespace EldaRia
             double Cheque = 0;
             try
             {
-                Expression<Func<Payment, bool>> predicate = PredicateBuilder.True<Payment>();
+                Expression<Func<Payment, bool>> predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (string i in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1) { predicate = predicate.Or(I => I.BranchCode == i.ToString()); }
@@ -483,7 +483,7 @@ namespace EldaRia
             double CreditCard = 0;
             try
             {
-                Expression<Func<Payment, bool>> predicate = PredicateBuilder.True<Payment>();
+                Expression<Func<Payment, bool>> predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (string i in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1) { predicate = predicate.Or(I => I.BranchCode == i.ToString()); }
