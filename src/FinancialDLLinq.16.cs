@@ -76,7 +76,7 @@ namespace EldaRia
             double _total = 0;
             try
             {
-                var predicate = PredicateBuilder.True<Payment>();
+                var predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 // An empty SelectedBranches skips this loop and leaves the starting predicate
                 // unchanged, so no branch filter is added. A null array throws here, which the
                 // catch below turns into 0.
@@ -151,7 +151,7 @@ namespace EldaRia
             double _total = 0;
             try
             {
-                var predicate = PredicateBuilder.True<Payment>();
+                var predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (string s in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1)
@@ -213,7 +213,7 @@ namespace EldaRia
             double _total = 0;
             try
             {
-                var predicate = PredicateBuilder.True<Payment>();
+                var predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (string s in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1)
@@ -275,7 +275,7 @@ namespace EldaRia
             double _total = 0;
             try
             {
-                var predicate = PredicateBuilder.True<Payment>();
+                var predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (string s in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1)
@@ -362,7 +362,7 @@ namespace EldaRia
             double _total = 0;
             try
             {
-                var predicate = PredicateBuilder.True<Payment>();
+                var predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (string s in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1)
