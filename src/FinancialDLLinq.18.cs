@@ -58,9 +58,10 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
 
-            // The list is empty if no rows match or the query threw.
+            // The list is empty if no rows match.
             return tmpList;
 
         }
