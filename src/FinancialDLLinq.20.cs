@@ -28,7 +28,7 @@ namespace EldaRia
             // The list starts empty, so any exception returns an empty list rather than null.
             List<CashUpUserInfo> UserInformation = new List<CashUpUserInfo>();
             try
-            {   var predicate = PredicateBuilder.True<PaymentTrans>();
+            {   var predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<PaymentTrans>() : PredicateBuilder.True<PaymentTrans>();
                 foreach (var item in SelectedBranches)
                 {   if (SelectedBranches.Length > 1)
                     {
