@@ -11,8 +11,8 @@ namespace EldaRia
 {
     /// <summary>
     /// Every method here sums one column of db.Payments for rows whose PaymentDate lies between
-    /// FromDate and ToDate, both ends included. Any exception is swallowed, so a failed query gives
-    /// 0, the same as an empty range.
+    /// FromDate and ToDate, both ends included. Any exception is passed on to the caller, so 0
+    /// means an empty range.
     /// </summary>
     public static partial class FinancialDLLinq
     {
@@ -52,6 +52,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return BankTransferTotal;
         }
@@ -84,6 +85,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return BankTransferTotal;
         }
@@ -124,6 +126,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return CashTotal;
         }
@@ -159,6 +162,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return ChequeTotal;
         }
@@ -193,6 +197,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return CreditTotal;
         }
@@ -227,6 +232,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return VoucherTotal;
         }
@@ -261,6 +267,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return BankTransferTotal;
         }
@@ -294,6 +301,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return TotalSales;
         }
@@ -327,6 +335,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return TotalSales;
         }
@@ -359,6 +368,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return TotalSales;
         }
@@ -392,6 +402,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return CreditNoteTotal;
         }
@@ -423,6 +434,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return AccCreditNoteTotal;
         }
@@ -455,6 +467,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return AccCreditExchTotal;
         }
@@ -488,6 +501,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return ExcCredRefundTotal;
         }
@@ -523,6 +537,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return CreditNoteRefundTotal;
         }
@@ -556,6 +571,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return StatementRefundTotal;
         }
@@ -591,6 +607,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return CashTotal;
         }
@@ -623,6 +640,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return ChequeTotal;
         }
