@@ -4,8 +4,8 @@
  * order. It fetches per-payment-method figures for each category from sibling Get... methods of
  * this partial class, sums them into category totals and totals without bank transfer, then
  * combines those into per-method and grand totals. Later sums read fields set by earlier steps, so
- * the order of the regions is a real dependency. Any exception stops the filling, and the partly
- * filled summary is returned.
+ * the order of the regions is a real dependency. Any exception stops the filling and is passed
+ * on to the caller.
  */
 using System;
 
@@ -20,7 +20,7 @@ namespace EldaRia
         /// </summary>
         public static CashUpSummary GetCashUpSummaryNotCasshedUP()
         {
-            // Created before the try so it can still be returned when a getter throws. Fields not
+            // Created before the try and returned once every step has run. Fields not
             // reached keep whatever value CashUpSummary gives them on construction.
             CashUpSummary myCashUpSummary = new CashUpSummary();
             // All steps share one try, so the first failure skips every later step, grand totals
@@ -210,9 +210,10 @@ namespace EldaRia
             {
                 
                 
+                throw;
             }
-            // Reached on success and after any caught exception alike. The method never returns
-            // null, and exceptions from the getters or sums never reach the caller.
+            // Reached only on success. The method never returns null, and exceptions from the
+            // getters or sums reach the caller.
             return myCashUpSummary;
         }
 
@@ -224,8 +225,7 @@ namespace EldaRia
         /// </summary>
         public static CashUpSummary GetCashUpSummaryNotCasshedUPByBranch( string[] SelectedBranches)
         {
-            // Created outside the try so a summary object is returned even when a branch getter
-            // throws.
+            // Created outside the try and returned once every branch getter has succeeded.
             CashUpSummary myCashUpSummary = new CashUpSummary();
             try
             {
@@ -382,9 +382,10 @@ namespace EldaRia
             {
 
 
+                throw;
             }
-            // Returns the same object whether or not a getter threw. Exceptions from the getters
-            // or sums never reach the caller.
+            // Returns the filled object when no getter throws. Exceptions from the getters or
+            // sums reach the caller.
             return myCashUpSummary;
         }
 
@@ -396,8 +397,8 @@ namespace EldaRia
         /// </summary>
         public static CashUpSummary GetCashUpSummaryByDate(DateTime FromDate, DateTime ToDate)
         {
-            // Outside the try, as in the other variants, so the summary is returned even after a
-            // failure.
+            // Outside the try, as in the other variants, and returned only after every step
+            // succeeds.
             CashUpSummary myCashUpSummary = new CashUpSummary();
             try
             {
@@ -536,8 +537,9 @@ namespace EldaRia
             {
 
 
+                throw;
             }
-            // Always returns the object created above, complete or not.
+            // Returns the object created above once it is complete.
             return myCashUpSummary;
         }
 
@@ -550,7 +552,7 @@ namespace EldaRia
         /// </summary>
         public static CashUpSummary GetCashUpSummaryByDateByBranch(DateTime FromDate, DateTime ToDate, string[] SelectedBranches)
         {
-            // Returned even if a getter throws part way through.
+            // Returned only if no getter throws part way through.
             CashUpSummary myCashUpSummary = new CashUpSummary();
             try
             {
@@ -689,8 +691,9 @@ namespace EldaRia
             {
 
 
+                throw;
             }
-            // Returns the summary, whether complete or partly filled after a caught exception.
+            // Returns the summary once complete; a caught exception is passed on to the caller.
             return myCashUpSummary;
         }
     }
