@@ -417,11 +417,11 @@ namespace EldaRia
             }
             catch (Exception exc)
             {
-
+                throw;
             }
 
-            // The catch above is empty, so any database error leaves Result at whatever it held
-            // and returns it, usually 0. Math.Round uses midpoint-to-even by default, so 12.3456
+            // A database error in the block above is rethrown to the caller. Math.Round uses
+            // midpoint-to-even by default, so 12.3456
             // becomes 12.35.
             return Math.Round(Result, 2);
         }
@@ -451,7 +451,7 @@ namespace EldaRia
             }
             catch (Exception exc)
             {
-
+                throw;
             }
 
             return Math.Round(Result, 2);
@@ -459,7 +459,7 @@ namespace EldaRia
 
         /// <summary>
         /// Loyalty total on not-cashed-up "Cash" payments. It uses the same guard-then-sum pattern,
-        /// and errors likewise come back as 0.
+        /// and errors likewise reach the caller.
         /// </summary>
         public static double GetLoyaltyCash()
         {
@@ -479,7 +479,7 @@ namespace EldaRia
             }
             catch (Exception exc)
             {
-
+                throw;
             }
 
             return Math.Round(Result, 2);
@@ -508,7 +508,7 @@ namespace EldaRia
             }
             catch (Exception exc)
             {
-
+                throw;
             }
 
             return Math.Round(Result, 2);
@@ -539,7 +539,7 @@ namespace EldaRia
             }
             catch (Exception exc)
             {
-
+                throw;
             }
 
             return Math.Round(Result, 2);
