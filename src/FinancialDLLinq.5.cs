@@ -4,7 +4,7 @@
  * filter and a column selector. The filter tests payment type, an inclusive PaymentDate range, a
  * case-insensitive cash drawer match or Cashed_Up == false. The ByBranch variants also pass the
  * branch array on. The three loyalty methods instead open their own MelvinixDataContext, run a
- * count guard query and then a sum query, round to two places and return 0 on any exception. No
+ * count guard query and then a sum query, round to two places and pass any exception on. No
  * state is shared between calls, and the methods can be called in any order.
  */
 using System;
@@ -31,13 +31,12 @@ namespace EldaRia
         /// <returns></returns>
         public static double GetLoyaltyAccByBranch(DateTime FromDate, DateTime ToDate, string[] SelectedBranches)
         {
-            // Stays 0 when the guard finds no rows or when anything in the try block throws, so 0
-            // is both the empty result and the failure result.
+            // Stays 0 when the guard finds no rows.
             double returnValue = 0;
 
-            // Every exception is caught by the empty catch below and discarded, whether it comes
-            // from building the branch filter, opening the context or running either query.
-            // Callers cannot tell a failed read from a period with no account loyalty.
+            // Every exception is rethrown by the catch below, whether it comes from building the
+            // branch filter, opening the context or running either query.
+            // Callers can tell a failed read from a period with no account loyalty.
             try
             {
                 // Built once and applied with Where to both queries, so the guard and the sum see
@@ -74,6 +73,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             // Math.Round to two digits uses midpoint-to-even by default, so 0.125 gives 0.12
             // rather than 0.13, and a sum of 12.3449 gives 12.34.
@@ -90,12 +90,11 @@ namespace EldaRia
         /// <returns></returns>
         public static double GetLoyaltyAcc()
         {
-            // Stays 0 when no uncashed account row has a positive Loyalty or when either query
-            // throws.
+            // Stays 0 when no uncashed account row has a positive Loyalty.
             double retValue = 0;
 
-            // Exceptions are swallowed by the empty catch, so a database failure returns 0, the
-            // same as having no outstanding loyalty.
+            // Exceptions are rethrown by the catch, so a database failure reaches the caller
+            // rather than looking like no outstanding loyalty.
             try
             {
                 // There is no branch or date filter here: every Payments row with Cashed_Up false
@@ -124,6 +123,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             // Rounded to two decimal places, so an unrounded sum of 19.996 comes back as 20.0; the
             // raw sum is never returned.
@@ -140,10 +140,10 @@ namespace EldaRia
         /// <returns></returns>
         public static double GetLoyaltyAccByBranch(string[] SelectedBranches)
         {
-            // The default that is returned when the guard list is empty or any step fails.
+            // The default that is returned when the guard list is empty.
             double retValue = 0;
-            // Any exception ends here, including one thrown while building the branch filter, and
-            // the method returns 0.
+            // Any exception, including one thrown while building the branch filter, is rethrown
+            // to the caller.
             try
             {
                 // Created before the context, so a failure to build the filter never creates a
@@ -179,6 +179,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             // Rounded to two places before returning, the same as the other two loyalty totals.
             return Math.Round(retValue, 2);
