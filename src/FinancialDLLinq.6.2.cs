@@ -38,7 +38,7 @@ namespace EldaRia
             }
             catch (Exception ex)
             {
-                //do nothing
+                throw;
             }
 
             return totalAmountCreditcard;
@@ -81,9 +81,10 @@ namespace EldaRia
 
             try
             {
-                // Starts from an always-true filter. With an empty branch array no branch clause
+                // Starts from an always-true filter, or an always-false one when several branches
+                // are ORed. With an empty branch array no branch clause
                 // is added, so every branch is included.
-                var predicate = PredicateBuilder.True<Payment>();
+                var predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (var item in SelectedBranches)
                 {
                     // With exactly one branch, And-ing onto true leaves just that branch test, for
@@ -112,7 +113,7 @@ namespace EldaRia
             }
             catch (Exception ex)
             {
-                //do nothing
+                throw;
             }
 
             return totalAmountCash;
@@ -127,7 +128,7 @@ namespace EldaRia
             try
             {
 
-                var predicate = PredicateBuilder.True<Payment>();
+                var predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (var item in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1)
@@ -163,7 +164,7 @@ namespace EldaRia
             double totalAmountBankTransfer = 0.00;
             try
             {
-                var predicate = PredicateBuilder.True<Payment>();
+                var predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (var item in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1)
@@ -202,7 +203,7 @@ namespace EldaRia
 
             try
             {
-                var predicate = PredicateBuilder.True<Payment>();
+                var predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (var item in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1)
@@ -241,7 +242,7 @@ namespace EldaRia
             try
             {
 
-                var predicate = PredicateBuilder.True<Payment>();
+                var predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (var item in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1)
@@ -277,7 +278,7 @@ namespace EldaRia
             double totalAmountBankTransfer = 0.00;
             try
             {
-                var predicate = PredicateBuilder.True<Payment>();
+                var predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (var item in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1)
@@ -348,7 +349,7 @@ namespace EldaRia
             double totalLoyalty = 0.00;
             try
             {
-                var predicate = PredicateBuilder.True<Payment>();
+                var predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (var item in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1)
@@ -413,7 +414,7 @@ namespace EldaRia
             double totalLoyalty = 0.00;
             try
             {
-                var predicate = PredicateBuilder.True<Payment>();
+                var predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (var item in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1)
@@ -482,7 +483,7 @@ namespace EldaRia
             double totalLoyalty = 0.00;
             try
             {
-                var predicate = PredicateBuilder.True<Payment>();
+                var predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (var item in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1)

@@ -23,9 +23,8 @@ namespace EldaRia
             System.Linq.Expressions.Expression<Func<Payment, double?>> amount,
             string[] branches = null, string connectionString = null)
         {
-            // Any failure ends in the catch and yields 0, including an unreachable database or a
-            // filter that cannot be translated to SQL, so an error and an empty total both read as
-            // 0.
+            // Any failure, including an unreachable database or a filter that cannot be
+            // translated to SQL, is passed on to the caller; only an empty total reads as 0.
             try
             {
                 // A null connectionString uses the context's parameterless constructor; any other
@@ -46,7 +45,7 @@ namespace EldaRia
                     return source.Where(filter).Select(amount).Sum(x => (double?)x) ?? 0;
                 }
             }
-            catch (Exception) { return 0; }
+            catch (Exception) { throw; }
         }
 
         // Reads a nullable system setting and returns a safe fallback for missing/invalid values.
