@@ -46,10 +46,11 @@ namespace EldaRia
             double num1 = 0.0;
             try
             {
-                // The predicate starts as true. With an empty SelectedBranches array no clause is
+                // The predicate starts as true, or as false when several branches are ORed. With an
+                // empty SelectedBranches array no clause is
                 // added, so every branch is counted. A null array throws inside the try and
                 // returns 0.
-                Expression<Func<Payment, bool>> predicatePayment = PredicateBuilder.True<Payment>();
+                Expression<Func<Payment, bool>> predicatePayment = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 // Since C# 5 each foreach iteration has its own branchcode variable. Each lambda
                 // therefore captures its own code, not the last one in the array.
                 foreach (string branchcode in SelectedBranches)
@@ -93,7 +94,7 @@ namespace EldaRia
             double num1 = 0.0;
             try
             {
-                Expression<Func<Payment, bool>> predicatePayment = PredicateBuilder.True<Payment>();
+                Expression<Func<Payment, bool>> predicatePayment = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (string branchcode in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1)
@@ -160,7 +161,7 @@ namespace EldaRia
             double num1 = 0.0;
             try
             {
-                Expression<Func<Payment, bool>> predicatePayment = PredicateBuilder.True<Payment>();
+                Expression<Func<Payment, bool>> predicatePayment = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (string branchcode in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1)
@@ -221,7 +222,7 @@ namespace EldaRia
             double num1 = 0.0;
             try
             {
-                Expression<Func<Payment, bool>> predicatePayment = PredicateBuilder.True<Payment>();
+                Expression<Func<Payment, bool>> predicatePayment = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (string branchcode in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1)
@@ -283,7 +284,7 @@ namespace EldaRia
             double num1 = 0.0;
             try
             {
-                Expression<Func<Payment, bool>> predicatePayment = PredicateBuilder.True<Payment>();
+                Expression<Func<Payment, bool>> predicatePayment = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (string branchcode in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1)
@@ -371,7 +372,7 @@ namespace EldaRia
             double num1 = 0.0;
             try
             {
-                Expression<Func<Payment, bool>> predicatePayment = PredicateBuilder.True<Payment>();
+                Expression<Func<Payment, bool>> predicatePayment = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (string branchcode in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1)
@@ -433,7 +434,7 @@ namespace EldaRia
             double num1 = 0.0;
             try
             {
-                Expression<Func<Payment, bool>> predicatePayment = PredicateBuilder.True<Payment>();
+                Expression<Func<Payment, bool>> predicatePayment = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (string branchcode in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1)
@@ -494,7 +495,7 @@ namespace EldaRia
             double num1 = 0.0;
             try
             {
-                Expression<Func<Payment, bool>> predicatePayment = PredicateBuilder.True<Payment>();
+                Expression<Func<Payment, bool>> predicatePayment = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (string branchcode in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1)
