@@ -15,10 +15,11 @@ namespace EldaRia
             double CashSalesBankTransfer = 0;
             try
             {
-                // The filter starts as always-true. With exactly one branch it is ANDed with that
-                // branch code. With several branches each is ORed onto that starting point. With
+                // The filter starts as always-true, or always-false when several branches are given.
+                // With exactly one branch it is ANDed with that branch code. With several branches
+                // each is ORed onto the always-false start. With
                 // an empty array nothing is added and every branch is counted.
-                var predicate = PredicateBuilder.True<Payment>();
+                var predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
 
                 foreach (var item in SelectedBranches)
                 {
@@ -49,10 +50,10 @@ namespace EldaRia
                 }
             }
             catch (Exception)
-            { }
+            { throw; }
 
-            // Any failure, such as a lost connection, is swallowed by the catch above. It returns
-            // 0, which looks the same as having no payments.
+            // Any failure, such as a lost connection, is passed on to the caller by the catch
+            // above, so 0 here means no payments.
             return CashSalesBankTransfer;
         }
 
@@ -77,7 +78,7 @@ namespace EldaRia
                 }
             }
             catch (Exception)
-            { }
+            { throw; }
 
             return CashSalesBankTransfer;
         }
@@ -114,7 +115,7 @@ namespace EldaRia
             double CashSalesBankTransfer = 0;
             try
             {
-                var predicate = PredicateBuilder.True<Payment>();
+                var predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
 
                 foreach (var item in SelectedBranches)
                 {
@@ -137,7 +138,7 @@ namespace EldaRia
                 }
             }
             catch (Exception)
-            { }
+            { throw; }
 
             return CashSalesBankTransfer;
         }
@@ -182,7 +183,7 @@ namespace EldaRia
             double AccPaymentsCash = 0;
             try
             {
-                var predicate = PredicateBuilder.True<Payment>();
+                var predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
 
                 foreach (var item in SelectedBranches)
                 {
@@ -271,7 +272,7 @@ namespace EldaRia
             double AccPaymentsCash = 0;
             try
             {
-                var predicate = PredicateBuilder.True<Payment>();
+                var predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (var item in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1)
@@ -321,7 +322,7 @@ namespace EldaRia
                 }
             }
             catch (Exception)
-            { }
+            { throw; }
 
             return AccPaymentsCheque;
         }
@@ -335,7 +336,7 @@ namespace EldaRia
             double AccPaymentsCheque = 0;
             try
             {
-                var predicate = PredicateBuilder.True<Payment>();
+                var predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (var item in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1)
@@ -397,7 +398,7 @@ namespace EldaRia
             double AccPaymentsCheque = 0;
             try
             {
-                var predicate = PredicateBuilder.True<Payment>();
+                var predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (var item in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1)
@@ -424,8 +425,8 @@ namespace EldaRia
             return AccPaymentsCheque;
         }
         /// <summary>
-        /// Totals card amounts on account payments and deposits not yet cashed up. Like the other
-        /// totals, it returns 0 both on failure and when no rows match.
+        /// Totals card amounts on account payments and deposits not yet cashed up. It
+        /// returns 0 both on failure and when no rows match.
         /// </summary>
         public static double GetAccPaymentsCreditCard()
         {
