@@ -17,8 +17,7 @@ namespace EldaRia
     {
         public static List<CashUpUserInfo> GetCashUpUserInfoNotCashedUp()
         {
-            // The list starts empty, so if the query throws, the caller gets an empty list instead
-            // of an exception.
+            // The list starts empty; if the query throws, the exception is passed on to the caller.
             List<CashUpUserInfo> CUUserInfo = new List<CashUpUserInfo>();
             try
             {
@@ -48,7 +47,7 @@ namespace EldaRia
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             return CUUserInfo;
         }
