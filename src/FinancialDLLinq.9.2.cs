@@ -19,9 +19,9 @@ namespace EldaRia
             try
             {
 
-                // The filter starts from an always-true predicate, so branch conditions are added
-                // onto it and need no separate first case.
-                Expression<Func<Payment, bool>> Filter = PredicateBuilder.True<Payment>();
+                // With several branches the filter starts from an always-false predicate so the ORed
+                // branch conditions decide; otherwise it starts always-true.
+                Expression<Func<Payment, bool>> Filter = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (string ST in SelectedBranches)
                 {
                     // With exactly one branch the condition is ANDed, so the query keeps only rows
@@ -140,7 +140,7 @@ namespace EldaRia
             {
                 // The branch filter is built the same way as in the other ByBranch totals. Keep
                 // them in step so reports from different tenders agree.
-                Expression<Func<Payment, bool>> Filter = PredicateBuilder.True<Payment>();
+                Expression<Func<Payment, bool>> Filter = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (string ST in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1)
@@ -218,7 +218,7 @@ namespace EldaRia
             try
             {
 
-                Expression<Func<Payment, bool>> Filter = PredicateBuilder.True<Payment>();
+                Expression<Func<Payment, bool>> Filter = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (string ST in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1)
@@ -292,7 +292,7 @@ namespace EldaRia
             try
             {
 
-                Expression<Func<Payment, bool>> Filter = PredicateBuilder.True<Payment>();
+                Expression<Func<Payment, bool>> Filter = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (string ST in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1)
@@ -370,7 +370,7 @@ namespace EldaRia
             try
             {
 
-                Expression<Func<Payment, bool>> Filter = PredicateBuilder.True<Payment>();
+                Expression<Func<Payment, bool>> Filter = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (string ST in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1)
@@ -475,7 +475,7 @@ namespace EldaRia
             try
             {
 
-                Expression<Func<Payment, bool>> Filter = PredicateBuilder.True<Payment>();
+                Expression<Func<Payment, bool>> Filter = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 foreach (string ST in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1)
