@@ -20,8 +20,8 @@ namespace EldaRia
         {
             List<CashUpUserInfo > Result = new List < CashUpUserInfo >();
 
-            // On any exception the caller gets the empty list created above, so an empty result
-            // can mean either no uncashed payments or a failed query.
+            // Any exception is passed on to the caller, so an empty result means there are no
+            // uncashed payments.
             try
             {
                 // An expression tree lets the branch predicate be translated into SQL instead of
@@ -58,7 +58,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
-
+                throw;
             }
 
             return Result;
