@@ -166,7 +166,7 @@ namespace EldaRia
         {
             if (reader.GetValue(0) == System.DBNull.Value)
             {
-                StandardCost = 1;
+                StandardCost = 0;
                 return;
             }
             StandardCost = Convert.ToDouble(reader.GetValue(0).ToString());

@@ -329,6 +329,10 @@ namespace EldaRia.Tests
 
             InsertRow("Inventory", new { PartNumber = part, StandardCost = 8.0 });
             Assert.Equal(8.0, GRV.GetStandardCost(part));
+            // An item with no standard cost recorded gives 0, as a missing item does.
+            string noCost = Unique("P");
+            InsertRow("Inventory", new { PartNumber = noCost });
+            Assert.Equal(0.0, GRV.GetStandardCost(noCost));
             GRV.UpdateInventoryCosts(12, 10, 20, part);
             GRV.InsertInventoryImpCostHistory(grv, part, 8, 12, 10, 1, 20, "tester");
             Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM InventoryImpCostHistory WHERE PartNumber = @p0", part)));
