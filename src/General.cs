@@ -193,6 +193,10 @@ namespace EldaRia
                 //if exist storing in the variale 
                 mimeType = regKey.GetValue("Content Type").ToString();
             }
+            if (regKey != null)
+            {
+                regKey.Close();
+            }
             //returning the mime-type 
             return mimeType;
         }
@@ -633,6 +637,10 @@ namespace EldaRia
                 if (OnDateMonth >= DOBMonth)
                 {
                     DiffMonth = OnDateMonth - DOBMonth;
+                    if (OnDateMonth > DOBMonth && OnDate.Day < DOB.Day)
+                    {
+                        DiffMonth = DiffMonth - 1;
+                    }
                 }
                 else if (OnDate.Day > DOB.Day)
                 {
@@ -651,10 +659,9 @@ namespace EldaRia
                 {
                     if (OnDate.Day > DOB.Day)
                     {
-                        // When OnDate's day is later, the count is the days in OnDate's month
-                        // minus the birth day. Otherwise it uses the previous month's length, plus
-                        // OnDate's day.
-                        Days = DateTime.DaysInMonth(OnDate.Year, OnDate.Month) - DOB.Day; //Month Days 
+                        // When OnDate's day is later, the count is OnDate's day minus the birth
+                        // day. Otherwise it uses the previous month's length, plus OnDate's day.
+                        Days = OnDate.Day - DOB.Day; //Month Days 
                     }
                     else
                     {
