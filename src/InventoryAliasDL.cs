@@ -337,9 +337,9 @@ namespace EldaRia
                     "VALUES (@alias, 0, 0, LTRIM(RTRIM(@wh)));\r\n" +
                     "                                UPDATE InventoryAliasWarehouse\r\n" +
                     "                                SET OnHandQty = OnHandQty - @qty\r\n" +
-                    "                                WHERE Alias = @alias AND WareHouse = @wh";
+                    "                                WHERE Alias = @alias AND LTRIM(RTRIM(WareHouse)) = LTRIM(RTRIM(@wh))";
                 // A caller's connection must already be open and stays open. Otherwise one is
-                // opened here and disposed once both commands have run.
+                // opened here and disposed once both commands have run or one has thrown.
                 SqlConnection conn = externalConn;
                 bool ownConnection = false;
                 if (conn == null)
@@ -350,6 +350,8 @@ namespace EldaRia
                 }
                 // The alias total is changed first and the warehouse row second, in two separate
                 // commands.
+                try
+                {
                 using (SqlCommand cmd = new(sqlAlias, conn))
                 {
                     cmd.Parameters.AddWithValue("@qty", qty);
@@ -364,7 +366,8 @@ namespace EldaRia
                     cmd.Parameters.AddWithValue("@wh", warehouse.Trim());
                     cmd.ExecuteNonQuery();
                 }
-                if (ownConnection) conn.Dispose();
+                }
+                finally { if (ownConnection) conn.Dispose(); }
                 return true;
             }
             catch (Exception)
@@ -407,7 +410,7 @@ namespace EldaRia
                     "VALUES (@alias, 0, 0, LTRIM(RTRIM(@wh)));\r\n" +
                     "                                UPDATE InventoryAliasWarehouse\r\n" +
                     "                                SET ConsOnHandQty = ConsOnHandQty - @qty\r\n" +
-                    "                                WHERE Alias = @alias AND WareHouse = @wh";
+                    "                                WHERE Alias = @alias AND LTRIM(RTRIM(WareHouse)) = LTRIM(RTRIM(@wh))";
                 using (SqlCommand cmd = new(sqlAlias, conn))
                 {
                     cmd.Parameters.AddWithValue("@qty", qty);

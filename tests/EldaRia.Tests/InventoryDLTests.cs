@@ -266,6 +266,17 @@ namespace EldaRia.Tests
         }
 
         [Fact]
+        public void Aliases_SaleMovesAWarehouseRowStoredWithLeadingSpaces()
+        {
+            string a = Item() + "-BLUE-S";
+            Sql("INSERT INTO InventoryAliasWarehouse (Alias, OnHandQty, ConsOnHandQty, WareHouse) VALUES (@a, 5, 4, ' W2')", "@a", a);
+            Assert.True(InventoryAliasDL.UpdateAliasOHOut(a, 2, "W2"));
+            Assert.True(InventoryAliasDL.UpdateAliasConsOHOUT(a, 1, "W2"));
+            Assert.Equal(3, Num("SELECT OnHandQty FROM InventoryAliasWarehouse WHERE Alias = @a", "@a", a));
+            Assert.Equal(3, Num("SELECT ConsOnHandQty FROM InventoryAliasWarehouse WHERE Alias = @a", "@a", a));
+        }
+
+        [Fact]
         public void ItemMerge_MovesStockAndReferencesIntoTheKeptItem()
         {
             string keep = Item(), old = Item();
