@@ -91,7 +91,7 @@ namespace EldaRia
                         MyConnection.Close();
                     }
 
-                    Loging.Log(DateTime.Now, AppSession.UserName, AuditTrail.FunctionType.User, AuditTrail.ActionType.InvSetWHOnHandQty, ItemCode, AuditTrail.ObjectType.User, "", currentQty.ToString(), ThisQty.ToString(), "Inventory");
+                    Loging.Log(DateTime.Now, AppSession.UserName, AuditTrail.FunctionType.User, AuditTrail.ActionType.InvSetWHOnHandQtyCons, ItemCode, AuditTrail.ObjectType.User, "", currentQty.ToString(), ThisQty.ToString(), "Inventory");
                 }
                 catch (SqlException) { }
             }

@@ -774,7 +774,7 @@ namespace EldaRia
         {
             // Absolute on-hand setter for one warehouse line, handed to SetWarehouseQty with the
             // consignment flag off.
-            SetWarehouseQty(ItemCode, ThisQty, Warehouse, "Inventory", false, externalConn);
+            SetWarehouseQty(ItemCode, ThisQty, Warehouse, Reason, false, externalConn);
         }
         //UPDATES THE CONS ON HAND QTY OF AN ITEM BY WAREHOUSE SETA - FROM MAINTENANCE - TAKES IN EXTERNAL CONNECTION TO USE TRANSACTIONS
         public static void UpdateInventoryWarehouseQtyOHSETACons(string ItemCode, double ThisQty, string Warehouse, string Reason, SqlConnection externalConn = null)
@@ -911,7 +911,7 @@ namespace EldaRia
                 }
 
                 // FIRST WE GET THE ON HAND QTY FOR THE ITEM PER WAREHOUSE
-                double previousQty = GetInventoryWHOHQty(ItemCode, Warehouse, Conn);
+                double previousQty = GetInventoryWHOHQtyCons(ItemCode, Warehouse, Conn);
 
                 // THEN WE UPDATE THE CONSIGNMENT ON HAND QTY FOR THE ITEM PER WAREHOUSE
                 using (SqlCommand cmd = new SqlCommand(@"UPDATE [InventoryWarehouse] 
@@ -928,7 +928,7 @@ namespace EldaRia
                     if (rows > 0)
                     {
                         Loging.Log(DateTime.Now, AppSession.UserName, AuditTrail.FunctionType.User,
-                            AuditTrail.ActionType.InvSetWHOnHandQty, ItemCode,
+                            AuditTrail.ActionType.InvSetWHOnHandQtyCons, ItemCode,
                             AuditTrail.ObjectType.User, Warehouse, previousQty.ToString(), ThisQty.ToString(), "Inventory", Conn);
                         return true;
                     }
@@ -1918,8 +1918,8 @@ namespace EldaRia
         //CAN THE ITEM BE DELETED - NOT WHEN IT IS ON ANY CCV, CREDIT NOTE, GRV, INVOICE, ORDER, QUOTE OR IBT LINE
         public static bool CanDeleteInventory(string PartNumber)
         {
-            // CanDelete starts true, so a missing item and a caught SqlException both leave it
-            // true.
+            // CanDelete starts true, so a missing item leaves it true; a caught SqlException
+            // sets it false.
             bool CanDelete = true;
             string connectionstring = DbConfig.MainConnectionString;
 
@@ -1961,6 +1961,7 @@ namespace EldaRia
             }
             catch (SqlException ex)
             {
+                CanDelete = false;
             }
             return CanDelete;
         }
@@ -1968,7 +1969,7 @@ namespace EldaRia
         public static bool CanDeleteInventoryWH(string PartNumber)
         {
             // True only when no Inventory row has this part number, so warehouse lines can be
-            // removed only after the item itself is gone. A caught SqlException also leaves true.
+            // removed only after the item itself is gone. A caught SqlException sets it false.
             bool CanDelete = true;
             string connectionstring = DbConfig.MainConnectionString;
 
@@ -1996,6 +1997,7 @@ namespace EldaRia
             }
             catch (SqlException ex)
             {
+                CanDelete = false;
             }
             return CanDelete;
         }
