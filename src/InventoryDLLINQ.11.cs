@@ -273,8 +273,8 @@ SELECT TOP 1 Kind, Owner FROM (
         /// <summary>
         /// Returns true when any Inventory row's PartNumber matches ItemCode, or any row's Barcode
         /// matches Barcode, with both sides trimmed and upper-cased. Unlike FindCodeInUse, it looks
-        /// only at Inventory, not at aliases, and excludes no item. Any exception is caught, and
-        /// the method then returns false.
+        /// only at Inventory, not at aliases, and excludes no item. A null Barcode is not looked up,
+        /// and any exception is passed on to the caller.
         /// </summary>
         public static bool CheckForInventoryDuplicate(string ItemCode, string Barcode)
         {
@@ -284,11 +284,12 @@ SELECT TOP 1 Kind, Owner FROM (
             {
                 using (MelvinixDataContext dc = new MelvinixDataContext())
                 {
-                    // Both lookups always run as two separate queries, even when the first already
-                    // finds a match. Example: ItemCode "abc" matches a stored PartNumber "ABC ",
+                    // Both lookups run as two separate queries, even when the first already
+                    // finds a match, but the barcode lookup is skipped when Barcode is null.
+                    // Example: ItemCode "abc" matches a stored PartNumber "ABC ",
                     // so Found is true.
                     bool Found = (dc.Inventories.Where(I => I.PartNumber.Trim().ToUpper() == ItemCode.Trim().ToUpper()).FirstOrDefault() != null);
-                    bool Found2 = (dc.Inventories.Where(I => I.Barcode.Trim().ToUpper() == Barcode.Trim().ToUpper()).FirstOrDefault() != null);
+                    bool Found2 = Barcode != null && (dc.Inventories.Where(I => I.Barcode.Trim().ToUpper() == Barcode.Trim().ToUpper()).FirstOrDefault() != null);
 
                     if (Found || Found2)
                     {
@@ -298,7 +299,7 @@ SELECT TOP 1 Kind, Owner FROM (
             }
             catch (Exception)
             {
-
+                throw;
             }
 
 
@@ -306,11 +307,10 @@ SELECT TOP 1 Kind, Owner FROM (
         }
 
         /// <summary>
-        /// Every listed column whose value contains CurrentWH anywhere is rewritten, because the
-        /// pattern is %CurrentWH%. Renaming "EAST" to "NORTH" also changes a value such as
-        /// "EASTSIDE", and any % or _ inside CurrentWH acts as a LIKE wildcard. Statements run one
-        /// by one in the listed order. Exceptions are caught and not rethrown, so the method
-        /// returns normally whether or not every statement ran.
+        /// Every listed column whose value equals the trimmed CurrentWH (trailing blanks ignored)
+        /// is rewritten; any %, _ or [ inside CurrentWH is matched literally. A blank CurrentWH
+        /// renames nothing. Statements run one by one in the listed order inside one transaction,
+        /// and any exception is passed on to the caller with nothing committed.
         /// </summary>
         public static void UpdateWareHouseName(string NewWH, string CurrentWH)
         {
@@ -321,173 +321,177 @@ SELECT TOP 1 Kind, Owner FROM (
                     // Each stored name gets one trailing space appended, so "NORTH" is written as
                     // "NORTH ". Pattern is built once and reused by every statement that follows.
                     string NewValue = NewWH + " ";
-                    string Pattern = "%" + CurrentWH + "%";
+                    string Pattern = (CurrentWH ?? "").Trim();
+                    if (Pattern.Length == 0) return;
+
+                    dc.Connection.Open();
+                    dc.Transaction = dc.Connection.BeginTransaction();
 
                     // Each ExecuteCommand call sends NewValue and Pattern as parameters {0} and
-                    // {1}, and takes effect in the database as soon as the call returns.
-                    string SqlStr = "UPDATE InventoryWarehouse SET Warehouse = {0} WHERE Warehouse LIKE {1}";
+                    // {1}; all of them take effect together at the commit below.
+                    string SqlStr = "UPDATE InventoryWarehouse SET Warehouse = {0} WHERE Warehouse = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
-                    SqlStr = "UPDATE CCVLine SET WareHouse = {0} WHERE WareHouse LIKE {1}";
+                    SqlStr = "UPDATE CCVLine SET WareHouse = {0} WHERE WareHouse = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
-                    SqlStr = "UPDATE CCVSerials SET Warehouse = {0} WHERE Warehouse LIKE {1}";
+                    SqlStr = "UPDATE CCVSerials SET Warehouse = {0} WHERE Warehouse = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
                     // Codes.CodeText is matched with the same pattern, so any code text that
-                    // contains CurrentWH is replaced entirely by the new warehouse name.
-                    SqlStr = "UPDATE Codes SET CodeText = {0} WHERE CodeText LIKE {1}";
+                    // equals CurrentWH is replaced by the new warehouse name.
+                    SqlStr = "UPDATE Codes SET CodeText = {0} WHERE CodeText = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
-                    SqlStr = "UPDATE Consignments SET Warehouse = {0} WHERE Warehouse LIKE {1}";
+                    SqlStr = "UPDATE Consignments SET Warehouse = {0} WHERE Warehouse = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
-                    SqlStr = "UPDATE CreditExchangeCreditLine SET Warehouse = {0} WHERE Warehouse LIKE {1}";
+                    SqlStr = "UPDATE CreditExchangeCreditLine SET Warehouse = {0} WHERE Warehouse = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
-                    SqlStr = "UPDATE CreditExchangeHeader SET Warehouse = {0} WHERE Warehouse LIKE {1}";
+                    SqlStr = "UPDATE CreditExchangeHeader SET Warehouse = {0} WHERE Warehouse = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
-                    SqlStr = "UPDATE CreditExchangeInvoiceLine SET Warehouse = {0} WHERE Warehouse LIKE {1}";
+                    SqlStr = "UPDATE CreditExchangeInvoiceLine SET Warehouse = {0} WHERE Warehouse = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
-                    SqlStr = "UPDATE CreditNoteHeader SET Warehouse = {0} WHERE Warehouse LIKE {1}";
+                    SqlStr = "UPDATE CreditNoteHeader SET Warehouse = {0} WHERE Warehouse = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
-                    SqlStr = "UPDATE CreditNoteLine SET Warehouse = {0} WHERE Warehouse LIKE {1}";
+                    SqlStr = "UPDATE CreditNoteLine SET Warehouse = {0} WHERE Warehouse = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
-                    SqlStr = "UPDATE CreditNoteSerials SET Warehouse = {0} WHERE Warehouse LIKE {1}";
+                    SqlStr = "UPDATE CreditNoteSerials SET Warehouse = {0} WHERE Warehouse = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
                     // Divisions keeps a default warehouse per row, and it is renamed like any
                     // other warehouse column.
-                    SqlStr = "UPDATE Divisions SET DefaultWareHouse = {0} WHERE DefaultWareHouse LIKE {1}";
+                    SqlStr = "UPDATE Divisions SET DefaultWareHouse = {0} WHERE DefaultWareHouse = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
-                    SqlStr = "UPDATE GRVHeader SET WarehouseShortName = {0} WHERE WarehouseShortName LIKE {1}";
+                    SqlStr = "UPDATE GRVHeader SET WarehouseShortName = {0} WHERE WarehouseShortName = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
-                    SqlStr = "UPDATE GRVLine SET Warehouse = {0} WHERE Warehouse LIKE {1}";
+                    SqlStr = "UPDATE GRVLine SET Warehouse = {0} WHERE Warehouse = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
-                    SqlStr = "UPDATE IBTHeader SET Warehouse = {0} WHERE Warehouse LIKE {1}";
+                    SqlStr = "UPDATE IBTHeader SET Warehouse = {0} WHERE Warehouse = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
-                    SqlStr = "UPDATE IBTSerials SET Warehouse = {0} WHERE Warehouse LIKE {1}";
+                    SqlStr = "UPDATE IBTSerials SET Warehouse = {0} WHERE Warehouse = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
-                    SqlStr = "UPDATE InventoryAliasWarehouse SET WareHouse = {0} WHERE WareHouse LIKE {1}";
+                    SqlStr = "UPDATE InventoryAliasWarehouse SET WareHouse = {0} WHERE WareHouse = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
-                    SqlStr = "UPDATE InventoryAssemblies SET WareHouse = {0} WHERE WareHouse LIKE {1}";
+                    SqlStr = "UPDATE InventoryAssemblies SET WareHouse = {0} WHERE WareHouse = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
-                    SqlStr = "UPDATE InventorySerialNumber SET Warehouse = {0} WHERE Warehouse LIKE {1}";
+                    SqlStr = "UPDATE InventorySerialNumber SET Warehouse = {0} WHERE Warehouse = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
-                    SqlStr = "UPDATE InventorySerialTransfer SET Warehouse = {0} WHERE Warehouse LIKE {1}";
+                    SqlStr = "UPDATE InventorySerialTransfer SET Warehouse = {0} WHERE Warehouse = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
-                    SqlStr = "UPDATE InventoryTransaction SET Warehouse = {0} WHERE Warehouse LIKE {1}";
+                    SqlStr = "UPDATE InventoryTransaction SET Warehouse = {0} WHERE Warehouse = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
-                    SqlStr = "UPDATE InventoryWarehouse SET WareHouse = {0} WHERE WareHouse LIKE {1}";
+                    SqlStr = "UPDATE InventoryWarehouse SET WareHouse = {0} WHERE WareHouse = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
-                    SqlStr = "UPDATE InvoiceHeader SET Warehouse = {0} WHERE Warehouse LIKE {1}";
+                    SqlStr = "UPDATE InvoiceHeader SET Warehouse = {0} WHERE Warehouse = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
-                    SqlStr = "UPDATE InvoiceLine SET Warehouse = {0} WHERE Warehouse LIKE {1}";
+                    SqlStr = "UPDATE InvoiceLine SET Warehouse = {0} WHERE Warehouse = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
-                    SqlStr = "UPDATE InvoiceSerials SET Warehouse = {0} WHERE Warehouse LIKE {1}";
+                    SqlStr = "UPDATE InvoiceSerials SET Warehouse = {0} WHERE Warehouse = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
                     // IWTHeader holds two warehouse columns, so it takes two statements: this one
                     // renames the source, and the next renames the destination.
-                    SqlStr = "UPDATE IWTHeader SET WarehouseFrom = {0} WHERE WarehouseFrom LIKE {1}";
+                    SqlStr = "UPDATE IWTHeader SET WarehouseFrom = {0} WHERE WarehouseFrom = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
-                    SqlStr = "UPDATE IWTHeader SET WarehouseTo = {0} WHERE WarehouseTo LIKE {1}";
+                    SqlStr = "UPDATE IWTHeader SET WarehouseTo = {0} WHERE WarehouseTo = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
                     // Only the WarehouseFrom column of IWTLine is updated here.
-                    SqlStr = "UPDATE IWTLine SET WarehouseFrom = {0} WHERE WarehouseFrom LIKE {1}";
+                    SqlStr = "UPDATE IWTLine SET WarehouseFrom = {0} WHERE WarehouseFrom = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
-                    SqlStr = "UPDATE JobCard SET Warehouse = {0} WHERE Warehouse LIKE {1}";
+                    SqlStr = "UPDATE JobCard SET Warehouse = {0} WHERE Warehouse = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
-                    SqlStr = "UPDATE OrderHeader SET WarehouseShortName = {0} WHERE WarehouseShortName LIKE {1}";
+                    SqlStr = "UPDATE OrderHeader SET WarehouseShortName = {0} WHERE WarehouseShortName = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
-                    SqlStr = "UPDATE OrderLine SET Warehouse = {0} WHERE Warehouse LIKE {1}";
+                    SqlStr = "UPDATE OrderLine SET Warehouse = {0} WHERE Warehouse = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
-                    SqlStr = "UPDATE QuoteHeader SET Warehouse = {0} WHERE Warehouse LIKE {1}";
+                    SqlStr = "UPDATE QuoteHeader SET Warehouse = {0} WHERE Warehouse = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
-                    SqlStr = "UPDATE QuoteLine SET Warehouse = {0} WHERE Warehouse LIKE {1}";
+                    SqlStr = "UPDATE QuoteLine SET Warehouse = {0} WHERE Warehouse = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
-                    SqlStr = "UPDATE SerialTransaction SET Warehouse = {0} WHERE Warehouse LIKE {1}";
+                    SqlStr = "UPDATE SerialTransaction SET Warehouse = {0} WHERE Warehouse = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
-                    SqlStr = "UPDATE StockListFull SET Warehouse = {0} WHERE Warehouse LIKE {1}";
+                    SqlStr = "UPDATE StockListFull SET Warehouse = {0} WHERE Warehouse = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
-                    SqlStr = "UPDATE StockListInfo SET ListWarehouse = {0} WHERE ListWarehouse LIKE {1}";
+                    SqlStr = "UPDATE StockListInfo SET ListWarehouse = {0} WHERE ListWarehouse = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
-                    SqlStr = "UPDATE StockTake SET Warehouse = {0} WHERE Warehouse LIKE {1}";
+                    SqlStr = "UPDATE StockTake SET Warehouse = {0} WHERE Warehouse = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
-                    SqlStr = "UPDATE SupplierDebitNoteLines SET Warehouse = {0} WHERE Warehouse LIKE {1}";
+                    SqlStr = "UPDATE SupplierDebitNoteLines SET Warehouse = {0} WHERE Warehouse = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
-                    SqlStr = "UPDATE SupplierInvoiceLines SET Warehouse = {0} WHERE Warehouse LIKE {1}";
+                    SqlStr = "UPDATE SupplierInvoiceLines SET Warehouse = {0} WHERE Warehouse = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
-                    SqlStr = "UPDATE TransferRequestLines SET Warehouse = {0} WHERE Warehouse LIKE {1}";
+                    SqlStr = "UPDATE TransferRequestLines SET Warehouse = {0} WHERE Warehouse = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
-                    SqlStr = "UPDATE TransfersIBTLines SET Warehouse = {0} WHERE Warehouse LIKE {1}";
+                    SqlStr = "UPDATE TransfersIBTLines SET Warehouse = {0} WHERE Warehouse = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
-                    SqlStr = "UPDATE TransfersIBTSerialNumbers SET Warehouse = {0} WHERE Warehouse LIKE {1}";
+                    SqlStr = "UPDATE TransfersIBTSerialNumbers SET Warehouse = {0} WHERE Warehouse = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
                     // TransferStockInTransit likewise gets two statements, one for the requesting
                     // warehouse and one for the supplying warehouse.
-                    SqlStr = "UPDATE TransferStockInTransit SET RequestingWareHouse = {0} WHERE RequestingWareHouse LIKE {1}";
+                    SqlStr = "UPDATE TransferStockInTransit SET RequestingWareHouse = {0} WHERE RequestingWareHouse = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
-                    SqlStr = "UPDATE TransferStockInTransit SET SupplyingWarehouse = {0} WHERE SupplyingWarehouse LIKE {1}";
+                    SqlStr = "UPDATE TransferStockInTransit SET SupplyingWarehouse = {0} WHERE SupplyingWarehouse = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
-                    SqlStr = "UPDATE UserWarehouses SET WarehouseShortName = {0} WHERE WarehouseShortName LIKE {1}";
+                    SqlStr = "UPDATE UserWarehouses SET WarehouseShortName = {0} WHERE WarehouseShortName = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
                     // Unlike the other tables, UsersNew receives NewWH without the appended
-                    // trailing space, and its pattern is built inline rather than taken from
-                    // Pattern.
-                    SqlStr = "UPDATE dbo.UsersNew SET DefaultWarehouse = {0} WHERE DefaultWarehouse LIKE {1}";
-                    dc.ExecuteCommand(SqlStr, NewWH, "%" + CurrentWH + "%");
+                    // trailing space.
+                    SqlStr = "UPDATE dbo.UsersNew SET DefaultWarehouse = {0} WHERE DefaultWarehouse = {1}";
+                    dc.ExecuteCommand(SqlStr, NewWH, Pattern);
 
                     // The WareHouse table is updated last. Both its short name and its full name
-                    // are set to the same NewValue whenever each one contains CurrentWH.
-                    SqlStr = "UPDATE WareHouse SET WarehouseShortName = {0} WHERE WarehouseShortName LIKE {1}";
+                    // are set to the same NewValue whenever each one matches CurrentWH.
+                    SqlStr = "UPDATE WareHouse SET WarehouseShortName = {0} WHERE WarehouseShortName = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
-                    SqlStr = "UPDATE WareHouse SET WarehouseName = {0} WHERE WarehouseName LIKE {1}";
+                    SqlStr = "UPDATE WareHouse SET WarehouseName = {0} WHERE WarehouseName = {1}";
                     dc.ExecuteCommand(SqlStr, NewValue, Pattern);
 
+                    dc.Transaction.Commit();
                 }
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
     }

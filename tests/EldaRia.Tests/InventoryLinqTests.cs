@@ -452,6 +452,15 @@ namespace EldaRia.Tests
                 Assert.Equal(renamed + " ", dc.InvoiceLines.Single(l => l.PartNumber == code).Warehouse);
                 Assert.True(dc.WareHouses.Any(w => w.WarehouseShortName == renamed + " "));
             }
+            // a name that only contains the old one stays; the stored name (with its trailing blank) renames again
+            string longer = renamed + "SIDE", code2 = NewItem(), again = Unique("A");
+            Warehouse(code2, longer, 1);
+            InventoryDLLINQ.UpdateWareHouseName(again, renamed);
+            using (var dc = new MelvinixDataContext())
+            {
+                Assert.Equal(again + " ", dc.InventoryWarehouses.Single(w => w.PartNumber == code).WareHouse);
+                Assert.Equal(longer, dc.InventoryWarehouses.Single(w => w.PartNumber == code2).WareHouse);
+            }
         }
 
         [Fact]
