@@ -410,6 +410,11 @@ namespace EldaRia
                     }
                 }
 
+                if (exp == null)
+                {
+                    exp = Expression.Constant(true);
+                }
+
                 // Compile turns the tree into a delegate once, so a predicate built for one filter
                 // set can be reused across many rows without being rebuilt.
                 return Expression.Lambda<Func<InvlookupList, bool>>(exp, param).Compile();

@@ -45,8 +45,8 @@ namespace EldaRia
 
                 Expression expr = null;
 
-                // If the filter list is empty, the else branch below is taken and reads
-                // filters[1], which throws ArgumentOutOfRangeException.
+                // If the filter list is empty, the loop below never runs and the predicate
+                // matches every row.
                 if (filters.Count == 1)
                     expr = GetExpression(param, filters[0]);
                 else if (filters.Count == 2)
@@ -82,6 +82,9 @@ namespace EldaRia
                         }
                     }
                 }
+
+                if (expr == null)
+                    expr = Expression.Constant(true);
 
                 return Expression.Lambda<Func<InvlookupList, bool>>(expr, param).Compile();
             }
