@@ -13,7 +13,7 @@ namespace EldaRia
         public static double[] GetTransactionQuantities(DateTime fromDate, string itemCode, bool IsAlias, string aliasItemCode, bool ByDivision, string division, bool isConsignment = false)
         {
             // Any slot whose query has no matching rows stays at zero. If a query throws, the
-            // catch below hides the error and every slot not yet filled is returned as zero.
+            // error is passed on to the caller.
             double[] transactionQuantities = new double[5];
             try
             {
@@ -69,7 +69,7 @@ namespace EldaRia
                                                 select isConsignment ? l.ConsTransQty : l.OHTransQty).Sum() ?? 0;
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
 
             return transactionQuantities;
         }
