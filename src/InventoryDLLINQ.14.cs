@@ -6,7 +6,7 @@ using System.Linq.Expressions;
 
 namespace EldaRia
 {
-    public static class InventoryDLLINQ
+    public static partial class InventoryDLLINQ
     {
         /// <summary>
         /// Returns five quantity totals for the item over an inclusive date range, in the order
@@ -136,18 +136,18 @@ namespace EldaRia
             {
                 using (MelvinixDataContext dc = new MelvinixDataContext())
                 {
-                    // The result is cast to a non-nullable double, so a period with no matching
-                    // lines throws on the empty sum and the catch returns zero.
+                    // The sum is taken as a nullable double, so a period with no matching
+                    // lines gives zero.
                     qty = dc.CreditNoteLines.Join(
                         dc.CreditNoteHeaders, CNL => CNL.CreditNoteNumber, CNH => CNH.CreditNoteNumber, (CNL, CNH) => new { CNL, CNH })
                         .Where(x => x.CNH.CreditNoteDate >= FromDate && x.CNH.CreditNoteDate <= ToDate && x.CNL.PartNumber == Itemcode)
-                        .Sum(x => (double)x.CNL.Quantity);
+                        .Sum(x => (double?)x.CNL.Quantity) ?? 0;
                 }
 
             }
             catch (Exception)
             {
-                return qty;
+                throw;
             }
             return qty;
         }
