@@ -123,8 +123,8 @@ namespace EldaRia
 
         /// <summary>
         /// Overwrites one month's sold quantity with Amount, using the same Period scheme as
-        /// GetCurrentQtySellPeriodValue. It never inserts a row, and any failure is swallowed, so
-        /// callers get no signal that nothing was saved.
+        /// GetCurrentQtySellPeriodValue. It never inserts a row, and any failure is passed on to
+        /// the caller.
         /// </summary>
         public static void UpdateQtySellPeriodValue(string ItemCode, string WareHouse, int Period, double Amount)
         {
@@ -132,11 +132,11 @@ namespace EldaRia
             {
                 // A fresh context per call tracks only this row, so SubmitChanges cannot send
                 // edits made elsewhere. Disposal at the end of the using block releases the
-                // connection even when an exception is caught.
+                // connection even when an exception is thrown.
                 using (MelvinixDataContext updSd = new MelvinixDataContext())
                 {
                     // FirstOrDefault yields null when no row matches. The first assignment below
-                    // then throws, the catch absorbs it, and nothing is written. When several rows
+                    // then throws, the exception reaches the caller, and nothing is written. When several rows
                     // match, only the first returned is changed. The lookup runs even for a Period
                     // that will hit default.
                     InventoryWarehouse delInvWHQty = updSd.InventoryWarehouses.Where(x => x.PartNumber == ItemCode && x.WareHouse == WareHouse).FirstOrDefault();
@@ -259,6 +259,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
         }
     }
