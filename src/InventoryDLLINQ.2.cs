@@ -312,8 +312,8 @@ namespace EldaRia
                     Inventory NIL = new Inventory();
 
                     // The item is matched by exact part number. When nothing matches, NIL is null,
-                    // the first field access throws, and the catch swallows it, so nothing is
-                    // updated.
+                    // the first field access throws, and the exception reaches the caller, so
+                    // nothing is updated.
                     NIL = (from x in FDX.Inventories
                            where x.PartNumber == Inv.ItemCode
                            select x).FirstOrDefault();
@@ -361,7 +361,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
-                // ignore
+                throw;
             }
         }
 
