@@ -161,7 +161,7 @@ namespace EldaRia
         public static class NormalDistributionConfidenceCalculator
         {
             /// <summary>
-            /// Binary-searches z in [0,1] for the point where NormInv(z) crosses the given
+            /// Binary-searches z in [0,1] for the point where NormalDistribution(z, 0, 1) crosses the given
             /// probability. It stops once the interval is narrower than 0.001, which takes 10
             /// halvings. The result is z from the last midpoint, not the final bound.
             /// </summary>
@@ -178,7 +178,7 @@ namespace EldaRia
                 {
                     z = (zLeft + zRight) / 2;
 
-                    if (NormInv(z) > probability)
+                    if (NormalDistribution(z, 0, 1) > probability)
                     {
                         zRight = z;
                     }

@@ -79,7 +79,7 @@ namespace EldaRia
 
         /// <summary>
         /// Bisects on [0, 1] until the interval is narrower than 0.001, moving the upper bound down
-        /// whenever NormInv of the midpoint exceeds the requested probability.
+        /// whenever NormalDistribution(midpoint, 0, 1) exceeds the requested probability.
         /// </summary>
         public static double InverseNormalDistribution(double probability, double min, double max)
         {
@@ -90,7 +90,7 @@ namespace EldaRia
             while (high - low > precision)
             {
                 result = (low + high) / 2;
-                if (NormInv(result) > probability)
+                if (NormalDistribution(result, 0, 1) > probability)
                 {
                     high = result;
                 }
