@@ -47,12 +47,13 @@ namespace EldaRia {
                     IW.QtySellThis01 = 0; IW.QtySellThis02 = 0; IW.QtySellThis03 = 0; IW.QtySellThis04 = 0; IW.QtySellThis05 = 0; IW.QtySellThis06 = 0; IW.QtySellThis07 = 0; IW.QtySellThis08 = 0; IW.QtySellThis09 = 0; IW.QtySellThis10 = 0; IW.QtySellThis11 = 0; IW.QtySellThis12 = 0; IW.QtySellThis13 = 0;
 
                     // Every field is saved by this one call, at the end. If any step throws,
-                    // nothing is written and the caller gets no signal.
+                    // nothing is written and the exception is passed on to the caller.
                     DB.SubmitChanges();
                 }
             }
             catch (Exception ex0)
             {
+                throw;
 
             }
         }
@@ -330,6 +331,7 @@ namespace EldaRia {
 				}
 			}
 			catch(Exception ex) {
+				throw;
 				
 			}
 		}

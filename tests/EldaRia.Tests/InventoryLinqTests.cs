@@ -298,6 +298,8 @@ namespace EldaRia.Tests
             InventoryDLLINQ.ResetInventoryWarehouseStats(code, "MAIN");
             Assert.Equal(0, InventoryDLLINQ.GetCurrentQtySellPeriodValue(code, "MAIN", 3));
             Assert.Equal(0, InventoryDLLINQ.GetCurrentQtyBuyPeriodValue(code, "MAIN", 1));
+            // no row for the item in that warehouse: the amount can't be stored, so the caller hears of it
+            Assert.ThrowsAny<Exception>(() => InventoryDLLINQ.UpdateQtyBuyPeriodValue(code, "BRANCH", 1, 6));
         }
 
         [Fact]
