@@ -122,8 +122,8 @@ namespace EldaRia
         /// <summary>
         /// Overwrites one month's sales figure for an item in one warehouse. It uses the same
         /// Period mapping as GetCurrentSalesPeriodValue: 1 to 12 is this year's month and -1 to -12
-        /// is last year's. The figure is replaced, not added to. Errors are swallowed, so the
-        /// caller cannot tell whether anything was stored.
+        /// is last year's. The figure is replaced, not added to. Errors are passed on to the
+        /// caller, so a failed store is not silent.
         /// </summary>
         public static void UpdateSalesPeriodValue(String ItemCode, String WareHouse, Int32 Period, double Amount)
         {
@@ -133,7 +133,7 @@ namespace EldaRia
                 {
 
                     // FirstOrDefault returns null when no row matches. The first assignment in the
-                    // switch then throws, the catch swallows it, and nothing is written. When
+                    // switch then throws, the exception reaches the caller, and nothing is written. When
                     // several rows match, only the first one returned is updated. The reader
                     // above, which uses Single, would read 0 for that same pair.
                     InventoryWarehouse i = (from x in FDC.InventoryWarehouses
@@ -248,7 +248,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
     }
