@@ -60,6 +60,10 @@ namespace EldaRia
                     IsAliasOnly=false
                 }).FirstOrDefault();
 
+                if (result == null)
+                {
+                    throw new ArgumentException("No inventory item matches " + _ItemCode + ".", "_ItemCode");
+                }
                 TAXTYPE = result.TaxType.Trim();
                 // Single throws unless TaxTypeList holds exactly one entry whose TType equals the
                 // trimmed tax type, so the list must cover every tax type used by stock items.
@@ -182,10 +186,9 @@ namespace EldaRia
 
                         if (IsInternational)
                         {
-                            // The foreign special price is the raw stored SpecialPrice divided by
-                            // ExcRate, so it keeps any included tax even when the local price has
-                            // had it removed.
-                            InvPrices.IntUnitPrice = (Convert.ToDouble(result.SpecialPrice) / ExcRate);
+                            // The foreign special price is the local special price divided by
+                            // ExcRate, so it carries the same tax handling as the local price.
+                            InvPrices.IntUnitPrice = (InvPrices.UnitPrice / ExcRate);
                         }
                         _LastReceivedCost = (double)result.LastReceivedCost;
                         _StandardCost = (double)result.StandardCost;
@@ -217,7 +220,7 @@ namespace EldaRia
 
                         if (IsInternational)
                         {
-                            InvPrices.IntUnitPrice = (Convert.ToDouble(result.SpecialPrice) / ExcRate);
+                            InvPrices.IntUnitPrice = (InvPrices.UnitPrice / ExcRate);
                         }
 
                         _LastReceivedCost = (double)result.LastReceivedCost;
@@ -234,9 +237,9 @@ namespace EldaRia
                             itemcost = GetAliasCostAndSelling(AliasItemcode);
                             InvPrices.UnitPrice = (itemcost[1] == 0) ? Convert.ToDouble(result.UnitPrice) : itemcost[1];
                             _LastReceivedCost = (itemcost[0] == 0) ? (double)result.LastReceivedCost : itemcost[0];
-                            // Both costs take the alias cost when it is nonzero. Otherwise both
-                            // take the item's LastReceivedCost, not its StandardCost.
-                            _StandardCost = (itemcost[0] == 0) ? (double)result.LastReceivedCost : itemcost[0];
+                            // Both costs take the alias cost when it is nonzero. Otherwise each
+                            // takes the item's own matching cost.
+                            _StandardCost = (itemcost[0] == 0) ? (double)result.StandardCost : itemcost[0];
                         }
                         else
                         {
@@ -266,9 +269,9 @@ namespace EldaRia
 
                         if (IsInternational)
                         {
-                            // The foreign retail price always starts from the item's UnitPrice,
-                            // even when an alias selling price was used for the local price.
-                            InvPrices.IntUnitPrice = (Convert.ToDouble(result.UnitPrice) / ExcRate);
+                            // The foreign retail price follows the local price, including any
+                            // alias selling price and tax handling.
+                            InvPrices.IntUnitPrice = (InvPrices.UnitPrice / ExcRate);
                         }
                     }
                 }

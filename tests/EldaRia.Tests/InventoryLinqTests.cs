@@ -124,7 +124,7 @@ namespace EldaRia.Tests
             Assert.Equal(15m, vatable.TaxPercentage);
             var exempt = InventoryDLLINQ.GetItemPriceAndCosts(code, false, true, 2, 0, Vat15, false, "NA");
             Assert.Equal(100, exempt.UnitPrice, 6);
-            Assert.Equal(57.5, exempt.IntUnitPrice, 6);
+            Assert.Equal(50, exempt.IntUnitPrice, 6);
         }
 
         [Fact]
@@ -134,6 +134,7 @@ namespace EldaRia.Tests
             Change(code, i => { i.IsWholesale = true; i.WholesalePrice = 80; i.SpecialPrice = 92; i.SpecialPriceFromDate = DateTime.Now.AddDays(-1); i.SpecialPriceToDate = DateTime.Now.AddDays(1); });
             Assert.Equal(80, InventoryDLLINQ.GetItemPriceAndCosts(code, true, false, 1, 0, Vat15, true, "NA").UnitPrice, 6);
             Assert.Equal(92, InventoryDLLINQ.GetItemPriceAndCosts(code, false, false, 1, 0, Vat15, true, "NA").UnitPrice, 6);
+            Assert.Equal(40, InventoryDLLINQ.GetItemPriceAndCosts(code, false, true, 2, 0, Vat15, false, "NA").IntUnitPrice, 6); // 92 less tax, at rate 2
         }
 
         [Fact]
