@@ -16,8 +16,8 @@ namespace EldaRia
 public static partial class InventoryDLLINQ
 	{
     /// <summary>
-    /// Returns false only when CheckForInventoryDuplicate returns true for the part number and
-    /// barcode; in that case nothing is written.
+    /// Returns false when CheckForInventoryDuplicate returns true for the part number and
+    /// barcode, or when the insert fails; in either case nothing is written.
     /// </summary>
     public static bool InsertInventoryLine(Inventory Inv)
     {
@@ -134,7 +134,7 @@ public static partial class InventoryDLLINQ
         }
         catch (Exception)
         {
-            return true;
+            return false;
         }
 
         return true;
@@ -152,10 +152,11 @@ public static partial class InventoryDLLINQ
             {
                 // The {0} and {1} placeholders become SQL parameters rather than spliced text. The
                 // new value is SelectedItem with a trailing space added, so "ABC" is written as
-                // "ABC ", while the match uses ItemCode exactly as passed. Each statement runs on
-                // its own and nothing here wraps them in a transaction, so if one throws, earlier
-                // tables keep the new code, later ones keep the old, and the catch returns without
-                // telling the caller.
+                // "ABC ", while the match uses ItemCode exactly as passed. All statements run in
+                // one transaction that is committed only after the last one succeeds, so if one
+                // throws, no table is changed and the error is passed on to the caller.
+                _db.Connection.Open();
+                _db.Transaction = _db.Connection.BeginTransaction();
                 _db.ExecuteCommand("UPDATE OrderLine SET PartNumber = {0} WHERE PartNumber = {1}", SelectedItem + " ", ItemCode);
                 _db.ExecuteCommand("UPDATE Consignments SET PartNumber = {0} WHERE PartNumber = {1}", SelectedItem + " ", ItemCode);
                 _db.ExecuteCommand("UPDATE CreditExchangeCreditLine SET PartNumber = {0} WHERE PartNumber = {1}", SelectedItem + " ", ItemCode);
@@ -179,11 +180,12 @@ public static partial class InventoryDLLINQ
                 _db.ExecuteCommand("UPDATE QuoteLine SET PartNumber = {0} WHERE PartNumber = {1}", SelectedItem + " ", ItemCode);
                 _db.ExecuteCommand("UPDATE SerialTransaction SET PartNumber = {0} WHERE PartNumber = {1}", SelectedItem + " ", ItemCode);
                 _db.ExecuteCommand("UPDATE StockTake SET PartNumber = {0} WHERE PartNumber = {1}", SelectedItem + " ", ItemCode);
+                _db.Transaction.Commit();
             }
         }
         catch (Exception)
         {
-            return;
+            throw;
         }
     }
 
