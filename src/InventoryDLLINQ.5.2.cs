@@ -15,48 +15,47 @@ namespace EldaRia
 
 
         /// <summary>
-        /// CodesList is a shared static list. Clear() empties the list object handed out by the
-        /// previous call before a new list replaces it, so a caller still holding the earlier
-        /// result sees it become empty. If the query fails after the Clear, the now-empty old list
-        /// is returned.
+        /// CodesList is a shared static list. Each call builds and returns its own new list, and
+        /// CodesList is set to it as well. If the query fails, an empty list is returned.
         /// </summary>
         public static List<NotInCodeList> GetGroupsNotInCodes()
         {
+            List<NotInCodeList> Result = new List<NotInCodeList>();
             try
             {
                 using (var dc = new MelvinixDataContext())
                 {
-                    CodesList.Clear();
-                    CodesList = (from CList in dc.InventoryGroupsNotInCodes
+                    Result = (from CList in dc.InventoryGroupsNotInCodes
                                      select new NotInCodeList
                                      {
                                          CodeText = CList.InventoryGroup
                                      }).ToList();
+                    CodesList = Result;
                 }
             }
             catch (Exception er) { }
-            return CodesList;
+            return Result;
         }
         /// <summary>
-        /// Shares CodesList with the group and brand variants, so a call to any of the three
-        /// empties the list the others returned.
+        /// Shares CodesList with the group and brand variants; each call returns its own new list.
         /// </summary>
         public static List<NotInCodeList> GetTypesNotInCodes()
         {
+            List<NotInCodeList> Result = new List<NotInCodeList>();
             try
             {
                 using (var dc = new MelvinixDataContext())
                 {
-                    CodesList.Clear();
-                    CodesList = (from CList in dc.InventoryTypesNotInCodes
+                    Result = (from CList in dc.InventoryTypesNotInCodes
                                  select new NotInCodeList
                                  {
                                      CodeText = CList.InventoryType
                                  }).ToList();
+                    CodesList = Result;
                 }
             }
             catch (Exception er) { }
-            return CodesList;
+            return Result;
         }
         /// <summary>
         /// Brands are read from the InventoryCategory column. "Brand" and "category" name the same
@@ -64,20 +63,21 @@ namespace EldaRia
         /// </summary>
         public static List<NotInCodeList> GetBrandsNotInCodes()
         {
+            List<NotInCodeList> Result = new List<NotInCodeList>();
             try
             {
                 using (var dc = new MelvinixDataContext())
                 {
-                    CodesList.Clear();
-                    CodesList = (from CList in dc.InventoryBrandsNotInCodes
+                    Result = (from CList in dc.InventoryBrandsNotInCodes
                                  select new NotInCodeList
                                  {
                                      CodeText = CList.InventoryCategory
                                  }).ToList();
+                    CodesList = Result;
                 }
             }
             catch (Exception er) { }
-            return CodesList;
+            return Result;
         }
         /// <summary>
         /// For groups, CodeText holds the warehouse or division that the group belongs to.
