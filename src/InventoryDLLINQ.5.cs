@@ -240,7 +240,7 @@ namespace EldaRia
                         SellingPrice = Convert.ToDouble(Inv.UnitPrice),
                         OnHandQty = Convert.ToDouble(Inv.OnHandQty),
                         ClearancePrice = Convert.ToDouble(Inv.SpecialPrice),
-                        Discount = ((Convert.ToDouble(Inv.UnitPrice) - Convert.ToDouble(Inv.SpecialPrice)) / Convert.ToDouble(Inv.UnitPrice)) * 100                    
+                        Discount = Convert.ToDouble(Inv.UnitPrice) == 0 ? 0 : ((Convert.ToDouble(Inv.UnitPrice) - Convert.ToDouble(Inv.SpecialPrice)) / Convert.ToDouble(Inv.UnitPrice)) * 100                    
                     })
                     .FirstOrDefault();
             }
@@ -250,8 +250,7 @@ namespace EldaRia
 
         /// <summary>
         /// Copies each field of the AssemblyItems argument one to one into a new InventoryAssembly
-        /// row and submits it at once. Any exception is caught and discarded, so the caller gets no
-        /// signal on whether the row was written.
+        /// row and submits it at once. Any exception is rethrown to the caller.
         /// </summary>
         public static void InsertInventoryAssembly(AssemblyItems Inv)
         {
@@ -275,13 +274,13 @@ namespace EldaRia
             }
             catch (Exception Ex)
             {
-
+                throw;
             }
         }
 
         /// <summary>
         /// Returns every component row stored under the given assembly part number. It returns an
-        /// empty list when there are none or when the query throws.
+        /// empty list when there are none; errors are rethrown.
         /// </summary>
         public static List<InventoryAssembly> GetInventoryAssemblyItems(string AssPartNumber)
         {
@@ -296,7 +295,7 @@ namespace EldaRia
             }
             catch (Exception Ex)
             {
-
+                throw;
             }
 
             return lstAssemblyItms;
