@@ -22,7 +22,7 @@ namespace EldaRia
                     if (IsConsignment)
                         OnHand = (double)Fdc.Inventories.Where(x => x.PartNumber == ItemCode).Select(x => x.ConsOHQty).FirstOrDefault();
                     else
-                        OnHand = (double)Fdc.Inventories.Where(x => x.PartNumber == ItemCode).Select(x => x.OnHandQty).FirstOrDefault().Value;
+                        OnHand = (double)(Fdc.Inventories.Where(x => x.PartNumber == ItemCode).Select(x => x.OnHandQty).FirstOrDefault() ?? 0);
 
                     // A non-positive quantity of the chosen stock type falls back to the last
                     // received cost.
@@ -82,10 +82,10 @@ namespace EldaRia
                             }
                         }
 
-                        // OnHand is positive here, so the division is defined. Any shortfall in
-                        // the layers still lowers the result.
-                        var Qty = (double)OnHand;
-                        WeightedCost = Math.Round((TotalCost / Qty), 2);
+                        // Only the units the layers cover are averaged; with no layers the last
+                        // received cost is used.
+                        var Qty = (double)OnHand - QtySum;
+                        WeightedCost = Qty > 0 ? Math.Round((TotalCost / Qty), 2) : InventoryDLLINQ.GetLastReceivedCostInventory(ItemCode);
                     }
                 }
             }

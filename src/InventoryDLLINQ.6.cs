@@ -30,7 +30,7 @@ namespace EldaRia
                 using (MelvinixDataContext db = new MelvinixDataContext())
                 {
                     // First I check the difrent in my current inventory
-                    var CurrentQty = db.Inventories.Where(x => x.PartNumber == ItemCode).Select(x => x.OnHandQty).FirstOrDefault().Value;
+                    var CurrentQty = db.Inventories.Where(x => x.PartNumber == ItemCode).Select(x => x.OnHandQty).FirstOrDefault() ?? 0;
                     // Consignment stock is added to on-hand, so both kinds of stock are matched
                     // against receipts together.
                     var ConsQty = db.Inventories.Where(x => x.PartNumber == ItemCode).Select(x => x.ConsOHQty).FirstOrDefault();
@@ -152,10 +152,10 @@ namespace EldaRia
                         }
 
 
-                        var tot_qty = InvQty <= TotalQty ? InvQty : TotalQty;
-                        // Dividing by the same capped quantity gives the average, e.g. 210.00 / 8
+                        var tot_qty = Math.Min(InvQty <= TotalQty ? InvQty : TotalQty, TotalQty - remainQty);
+                        // Dividing by the covered capped quantity gives the average, e.g. 210.00 / 8
                         // = 26.25.
-                        result = Math.Round(tqty / tot_qty, 2);
+                        result = tot_qty != 0 ? Math.Round(tqty / tot_qty, 2) : GetLastReceivedCostInventory(ItemCode);
 
                     }
                 }
@@ -181,7 +181,7 @@ namespace EldaRia
                 {
                     // First I check the difrent between the current qty and transaction qty
                     var itemqty = GetTransactionQuantities(TransDate, ItemCode.ToString(), false, "NA", false, "", false);
-                    var CurrentQty = db.Inventories.Where(x => x.PartNumber == ItemCode).Select(x => x.OnHandQty).FirstOrDefault().Value;
+                    var CurrentQty = db.Inventories.Where(x => x.PartNumber == ItemCode).Select(x => x.OnHandQty).FirstOrDefault() ?? 0;
                     var TotalCurrentQty = CurrentQty + itemqty[0] - itemqty[1] - itemqty[2] + itemqty[3] - itemqty[4];
 
                     // Now I get all my recived on the applicable date to calculate that cost against the new qty
@@ -283,11 +283,12 @@ namespace EldaRia
                     // Lastly, I take the Variance against the weight average qty
                     // i.e = (Multi line qty * multi costs) / the multiline qty
 
-                    var tot_qty = TotalCurrentQty;
+                    var tot_qty = TotalCurrentQty - remainQty;
 
-                    // Unlike GetItemWeightedCostInvQty, there is no check for zero or negative
-                    // stock and no last-received fallback.
-                    result = Math.Round(tqty / tot_qty, 2);
+                    // Only the quantity the receipts cover is averaged. Unlike
+                    // GetItemWeightedCostInvQty, only exactly zero falls back to the last received
+                    // cost; negative stock does not.
+                    result = tot_qty == 0 ? GetLastReceivedCostInventory(ItemCode) : Math.Round(tqty / tot_qty, 2);
 
                 }
 
@@ -381,7 +382,7 @@ namespace EldaRia
                     // Last received cost fallback
                     if (result.WeightedCost == 0)
                     {
-                        result.WeightedCost = (double)item.LastReceivedCost.Value;
+                        result.WeightedCost = (double)(item?.LastReceivedCost ?? 0);
                     }
                 }
             }

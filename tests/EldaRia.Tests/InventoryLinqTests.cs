@@ -171,6 +171,15 @@ namespace EldaRia.Tests
         }
 
         [Fact]
+        public void GetItemWeightedCostInvQty_AveragesOnlyTheStockTheReceiptsCover()
+        {
+            string code = NewItem(onHand: 20, cost: 99);
+            Grv(code, DateTime.Today.AddDays(-10), 10, 5);
+            // 15 asked of 20 on hand, but receipts cover only 10, all at 5
+            Assert.Equal(5, InventoryDLLINQ.GetItemWeightedCostInvQty(code, 15));
+        }
+
+        [Fact]
         public void GetItemActualCostInvQty_RollsStockBackToTheDate_AndCostsItFromTheReceiptsUpToThen()
         {
             string code = NewItem(onHand: 14);
@@ -180,6 +189,8 @@ namespace EldaRia.Tests
             Grv(code, DateTime.Today.AddDays(-2), 4, 9);
             // 13 on hand at the date (14 + 3 sold - 4 received since): the newest 10 at 5 and 3 of the older at 7 = 71 / 13
             Assert.Equal(5.46, InventoryDLLINQ.GetItemActualCostInvQty(code, 1, DateTime.Today.AddDays(-20)));
+            string none = NewItem(cost: 6); // nothing on hand at the date: the last received cost
+            Assert.Equal(6, InventoryDLLINQ.GetItemActualCostInvQty(none, 1, DateTime.Today.AddDays(-20)));
         }
 
         [Fact]
