@@ -372,7 +372,7 @@ namespace EldaRia
                     IsWholesale = InvItem.IsWholesale
                 }).FirstOrDefault();
 
-                // An unknown item code skips the list lookup and yields 14 directly.
+                // An unknown item code takes the general VAT rate for the date.
                 if (result != null)
                 {
                     TAX = result.TaxType.Trim();
@@ -397,7 +397,14 @@ namespace EldaRia
                 }
                 else
                 {
-                    TaxType1_Rate = 14;
+                    if (DateTime.Now >= Convert.ToDateTime("01/04/2018 00:00:01"))
+                    {
+                        TaxType1_Rate = Convert.ToDecimal(TaxTypeList.Where(x => x.TType.ToUpper().Trim() == "VAT").Select(x => x.Percentage).Single());
+                    }
+                    else
+                    {
+                        TaxType1_Rate = Convert.ToDecimal(TaxTypeList.Where(x => x.TType.ToUpper().Trim() == "VAT14").Select(x => x.Percentage).Single());
+                    }
                 }
             }
             return TaxType1_Rate;

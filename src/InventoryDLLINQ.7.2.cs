@@ -180,9 +180,9 @@ namespace EldaRia
                         }
                         if (IsInternational)
                         {
-                            // The international price is converted from the stored SpecialPrice,
-                            // so it keeps VAT even when the local price was made net.
-                            ITC.IntUnitPrice = Convert.ToDouble(p.SpecialPrice) / ExcRate;
+                            // The international price is converted from the local price, so it is
+                            // net of VAT whenever the local price was made net.
+                            ITC.IntUnitPrice = ITC.UnitPrice / ExcRate;
                         }
                         LRCost = Convert.ToDouble(p.LastReceivedCost);
                         SDCost = Convert.ToDouble(p.StandardCost);
@@ -210,7 +210,7 @@ namespace EldaRia
                         }
                         if (IsInternational)
                         {
-                            ITC.IntUnitPrice = Convert.ToDouble(p.SpecialPrice) / ExcRate;
+                            ITC.IntUnitPrice = ITC.UnitPrice / ExcRate;
                         }
                         LRCost = Convert.ToDouble(p.LastReceivedCost);
                         SDCost = Convert.ToDouble(p.StandardCost);
@@ -254,9 +254,9 @@ namespace EldaRia
                         }
                         if (IsInternational)
                         {
-                            // Uses the item's UnitPrice even when an alias price replaced
-                            // ITC.UnitPrice above.
-                            ITC.IntUnitPrice = Convert.ToDouble(p.UnitPrice) / ExcRate;
+                            // Uses ITC.UnitPrice, including any alias price and VAT adjustment
+                            // applied above.
+                            ITC.IntUnitPrice = ITC.UnitPrice / ExcRate;
                         }
                     }
                 }
@@ -371,8 +371,15 @@ namespace EldaRia
                 }
                 else
                 {
-                    // An unknown item defaults to 14%, whatever the date.
-                    TAXPerc = 14m;
+                    // An unknown item uses the general VAT rate for the date.
+                    if (DateTime.Now >= Convert.ToDateTime("01/04/2018 00:00:01"))
+                    {
+                        TAXPerc = Convert.ToDecimal((from x in TaxTypeList where x.TType.ToUpper().Trim() == "VAT" select x.Percentage).Single());
+                    }
+                    else
+                    {
+                        TAXPerc = Convert.ToDecimal((from x in TaxTypeList where x.TType.ToUpper().Trim() == "VAT14" select x.Percentage).Single());
+                    }
                 }
                 
             }
