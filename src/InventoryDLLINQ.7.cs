@@ -95,7 +95,7 @@ namespace EldaRia
             }
             catch (Exception ex)
             {
-
+                throw;
             }
 
             return results;
