@@ -39,8 +39,7 @@ namespace EldaRia
                 isConsignment,
             };
 
-            // Any database or translation error is swallowed, so callers get whatever totals were
-            // filled before the failure and zeros for the rest, never an exception.
+            // Any database or translation error is passed on to the caller.
             try
             {
                 using (MelvinixDataContext dc = new MelvinixDataContext())
@@ -120,6 +119,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
 
             return transactionarr;

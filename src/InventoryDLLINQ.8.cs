@@ -18,7 +18,7 @@ namespace EldaRia
 		public static double[] GetTransactionQuantities(DateTime startDate, DateTime endDate, string itemCode, bool isAlias, string aliasItemCode, bool byDivision, string division, bool isConsignment = false)
 		{
 			// Slots are 0 invoiced sales, 1 CCV lines, 2 goods received, 3 credit notes, 4
-			// transfers. If a query throws, every slot not yet filled stays 0.
+			// transfers. If a query throws, the exception reaches the caller.
 			double[] array = new double[5];
 			try
 			{
@@ -62,7 +62,7 @@ namespace EldaRia
 					}).Where(h => h.h.IBTDate >= startDate && h.h.IBTDate <= endDate && ((!isAlias) ? (h.l.PartNumber == itemCode) : (h.l.AliasItemcode == aliasItemCode)) && (!byDivision || h.l.Warehouse == division)).Select(h => (double?)((!isConsignment) ? h.l.OHTransQty : h.l.ConsTransQty)).Sum().GetValueOrDefault();
 				}
 			}
-			catch (Exception) {}
+			catch (Exception) { throw; }
 			return array;
 		}
 
@@ -89,15 +89,15 @@ namespace EldaRia
 						Where(match => match.CNH.CreditNoteDate >= FromDate &&
 							          match.CNH.CreditNoteDate <= ToDate && 
 									match.CNL.PartNumber == Itemcode).
-						Select(match => (double)match.CNL.Quantity);
-					// Sum runs the query here. Any exception it throws is caught, and the method
-					// then returns 0.
-					result = credits.Sum();
+						Select(match => (double?)match.CNL.Quantity);
+					// Sum runs the query here; no rows give 0, and any exception it throws
+					// reaches the caller.
+					result = credits.Sum().GetValueOrDefault();
 				}
 			}
 			catch (Exception)
 			{
-				return result;
+				throw;
 			}
 			return result;
 		}
