@@ -81,8 +81,8 @@ namespace EldaRia
                 // Stats.
                 if (MonthsBeforeToday > 0)
                 {
-                    double InvQty = GetInvoiceQtyForPeriod(FDate, TDate, ItemCode);
-                    double CredQty = GetCreditQtyForPeriod(FDate, TDate, ItemCode);
+                    double InvQty = GetInvoiceQtyForPeriod(FDate, TDate, ItemCode) - GetInvoiceQtyForPeriod(TDate, TDate, ItemCode);
+                    double CredQty = GetCreditQtyForPeriod(FDate, TDate, ItemCode) - GetCreditQtyForPeriod(TDate, TDate, ItemCode);
 
                     // Net demand is invoiced minus credited quantity, e.g. 20 invoiced and 2
                     // credited at 5% growth gives 18 × 1.05 = 18.9.
@@ -659,6 +659,7 @@ namespace EldaRia
             using (MelvinixDataContext dbContext = new MelvinixDataContext())
             {
                 CurInvItem = dbContext.Inventories.Where(T => T.PartNumber == ItemCode).FirstOrDefault();
+                if (CurInvItem == null) return;
                 CurInvItem.Discontinued = true;
                 CurInvItem.WebActive = false;
                 CurInvItem.LastActionDate = DateTime.Now;
@@ -669,8 +670,8 @@ namespace EldaRia
 
         /// <summary>
         /// Reprices the wholesale price from the last received cost, keeping the percentage the
-        /// current wholesale price has over OrigCost; items with no positive wholesale price are
-        /// left unchanged.
+        /// current wholesale price has over OrigCost; items with no positive wholesale price or
+        /// original cost are left unchanged.
         /// </summary>
         public static void UpdateItemWholesalePrice(string ItemCode, double OrigCost)
         {
@@ -679,19 +680,20 @@ namespace EldaRia
                 using (MelvinixDataContext dbContext = new MelvinixDataContext())
                 {
                     CurInvItem = dbContext.Inventories.Where(T => T.PartNumber == ItemCode).FirstOrDefault();
+                    if (CurInvItem == null || !CurInvItem.LastReceivedCost.HasValue) return;
 
                     double WSP = CurInvItem.WholesalePrice.GetValueOrDefault();
                     double LastCost = (double)CurInvItem.LastReceivedCost.Value;
 
-                    if (WSP > 0)
+                    if (WSP > 0 && OrigCost > 0)
                     {
-                        // Percentage is taken on the wholesale price: WSP 50 and OrigCost 40 give
-                        // (50 − 40) / 50 × 100 = 20.00.
-                        double CurMarkUp = Math.Round((((WSP) - (OrigCost)) / (WSP)) * 100, 2);
+                        // Percentage is taken on OrigCost: WSP 50 and OrigCost 40 give
+                        // (50 − 40) / 40 × 100 = 25.00.
+                        double CurMarkUp = Math.Round((((WSP) - (OrigCost)) / (OrigCost)) * 100, 2);
                         double UpdPrice = 0;
 
-                        // Applied to last cost: 45 × 1.20 = 54, which RoundSell turns into 49 and
-                        // is then stored as 49.00.
+                        // Applied to last cost: 45 × 1.25 = 56.25, which RoundSell turns into 59 and
+                        // is then stored as 59.00.
                         UpdPrice = LastCost * (CurMarkUp / 100 + 1);
                         UpdPrice = RoundSell(UpdPrice);
 
@@ -743,6 +745,7 @@ namespace EldaRia
             using (MelvinixDataContext dbContext = new MelvinixDataContext())
             {
                 CurInvItem = dbContext.Inventories.Where(T => T.PartNumber == ItemCode).FirstOrDefault();
+                if (CurInvItem == null) return;
                 CurInvItem.Discontinued = false;
                 CurInvItem.LastActionDate = DateTime.Now;
                 dbContext.SubmitChanges();

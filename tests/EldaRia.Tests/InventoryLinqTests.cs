@@ -273,6 +273,11 @@ namespace EldaRia.Tests
             Assert.Equal(21, demand[0]); // 20 sold in the first month, plus 5%
             Assert.Equal(21, demand[11]);
             Assert.Equal(2, demand[6]); // an empty month plans a tenth of itself and the next: 2.1
+            string edge = NewItem();
+            Invoice(edge, from.AddMonths(1), 20); // closed on the boundary: the second month's, not both
+            var edgeDemand = InventoryDLLINQ.CalcLeadTimeDemand(3, stats, 5, from, edge);
+            Assert.Equal(0, edgeDemand[0]);
+            Assert.Equal(21, edgeDemand[1]);
         }
 
         [Fact]
@@ -395,8 +400,8 @@ namespace EldaRia.Tests
         {
             string code = NewItem(cost: 70);
             Change(code, i => i.WholesalePrice = 100);
-            InventoryDLLINQ.UpdateItemWholesalePrice(code, 60); // 40% on 70 = 98, sold at 99
-            Assert.Equal(99, Item(code).WholesalePrice);
+            InventoryDLLINQ.UpdateItemWholesalePrice(code, 60); // 100 is 66.67% over 60; on 70 = 116.67, sold at 119
+            Assert.Equal(119, Item(code).WholesalePrice);
         }
 
         [Fact]
