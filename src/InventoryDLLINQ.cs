@@ -906,10 +906,9 @@ using System.Data.Linq;
 			{
 				using (MelvinixDataContext Ctx = new MelvinixDataContext())
 				{
-					// Single throws on zero matches and also on duplicates, and the catch turns
-					// both into false. Two matching rows therefore report the category as missing,
-					// and CheckCodes would insert another.
-					Ans = Ctx.Codes.Where(C => C.CodeType == "InventoryCategory" && C.Code1.Trim().ToUpper() == Cat.Trim().ToUpper()).Single() != null;
+					// FirstOrDefault yields null only when nothing matches, so duplicate rows
+					// still report the category as present.
+					Ans = Ctx.Codes.Where(C => C.CodeType == "InventoryCategory" && C.Code1.Trim().ToUpper() == Cat.Trim().ToUpper()).FirstOrDefault() != null;
 
 
 				}
