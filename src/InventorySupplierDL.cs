@@ -132,8 +132,10 @@ WHERE s.SupplierNumber = LTRIM(RTRIM(i.Supplier))
                     command.ExecuteNonQuery();
                 return true;
             });
-            // Only reached when ExecuteNonQuery returned.
-            tableChecked = true;
+            // Only reached when ExecuteNonQuery returned. Inside a caller transaction the creation
+            // may still be rolled back, so the flag waits for a run outside one.
+            if (externalTx == null)
+                tableChecked = true;
         }
 
         /// <summary>Supplier rows for one item: seeds an item without rows from GRV history and the current
