@@ -16,7 +16,7 @@ namespace EldaRia
     {
         public static void SaveJobCardQuote(string JobNumber, string QuoteNumber, Boolean Accepted)
         {
-            // Only SqlException is swallowed; any other exception reaches the caller.
+            // Any exception, SqlException included, reaches the caller.
             try
             {
                 using (SqlConnection conn = new SqlConnection(DbConfig.MainConnectionString))
@@ -63,6 +63,7 @@ namespace EldaRia
             }
             catch (System.Data.SqlClient.SqlException)
             {
+                throw;
             }
 
         }
