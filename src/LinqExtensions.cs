@@ -1,5 +1,6 @@
 using System.Data.Linq.Mapping;
 using System.Data.Linq;
+using System.Linq;
 using System.Linq.Expressions;
 
 namespace EldaRia
@@ -17,10 +18,10 @@ namespace EldaRia
         /// <returns>Returns a collection of MetaData, each of which represents a table column.</returns>
         public static global::System.Collections.ObjectModel.ReadOnlyCollection<MetaDataMember> ColumnNames<TEntity>(this DataContext source)
         {
-            // The model is looked up with typeof(DataContext), not with the derived context's
-            // type. DataMembers covers every mapped member of TEntity, including associations, not
-            // only column members.
-            return source.Mapping.MappingSource.GetModel(typeof(DataContext)).GetMetaType(typeof(TEntity)).DataMembers;
+            // The model is the context's own mapping. Only persistent, non-association members
+            // of TEntity are returned, so each one is a table column.
+            return source.Mapping.GetMetaType(typeof(TEntity)).DataMembers
+                .Where(m => m.IsPersistent && !m.IsAssociation).ToList().AsReadOnly();
         }
     }
 }

@@ -96,7 +96,8 @@ namespace EldaRia.Tests
                 Assert.Equal(typeof(EldaRia.Module), ((IQueryable)db.Modules).ElementType);
                 var payment = db.Mapping.GetTable(typeof(Payment)).RowType;
                 Assert.Equal("[Payment Type]", payment.GetDataMember(typeof(Payment).GetProperty("Payment_Type")).MappedName);
-                Assert.Contains(db.ColumnNames<OrderHeader>(), m => m.Name == "OrderLines" && m.IsAssociation);
+                Assert.Contains(db.ColumnNames<OrderHeader>(), m => m.Name == "OrderNumber");
+                Assert.DoesNotContain(db.ColumnNames<OrderHeader>(), m => m.IsAssociation);
             }
         }
     }
