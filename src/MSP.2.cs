@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 
 namespace EldaRia
 {
@@ -35,11 +36,11 @@ namespace EldaRia
                 {
                     con.Open();
 
-                    // The date is concatenated into the SQL using the current culture's
-                    // DateTime.ToString and converted with style 103 (dd/mm/yyyy). Only a culture
-                    // whose short date is day-first gives the intended date. Group and Brand go in
+                    // The date is concatenated into the SQL as dd/MM/yyyy text formatted with the
+                    // invariant culture and converted with style 103 (dd/mm/yyyy), so the current
+                    // culture does not change the date. Group and Brand go in
                     // as parameters.
-                    string strSQL = "SELECT   ROUND(SUM(GRVLine.Price * GRVLine.Qty), 2) AS GRVCost FROM GRVHeader INNER JOIN GRVLine ON GRVHeader.GRVNumber = GRVLine.GRVNumber INNER JOIN Inventory ON GRVLine.PartNumber = Inventory.PartNumber WHERE  (GRVHeader.DeliveryDate >= CONVERT(DATETIME,'" + ToDate + "',103)) AND (GRVLine.Qty > 0) AND Inventory.InventoryGroup = @Group AND Inventory.InventoryCategory = @Brand";
+                    string strSQL = "SELECT   ROUND(SUM(GRVLine.Price * GRVLine.Qty), 2) AS GRVCost FROM GRVHeader INNER JOIN GRVLine ON GRVHeader.GRVNumber = GRVLine.GRVNumber INNER JOIN Inventory ON GRVLine.PartNumber = Inventory.PartNumber WHERE  (GRVHeader.DeliveryDate >= CONVERT(DATETIME,'" + ToDate.ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',103)) AND (GRVLine.Qty > 0) AND Inventory.InventoryGroup = @Group AND Inventory.InventoryCategory = @Brand";
 
                     SqlCommand cmd = new SqlCommand(strSQL, con);
                     cmd.CommandType = CommandType.Text;
@@ -82,7 +83,7 @@ namespace EldaRia
                 {
                     con.Open();
 
-                    string strSQL = "SELECT ROUND(SUM(CreditNoteLine.[Unit Price] * CreditNoteLine.Quantity), 2) AS CreditCost FROM CreditNoteHeader INNER JOIN CreditNoteLine ON CreditNoteHeader.CreditNoteNumber = CreditNoteLine.CreditNoteNumber INNER JOIN Inventory ON CreditNoteLine.PartNumber = Inventory.PartNumber WHERE  (CreditNoteHeader.CreditNoteDate >= CONVERT(DATETIME,'" + ToDate + "',103)) AND Inventory.InventoryGroup = @Group AND Inventory.InventoryCategory = @Brand";
+                    string strSQL = "SELECT ROUND(SUM(CreditNoteLine.[Unit Price] * CreditNoteLine.Quantity), 2) AS CreditCost FROM CreditNoteHeader INNER JOIN CreditNoteLine ON CreditNoteHeader.CreditNoteNumber = CreditNoteLine.CreditNoteNumber INNER JOIN Inventory ON CreditNoteLine.PartNumber = Inventory.PartNumber WHERE  (CreditNoteHeader.CreditNoteDate >= CONVERT(DATETIME,'" + ToDate.ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',103)) AND Inventory.InventoryGroup = @Group AND Inventory.InventoryCategory = @Brand";
 
                     SqlCommand cmd = new SqlCommand(strSQL, con);
                     cmd.CommandType = CommandType.Text;
@@ -122,7 +123,7 @@ namespace EldaRia
                 {
                     con.Open();
 
-                    string strSQL = "SELECT ROUND(SUM(InvoiceLine.CostPrice * InvoiceLine.Quantity), 2) AS Cost FROM InvoiceHeader RIGHT OUTER JOIN InvoiceLine ON InvoiceHeader.InvoiceNumber = InvoiceLine.InvoiceNumber INNER JOIN Inventory ON InvoiceLine.PartNumber = Inventory.PartNumber WHERE  (InvoiceHeader.ClosedDate >= CONVERT(DATETIME,'" + ToDate + "',103)) AND Inventory.InventoryGroup = @Group AND Inventory.InventoryCategory = @Brand";
+                    string strSQL = "SELECT ROUND(SUM(InvoiceLine.CostPrice * InvoiceLine.Quantity), 2) AS Cost FROM InvoiceHeader RIGHT OUTER JOIN InvoiceLine ON InvoiceHeader.InvoiceNumber = InvoiceLine.InvoiceNumber INNER JOIN Inventory ON InvoiceLine.PartNumber = Inventory.PartNumber WHERE  (InvoiceHeader.ClosedDate >= CONVERT(DATETIME,'" + ToDate.ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',103)) AND Inventory.InventoryGroup = @Group AND Inventory.InventoryCategory = @Brand";
 
                     SqlCommand cmd = new SqlCommand(strSQL, con);
                     cmd.CommandType = CommandType.Text;
@@ -213,7 +214,7 @@ namespace EldaRia
                     "InvoiceLine ON InvoiceHeader.InvoiceNumber = InvoiceLine.InvoiceNumber INNER JOIN " +
                     "Inventory ON InvoiceLine.PartNumber = Inventory.PartNumber CROSS JOIN " +
                     "Parameters " +
-                    "WHERE  (InvoiceHeader.ClosedDate BETWEEN CONVERT(DATETIME,'" + ToDate.AddYears(-1) + "',103) AND CONVERT(DATETIME,'" + ToDate + "',103)) AND Inventory.InventoryGroup = @Group AND Inventory.InventoryCategory = @Brand";
+                    "WHERE  (InvoiceHeader.ClosedDate BETWEEN CONVERT(DATETIME,'" + ToDate.AddYears(-1).ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',103) AND CONVERT(DATETIME,'" + ToDate.ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',103)) AND Inventory.InventoryGroup = @Group AND Inventory.InventoryCategory = @Brand";
 
                     SqlCommand cmd = new SqlCommand(strSQL, con);
                     cmd.CommandType = CommandType.Text;
@@ -260,7 +261,7 @@ namespace EldaRia
                     "InvoiceLine ON InvoiceHeader.InvoiceNumber = InvoiceLine.InvoiceNumber INNER JOIN " +
                     "Inventory ON InvoiceLine.PartNumber = Inventory.PartNumber CROSS JOIN " +
                     "Parameters " +
-                    "WHERE  (InvoiceHeader.ClosedDate BETWEEN CONVERT(DATETIME,'" + FromDate.AddYears(-1) + "',103) AND CONVERT(DATETIME,'" + ToDate.AddYears(-1) + "',103)) AND Inventory.InventoryGroup = @Group AND Inventory.InventoryCategory = @Brand AND InvoiceHeader.IsWholesale = " + IsWS + "";
+                    "WHERE  (InvoiceHeader.ClosedDate BETWEEN CONVERT(DATETIME,'" + FromDate.AddYears(-1).ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',103) AND CONVERT(DATETIME,'" + ToDate.AddYears(-1).ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',103)) AND Inventory.InventoryGroup = @Group AND Inventory.InventoryCategory = @Brand AND InvoiceHeader.IsWholesale = " + IsWS + "";
 
                     SqlCommand cmd = new SqlCommand(strSQL, con);
                     cmd.CommandType = CommandType.Text;
@@ -305,7 +306,7 @@ namespace EldaRia
                     "FROM InvoiceHeader RIGHT OUTER JOIN " +
                     "InvoiceLine ON InvoiceHeader.InvoiceNumber = InvoiceLine.InvoiceNumber INNER JOIN " +
                     "Inventory ON InvoiceLine.PartNumber = Inventory.PartNumber " +
-                    "WHERE  (InvoiceHeader.ClosedDate BETWEEN CONVERT(DATETIME,'" + ToDate.AddYears(-1) + "',103) AND CONVERT(DATETIME,'" + ToDate + "',103)) AND Inventory.InventoryGroup = @Group AND Inventory.InventoryCategory = @Brand";
+                    "WHERE  (InvoiceHeader.ClosedDate BETWEEN CONVERT(DATETIME,'" + ToDate.AddYears(-1).ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',103) AND CONVERT(DATETIME,'" + ToDate.ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',103)) AND Inventory.InventoryGroup = @Group AND Inventory.InventoryCategory = @Brand";
 
                     SqlCommand cmd = new SqlCommand(strSQL, con);
                     cmd.CommandType = CommandType.Text;
