@@ -145,7 +145,7 @@ END;";
                     // A second caller waits here, for up to 30000 milliseconds, until the first
                     // holder's transaction ends. While the lock is held, the checks and creates of
                     // two runs do not interleave.
-                    using (var cmd = new SqlCommand("EXEC sp_getapplock @Resource = N'Melvinix.MailSchema', @LockMode = N'Exclusive', @LockOwner = N'Transaction', @LockTimeout = 30000", conn, ownTransaction))
+                    using (var cmd = new SqlCommand("DECLARE @r int; EXEC @r = sp_getapplock @Resource = N'Melvinix.MailSchema', @LockMode = N'Exclusive', @LockOwner = N'Transaction', @LockTimeout = 30000; IF @r < 0 RAISERROR(N'Could not obtain the mail schema lock (status %d).', 16, 1, @r);", conn, ownTransaction))
                     {
                         cmd.ExecuteNonQuery();
                     }
