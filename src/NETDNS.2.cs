@@ -111,7 +111,7 @@ namespace EldaRia
             using (Socket testSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp))
             {
                 IAsyncResult asyncRes = testSocket.BeginConnect(HostName, Port, null, null);
-                returnVal = asyncRes.AsyncWaitHandle.WaitOne(5000, true);
+                returnVal = asyncRes.AsyncWaitHandle.WaitOne(5000, true) && testSocket.Connected;
             }
 
             return returnVal;
@@ -147,7 +147,7 @@ namespace EldaRia
             using (Socket testSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp))
             {
                 IAsyncResult asyncRes = testSocket.BeginConnect(ipAddress, Port, null, null);
-                returnVal = asyncRes.AsyncWaitHandle.WaitOne(5000, true);
+                returnVal = asyncRes.AsyncWaitHandle.WaitOne(5000, true) && testSocket.Connected;
             }
 
             return returnVal;
@@ -202,22 +202,24 @@ namespace EldaRia
 
 
         /// <summary>
-        /// Waits at most 2 seconds. The TcpClient is not disposed on either path.
+        /// Waits at most 2 seconds. The TcpClient is disposed on every path.
         /// </summary>
         public static bool PingHost(string _HostURI, int _PortNumber)
         {
             try
             {
-                TcpClient client = new TcpClient();
-                IAsyncResult result = client.BeginConnect(_HostURI, _PortNumber, null, null);
-                result.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(2));
-                if (!client.Connected)
+                using (TcpClient client = new TcpClient())
                 {
-                    return false;
+                    IAsyncResult result = client.BeginConnect(_HostURI, _PortNumber, null, null);
+                    result.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(2));
+                    if (!client.Connected)
+                    {
+                        return false;
+                    }
+                    // we have connected
+                    client.EndConnect(result);
+                    return true;
                 }
-                // we have connected
-                client.EndConnect(result);
-                return true;
             }
             catch (Exception)
             {
