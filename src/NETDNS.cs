@@ -119,7 +119,7 @@ namespace EldaRia
                 // The IPv4 connection attempt is given up to 5 seconds. Disposing the socket at
                 // the end of the using closes whatever was opened, and exceptions from
                 // BeginConnect are not caught here.
-                success = s.BeginConnect(HostName, Port, null, null).AsyncWaitHandle.WaitOne(5000, true);
+                success = s.BeginConnect(HostName, Port, null, null).AsyncWaitHandle.WaitOne(5000, true) && s.Connected;
             }
 
             return success;
@@ -180,7 +180,8 @@ namespace EldaRia
         {
             try
             {
-                TcpClient client = new TcpClient();
+                using (TcpClient client = new TcpClient())
+                {
                 IAsyncResult result = client.BeginConnect(_HostURI, _PortNumber, null, null);
                 result.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(2));
                 // The wait lasts at most 2 seconds; whether or not the attempt has finished,
@@ -192,6 +193,7 @@ namespace EldaRia
                 // we have connected
                 client.EndConnect(result);
                 return true;
+                }
             }
             catch (Exception)
             {
