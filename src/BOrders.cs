@@ -416,158 +416,27 @@ namespace EldaRia
 
         /// <summary>
         /// Adds BOQty to the back-ordered quantity on the customer's OrderLine and tags the line
-        /// with BONumber. With a connection, the addition happens in one statement, treating NULL
-        /// as 0 through ISNULL: a stored 2 plus BOQty 3 gives 5. Without one, the current value is
-        /// read first and the addition is then made in the database in a second statement.
+        /// with BONumber. The addition happens in one statement, treating NULL as 0 through ISNULL:
+        /// a stored 2 plus BOQty 3 gives 5. Without a connection, the statement runs on its own
+        /// one and a SqlException is swallowed.
         /// </summary>
         public static void UpdateOrderLineQty(
             string ItemCode, string BONumber, string OrderNumber, double BOQty,
             SqlConnection externalConn = null)
         {
-            if (externalConn != null)
-            {
-                SharedConnection.Execute(externalConn, "UPDATE OrderLine SET BOQty = ISNULL(BOQty, 0) + @BOQty, BONumber = @BONumber WHERE PartNumber = @ItemCode AND OrderNumber = @OrderNumber",
-                    new { BOQty, BONumber, ItemCode, OrderNumber });
-            }
-            else
-            {
-                try
-                {
-                    // One connection string serves both the read and the write below.
-                    string connectionString = DbConfig.MainConnectionString;
-
-                    double DBOQty = 0;
-
-                    try
-                    {
-                        using (var myCon = new SqlConnection(connectionString))
-                        {
-                            myCon.Open();
-
-                            try
-                            {
-                                // If several rows match, the last non-NULL BOQty read wins; NULL
-                                // or no row leaves DBOQty at 0.
-                                SqlCommand myCommand = new SqlCommand("SELECT BOQty FROM OrderLine where PartNumber = @ItemCode AND OrderNumber = @OrderNumber", myCon);
-                                myCommand.CommandType = CommandType.Text;
-                                myCommand.Parameters.Add(Db.Text("@ItemCode", ItemCode));
-                                myCommand.Parameters.Add(Db.Text("@OrderNumber", OrderNumber));
-                                SqlDataReader reader = myCommand.ExecuteReader();
-                                while (reader.Read())
-                                {
-                                    if (reader.GetValue(0) != DBNull.Value)
-                                    {
-                                        DBOQty = Convert.ToDouble(reader.GetValue(0).ToString());
-                                    }
-                                }
-                                myCon.Close();
-                            }
-                            catch (Exception)
-                            {
-                            }
-
-                            // Any exception during the read is discarded and DBOQty stays 0;
-                            // NewBOQty is not written, as the UPDATE below adds to the stored value.
-                            double NewBOQty = DBOQty + BOQty;
-
-                            // The write is a separate statement on a second connection and, as in
-                            // the shared-connection branch, adds to the stored value in the
-                            // database.
-                            using (var myCon2 = new SqlConnection(connectionString))
-                            {
-                                myCon2.Open();
-                                SqlCommand myCommand2 = new SqlCommand("UPDATE OrderLine SET BOQty = ISNULL(BOQty, 0) + @BOQty, BONumber = @BONumber  where PartNumber = @ItemCode AND OrderNumber = @OrderNumber", myCon2);
-                                myCommand2.CommandType = CommandType.Text;
-                                myCommand2.Parameters.Add(new SqlParameter("@BOQty", BOQty));
-                                myCommand2.Parameters.Add(Db.Text("@BONumber", BONumber));
-                                myCommand2.Parameters.Add(Db.Text("@ItemCode", ItemCode));
-                                myCommand2.Parameters.Add(Db.Text("@OrderNumber", OrderNumber));
-                                myCommand2.ExecuteNonQuery();
-                                myCon2.Close();
-                            }
-                        }
-                    }
-                    catch (SqlException)
-                    {
-                    }
-                }
-                catch (SqlException)
-                {
-                }
-            }
+            SharedConnection.Execute(externalConn, "UPDATE OrderLine SET BOQty = ISNULL(BOQty, 0) + @BOQty, BONumber = @BONumber WHERE PartNumber = @ItemCode AND OrderNumber = @OrderNumber",
+                new { BOQty, BONumber, ItemCode, OrderNumber });
         }
 
         /// <summary>
-        /// Alias form of the OrderLine back-order quantity update; both branches match on
-        /// AliasItemcode.
+        /// Alias form of the OrderLine back-order quantity update, matching on AliasItemcode.
         /// </summary>
         public static void UpdateOrderLineQtyAlias(
             string ItemCode, string BONumber, string OrderNumber, double BOQty,
             SqlConnection externalConn = null)
         {
-            if (externalConn != null)
-            {
-                SharedConnection.Execute(externalConn, "UPDATE OrderLine SET BOQty = ISNULL(BOQty, 0) + @BOQty, BONumber = @BONumber WHERE AliasItemcode = @ItemCode AND OrderNumber = @OrderNumber",
-                    new { BOQty, BONumber, ItemCode, OrderNumber });
-            }
-            else
-            {
-                try
-                {
-                    string connectionString = DbConfig.MainConnectionString;
-
-                    double DBOQty = 0;
-
-                    try
-                    {
-                        using (var myCon = new SqlConnection(connectionString))
-                        {
-                            myCon.Open();
-
-                            try
-                            {
-                                SqlCommand myCommand = new SqlCommand("SELECT BOQty FROM OrderLine where AliasItemcode = @ItemCode AND OrderNumber = @OrderNumber", myCon);
-                                myCommand.CommandType = CommandType.Text;
-                                myCommand.Parameters.Add(Db.Text("@ItemCode", ItemCode));
-                                myCommand.Parameters.Add(Db.Text("@OrderNumber", OrderNumber));
-                                SqlDataReader reader = myCommand.ExecuteReader();
-                                while (reader.Read())
-                                {
-                                    if (reader.GetValue(0) != DBNull.Value)
-                                    {
-                                        DBOQty = Convert.ToDouble(reader.GetValue(0).ToString());
-                                    }
-                                }
-                                myCon.Close();
-                            }
-                            catch (Exception)
-                            {
-                            }
-
-                            double NewBOQty = DBOQty + BOQty;
-
-                            using (var myCon2 = new SqlConnection(connectionString))
-                            {
-                                myCon2.Open();
-                                SqlCommand myCommand2 = new SqlCommand("UPDATE OrderLine SET BOQty = ISNULL(BOQty, 0) + @BOQty, BONumber = @BONumber  where AliasItemcode = @ItemCode AND OrderNumber = @OrderNumber", myCon2);
-                                myCommand2.CommandType = CommandType.Text;
-                                myCommand2.Parameters.Add(new SqlParameter("@BOQty", BOQty));
-                                myCommand2.Parameters.Add(Db.Text("@BONumber", BONumber));
-                                myCommand2.Parameters.Add(Db.Text("@ItemCode", ItemCode));
-                                myCommand2.Parameters.Add(Db.Text("@OrderNumber", OrderNumber));
-                                myCommand2.ExecuteNonQuery();
-                                myCon2.Close();
-                            }
-                        }
-                    }
-                    catch (SqlException)
-                    {
-                    }
-                }
-                catch (SqlException)
-                {
-                }
-            }
+            SharedConnection.Execute(externalConn, "UPDATE OrderLine SET BOQty = ISNULL(BOQty, 0) + @BOQty, BONumber = @BONumber WHERE AliasItemcode = @ItemCode AND OrderNumber = @OrderNumber",
+                new { BOQty, BONumber, ItemCode, OrderNumber });
         }
 
         /// <summary>

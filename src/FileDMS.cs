@@ -301,20 +301,9 @@ namespace EldaRia
                 // behind it.
                 if (dataStoreType == DataStoreType.FileSystem)
                 {
-                    // The using blocks close both streams, also when copying throws.
-                    using (Stream inStream = new MemoryStream(this.fileData))
-                    // File.Create truncates an existing file at the same path before writing.
-                    using (Stream outStream = File.Create(filePath))
-                    {
-                        byte[] buffer = new byte[1024];
-                        int length;
-                        while ((length = inStream.Read(buffer, 0, 1024)) > 0)
-                        {
-                            outStream.Write(buffer, 0, length);
-                        }
-                        inStream.Close();
-                        outStream.Close();
-                    }
+                    // WriteAllBytes truncates an existing file at the same path and closes it, also
+                    // when writing throws.
+                    File.WriteAllBytes(filePath, this.fileData);
                 }
                 return retVal;
             }

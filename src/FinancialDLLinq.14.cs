@@ -22,7 +22,7 @@ namespace EldaRia
                 // The filter starts from an always-false seed when several branches are Or-ed, and
                 // from PredicateBuilder.True otherwise, so the first branch condition has
                 // something to combine with.
-                System.Linq.Expressions.Expression<Func<MelvinixDataClasses.Payment, bool>> predicateBuilder = SelectedBranches.Length > 1 ? (I => false) : PredicateBuilder.True<MelvinixDataClasses.Payment>();
+                System.Linq.Expressions.Expression<Func<MelvinixDataClasses.Payment, bool>> predicateBuilder = SelectedBranches.Length > 1 ? PredicateBuilder.False<MelvinixDataClasses.Payment>() : PredicateBuilder.True<MelvinixDataClasses.Payment>();
 
                 // Each lambda captures its own Branch value, because a C# 5 or later foreach
                 // variable is fresh on every iteration.
@@ -100,7 +100,7 @@ namespace EldaRia
 
             try
             {
-                System.Linq.Expressions.Expression<Func<MelvinixDataClasses.Payment, bool>> predicateBuilder = SelectedBranches.Length > 1 ? (I => false) : PredicateBuilder.True<MelvinixDataClasses.Payment>();
+                System.Linq.Expressions.Expression<Func<MelvinixDataClasses.Payment, bool>> predicateBuilder = SelectedBranches.Length > 1 ? PredicateBuilder.False<MelvinixDataClasses.Payment>() : PredicateBuilder.True<MelvinixDataClasses.Payment>();
 
                 foreach (string Branch in SelectedBranches)
 
@@ -196,7 +196,7 @@ namespace EldaRia
 
             try
             {
-                System.Linq.Expressions.Expression<Func<MelvinixDataClasses.Payment, bool>> predicateBuilder = SelectedBranches.Length > 1 ? (I => false) : PredicateBuilder.True<MelvinixDataClasses.Payment>();
+                System.Linq.Expressions.Expression<Func<MelvinixDataClasses.Payment, bool>> predicateBuilder = SelectedBranches.Length > 1 ? PredicateBuilder.False<MelvinixDataClasses.Payment>() : PredicateBuilder.True<MelvinixDataClasses.Payment>();
 
                 foreach (string Branch in SelectedBranches)
 
@@ -261,7 +261,7 @@ namespace EldaRia
 
             try
             {
-                System.Linq.Expressions.Expression<Func<MelvinixDataClasses.Payment, bool>> predicateBuilder = SelectedBranches.Length > 1 ? (I => false) : PredicateBuilder.True<MelvinixDataClasses.Payment>();
+                System.Linq.Expressions.Expression<Func<MelvinixDataClasses.Payment, bool>> predicateBuilder = SelectedBranches.Length > 1 ? PredicateBuilder.False<MelvinixDataClasses.Payment>() : PredicateBuilder.True<MelvinixDataClasses.Payment>();
 
                 foreach (string Branch in SelectedBranches)
 
@@ -323,7 +323,7 @@ namespace EldaRia
 
             try
             {
-                System.Linq.Expressions.Expression<Func<MelvinixDataClasses.Payment, bool>> predicateBuilder = SelectedBranches.Length > 1 ? (I => false) : PredicateBuilder.True<MelvinixDataClasses.Payment>();
+                System.Linq.Expressions.Expression<Func<MelvinixDataClasses.Payment, bool>> predicateBuilder = SelectedBranches.Length > 1 ? PredicateBuilder.False<MelvinixDataClasses.Payment>() : PredicateBuilder.True<MelvinixDataClasses.Payment>();
 
                 foreach (string Branch in SelectedBranches)
 
@@ -385,7 +385,7 @@ namespace EldaRia
 
             try
             {
-                System.Linq.Expressions.Expression<Func<MelvinixDataClasses.Payment, bool>> predicateBuilder = SelectedBranches.Length > 1 ? (I => false) : PredicateBuilder.True<MelvinixDataClasses.Payment>();
+                System.Linq.Expressions.Expression<Func<MelvinixDataClasses.Payment, bool>> predicateBuilder = SelectedBranches.Length > 1 ? PredicateBuilder.False<MelvinixDataClasses.Payment>() : PredicateBuilder.True<MelvinixDataClasses.Payment>();
 
                 foreach (string Branch in SelectedBranches)
 
@@ -473,7 +473,7 @@ namespace EldaRia
 
             try
             {
-                System.Linq.Expressions.Expression<Func<MelvinixDataClasses.Payment, bool>> predicateBuilder = SelectedBranches.Length > 1 ? (I => false) : PredicateBuilder.True<MelvinixDataClasses.Payment>();
+                System.Linq.Expressions.Expression<Func<MelvinixDataClasses.Payment, bool>> predicateBuilder = SelectedBranches.Length > 1 ? PredicateBuilder.False<MelvinixDataClasses.Payment>() : PredicateBuilder.True<MelvinixDataClasses.Payment>();
 
                 foreach (string Branch in SelectedBranches)
 

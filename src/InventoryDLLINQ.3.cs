@@ -372,30 +372,16 @@ namespace EldaRia
                     IsWholesale = InvItem.IsWholesale
                 }).FirstOrDefault();
 
-                // An unknown item code takes the general VAT rate for the date.
+                // An unknown item code keeps TAX at VAT, so it takes the general VAT rate for
+                // the date.
                 if (result != null)
                 {
                     TAX = result.TaxType.Trim();
-                    // Only the exact trimmed codes VAT and VAT14 are switched on the cutoff
-                    // moment. Other tax types match TType exactly, with no trimming or case
-                    // folding, and Single throws on zero or duplicate matches.
-                    if(TAX =="VAT" || TAX =="VAT14")
-                    {
-                        if (DateTime.Now >= Convert.ToDateTime("01/04/2018 00:00:01"))
-                        {
-                            TaxType1_Rate = Convert.ToDecimal(TaxTypeList.Where(x => x.TType.ToUpper().Trim() == "VAT").Select(x => x.Percentage).Single());
-                        }
-                        else
-                        {
-                            TaxType1_Rate = Convert.ToDecimal(TaxTypeList.Where(x => x.TType.ToUpper().Trim() == "VAT14").Select(x => x.Percentage).Single());
-                        }
-                    }
-                    else
-                    {
-                        TaxType1_Rate = Convert.ToDecimal(TaxTypeList.Where(x => x.TType == TAX).Select(x => x.Percentage).Single());
-                    }
                 }
-                else
+                // Only the exact trimmed codes VAT and VAT14 are switched on the cutoff
+                // moment. Other tax types match TType exactly, with no trimming or case
+                // folding, and Single throws on zero or duplicate matches.
+                if(TAX =="VAT" || TAX =="VAT14")
                 {
                     if (DateTime.Now >= Convert.ToDateTime("01/04/2018 00:00:01"))
                     {
@@ -405,6 +391,10 @@ namespace EldaRia
                     {
                         TaxType1_Rate = Convert.ToDecimal(TaxTypeList.Where(x => x.TType.ToUpper().Trim() == "VAT14").Select(x => x.Percentage).Single());
                     }
+                }
+                else
+                {
+                    TaxType1_Rate = Convert.ToDecimal(TaxTypeList.Where(x => x.TType == TAX).Select(x => x.Percentage).Single());
                 }
             }
             return TaxType1_Rate;

@@ -344,34 +344,16 @@ namespace EldaRia
                          IsWholesale = invItem.IsWholesale
                      }).FirstOrDefault();
 
+                // An unknown item keeps TAX at VAT, so it uses the general VAT rate for the date.
                 if (p != null)
                 {
                     TAX = p.TaxType.Trim();
-
-                    // Both VAT codes are re-rated by date. Any other tax type uses its own row in
-                    // TaxTypeList.
-                    if (TAX == "VAT" || TAX == "VAT14")
-                    {
-                        if (DateTime.Now >= Convert.ToDateTime("01/04/2018 00:00:01"))
-                        {
-                            TAXPerc = Convert.ToDecimal((from x in TaxTypeList where x.TType.ToUpper().Trim() == "VAT" select x.Percentage).Single());
-                        }
-                        else
-                        {
-                            TAXPerc = Convert.ToDecimal((from x in TaxTypeList where x.TType.ToUpper().Trim() == "VAT14" select x.Percentage).Single());
-                        }
-                            
-                    }
-                    else
-                    {
-                        // The comparison here is exact, without the trimming and upper-casing used
-                        // for the VAT codes above.
-                        TAXPerc = Convert.ToDecimal((from x in TaxTypeList where x.TType == TAX select x.Percentage).Single());
-                    }
                 }
-                else
+
+                // Both VAT codes are re-rated by date. Any other tax type uses its own row in
+                // TaxTypeList.
+                if (TAX == "VAT" || TAX == "VAT14")
                 {
-                    // An unknown item uses the general VAT rate for the date.
                     if (DateTime.Now >= Convert.ToDateTime("01/04/2018 00:00:01"))
                     {
                         TAXPerc = Convert.ToDecimal((from x in TaxTypeList where x.TType.ToUpper().Trim() == "VAT" select x.Percentage).Single());
@@ -380,6 +362,13 @@ namespace EldaRia
                     {
                         TAXPerc = Convert.ToDecimal((from x in TaxTypeList where x.TType.ToUpper().Trim() == "VAT14" select x.Percentage).Single());
                     }
+                        
+                }
+                else
+                {
+                    // The comparison here is exact, without the trimming and upper-casing used
+                    // for the VAT codes above.
+                    TAXPerc = Convert.ToDecimal((from x in TaxTypeList where x.TType == TAX select x.Percentage).Single());
                 }
                 
             }
