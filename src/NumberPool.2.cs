@@ -26,6 +26,7 @@ namespace EldaRia
                 // Holds one ranked value per pool slot. Slots that cannot be handed out are set to
                 // Int32.MaxValue so FindMin passes over them.
                 int[] NumberPoseOps = new int[30];
+                string[] SlotValues = new string[30];
 
                 // Initialize prefix and starting number placeholders
                 string StartOfprefix = "";
@@ -48,6 +49,7 @@ namespace EldaRia
                             for (int i = 1; i < 31; i++)
                             {
                                 string loopVal = reader.GetValue(i).ToString();
+                                SlotValues[i - 1] = loopVal;
                                 if (!loopVal.Contains("INUSE"))
                                 {
                                     // A slot holding "0" has been used and not yet refilled.
@@ -92,7 +94,7 @@ namespace EldaRia
                 string MinimumNumberResult = StartOfprefix + MinimumNumberPart[1].Trim();
 
                 // Parameterized update of pool
-                string query = string.Format("UPDATE NumberPool SET Num{0} = @Value WHERE NumberType = @NumberType", MinimumNumberPos);
+                string query = string.Format("UPDATE NumberPool SET Num{0} = @Value WHERE NumberType = @NumberType AND Num{0} = @OldValue", MinimumNumberPos);
 
                 using (SqlCommand cmdUpdate = new SqlCommand(query, thisConn))
                 {
@@ -100,7 +102,9 @@ namespace EldaRia
                     // not handed out twice before it is released or cancelled.
                     cmdUpdate.Parameters.AddWithValue("@Value", MinimumNumberResult + ",INUSE");
                     cmdUpdate.Parameters.AddWithValue("@NumberType", thisNumberType.ToString());
-                    cmdUpdate.ExecuteNonQuery();
+                    cmdUpdate.Parameters.AddWithValue("@OldValue", (object)SlotValues[MinimumNumberPos - 1] ?? DBNull.Value);
+                    if (cmdUpdate.ExecuteNonQuery() == 0)
+                        throw new InvalidOperationException($"No NumberPool slot could be reserved for type {thisNumberType}");
                 }
 
                 // The caller receives "number,slot", for example "INV1042,5". The slot part is
@@ -157,6 +161,7 @@ namespace EldaRia
 
             try
             {
+                SqlException refillError = null;
                 //refericing the connectionsettings from file
                 ConfigurationManager.RefreshSection("connectionStrings");
                 string connStr = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
@@ -237,6 +242,8 @@ namespace EldaRia
                                     }
                                     catch (SqlException EX1)
                                     {
+                                        StartOfNumber = StartOfNumber - 1;
+                                        refillError = EX1;
                                     }
                                 }
                             }
@@ -255,14 +262,17 @@ namespace EldaRia
                         SqlNextCmd.CommandType = CommandType.Text;
                         SqlNextCmd.ExecuteNonQuery();
                         ComSettConnection.Close();
+                        if (refillError != null) throw refillError;
                     }
                 }
                 catch (SqlException EX2)
                 {
+                    throw;
                 }
             }
             catch (SqlException EX3)
             {
+                throw;
             }
         }
 
@@ -271,6 +281,7 @@ namespace EldaRia
         public static void CheckPool(PrefixField ThisPrefixField, NumberField ThisNumberField, NumberType ThisNumberType,
                                      string strConnString)
         {
+            SqlException refillError = null;
             string StartOfNo = "";
             string StartOfPrefix = "";
             int StartOfNumber = 0;
@@ -346,6 +357,8 @@ namespace EldaRia
                                     }
                                     catch (SqlException EX1)
                                     {
+                                        StartOfNumber = StartOfNumber - 1;
+                                        refillError = EX1;
                                     }
                                 }
                             }
@@ -362,14 +375,17 @@ namespace EldaRia
                         SqlNextCmd.CommandType = CommandType.Text;
                         SqlNextCmd.ExecuteNonQuery();
                         ComSettConnection.Close();
+                        if (refillError != null) throw refillError;
                     }
                 }
                 catch (SqlException EX2)
                 {
+                    throw;
                 }
             }
             catch (SqlException EX3)
             {
+                throw;
             }
         }
 
@@ -402,6 +418,7 @@ namespace EldaRia
             }
             catch (SqlException EX1)
             {
+                throw;
             }
         }
 
@@ -430,6 +447,7 @@ namespace EldaRia
             }
             catch (SqlException EX1)
             {
+                throw;
             }
         }
 
@@ -460,6 +478,7 @@ namespace EldaRia
             }
             catch (SqlException EX1)
             {
+                throw;
             }
         }
 
