@@ -1,10 +1,11 @@
 /*
  * Hands out document numbers from a pool row of thirty slot columns per type, and refills empty
  * slots from a shared counter row. Every public entry point runs through InPoolTransaction, which
- * supplies a connection and, when it owns one, a transaction. Inside it, ReadSlotsLocked takes an
- * update lock on the pool row, the slots are inspected in memory, and changes go back one column
- * at a time through WriteSlot. Checkout picks the smallest free number, marks it checked out and
- * returns it with its slot index, which the caller later passes to the cancel or used calls.
+ * supplies a connection and, outside an ambient TransactionScope, a transaction. Inside it,
+ * ReadSlotsLocked takes an update lock on the pool row, the slots are inspected in memory, and
+ * changes go back one column at a time through WriteSlot. Checkout picks the smallest free
+ * number, marks it checked out and returns it with its slot index, which the caller later passes
+ * to the cancel or used calls.
  * RefillPool and NumberUsed are shared by checkout, the maintenance calls and the sweep.
  */
 using System;
@@ -375,6 +376,8 @@ namespace EldaRia
    // Other exceptions, such as a missing pool row, still propagate.
    InPoolTransaction(null, strConnString, (conn, tx) =>
    {
+    // The pool row is locked before the counter, in the same order as checkout.
+    ReadSlotsLocked(conn, tx, ThisNumberType.ToString());
     RefillPool(conn, tx, ThisPrefixField, ThisNumberField, ThisNumberType);
     return true;
    });
@@ -664,7 +667,8 @@ namespace EldaRia
  public static void SetAsUsedPoolNumber(int thisField, NumberType thisNumberType,
   System.Data.SqlClient.SqlConnection externalConn = null)
  {
-  // Runs on the caller's connection when one is given, without a transaction of its own.
+  // Runs on the caller's connection when one is given, in a short transaction of its own unless
+  // an ambient TransactionScope is active.
   // SqlException is not caught here, unlike in the string overload.
   ClearTakenSlot(externalConn, null, thisField, thisNumberType);
  }
@@ -672,19 +676,24 @@ namespace EldaRia
 #region SQL helpers.
 
  /// <summary>
- /// Run pool work on a connection.  An externalConn is used as is, without a transaction
- /// of its own; otherwise a local connection opens and the work is wrapped in its own
- /// transaction, unless an ambient TransactionScope is active.
+ /// Run pool work on a connection: the externalConn when given, else a local one.  Unless
+ /// an ambient TransactionScope is active, the work is wrapped in a transaction of its own.
  /// </summary>
  private static T InPoolTransaction<T>(SqlConnection externalConn, string connString,
   Func<SqlConnection, SqlTransaction, T> work)
  {
   // The caller owns an external connection. It is opened if needed but never closed or disposed
-  // here, and no transaction is started on it.
+  // here; outside an ambient TransactionScope the work runs in a transaction started on it.
   if (externalConn != null)
   {
    if (externalConn.State != ConnectionState.Open) externalConn.Open();
-   return work(externalConn, null);
+   if (Transaction.Current != null) return work(externalConn, null);
+   using (SqlTransaction tx = externalConn.BeginTransaction())
+   {
+    T result = work(externalConn, tx);
+    tx.Commit();
+    return result;
+   }
   }
 
   using (SqlConnection conn = new SqlConnection(connString ?? DbConfig.MainConnectionString))

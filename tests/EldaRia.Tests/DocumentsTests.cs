@@ -99,6 +99,30 @@ namespace EldaRia.Tests
         }
 
         [Fact]
+        public async System.Threading.Tasks.Task NumberPool_TwoTillsCheckingOutOnTheirOwnConnectionsGetDifferentNumbers()
+        {
+            string prefix = Unique("Q").Substring(0, 6);
+            EmptyPool("QUOTE", "QuoteNumberPrefix", prefix, "QuoteNumberStart", 500);
+            Scalar("UPDATE NumberPool SET Num1 = @p0, Num2 = @p1 WHERE NUMBERTYPE = 'QUOTE'", prefix + "1", prefix + "2");
+            Func<string> checkout = () => { using (var c = new SqlConnection(DbConfig.MainConnectionString)) return NumberPool.GetNextItemNumber(NumberPool.NumberType.QUOTE, c); };
+            System.Threading.Tasks.Task<string> a, b;
+            // A third till's open transaction holds the stand-in's write lock, so both checkouts start before either writes.
+            using (var other = new SqlConnection(DbConfig.MainConnectionString))
+            {
+                other.Open();
+                using (var tx = other.BeginTransaction())
+                {
+                    new SqlCommand("UPDATE Parameters SET QuoteNumberStart = QuoteNumberStart", other, tx).ExecuteNonQuery();
+                    a = System.Threading.Tasks.Task.Run(checkout);
+                    b = System.Threading.Tasks.Task.Run(checkout);
+                    System.Threading.Thread.Sleep(1000);
+                    tx.Commit();
+                }
+            }
+            Assert.NotEqual(await a, await b);
+        }
+
+        [Fact]
         public void NumberpoolDLLinq_ChecksOutTheSmallestFreeNumberAndCleanUpGivesBackNumbersNoDocumentHolds()
         {
             EmptyPool("GRV", "GRVNumberPrefix", "GX", "GRVNumberStart", 1);
