@@ -65,12 +65,13 @@ namespace EldaRia
 
             catch (Exception ex)
             {
+                throw;
             }
         }
 
         /// <summary>
         /// Unlike the supplier version there is no null check here. With no row, the
-        /// NullReferenceException is caught and swallowed, so the call silently does nothing.
+        /// NullReferenceException is passed on to the caller.
         /// </summary>
         public static void UpdateCustomerRefreshLocked(Boolean Lock, string CustomerRefreshUser)
         {
@@ -91,6 +92,7 @@ namespace EldaRia
 
             catch (Exception ex)
             {
+                throw;
             }
         }
 
@@ -116,6 +118,7 @@ namespace EldaRia
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
 
@@ -161,6 +164,7 @@ namespace EldaRia
 
             catch (Exception ex)
             {
+                throw;
             }
         }
 
