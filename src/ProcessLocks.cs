@@ -1,8 +1,8 @@
 /*
  * Makes sure the ProcessingLocks table holds a row, seeding one with every process flag cleared
  * when the table is empty. CheckForLockedRecord only looks for any row and calls
- * InsertProcessingLock when none exists. Both methods swallow every exception, so a database
- * failure leaves the table as it was and tells the caller nothing.
+ * InsertProcessingLock when none exists. Both methods pass any exception on to the caller, so a
+ * database failure is reported rather than hidden.
  */
 using System;
 using System.Linq;
@@ -29,6 +29,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
@@ -61,6 +62,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
         }
     }
