@@ -9,9 +9,9 @@ using EldaRia;
 namespace EldaRia
 {
     /// <summary>
-    /// Data access for quotes and invoices. Every method opens its own connection and swallows
-    /// SqlException, so a failed call looks the same to the caller as one that found or changed
-    /// nothing.
+    /// Data access for quotes and invoices. Every method opens its own connection, and all but
+    /// IsInQuoteLine swallow SqlException, so a failed call looks the same to the caller as one
+    /// that found or changed nothing.
     /// </summary>
     public static partial class QuoteDL
     {
@@ -323,8 +323,8 @@ namespace EldaRia
         //Checks if the item is already on the quote
         public static Boolean IsInQuoteLine(string QuoteNumber, string ItemCode)
         {
-            // Also false when the query fails, so a database error reads as "not on the quote" and
-            // can lead the caller to insert a duplicate line.
+            // False when the item is not on the quote; a database error is passed on to the
+            // caller rather than read as "not on the quote".
             Boolean DataExists = false;
             ConfigurationManager.RefreshSection("connectionStrings");
             string ConString = DbConfig.MainConnectionString;
@@ -350,6 +350,7 @@ namespace EldaRia
             }
             catch (SqlException)
             {
+                throw;
             }
             return DataExists;
         }
