@@ -1,7 +1,7 @@
 /*
  * Updates invoice and quote status, inserts quote lines and lists quote numbers. The two status
  * updates go through Db.TryExecute with typed parameters. InsertQuoteLine uses its own connection
- * and swallows SqlException. GetQuotationNumbers projects every QuoteHeader into a QuoteList.
+ * and rethrows SqlException. GetQuotationNumbers projects every QuoteHeader into a QuoteList.
  */
 using System.Collections.Generic;
 using System.Linq;
@@ -53,8 +53,7 @@ namespace EldaRia
         public static void InsertQuoteLine(string QuoteNumber, string ItemCode, string Description, double Quantity, double UnitPrice, double Total, double Discount, double DiscountedTotal, double CostPrice, double LastReceivedCost, string Warehouse)
         {
             string connString = DbConfig.MainConnectionString;
-            // Only SqlException is swallowed, so a failed insert leaves no row and gives the
-            // caller no error; other exceptions propagate.
+            // A failed insert leaves no row and the exception propagates to the caller.
             try
             {
                 using (SqlConnection conn = new SqlConnection(connString))
@@ -82,6 +81,7 @@ namespace EldaRia
             }
             catch (System.Data.SqlClient.SqlException)
             {
+                throw;
             }
         }
 

@@ -226,7 +226,8 @@ namespace EldaRia.Tests
             InsertRow("QuoteHeader", new { QuoteNumber = quote });
             QuoteDL.InsertQuoteLine(quote, "P1", "Part one", 2, 10, 20, 0, 20, 6, 6, "MAIN");
             Assert.True(QuoteDL.IsInQuoteLine(quote, "P1"));
-            // A failed look-up (no item code) reaches the caller.
+            // A line the database refuses (no item code) and a failed look-up reach the caller.
+            Assert.Throws<SqlException>(() => QuoteDL.InsertQuoteLine(quote, null, "Part two", 1, 5, 5, 0, 5, 3, 3, "MAIN"));
             Assert.Throws<SqlException>(() => QuoteDL.IsInQuoteLine(quote, null));
             QuoteDL.UpdateQuoteLineQty(quote, "P1");
             Assert.Equal(3.0, Convert.ToDouble(Scalar("SELECT Quantity FROM QuoteLine WHERE QuoteNumber = @p0", quote)));
