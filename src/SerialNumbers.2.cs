@@ -39,8 +39,8 @@ namespace EldaRia
 
         /// <summary>
         /// Objectnumber is set from GRVNumber. All three dates are set to the same current time,
-        /// registration id starts at 0 and selling price at 0. Any failure is swallowed, so the
-        /// caller cannot tell that no row was saved.
+        /// registration id starts at 0 and selling price at 0. Any failure is passed on to the
+        /// caller, so it can tell that no row was saved.
         /// </summary>
         public static void InsertInventorySerialNumber(
           string ItemCode,
@@ -83,12 +83,13 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
         /// <summary>
         /// The user is read from ferox.PubClass.PUserName at insert time, and failures are
-        /// swallowed just as in the inventory insert.
+        /// passed on to the caller just as in the inventory insert.
         /// </summary>
         public static void InsertSerialTransaction(
           string ItemCode,
@@ -116,6 +117,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
