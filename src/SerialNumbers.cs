@@ -1,9 +1,9 @@
 /*
  * Records serial-numbered stock and its movement history. InsertInventorySerialNumber adds one
  * InventorySerialNumber row and InsertSerialTransaction adds one SerialTransaction row. Each uses
- * its own MelvinixDataContext and swallows every exception, so a failed write leaves no row and no
- * error. The enums supply the text stored as object and transaction types, and the nested classes
- * carry serial numbers captured against an order.
+ * its own MelvinixDataContext and rethrows any exception, so a failed write leaves no row and the
+ * error reaches the caller. The enums supply the text stored as object and transaction types, and
+ * the nested classes carry serial numbers captured against an order.
  */
 using System;
 using System.Collections.Generic;
@@ -79,7 +79,7 @@ namespace EldaRia
                     ISN.FARegID = 0;
                     ISN.TransStore = TransStore;
                     ISN.SellingPrice = 0;
-                    // FADescription is NOT NULL: left null, the insert failed and was swallowed. 'NA' as InventoryDL's serial insert.
+                    // FADescription is NOT NULL: left null, the insert fails. 'NA' as InventoryDL's serial insert.
                     ISN.FADescription = "NA";
 
                     DB.InventorySerialNumbers.InsertOnSubmit(ISN);
@@ -88,6 +88,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
@@ -115,7 +116,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
 
