@@ -8,7 +8,8 @@
  * line updates move a line through supplier assignment, purchase order, goods receipt and
  * invoicing, and CheckBOCompleted then totals the lines to set the header's Completed flag.
  * Methods that open their own connection catch SqlException and discard it, so they leave rows
- * unchanged or return defaults rather than throwing.
+ * unchanged or return defaults rather than throwing; the invoicing and OrderLine quantity updates,
+ * which go to SharedConnection.Execute even without a connection, pass it on.
  */
 using System;
 using System.Collections.Generic;
@@ -418,7 +419,7 @@ namespace EldaRia
         /// Adds BOQty to the back-ordered quantity on the customer's OrderLine and tags the line
         /// with BONumber. The addition happens in one statement, treating NULL as 0 through ISNULL:
         /// a stored 2 plus BOQty 3 gives 5. Without a connection, the statement runs on its own
-        /// one and a SqlException is swallowed.
+        /// one and a SqlException reaches the caller.
         /// </summary>
         public static void UpdateOrderLineQty(
             string ItemCode, string BONumber, string OrderNumber, double BOQty,

@@ -34,6 +34,7 @@ namespace EldaRia
             }
             catch (SqlException)
             {
+                throw;
             }
         }
 
