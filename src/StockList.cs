@@ -1,7 +1,8 @@
 /*
  * Reads and writes stock-taking data in the main database. The barcode lookup and the two row
  * inserts open their own SqlConnection from DbConfig.MainConnectionString and catch SqlException.
- * After a database error the caller gets an empty barcode or no inserted row, with no exception.
+ * After a database error the barcode lookup returns an empty barcode, and the two inserts pass
+ * the SqlException on to the caller.
  * Removing queued counts and setting the on-hand quantity go through Db.TryExecute with
  * parameters, and the bin-location check goes through a LINQ to SQL context. The class keeps no
  * state between calls, so the methods can be called in any order.
@@ -123,6 +124,7 @@ namespace EldaRia
             }
             catch (System.Data.SqlClient.SqlException)
             {
+                throw;
             }
         }
 
@@ -173,6 +175,7 @@ namespace EldaRia
 
             catch (System.Data.SqlClient.SqlException)
             {
+                throw;
             }
         }
 
@@ -184,7 +187,7 @@ namespace EldaRia
             {
                 // Both the stored location and the scanned code are trimmed, so a scan of " BIN-A1
                 // " matches a stored "BIN-A1 ". Any stops at the first match. This method has no
-                // catch, so database errors reach the caller, unlike the inserts above.
+                // catch, so database errors reach the caller, like the inserts above.
                 result = _db.StocktakeLocations.Any(x => x.Location.Trim() == barcode.Trim());
             }
 
