@@ -625,8 +625,8 @@ namespace EldaRia
         }
 
         /// <summary>
-        /// Unlike the other overload, Period comes before Amount here, the change runs as a single
-        /// SQL statement on the caller's connection, and exceptions reach the caller.
+        /// Unlike the other overload, Period comes before Amount here and the change runs as a
+        /// single SQL statement on the caller's connection. Both overloads pass exceptions on.
         /// </summary>
         public static void UpdateSupplierAgeingPeriod(string SupplierNumber, int Period,
             double Amount, string AddOrMinus, SqlConnection externalConn)
@@ -836,7 +836,7 @@ namespace EldaRia
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
         }
     }
 }

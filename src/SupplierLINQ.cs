@@ -5,8 +5,8 @@
  * the only state shared between calls is the database itself. Both header lookups write a default
  * currency of "R" back to the supplier row when it has none. The ageing refresh resets the
  * supplier's ageing through FinancialDLLinq, works out five bucket totals from the supplier's
- * journals, and adds each total back through FinancialDLLinq. Several methods catch and discard
- * every exception and return a default value instead.
+ * journals, and adds each total back through FinancialDLLinq. GetSuppID and
+ * UpdateInventorySupplierItems catch and discard every exception; GetSuppID returns 0 instead.
  */
 using System;
 using System.Collections.Generic;
@@ -278,8 +278,8 @@ namespace EldaRia
         /// JournalDate is stamped with the current time, while InvDate comes from the caller; the
         /// ageing and balance queries in this class select journals by InvDate. In
         /// RefreshSupplierAgeingAtDate a negative Amount becomes a balance owed and a positive
-        /// Amount becomes a payment. Any exception is caught and discarded, so a failed insert
-        /// gives the caller no sign.
+        /// Amount becomes a payment. Any exception is passed on to the caller, so a failed insert
+        /// is not mistaken for a recorded one.
         /// </summary>
         public static void InsertSupplierJournal(string SupplierNumber, string JournalDesc, string Reference, double Amount,
                                                     string RefInv, DateTime InvDate, bool PaidInFull, string Reason,
@@ -310,7 +310,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
         #endregion
@@ -340,8 +340,8 @@ namespace EldaRia
         /// </summary>
         public static void RefreshSupplierAgeingAtDate(string SupplierNumber, DateTime AtDate)
         {
-            // Any exception, including one raised after the reset, is caught and discarded, and
-            // the method returns normally whether or not all five updates have run.
+            // Any exception, including one raised after the reset, is passed on to the caller,
+            // so a rebuild that did not finish is not reported as a success.
             try
             {
                 ResetSupplierAgeing(SupplierNumber);
@@ -437,6 +437,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
         }
         #endregion
@@ -494,8 +495,8 @@ namespace EldaRia
         /// <summary>
         /// Sums Amount over the supplier's journals with InvDate up to ToDate exactly; unlike the
         /// ageing refresh there is no end-of-day extension, so a ToDate at midnight leaves out
-        /// later entries on that day. Any exception gives 0. In LINQ to SQL a Sum of a non-nullable
-        /// double over no rows throws, so a supplier with no qualifying journals also gets 0.
+        /// later entries on that day. Any exception is passed on to the caller. The amounts are
+        /// summed as nullable values, so a supplier with no qualifying journals gets 0.
         /// </summary>
         public static double GetSupplierBalanceBFByDate(string SupplierNumber, DateTime ToDate)
         {
@@ -510,11 +511,12 @@ namespace EldaRia
                 {
                     BalanceBF = (from J in context.SupplierJournals
                                  where J.InvDate <= CalcDate && J.Supplier == SupplierNumber
-                                 select (double)J.Amount).Sum();
+                                 select (double?)J.Amount).Sum() ?? 0;
                 }
             }
             catch (Exception)
             {
+                throw;
             }
             return BalanceBF;
         }

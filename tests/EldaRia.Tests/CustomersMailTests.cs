@@ -355,12 +355,18 @@ namespace EldaRia.Tests
             Assert.Equal(new[] { "INV1", "INV2", "PAY1" }, SupplierLINQ.GetSupplierJournals(no).Select(j => j.Reference).OrderBy(r => r));
             Assert.Equal(-700, SupplierLINQ.GetSupplierBalanceBFByDate(no, DateTime.Now.AddDays(-5)));
             Assert.Equal(-550, SupplierLINQ.GetSupplierBalanceBFByDate(no, DateTime.Now));
+            Assert.Equal(0, SupplierLINQ.GetSupplierBalanceBFByDate(no, DateTime.Now.AddDays(-100)));
 
             SupplierLINQ.RefreshSupplierAgeingAtDate(no, DateTime.Now);
             var ageing = new[] { "Ageing01", "Ageing02", "Ageing03", "Ageing04", "Ageing05" }
                 .Select(c => Convert.ToDouble(Scalar("SELECT " + c + " FROM Supplier WHERE SupplierNumber = @p0", no))).ToArray();
             Assert.Equal(550, ageing.Sum());
             Assert.Equal(0, ageing[4]);
+
+            // An unset date is outside SQL Server's datetime range: the journal is not written and
+            // the refresh stops after its reset, and the caller hears of both.
+            Assert.Throws<System.Data.SqlTypes.SqlTypeException>(() => SupplierLINQ.InsertSupplierJournal(no, "Invoice", "INV3", -50, "INV3", default(DateTime), false, "", "INV", 600));
+            Assert.Throws<System.Data.SqlTypes.SqlTypeException>(() => SupplierLINQ.RefreshSupplierAgeingAtDate(no, default(DateTime)));
         }
 
         [Fact]
