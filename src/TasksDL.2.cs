@@ -212,7 +212,7 @@ namespace EldaRia
 
         /// <summary>
         /// This replaces the marker (or any earlier link key) on a single row found by IdKey. Any
-        /// exception is caught and dropped, so the caller cannot tell whether a row was changed.
+        /// exception is passed on to the caller.
         /// </summary>
         public static void UpdateToDoTableLinkIDKey(int LinkIDKey, int IdKey)
         {
@@ -226,7 +226,7 @@ namespace EldaRia
 
             }
             catch (Exception)
-            { }
+            { throw; }
 
         }
 
@@ -242,7 +242,7 @@ namespace EldaRia
 
             }
             catch (Exception)
-            { }
+            { throw; }
 
         }
 
@@ -417,7 +417,7 @@ namespace EldaRia
 
             }
             catch (Exception)
-            { }
+            { throw; }
 
         }
 
@@ -837,7 +837,7 @@ namespace EldaRia
 
             }
             catch (Exception)
-            { }
+            { throw; }
 
         }
 
