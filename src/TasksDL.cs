@@ -80,6 +80,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
         }
         #endregion
