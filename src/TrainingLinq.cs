@@ -292,6 +292,8 @@ namespace EldaRia
                 // Only the first booking whose TrainingNumber matches is changed. Any others with
                 // the same number are left as they were.
                 UpBooking = db.Training_Bookings.Where(T => T.TrainingNumber == TrainingNumber).FirstOrDefault();
+                if (UpBooking == null)
+                    return;
 
                 UpBooking.Status = Status;
                 UpBooking.Subject = Subject;
@@ -337,7 +339,7 @@ namespace EldaRia
 
             using (MelvinixDataContext db = new MelvinixDataContext())
             {
-                result = db.Training_Types.Where(T => T.ID == ID).Select(T => T.TrainingType).FirstOrDefault().ToString();
+                result = db.Training_Types.Where(T => T.ID == ID).Select(T => T.TrainingType).FirstOrDefault() ?? "";
             }
 
             return result;

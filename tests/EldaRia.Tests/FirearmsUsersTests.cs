@@ -438,6 +438,7 @@ namespace EldaRia.Tests
             TrainingLinq.InsertTrainingBook(Unique("TB"), "Manual", true, courseId);
             Assert.Equal(type, TrainingLinq.GetTrainingTypeByID(typeId));
             Assert.Equal("Shooting basics", TrainingLinq.GetTrainingDescByID(typeId));
+            Assert.Equal("", TrainingLinq.GetTrainingTypeByID(-1));
             Assert.Contains(TrainingLinq.GetTrainingCourses(), c => c.TrainingCourses == course);
         }
 
@@ -451,6 +452,7 @@ namespace EldaRia.Tests
             string number = Unique("TR");
             TrainingLinq.InsertQuotedBooking(number, "TT", name + " Q", "800102", "0820000000", "q@b.c", "Q1", "C2", start, start.AddHours(2), "Quote");
             TrainingLinq.UpdateQuotedBooking(number, true, "Quote", "Range", "L2", false, "d", "INV2", "Instructor");
+            TrainingLinq.UpdateQuotedBooking(Unique("TR"), true, "Quote", "Range", "L2", false, "d", "INV2", "Instructor"); // no such booking
             var atDate = TrainingLinq.GetCustomersAtDate(start).Select(c => c.Customers).ToList();
             Assert.Contains(name, atDate);
             Assert.Contains(name + " Q", atDate);
