@@ -906,9 +906,8 @@ namespace EldaRia
                     transaction.WarehouseShortName = WarehouseShortName;
                     transaction.NoVat = NoVat;
                     transaction.PPO = PPO;
-                    // EDDate is the current time plus 14 days, so an order saved at noon gets noon
-                    // two weeks later.
-                    transaction.EDDate = DateTime.Now.AddDays(14);
+                    // EDDate is stored exactly as the caller supplies it.
+                    transaction.EDDate = EDDate;
                     transaction.Cancelled = false;
                     transaction.CancelReason = "";
                     transaction.IsInternational = IsInternational;

@@ -548,6 +548,7 @@ namespace EldaRia.Tests
             TransactionsDLLinq.InsertPurchaseOrderLine(po, "P1", new string('d', 60), 2, 0, 0, 50, 100, 2, "MAIN", "STOCK", 0, "", 15, false, "", "", "",
                 new[] { 1.5, 30, 0, 10, 20, 8 });
             Assert.Equal(115.0, Convert.ToDouble(Col("OrderHeader", "Inclusive", "OrderNumber = @p0", po)));
+            Assert.Equal(new DateTime(2030, 1, 9), Col("OrderHeader", "EDDate", "OrderNumber = @p0", po));
             Assert.Equal(49, Col("OrderLine", "Description", "OrderNumber = @p0", po).ToString().Length);
             Assert.Equal(8.0, Convert.ToDouble(Col("OrderLine", "OnHandQty", "OrderNumber = @p0", po)));
             Assert.Equal(20.0, Convert.ToDouble(Col("OrderLine", "ROQ", "OrderNumber = @p0", po)));
