@@ -21,8 +21,8 @@ namespace EldaRia
   
             string connectionstring = DbConfig.MainConnectionString;
 
-            // A SqlException from opening or running the command ends the method quietly with no
-            // row written; exceptions of other types still reach the caller.
+            // A SqlException from opening or running the command reaches the caller with no
+            // row written, as do exceptions of other types.
             try
                {
                  using (SqlConnection sqlConnection = new SqlConnection(connectionstring))
@@ -70,6 +70,7 @@ namespace EldaRia
                 }
             catch (SqlException)
              {
+                 throw;
              }
         }
     }

@@ -442,6 +442,7 @@ namespace EldaRia.Tests
             // Inter-warehouse transfer lines.
             InsertRow("IWTHeader", new { IWTNumber = iwt, TransactionClosed = false });
             Transfers.InsertIWTLine(iwt, "P1", "Part", 5, 3, 10, 30, "MAIN", 0, 3, 0, 5, 0);
+            Assert.Throws<SqlException>(() => Transfers.InsertIWTLine(iwt, null, "Part", 5, 3, 10, 30, "MAIN", 0, 3, 0, 5, 0));
             Assert.True(Transfers.IsInIWTLine(iwt, "P1"));
             Transfers.UpdateIWTLineInvConsQty(iwt, "P1", 2, 1);
             Transfers.SetIsFromStockList(iwt);
