@@ -37,11 +37,12 @@ namespace EldaRia
         #region CRUD
 
         /// <summary>
-        /// Replaces the context: changes queued on the old one are not submitted, and entities
-        /// fetched earlier are no longer tracked by SaveChanges.
+        /// Disposes the context and replaces it: changes queued on the old one are not submitted, and
+        /// entities fetched earlier are no longer tracked by SaveChanges.
         /// </summary>
         public void Reset()
         {
+            _db.Dispose();
             _db = new MelvinixDataContext();
         }
 
