@@ -31,7 +31,7 @@ namespace EldaRia
                 }
             }
             catch (SqlException ex)
-            { }
+            { throw; }
             return dvUnitCost;
         }
         public static string GetUserDefaultWareHouse(int UserID)
@@ -56,7 +56,7 @@ namespace EldaRia
                 }
             }
             catch (SqlException ex)
-            { }
+            { throw; }
             return strUserDefaultWareHouse;
         }
         public static string GetUserNames(int UserID)
@@ -83,7 +83,7 @@ namespace EldaRia
                 }
             }
             catch (SqlException ex)
-            { }
+            { throw; }
             return strUserNames;
         }
         public static double GetUserCommissionPerc(string UserName)
@@ -115,7 +115,7 @@ namespace EldaRia
                 }
             }
             catch (SqlException ex)
-            { }
+            { throw; }
             return CommissionPerc;
         }
         public static BindingList<UserItem> GetUserNamesList(string strConnString)
@@ -142,7 +142,7 @@ namespace EldaRia
             }
             catch (SqlException ex)
             {
-
+                throw;
             }
             return UserItems;
         }
