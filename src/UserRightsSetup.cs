@@ -626,11 +626,13 @@ ORDER BY u.Username");
         private static void EnsureSchema(SqlConnection conn, SqlTransaction tx)
         {
             // A UsersNew without Technician, or a groups table without GroupName or with GM columns, has the older layout.
+            bool retired = false;
             if (TableExists(conn, tx, "UsersNew") && !ColumnSet(conn, tx, "UsersNew").Contains("Technician"))
             {
                 // Renaming instead of dropping keeps the old rows; the freed name is then created
                 // fresh further down.
                 RetireTable(conn, tx, "UsersNew");
+                retired = true;
             }
 
             if (TableExists(conn, tx, "UserRightsGroups"))
@@ -641,6 +643,7 @@ ORDER BY u.Username");
                 if (!columns.Contains("GroupName") || columns.Contains("GMUserMaintenance"))
                 {
                     RetireTable(conn, tx, "UserRightsGroups");
+                    retired = true;
                 }
             }
 
@@ -652,6 +655,12 @@ ORDER BY u.Username");
             if (!TableExists(conn, tx, "UserRightsGroups"))
             {
                 Execute(conn, tx, CreateUserRightsGroupsSql);
+            }
+
+            // A membership table whose foreign keys follow a renamed table is set aside too.
+            if (retired && TableExists(conn, tx, "UserGroupMembership"))
+            {
+                RetireTable(conn, tx, "UserGroupMembership");
             }
 
             // Created last among the tables because its foreign keys need both UsersNew and

@@ -811,9 +811,22 @@ public sealed partial class Session
                     else if (kind is "" or "OBJECT")
                     {
                         using var c = Db.CreateCommand();
-                        c.CommandText = "SELECT type FROM sqlite_master WHERE name = $n COLLATE NOCASE";
+                        c.CommandText = "SELECT name FROM sqlite_master WHERE name = $n COLLATE NOCASE AND type = 'table'";
                         c.Parameters.AddWithValue("$n", parts[^1]);
-                        if (c.ExecuteScalar() as string == "table") Exec($"ALTER TABLE {Translator.Quote(parts[^1])} RENAME TO {Translator.Quote(to)}");
+                        if (c.ExecuteScalar() is string from)
+                        {
+                            // As in SQL Server, foreign keys follow the table and views keep naming the old name
+                            // (legacy_alter_table leaves views as they are); the table's own "table$..." indexes and
+                            // date triggers go with it under its new name.
+                            c.CommandText = "SELECT type, name, sql FROM sqlite_master WHERE tbl_name = $n AND type IN ('index', 'trigger') AND sql IS NOT NULL AND substr(name, 1, length($n) + 1) = $n || '$'";
+                            c.Parameters["$n"].Value = from;
+                            var own = new List<(string type, string name, string sql)>();
+                            using (var r = c.ExecuteReader()) while (r.Read()) own.Add((r.GetString(0), r.GetString(1), r.GetString(2)));
+                            foreach (var o in own) Exec($"DROP {o.type} {Translator.Quote(o.name)}");
+                            Exec($"PRAGMA legacy_alter_table = ON; ALTER TABLE {Translator.Quote(from)} RENAME TO {Translator.Quote(to)}; PRAGMA legacy_alter_table = OFF");
+                            foreach (var o in own)
+                                Exec(o.sql.Replace(Translator.Quote(o.name), Translator.Quote(to + o.name[from.Length..])).Replace(Translator.Quote(from), Translator.Quote(to)));
+                        }
                     }
                     Interlocked.Increment(ref Server.SchemaVersion);
                     return 0;

@@ -329,6 +329,18 @@ namespace EldaRia.Tests
         }
 
         [Fact]
+        public void GroupsOfTheOlderLayoutAreSetAsideBeforeUsersAreConverted()
+        {
+            UserRightsSetup.EnsureReadyAtLogin();
+            // An older groups table (GM columns, its groups gone) and the membership table whose keys refer to it.
+            Exec("DELETE FROM UserRightsGroups; ALTER TABLE UserRightsGroups ADD GMUserMaintenance bit NULL");
+            string name = Unique("u");
+            LegacyUser(name, "pw1", maintainer: true);
+            UserRightsSetup.Run(true, true);
+            Assert.Equal(1, Convert.ToInt32(UserAccountsDL.GetEffectiveRights(name)["UserMaintenance"]));
+        }
+
+        [Fact]
         public void UserWithGroupAndWarehouseIsSavedAndItsPasswordChanged()
         {
             // The first maintainer comes from the older users table, as at a real first login.
