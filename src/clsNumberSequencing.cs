@@ -1,7 +1,7 @@
 /*
  * Hands out document numbers of the form prefix plus sequence, such as INV1000002, per branch and
  * prefix. CreateNewNumber finds the lowest free sequence value from the permanent
- * transaction_numbers table, skips any value already reserved in transaction_numbers_temp, and
+ * transaction_numbers table, skips any value reserved in transaction_numbers_temp or stored, and
  * reserves the one it picks. When the document is saved, NumberUsed records the number permanently
  * and releases the reservation. Each method opens its own data context, so the steps do not share
  * a transaction.
@@ -158,21 +158,23 @@ namespace EldaRia
             string TransNumber = "";
             int SequenceNumber = 0;
             TransNumber = CheckNumberSequenceByBranch(PF, BranchCode);
+            List<NumberList> stored = GetNumbersByPrefixAndBranch(PF, BranchCode);
            
             while (true)
             {
                 
-                bool isUsed = CheckIfNumberUsed(TransNumber, BranchCode);
                 // Splits at letter/digit boundaries, so "INV1000003" becomes ["INV","1000003"] and
                 // index 1 is the digits.
                 string[] SeparatedChar = Regex.Split(TransNumber, @"(?<=[a-zA-Z])(?=\d)|(?<=\d)(?=[a-zA-Z])");
                 SequenceNumber = Convert.ToInt32(SeparatedChar[1].ToString());
+                bool isUsed = CheckIfNumberUsed(TransNumber, BranchCode)
+                    || stored.Any(x => x.Numbers == SequenceNumber);
                 if (!isUsed)
                 {
                     break;
                 }
-                // A reserved number moves the candidate up by one. Only the temp table is checked
-                // again, not the permanent table.
+                // A reserved or stored number moves the candidate up by one. Both the temp table and
+                // the permanent numbers read above are checked again.
                 SequenceNumber++;
                 TransNumber = PF.ToString() + SequenceNumber;
             }

@@ -182,6 +182,9 @@ namespace EldaRia.Tests
             Assert.False(clsNumberSequencing.CheckIfNumberUsed("Q1000000", branch));
             Assert.Equal("Q1000002", clsNumberSequencing.CreateNewNumber(clsNumberSequencing.NumberPrefix.Q, branch, out seq));
             Assert.Equal(new[] { 1000000 }, clsNumberSequencing.GetNumbersByPrefixAndBranch(clsNumberSequencing.NumberPrefix.Q, branch).Select(x => x.Numbers));
+            // Q1000001 is still reserved and Q1000002 was saved first: the number after the reserved gap is not handed out again.
+            clsNumberSequencing.NumberUsed(clsNumberSequencing.NumberPrefix.Q, 1000002, "Q1000002", branch);
+            Assert.Equal("Q1000003", clsNumberSequencing.CreateNewNumber(clsNumberSequencing.NumberPrefix.Q, branch, out seq));
         }
 
         [Fact]
