@@ -368,7 +368,7 @@ namespace EldaRia
 
                 conn.Close();
             }
-            catch (SqlException ex) { }
+            catch (SqlException) { throw; }
         }
 
         public static void CustomerCommInsert(string CustNumber, string CellNumber, string EmailAddress, int SMS, int Mail, string Subject, string Message, string Sender, string Attachment, string TempKey)

@@ -41,8 +41,8 @@ namespace EldaRia
         {
             string connectionString = DbConfig.MainConnectionString;
 
-            // Any SqlException from opening or updating is caught below and not rethrown, so the
-            // caller gets no sign of whether the notes changed.
+            // Any SqlException from opening or updating is caught below and rethrown, so the
+            // caller learns when the notes did not change.
             try
             {
                 using SqlConnection conn = new SqlConnection(connectionString);
@@ -59,7 +59,7 @@ namespace EldaRia
 
                 conn.Close();
             }
-            catch (SqlException ex) { }
+            catch (SqlException) { throw; }
         }
 
         public static void SupplierCommInsert(string SuppNumber, string CellNumber, string EmailAddress, int SMS, int Mail, string Subject, string Message, string Sender, string Attachment, string TempKey)

@@ -529,6 +529,7 @@ namespace EldaRia.Tests
             SupplierCommDL.UpdateSupplierNotes(no, " Again.");
             Assert.Equal("Late. Again.", SupplierCommDL.GetSupplierNotes(no));
             Assert.Equal("Late. Again.", CustomerCommDL.GetSupplierNotes(no));
+            Assert.Throws<SqlException>(() => SupplierCommDL.UpdateSupplierNotes(no, null));
 
             string key = Guid.NewGuid().ToString("N");
             SupplierCommDL.SupplierCommInsert(no, "0831112222", "orders@acme.example", 0, 1, "Order", "Please deliver", "anna", "po.pdf", key);
