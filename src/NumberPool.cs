@@ -683,35 +683,33 @@ namespace EldaRia
   Func<SqlConnection, SqlTransaction, T> work)
  {
   // The caller owns an external connection. It is opened if needed but never closed or disposed
-  // here; outside an ambient TransactionScope the work runs in a transaction started on it.
+  // here.
   if (externalConn != null)
   {
    if (externalConn.State != ConnectionState.Open) externalConn.Open();
-   if (Transaction.Current != null) return work(externalConn, null);
-   using (SqlTransaction tx = externalConn.BeginTransaction())
-   {
-    T result = work(externalConn, tx);
-    tx.Commit();
-    return result;
-   }
+   return InOwnTransaction(externalConn, work);
   }
 
   using (SqlConnection conn = new SqlConnection(connString ?? DbConfig.MainConnectionString))
   {
    conn.Open();
+   return InOwnTransaction(conn, work);
+  }
+ }
 
-   // Under an ambient TransactionScope, the new connection joins that transaction with default
-   // enlistment, so commit is left to the scope.
-   if (Transaction.Current != null) return work(conn, null);
+ private static T InOwnTransaction<T>(SqlConnection conn, Func<SqlConnection, SqlTransaction, T> work)
+ {
+  // Under an ambient TransactionScope, commit is left to the scope: a connection opened inside
+  // it joins that transaction with default enlistment.
+  if (Transaction.Current != null) return work(conn, null);
 
-   using (SqlTransaction tx = conn.BeginTransaction())
-   {
-    // If work throws, the transaction is disposed without Commit and rolled back, so partial slot
-    // writes are discarded.
-    T result = work(conn, tx);
-    tx.Commit();
-    return result;
-   }
+  using (SqlTransaction tx = conn.BeginTransaction())
+  {
+   // If work throws, the transaction is disposed without Commit and rolled back, so partial slot
+   // writes are discarded.
+   T result = work(conn, tx);
+   tx.Commit();
+   return result;
   }
  }
 
