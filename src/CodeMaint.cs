@@ -22,16 +22,16 @@ namespace EldaRia
                 // connection string takes effect without restarting the process.
                 System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
                 string connectionString = DbConfig.MainConnectionString;
-                string str2 = AppSession.ThisPeriod;
+                string period = AppSession.ThisPeriod;
                 // Left-pads a one-character period to two digits: "3" becomes "03" and "12" stays
                 // "12". An empty period becomes "0", which names a column that is not two digits.
-                if (str2.Length < 2)
+                if (period.Length < 2)
                 {
-                    str2 = "0" + str2;
+                    period = "0" + period;
                 }
                 // Concatenating an enum with a string uses the member name, not the number.
                 // PurchaseThis with period "03" gives column PurchaseThis03.
-                string str3 = TypeFieldName + str2;
+                string columnName = TypeFieldName + period;
                 try
                 {
                     using (System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(connectionString))
@@ -40,7 +40,7 @@ namespace EldaRia
                         // AddOrMinus is pasted into the SQL as the operator and is expected to be
                         // "+" or "-". If the column holds NULL, NULL plus or minus a value stays
                         // NULL in SQL. If no row matches, nothing changes and no error is raised.
-                        string cmdText = "UPDATE [Codes] SET [" + str3 + "]  = ([" + str3 + "]" + AddOrMinus + " @Value) WHERE CodeType = 'InventoryType' AND Code = @Code";
+                        string cmdText = "UPDATE [Codes] SET [" + columnName + "]  = ([" + columnName + "]" + AddOrMinus + " @Value) WHERE CodeType = 'InventoryType' AND Code = @Code";
                         System.Data.SqlClient.SqlCommand command = new System.Data.SqlClient.SqlCommand(cmdText, conn) {
                             CommandType = System.Data.CommandType.Text
                         };
@@ -80,7 +80,7 @@ namespace EldaRia
                 }
                 // Doubling "]" keeps the bracket-quoted column name intact if Period contains a
                 // closing bracket. Enum member names contain none.
-                string str2 = (TypeFieldName + Period).Replace("]", "]]");
+                string columnName = (TypeFieldName + Period).Replace("]", "]]");
                 try
                 {
                     using (System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(connectionString))
@@ -88,7 +88,7 @@ namespace EldaRia
                         conn.Open();
                         // Only the column name is built from text; the amount and the code go in
                         // as parameters.
-                        string cmdText = "UPDATE [Codes] SET [" + str2 + "]  = ([" + str2 + "]" + AddOrMinus + " @Value) WHERE CodeType = 'InventoryType' AND Code = @Code";
+                        string cmdText = "UPDATE [Codes] SET [" + columnName + "]  = ([" + columnName + "]" + AddOrMinus + " @Value) WHERE CodeType = 'InventoryType' AND Code = @Code";
                         System.Data.SqlClient.SqlCommand command = new System.Data.SqlClient.SqlCommand(cmdText, conn) {
                             CommandType = System.Data.CommandType.Text
                         };
@@ -118,12 +118,12 @@ namespace EldaRia
                 string connectionString = DbConfig.MainConnectionString;
                 // Same two-digit padding as the type variant. Example: period "7" with BudgetThis
                 // gives column BudgetThis07.
-                string str2 = AppSession.ThisPeriod;
-                if (str2.Length < 2)
+                string period = AppSession.ThisPeriod;
+                if (period.Length < 2)
                 {
-                    str2 = "0" + str2;
+                    period = "0" + period;
                 }
-                string str3 = TypeFieldName + str2;
+                string columnName = TypeFieldName + period;
                 try
                 {
                     using (System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(connectionString))
@@ -131,7 +131,7 @@ namespace EldaRia
                         conn.Open();
                         // Matches the literal 'InventoryGroup', which is the same text as
                         // CodeTxt.InventoryGroup's name.
-                        string cmdText = "UPDATE [Codes] SET [" + str3 + "]  = ([" + str3 + "]" + AddOrMinus + " @Value) WHERE CodeType = 'InventoryGroup' AND Code = @Code";
+                        string cmdText = "UPDATE [Codes] SET [" + columnName + "]  = ([" + columnName + "]" + AddOrMinus + " @Value) WHERE CodeType = 'InventoryGroup' AND Code = @Code";
                         System.Data.SqlClient.SqlCommand command = new System.Data.SqlClient.SqlCommand(cmdText, conn) {
                             CommandType = System.Data.CommandType.Text
                         };
@@ -164,13 +164,13 @@ namespace EldaRia
                 {
                     Period = "0" + Period;
                 }
-                string str2 = (TypeFieldName + Period).Replace("]", "]]");
+                string columnName = (TypeFieldName + Period).Replace("]", "]]");
                 try
                 {
                     using (System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(connectionString))
                     {
                         conn.Open();
-                        string cmdText = "UPDATE [Codes] SET [" + str2 + "]  = ([" + str2 + "]" + AddOrMinus + " @Value) WHERE CodeType = 'InventoryGroup' AND Code = @Code";
+                        string cmdText = "UPDATE [Codes] SET [" + columnName + "]  = ([" + columnName + "]" + AddOrMinus + " @Value) WHERE CodeType = 'InventoryGroup' AND Code = @Code";
                         System.Data.SqlClient.SqlCommand command = new System.Data.SqlClient.SqlCommand(cmdText, conn) {
                             CommandType = System.Data.CommandType.Text
                         };
@@ -199,12 +199,12 @@ namespace EldaRia
             {
                 System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
                 string connectionString = DbConfig.MainConnectionString;
-                string str2 = AppSession.ThisPeriod;
-                if (str2.Length < 2)
+                string period = AppSession.ThisPeriod;
+                if (period.Length < 2)
                 {
-                    str2 = "0" + str2;
+                    period = "0" + period;
                 }
-                string str3 = TypeFieldName + str2;
+                string columnName = TypeFieldName + period;
                 try
                 {
                     using (System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(connectionString))
@@ -212,7 +212,7 @@ namespace EldaRia
                         conn.Open();
                         // Brand names are stored under the InventoryCategory code type, which
                         // matches CodeTxt.InventoryCategory.
-                        string cmdText = "UPDATE [Codes] SET [" + str3 + "]  = ([" + str3 + "]" + AddOrMinus + " @Value) WHERE CodeType = 'InventoryCategory' AND Code = @Code";
+                        string cmdText = "UPDATE [Codes] SET [" + columnName + "]  = ([" + columnName + "]" + AddOrMinus + " @Value) WHERE CodeType = 'InventoryCategory' AND Code = @Code";
                         System.Data.SqlClient.SqlCommand command = new System.Data.SqlClient.SqlCommand(cmdText, conn) {
                             CommandType = System.Data.CommandType.Text
                         };
@@ -244,13 +244,13 @@ namespace EldaRia
                 {
                     Period = "0" + Period;
                 }
-                string str2 = (TypeFieldName + Period).Replace("]", "]]");
+                string columnName = (TypeFieldName + Period).Replace("]", "]]");
                 try
                 {
                     using (System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(connectionString))
                     {
                         conn.Open();
-                        string cmdText = "UPDATE [Codes] SET [" + str2 + "]  = ([" + str2 + "]" + AddOrMinus + " @Value) WHERE CodeType = 'InventoryCategory' AND Code = @Code";
+                        string cmdText = "UPDATE [Codes] SET [" + columnName + "]  = ([" + columnName + "]" + AddOrMinus + " @Value) WHERE CodeType = 'InventoryCategory' AND Code = @Code";
                         System.Data.SqlClient.SqlCommand command = new System.Data.SqlClient.SqlCommand(cmdText, conn) {
                             CommandType = System.Data.CommandType.Text
                         };
@@ -279,20 +279,20 @@ namespace EldaRia
             {
                 System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
                 string connectionString = DbConfig.MainConnectionString;
-                string str2 = AppSession.ThisPeriod;
-                if (str2.Length < 2)
+                string period = AppSession.ThisPeriod;
+                if (period.Length < 2)
                 {
-                    str2 = "0" + str2;
+                    period = "0" + period;
                 }
                 // The prefix is a literal, so it must stay spelled like
                 // CodeTypeFieldName.BalanceThis for the column names to line up.
-                string str3 = "BalanceThis" + str2;
+                string columnName = "BalanceThis" + period;
                 try
                 {
                     using (System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(connectionString))
                     {
                         conn.Open();
-                        string cmdText = "UPDATE [Codes] SET [" + str3 + "]  = ([" + str3 + "]" + AddOrMinus + " @Value) WHERE CodeType = 'InventoryType' AND Code = @Code";
+                        string cmdText = "UPDATE [Codes] SET [" + columnName + "]  = ([" + columnName + "]" + AddOrMinus + " @Value) WHERE CodeType = 'InventoryType' AND Code = @Code";
                         System.Data.SqlClient.SqlCommand command = new System.Data.SqlClient.SqlCommand(cmdText, conn) {
                             CommandType = System.Data.CommandType.Text
                         };
@@ -321,18 +321,18 @@ namespace EldaRia
             {
                 System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
                 string connectionString = DbConfig.MainConnectionString;
-                string str2 = AppSession.ThisPeriod;
-                if (str2.Length < 2)
+                string period = AppSession.ThisPeriod;
+                if (period.Length < 2)
                 {
-                    str2 = "0" + str2;
+                    period = "0" + period;
                 }
-                string str3 = "BalanceThis" + str2;
+                string columnName = "BalanceThis" + period;
                 try
                 {
                     using (System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(connectionString))
                     {
                         conn.Open();
-                        string cmdText = "UPDATE [Codes] SET [" + str3 + "]  = ([" + str3 + "]" + AddOrMinus + " @Value) WHERE CodeType = 'InventoryGroup' AND Code = @Code";
+                        string cmdText = "UPDATE [Codes] SET [" + columnName + "]  = ([" + columnName + "]" + AddOrMinus + " @Value) WHERE CodeType = 'InventoryGroup' AND Code = @Code";
                         System.Data.SqlClient.SqlCommand command = new System.Data.SqlClient.SqlCommand(cmdText, conn) {
                             CommandType = System.Data.CommandType.Text
                         };
@@ -360,18 +360,18 @@ namespace EldaRia
             {
                 System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
                 string connectionString = DbConfig.MainConnectionString;
-                string str2 = AppSession.ThisPeriod;
-                if (str2.Length < 2)
+                string period = AppSession.ThisPeriod;
+                if (period.Length < 2)
                 {
-                    str2 = "0" + str2;
+                    period = "0" + period;
                 }
-                string str3 = "BalanceThis" + str2;
+                string columnName = "BalanceThis" + period;
                 try
                 {
                     using (System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(connectionString))
                     {
                         conn.Open();
-                        string cmdText = "UPDATE [Codes] SET [" + str3 + "]  = ([" + str3 + "]" + AddOrMinus + " @Value) WHERE CodeType = 'InventoryCategory' AND Code = @Code";
+                        string cmdText = "UPDATE [Codes] SET [" + columnName + "]  = ([" + columnName + "]" + AddOrMinus + " @Value) WHERE CodeType = 'InventoryCategory' AND Code = @Code";
                         System.Data.SqlClient.SqlCommand command = new System.Data.SqlClient.SqlCommand(cmdText, conn) {
                             CommandType = System.Data.CommandType.Text
                         };
@@ -405,13 +405,13 @@ namespace EldaRia
                     Period = "0" + Period;
                 }
                 // Example: BalanceLast with period "11" gives column BalanceLast11.
-                string str2 = (TypeFieldName + Period).Replace("]", "]]");
+                string columnName = (TypeFieldName + Period).Replace("]", "]]");
                 try
                 {
                     using (System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(connectionString))
                     {
                         conn.Open();
-                        string cmdText = "UPDATE [Codes] SET [" + str2 + "]  = ([" + str2 + "]" + AddOrMinus + " @Value) WHERE CodeType = 'InventoryType' AND Code = @Code";
+                        string cmdText = "UPDATE [Codes] SET [" + columnName + "]  = ([" + columnName + "]" + AddOrMinus + " @Value) WHERE CodeType = 'InventoryType' AND Code = @Code";
                         System.Data.SqlClient.SqlCommand command = new System.Data.SqlClient.SqlCommand(cmdText, conn) {
                             CommandType = System.Data.CommandType.Text
                         };
@@ -444,13 +444,13 @@ namespace EldaRia
                 {
                     Period = "0" + Period;
                 }
-                string str2 = (TypeFieldName + Period).Replace("]", "]]");
+                string columnName = (TypeFieldName + Period).Replace("]", "]]");
                 try
                 {
                     using (System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(connectionString))
                     {
                         conn.Open();
-                        string cmdText = "UPDATE [Codes] SET [" + str2 + "]  = ([" + str2 + "]" + AddOrMinus + " @Value) WHERE CodeType = 'InventoryGroup' AND Code = @Code";
+                        string cmdText = "UPDATE [Codes] SET [" + columnName + "]  = ([" + columnName + "]" + AddOrMinus + " @Value) WHERE CodeType = 'InventoryGroup' AND Code = @Code";
                         System.Data.SqlClient.SqlCommand command = new System.Data.SqlClient.SqlCommand(cmdText, conn) {
                             CommandType = System.Data.CommandType.Text
                         };
@@ -483,13 +483,13 @@ namespace EldaRia
                 {
                     Period = "0" + Period;
                 }
-                string str2 = (TypeFieldName + Period).Replace("]", "]]");
+                string columnName = (TypeFieldName + Period).Replace("]", "]]");
                 try
                 {
                     using (System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(connectionString))
                     {
                         conn.Open();
-                        string cmdText = "UPDATE [Codes] SET [" + str2 + "]  = ([" + str2 + "]" + AddOrMinus + " @Value) WHERE CodeType = 'InventoryCategory' AND Code = @Code";
+                        string cmdText = "UPDATE [Codes] SET [" + columnName + "]  = ([" + columnName + "]" + AddOrMinus + " @Value) WHERE CodeType = 'InventoryCategory' AND Code = @Code";
                         System.Data.SqlClient.SqlCommand command = new System.Data.SqlClient.SqlCommand(cmdText, conn) {
                             CommandType = System.Data.CommandType.Text
                         };
