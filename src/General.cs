@@ -31,7 +31,6 @@ namespace EldaRia
         /// </summary>
         public static List<WarehouseList> GetWarehouseList()
         {
-            List<WarehouseList> ListItems = new List<WarehouseList>();
             using (MelvinixDataContext dc = new MelvinixDataContext())
             {
 
@@ -134,8 +133,6 @@ namespace EldaRia
                 cleanNumber = cleanNumber.Remove(2, 1);
             if (!cleanNumber.StartsWith("27"))
                 cleanNumber = "27" + cleanNumber;
-
-            int Length = cleanNumber.Length;
 
             return cleanNumber;
         }
@@ -421,14 +418,12 @@ namespace EldaRia
 
             var M = months % 12;
 
-            YearsMonths ym = new YearsMonths()
+            return new YearsMonths()
             {
                 TotalMonths = months,
                 Years = Y,
                 Months = M
             };
-
-            return ym;
         }
 
         public class YearsMonths
@@ -479,9 +474,7 @@ namespace EldaRia
                 newText.Append(c);
             }
 
-            text = newText.ToString();
-
-            return text;
+            return newText.ToString();
         }
 
         public static string RemoveSpecialChars(this string str)
@@ -718,7 +711,7 @@ namespace EldaRia
             {
                 // All date parts come from one subtraction. MM and YY use only the calendar month
                 // and year numbers, so 31 January to 1 February counts as one month.
-                TimeSpan obj = endDate - startDate;
+                TimeSpan span = endDate - startDate;
                 double Months = 0;
                 double Years = 0;
                 int SDMonth = startDate.Month;
@@ -747,23 +740,23 @@ namespace EldaRia
                     case "QQ":
                         // Quarters are treated as 90-day blocks rounded up: 100 days gives
                         // ceiling(1.11) = 2.
-                        return Math.Ceiling((double)obj.Days / 90);
+                        return Math.Ceiling((double)span.Days / 90);
                     case "QQQQ":
-                        return Math.Ceiling((double)obj.Days / 90);
+                        return Math.Ceiling((double)span.Days / 90);
                     case "MI":
-                        return obj.TotalMinutes;
+                        return span.TotalMinutes;
                     case "N":
-                        return obj.TotalMinutes;
+                        return span.TotalMinutes;
                     case "HH":
-                        return obj.TotalHours;
+                        return span.TotalHours;
                     case "SS":
-                        return obj.TotalSeconds;
+                        return span.TotalSeconds;
                     case "MS":
-                        return obj.TotalMilliseconds;
+                        return span.TotalMilliseconds;
                     case "DD":
-                        return obj.Days;
+                        return span.Days;
                     default:
-                        return obj.Days;
+                        return span.Days;
                 }
             }
         }
