@@ -17,7 +17,6 @@ namespace EldaRia
         /// </summary>
         public static double Forcast(double[] xVal, double[] yVal)
         {
-            double ForcastValue = 0;
             double xValSum = 0, yValSum = 0, intercept,
                   SumBiasXSquared = 0, SumBiasXY = 0;
 
@@ -52,9 +51,7 @@ namespace EldaRia
             double gradient = SumBiasXY / SumBiasXSquared;
             intercept = yValSum - gradient * xValSum;
             double newXVal = 30;
-            double sum = intercept + gradient * newXVal;
-            ForcastValue = sum;
-            return ForcastValue;
+            return intercept + gradient * newXVal;
         }
 
         /// <summary>
@@ -119,8 +116,7 @@ namespace EldaRia
             int i;
             double ltemp, p, Ntmp, Dtmp, z, q;
 
-            double z_t = (x - mean) / sigma;
-            double z_i = z_t;
+            double z_i = (x - mean) / sigma;
 
             double zabs = Math.Abs(z_i);
 
@@ -171,8 +167,7 @@ namespace EldaRia
 
                 ltemp = z_i * (Ntmp + cephes_p[3]) / (Dtmp + cephes_q[3]);
 
-                double tembo = ltemp;
-                ltemp = 0.5 + tembo;
+                ltemp = 0.5 + ltemp;
             }
             else if (zabs <= 5.656854248)
             {
@@ -309,9 +304,8 @@ namespace EldaRia
         public static double BinomialProbability(int trials, double successProbability, int successes)
         {
             var comb = Factorial(trials) / (Factorial(trials - successes) * Factorial(successes));
-            var result = comb * Math.Pow(successProbability, successes) *
+            return comb * Math.Pow(successProbability, successes) *
                          Math.Pow(1 - successProbability, trials - successes);
-            return result;
         }
 
         /// <summary>
@@ -447,8 +441,7 @@ namespace EldaRia
         public static double ConditionalProbability(double pA, double pBa, double pNotA)
         {
 
-            double answer =  (pA * pBa) / ((pA * pBa) + (1 - pA) * (1 - pNotA));
-            return answer;
+            return (pA * pBa) / ((pA * pBa) + (1 - pA) * (1 - pNotA));
         }
 
         /// <summary>
