@@ -34,7 +34,7 @@ namespace EldaRia
         /// </summary>
         public static bool IsSupplierInternational(string SuppNumber)
         {
-            bool UnitPrice = false;
+            bool isInternational = false;
 
             ConfigurationManager.RefreshSection("connectionStrings");
             string conn = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
@@ -52,7 +52,7 @@ namespace EldaRia
                     myReader = cmd.ExecuteReader();
                     while (myReader.Read())
                     {
-                        UnitPrice = myReader.GetBoolean(0);
+                        isInternational = myReader.GetBoolean(0);
                     }
                     cn.Close();
                 }
@@ -60,7 +60,7 @@ namespace EldaRia
             catch (SqlException ex)
             {
             }
-            return UnitPrice;
+            return isInternational;
         }
 
 
@@ -99,8 +99,7 @@ namespace EldaRia
         /// </summary>
         public static bool IsItemWholesale(string ItemCode)
         {
-            bool UnitPrice = false;
-            int result = 0;
+            bool isWholesale = false;
 
             ConfigurationManager.RefreshSection("connectionStrings");
             string conn = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
@@ -118,7 +117,7 @@ namespace EldaRia
                     myReader = cmd.ExecuteReader();
                     while (myReader.Read())
                     {
-                        UnitPrice = myReader.GetBoolean(0);
+                        isWholesale = myReader.GetBoolean(0);
                     }
                     cn.Close();
                 }
@@ -126,7 +125,7 @@ namespace EldaRia
             catch (SqlException ex)
             {
             }
-            return UnitPrice;
+            return isWholesale;
         }
 
 
