@@ -16,7 +16,7 @@ namespace EldaRia
         {
 
             //Default is 14 If nothing is set//
-            double CaseRet = 14;
+            double leadTime = 14;
 
             //Get DB connection string//
             ConfigurationManager.RefreshSection("connectionStrings");
@@ -42,13 +42,13 @@ namespace EldaRia
                         if (readerGet.GetValue(0) == DBNull.Value)
                         {
                             // A NULL lead time gives the same 14 as the default above.
-                            CaseRet = 14;
+                            leadTime = 14;
                         }
                         else
                         {
                             // The value goes through its string form, so a stored 7 comes back as
                             // 7.0.
-                            CaseRet = Convert.ToDouble(readerGet.GetValue(0).ToString());
+                            leadTime = Convert.ToDouble(readerGet.GetValue(0).ToString());
                         }
 
                     }
@@ -59,7 +59,7 @@ namespace EldaRia
             {
             }
 
-            return CaseRet;
+            return leadTime;
 
         }
 
