@@ -32,7 +32,7 @@ namespace EldaRia
                     string queryExpressionGet = "SELECT  LeadTime FROM Supplier  WHERE  SupplierNumber = @Supplier";
                     SqlCommand commandGet = new SqlCommand(queryExpressionGet, conn);
                     commandGet.CommandType = CommandType.Text;
-                    commandGet.Parameters.AddWithValue("@Supplier", (object)Supplier ?? string.Empty);
+                    commandGet.Parameters.AddWithValue("@Supplier", Supplier ?? string.Empty);
 
                     SqlDataReader readerGet = commandGet.ExecuteReader();
 
