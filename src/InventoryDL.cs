@@ -1582,7 +1582,7 @@ namespace EldaRia
         /// </summary>
         public static double RoundSell(double price)
         {
-            decimal price2 = (decimal)price;
+            decimal decimalPrice = (decimal)price;
             decimal r = 1;
             double sell = 0;
 
@@ -1591,9 +1591,9 @@ namespace EldaRia
             if (price <= 100)
             {
                 sell = (double)(
-                            price2 -
-                            price2 % r +
-                            (price2 % r < r / 2 ? 0 : r)
+                            decimalPrice -
+                            decimalPrice % r +
+                            (decimalPrice % r < r / 2 ? 0 : r)
                         );
             }
             else
@@ -2890,12 +2890,12 @@ namespace EldaRia
                 string warehouse = (change.Item2 ?? "").Trim();
                 if (item.Length == 0 || !IsSerialInvItem(item))
                     continue;
-                double consLine;
+                double itemTotal;
                 // The Inventory total of OnHandQty plus ConsOHQty is read once per item, the first
                 // time it appears. checkedItems keeps the first-seen order for the report.
-                if (!expected.TryGetValue(item, out consLine))
+                if (!expected.TryGetValue(item, out itemTotal))
                 {
-                    consLine = GetInventoryOHQty(item) + GetInventoryOHQtyCons(item);
+                    itemTotal = GetInventoryOHQty(item) + GetInventoryOHQtyCons(item);
                     checkedItems.Add(item);
                 }
                 double whCons = GetInventoryWHOHQtyCons(item, warehouse, null);
@@ -2906,7 +2906,7 @@ namespace EldaRia
                 // 5.
                 expected[item] = change.Item4
                     ? change.Item3 + whCons
-                    : consLine + change.Item3 - GetInventoryWHOHQty(item, warehouse);
+                    : itemTotal + change.Item3 - GetInventoryWHOHQty(item, warehouse);
             }
             foreach (string item in checkedItems)
             {
