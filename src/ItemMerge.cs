@@ -217,8 +217,7 @@ WHERE PartNumber = @Keep", keep, old);
 
 			// Each scanned column is moved independently, and only the rows actually re-pointed
 			// are added to the count.
-			var columnsList = ItemCodeColumns(textColumns);
-			foreach (Column column in columnsList)
+			foreach (Column column in ItemCodeColumns(textColumns))
 				rows += MoveColumn(conn, tx, column, uniqueKeys, keep, old, warnings);
 
 			// Audit trail entries of the old item move over too.
