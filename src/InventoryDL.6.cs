@@ -14,7 +14,7 @@ namespace EldaRia
     public static string GetInventorySerialNumberInvoiceNumber(int FARegID)
     {
       // The empty string is the not-found and error result.
-      string serKey = "";
+      string objectNumber = "";
 
       System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
       string cs = DbConfig.MainConnectionString;
@@ -42,7 +42,7 @@ namespace EldaRia
             {
               if (x == 0)
               {
-                serKey = objdr.GetValue(0).ToString();
+                objectNumber = objdr.GetValue(0).ToString();
               }
 
               x++;
@@ -57,7 +57,7 @@ namespace EldaRia
       {
       }
 
-      return serKey;
+      return objectNumber;
     }
 
     /// <summary>
@@ -192,14 +192,14 @@ namespace EldaRia
     }
 
     /// <summary>
-    /// True when at least one serial row has this part number and serial number. The x flag only
+    /// True when at least one serial row has this part number and serial number. The rowsFound flag only
     /// ever reaches 0 or 1.
     /// </summary>
     public static Boolean IsItemInInvSerialNumbers(string ItemCode, string SerialNumber)
     {
 
       Boolean ret = false;
-      int x = 0;
+      int rowsFound = 0;
 
       System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
       string cs = DbConfig.MainConnectionString;
@@ -222,14 +222,14 @@ namespace EldaRia
 
           while (objdr.Read())
           {
-            x = 1;
+            rowsFound = 1;
 
           }
-          if (x == 0)
+          if (rowsFound == 0)
           {
             ret = false;
           }
-          else if (x == 1)
+          else if (rowsFound == 1)
           {
             ret = true;
           }
