@@ -348,7 +348,7 @@ namespace EldaRia
                     SetP = "0" + SetP;
                 }
 
-                // Same period-to-column rule as the ID overload: "3" becomes [QtyAdjustThis03].
+                // The padded period picks the column: "3" becomes [QtyAdjustThis03].
                 string THISP = "QtyAdjustThis" + SetP;
                 try
                 {
