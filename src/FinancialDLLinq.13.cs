@@ -132,7 +132,7 @@ namespace EldaRia
         {
             // Passes the PerStartLast01 column, DateTime.Now and true to ReadSetting, which
             // decides how the last two arguments are used.
-            return ReadSetting<DateTime>((Expression<Func<Parameter, DateTime>>)(param => (DateTime)param.PerStartLast01), DateTime.Now, true);
+            return ReadSetting<DateTime>(param => (DateTime)param.PerStartLast01, DateTime.Now, true);
         }
 
         /// <summary>
@@ -150,7 +150,7 @@ namespace EldaRia
 
         public static string GetTradingName()
         {
-            return ReadSetting<string>((Expression<Func<Parameter, string>>)(param => param.TradingName), "", false);
+            return ReadSetting<string>(param => param.TradingName, "", false);
         }
 
         /// <summary>
@@ -192,37 +192,37 @@ namespace EldaRia
 
         public static string GetCreditNotePrefix()
         {
-            return ReadSetting<string>((Expression<Func<Parameter, string>>)(param => param.CreditNumberPrefix), "", false);
+            return ReadSetting<string>(param => param.CreditNumberPrefix, "", false);
         }
 
         public static double GetRounding()
         {
-            return ReadSetting<double>((Expression<Func<Parameter, double>>)(param => (double)param.Rounding), 0.0, true);
+            return ReadSetting<double>(param => param.Rounding, 0.0, true);
         }
 
         public static bool GetDefaultNewCustAccount()
         {
-            return ReadSetting<bool>((Expression<Func<Parameter, bool>>)(param => ((bool)param.CustDefaultAccount)), false, true);
+            return ReadSetting<bool>(param => param.CustDefaultAccount, false, true);
         }
 
         public static bool GetPrintA4Receipt()
         {
-            return ReadSetting<bool>((Expression<Func<Parameter, bool>>)(param => ((bool)param.UserFieldB2)), false, true);
+            return ReadSetting<bool>(param => param.UserFieldB2, false, true);
         }
 
         public static bool GetPrintBankDetailOnCashInvoice()
         {
-            return ReadSetting<bool>((Expression<Func<Parameter, bool>>)(param => ((bool)param.UserFieldB3)), false, true);
+            return ReadSetting<bool>(param => param.UserFieldB3, false, true);
         }
 
         public static bool EnableCustAgeingByStatementDate()
         {
-            return ReadSetting<bool>((Expression<Func<Parameter, bool>>)(param => ((bool)param.UserFieldB6)), false, true);
+            return ReadSetting<bool>(param => param.UserFieldB6, false, true);
         }
 
         public static bool GetNotifyEnable()
         {
-            return ReadSetting<bool>((Expression<Func<Parameter, bool>>)(param => ((bool)param.EnableNotify)), false, true);
+            return ReadSetting<bool>(param => param.EnableNotify, false, true);
         }
 
         /// <summary>
@@ -248,7 +248,7 @@ namespace EldaRia
 
         public static bool GetRetailPriceInclusive()
         {
-            return ReadSetting<bool>((Expression<Func<Parameter, bool>>)(param => Convert.ToBoolean(param.TaxInclusiveRetail)), false, true);
+            return ReadSetting<bool>(param => Convert.ToBoolean(param.TaxInclusiveRetail), false, true);
         }
 
         /// <summary>
@@ -262,7 +262,7 @@ namespace EldaRia
             {
                 using (MelvinixDataContext context = new MelvinixDataContext())
                 {
-                    Result = context.DepositParametersInvs.Select<DepositParametersInv, bool>(param => (bool)param.EnableMinimumDeposit).Single<bool>();
+                    Result = context.DepositParametersInvs.Select<DepositParametersInv, bool>(param => param.EnableMinimumDeposit).Single<bool>();
                 }
             }
             catch (Exception)
@@ -282,7 +282,7 @@ namespace EldaRia
             {
                 using (MelvinixDataContext context = new MelvinixDataContext())
                 {
-                    Result = context.DepositParametersInvs.Select<DepositParametersInv, bool>(param => (bool)param.EnableMoolahMemberComms).Single<bool>();
+                    Result = context.DepositParametersInvs.Select<DepositParametersInv, bool>(param => param.EnableMoolahMemberComms).Single<bool>();
                 }
             }
             catch (Exception)
@@ -301,7 +301,7 @@ namespace EldaRia
             {
                 using (MelvinixDataContext context = new MelvinixDataContext())
                 {
-                    Result = context.DepositParametersInvs.Select<DepositParametersInv, bool>(param => (bool)param.AllAccInvoices).Single<bool>();
+                    Result = context.DepositParametersInvs.Select<DepositParametersInv, bool>(param => param.AllAccInvoices).Single<bool>();
                 }
             }
             catch (Exception)
@@ -320,7 +320,7 @@ namespace EldaRia
             {
                 using (MelvinixDataContext context = new MelvinixDataContext())
                 {
-                    Result = context.DepositParametersInvs.Select<DepositParametersInv, double>(param => (double)param.MinimumDepositPerc).Single<double>();
+                    Result = context.DepositParametersInvs.Select<DepositParametersInv, double>(param => param.MinimumDepositPerc).Single<double>();
                 }
             }
             catch (Exception)
@@ -393,7 +393,7 @@ namespace EldaRia
             {
                 using (MelvinixDataContext context = new MelvinixDataContext())
                 {
-                    Result = context.DepositParametersInvs.Select<DepositParametersInv, bool>(param => (bool)param.EnableAccInvoiceEmail).Single<bool>();
+                    Result = context.DepositParametersInvs.Select<DepositParametersInv, bool>(param => param.EnableAccInvoiceEmail).Single<bool>();
                 }
             }
             catch (Exception)
