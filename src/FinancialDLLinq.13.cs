@@ -58,12 +58,11 @@ namespace EldaRia
 
         /// <summary>
         /// Uses the same count-then-sum steps as GetLoyaltyAccExt, but for Payment_Type "Cash". The
-        /// local keeps the name loyaltyAcc although it holds the cash total. The result is likewise
-        /// 0 on an empty range, and any error reaches the caller.
+        /// result is likewise 0 on an empty range, and any error reaches the caller.
         /// </summary>
         public static double GetLoyaltyCashExt(DateTime FromDate, DateTime ToDate, string ConnectionString)
         {
-            double loyaltyAcc = 0.0;
+            double loyaltyCash = 0.0;
             try
             {
                 using (MelvinixDataContext context = new MelvinixDataContext(ConnectionString))
@@ -72,7 +71,7 @@ namespace EldaRia
                           where (((PMT.PaymentDate >= FromDate) && (PMT.PaymentDate <= ToDate)) && (PMT.Payment_Type == "Cash")) && (PMT.Loyalty > 0.0)
                           select (double)PMT.Loyalty).ToList<double>().Count > 0))
                     {
-                        loyaltyAcc = (from PMT in context.Payments
+                        loyaltyCash = (from PMT in context.Payments
                                       where ((PMT.PaymentDate >= FromDate) && (PMT.PaymentDate <= ToDate)) && (PMT.Payment_Type == "Cash")
                                       select (double)PMT.Loyalty).Sum();
                     }
@@ -82,7 +81,7 @@ namespace EldaRia
             {
                 throw;
             }
-            return Math.Round(loyaltyAcc, 2);
+            return Math.Round(loyaltyCash, 2);
         }
 
         /// <summary>
