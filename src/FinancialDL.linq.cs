@@ -141,7 +141,7 @@ namespace EldaRia
                 using (var CrDB = new MelvinixDataContext())
                 {
                     interest = (from param in CrDB.Parameters
-                                select (double)param.InterestRate).Single();
+                                select param.InterestRate).Single();
                 }
             }
             catch (Exception)
