@@ -21,27 +21,27 @@ namespace EldaRia
 
             try
             {
-                DateTime argTransDate01 = _TransDate;
-                DateTime argFirstFinPeriod02 = GetFirstFinancialPeriodThis(); //Cur Exe Year
-                DateTime expected = General.GetTheLastDayOfMonth(argFirstFinPeriod02);
-                DateTime argFirstFinPeriod11 = General.GetFirstDayOfMonth(DateTime.Now);
+                DateTime transDate = _TransDate;
+                DateTime firstFinPeriod = GetFirstFinancialPeriodThis(); //Cur Exe Year
+                DateTime expected = General.GetTheLastDayOfMonth(firstFinPeriod);
+                DateTime thisMonthStart = General.GetFirstDayOfMonth(DateTime.Now);
                 // Both sides of the month difference are moved to the first of their month, so the
                 // day of the month does not affect diffMonths.
-                DateTime argTransDate12 = argTransDate01 = General.GetFirstDayOfMonth(argTransDate01);
-                DateTime _datFirstFinPeriodLastYear = argFirstFinPeriod02;
+                DateTime transMonthStart = transDate = General.GetFirstDayOfMonth(transDate);
+                DateTime _datFirstFinPeriodLastYear = firstFinPeriod;
 
                 // Only the Months part is kept, so the whole years between now and the year start
                 // are dropped.
-                General.DateTimeSpan experede = General.DateTimeSpan.CompareDates(DateTime.Now, _datFirstFinPeriodLastYear);
-                int Latestcalculatedmonths = experede.Months;
+                General.DateTimeSpan sinceYearStart = General.DateTimeSpan.CompareDates(DateTime.Now, _datFirstFinPeriodLastYear);
+                int Latestcalculatedmonths = sinceYearStart.Months;
 
-                General.DateTimeSpan diff = General.DateTimeSpan.CompareDates(argFirstFinPeriod11, argTransDate12);
+                General.DateTimeSpan diff = General.DateTimeSpan.CompareDates(thisMonthStart, transMonthStart);
                 int diffYears = diff.Years;
                 // Folds whole years into months, so a gap of 1 year and 2 months counts as 14.
                 int diffMonths = diff.Months + diffYears * 12;
                 int diffDays = diff.Days;
 
-                if (_TransDate >= argFirstFinPeriod02)
+                if (_TransDate >= firstFinPeriod)
                 {
                     // Moves to the first day of the next month, so a date counts the month it
                     // falls in. With a year start of 1 March and a date of 15 May, the compare
@@ -83,24 +83,24 @@ namespace EldaRia
 
             try
             {
-                DateTime argTransDate01 = _TransDate;
-                DateTime argFirstFinPeriod02 = GetFirstFinancialPeriodThis(strConnString); //Cur Exe Year
-                DateTime expected = General.GetTheLastDayOfMonth(argFirstFinPeriod02);
-                DateTime argFirstFinPeriod11 = General.GetFirstDayOfMonth(DateTime.Now);
-                DateTime argTransDate12 = argTransDate01 = General.GetFirstDayOfMonth(argTransDate01);
-                DateTime _datFirstFinPeriodLastYear = argFirstFinPeriod02;
+                DateTime transDate = _TransDate;
+                DateTime firstFinPeriod = GetFirstFinancialPeriodThis(strConnString); //Cur Exe Year
+                DateTime expected = General.GetTheLastDayOfMonth(firstFinPeriod);
+                DateTime thisMonthStart = General.GetFirstDayOfMonth(DateTime.Now);
+                DateTime transMonthStart = transDate = General.GetFirstDayOfMonth(transDate);
+                DateTime _datFirstFinPeriodLastYear = firstFinPeriod;
 
-                General.DateTimeSpan experede = General.DateTimeSpan.CompareDates(DateTime.Now, _datFirstFinPeriodLastYear);
-                int Latestcalculatedmonths = experede.Months;
+                General.DateTimeSpan sinceYearStart = General.DateTimeSpan.CompareDates(DateTime.Now, _datFirstFinPeriodLastYear);
+                int Latestcalculatedmonths = sinceYearStart.Months;
 
-                General.DateTimeSpan diff = General.DateTimeSpan.CompareDates(argFirstFinPeriod11, argTransDate12);
+                General.DateTimeSpan diff = General.DateTimeSpan.CompareDates(thisMonthStart, transMonthStart);
                 int diffYears = diff.Years;
                 int diffMonths = diff.Months + diffYears * 12;
                 int diffDays = diff.Days;
 
                 // Compares the raw date, with its time of day, to the year start, not the
                 // first-of-month value.
-                if (_TransDate >= argFirstFinPeriod02)
+                if (_TransDate >= firstFinPeriod)
                 {
                     DateTime thelastday = General.GetTheLastDayOfMonth(_TransDate); // Last day to count +1 month
 
