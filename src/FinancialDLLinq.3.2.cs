@@ -92,11 +92,8 @@ namespace EldaRia
         {
             using (MelvinixDataContext MelvinixDB = new MelvinixDataContext()) //Create a new instance of the Dataset
             {
-                bool ChargeInterest =
-                MelvinixDB.Customers.Where(Cust => Cust.CustomerNumber == CustomerNumber)//Enter the column variables
+                return MelvinixDB.Customers.Where(Cust => Cust.CustomerNumber == CustomerNumber)//Enter the column variables
                         .Select(Cust => Cust.ChargeInterest.Value).Single();
-
-                return ChargeInterest;
             }
         }
 
