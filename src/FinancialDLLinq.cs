@@ -435,13 +435,13 @@ namespace EldaRia
         {
             // Records one link row tying OrderNo, GRVNo and SupInvNo together; there is no catch,
             // so an insert failure reaches the caller.
-            var obj = new POPORef();
+            var poRef = new POPORef();
             using (MelvinixDataContext ctx = new MelvinixDataContext())
             {
-                obj.PONumber   = OrderNo;
-                obj.GRVNumber  = GRVNo;
-                obj.SupInvNo   = SupInvNo;
-                ctx.POPORefs.InsertOnSubmit(obj);
+                poRef.PONumber   = OrderNo;
+                poRef.GRVNumber  = GRVNo;
+                poRef.SupInvNo   = SupInvNo;
+                ctx.POPORefs.InsertOnSubmit(poRef);
                 ctx.SubmitChanges();
             }
         }
@@ -454,19 +454,19 @@ namespace EldaRia
             DateTime SupInvDate, double SupInvExl, double SupInvVAT,
             double SupInvTotal, DateTime InvDueDate, DateTime DiscountDate)
         {
-            var obj = new AccountsPayable();
+            var payable = new AccountsPayable();
             using (MelvinixDataContext ctx = new MelvinixDataContext())
             {
                 // No ordering is applied, so if several payables share the GRV number, whichever
                 // row the database returns first is updated.
-                obj = ctx.AccountsPayables.Where(T => T.GRVNumber == GRVNumber).FirstOrDefault();
-                obj.SupInvNo       = SupInvNo;
-                obj.SupInvDate     = SupInvDate;
-                obj.SupInvExl      = Convert.ToDecimal(SupInvExl);
-                obj.SupInvVAT      = Convert.ToDecimal(SupInvVAT);
-                obj.SupInvTotal    = Convert.ToDecimal(SupInvTotal);
-                obj.InvDueDate     = InvDueDate;
-                obj.DiscountDueDate = DiscountDate;
+                payable = ctx.AccountsPayables.Where(T => T.GRVNumber == GRVNumber).FirstOrDefault();
+                payable.SupInvNo       = SupInvNo;
+                payable.SupInvDate     = SupInvDate;
+                payable.SupInvExl      = Convert.ToDecimal(SupInvExl);
+                payable.SupInvVAT      = Convert.ToDecimal(SupInvVAT);
+                payable.SupInvTotal    = Convert.ToDecimal(SupInvTotal);
+                payable.InvDueDate     = InvDueDate;
+                payable.DiscountDueDate = DiscountDate;
                 // Only the changed properties are written; there is no catch, so errors reach the
                 // caller.
                 ctx.SubmitChanges();
@@ -479,13 +479,13 @@ namespace EldaRia
         /// </summary>
         public static void UpdateACCPayableBalance(string GRVNumber, double SupInvTotal)
         {
-            var obj = new AccountsPayable();
+            var payable = new AccountsPayable();
             using (MelvinixDataContext ctx = new MelvinixDataContext())
             {
                 // The same first-match rule as UpdateAccPayableGRV applies, with the double
                 // converted to decimal for the Balance column.
-                obj = ctx.AccountsPayables.Where(T => T.GRVNumber == GRVNumber).FirstOrDefault();
-                obj.Balance = Convert.ToDecimal(SupInvTotal);
+                payable = ctx.AccountsPayables.Where(T => T.GRVNumber == GRVNumber).FirstOrDefault();
+                payable.Balance = Convert.ToDecimal(SupInvTotal);
                 ctx.SubmitChanges();
             }
         }
@@ -498,11 +498,11 @@ namespace EldaRia
         {
             try
             {
-                var obj = new SupplierJournal();
+                var journal = new SupplierJournal();
                 using (MelvinixDataContext ctx = new MelvinixDataContext())
                 {
-                    obj = ctx.SupplierJournals.Where(T => T.Reference == GRVNumber).FirstOrDefault();
-                    obj.PaidInFull = PaidInFull;
+                    journal = ctx.SupplierJournals.Where(T => T.Reference == GRVNumber).FirstOrDefault();
+                    journal.PaidInFull = PaidInFull;
                     ctx.SubmitChanges();
                 }
             }
@@ -517,11 +517,11 @@ namespace EldaRia
         {
             try
             {
-                var obj = new SupplierJournal();
+                var journal = new SupplierJournal();
                 using (MelvinixDataContext ctx = new MelvinixDataContext())
                 {
-                    obj = ctx.SupplierJournals.Where(T => T.Reference == PONumber).FirstOrDefault();
-                    obj.PaidInFull = PaidInFull;
+                    journal = ctx.SupplierJournals.Where(T => T.Reference == PONumber).FirstOrDefault();
+                    journal.PaidInFull = PaidInFull;
                     ctx.SubmitChanges();
                 }
             }
