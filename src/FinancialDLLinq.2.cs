@@ -85,7 +85,7 @@ namespace EldaRia
                 // This lookup and GetSupplierMonthEnd each open their own data context, so one
                 // call may reach the database several times.
                 PaymentTerms PT = GetSupplierPaymentTerms(SupplierNumber);
-                int Days = 0;
+                int Months = 0;
 
                 switch (PT)
                     {
@@ -94,9 +94,8 @@ namespace EldaRia
                         // Under invoice terms the age is measured from the invoice date to the
                         // current time.
                         General.DateTimeSpan dts = General.DateTimeSpan.CompareDates(System.DateTime.Now, LDD);
-                        // Despite its name, Days holds a month count: years are folded into
-                        // months, so 1 year and 2 months gives 14.
-                        Days = dts.Years == 0 ? dts.Months : dts.Months + (dts.Years * 12);
+                        // Years are folded into months, so 1 year and 2 months gives 14.
+                        Months = dts.Years == 0 ? dts.Months : dts.Months + (dts.Years * 12);
                         break;
                         }
                     case PaymentTerms.STATEMENT:
@@ -108,16 +107,16 @@ namespace EldaRia
                         DateTime SD = GetStatementDate(System.DateTime.Now, SME);
 
                         General.DateTimeSpan dts = General.DateTimeSpan.CompareDates(LDD, SD);
-                        Days = dts.Years == 0 ? dts.Months : dts.Months + (dts.Years * 12);
+                        Months = dts.Years == 0 ? dts.Months : dts.Months + (dts.Years * 12);
                         break;
                         }
                     }
 
                 // Caps the count at 4: the 14 months above become bucket 4, and 3 months stays 3.
-                if (Days > 4)
+                if (Months > 4)
                     Retval = 4;
                 else
-                    Retval = Days;
+                    Retval = Months;
                 }
             catch (Exception)
                 {
@@ -139,7 +138,7 @@ namespace EldaRia
                 // truncates fractional days first, so 30.9 becomes 30. This start date is used
                 // only by the invoice-terms branch.
                 DateTime DD = DueDate.AddDays((int)TermDays * -1);
-                int Days = 0;
+                int Months = 0;
 
                 switch (PT)
                     {
@@ -148,7 +147,7 @@ namespace EldaRia
                         // Under invoice terms the months between the derived start date and the
                         // invoice date give the bucket.
                         General.DateTimeSpan dts = General.DateTimeSpan.CompareDates(DD, LDD);
-                        Days = dts.Years == 0 ? dts.Months : dts.Months + (dts.Years * 12);
+                        Months = dts.Years == 0 ? dts.Months : dts.Months + (dts.Years * 12);
                         break;
                         }
                     case PaymentTerms.STATEMENT:
@@ -159,19 +158,19 @@ namespace EldaRia
                         DateTime SD = GetStatementDate(DueDate, SME);
 
                         General.DateTimeSpan dts = General.DateTimeSpan.CompareDates(System.DateTime.Now, SD);
-                        Days = dts.Years == 0 ? dts.Months : dts.Months + (dts.Years * 12);
+                        Months = dts.Years == 0 ? dts.Months : dts.Months + (dts.Years * 12);
                         // A statement date still in the future means nothing is overdue yet, so
                         // the bucket is forced to 0 whatever CompareDates returned.
                         if (SD > System.DateTime.Now)
-                            Days = 0;
+                            Months = 0;
                         break;
                         }
                     }
 
-                if (Days > 4)
+                if (Months > 4)
                     Retval = 4;
                 else
-                    Retval = Days;
+                    Retval = Months;
                 }
             catch (Exception)
                 {
@@ -190,7 +189,7 @@ namespace EldaRia
                 {
                 DateTime LDD = InvDate;
                 PaymentTerms PT = GetSupplierPaymentTerms(SupplierNumber);
-                int Days = 0;
+                int Months = 0;
 
                 switch (PT)
                     {
@@ -199,7 +198,7 @@ namespace EldaRia
                         // Invoice terms measure from AtDate to the invoice date, mirroring the
                         // current-time version.
                         General.DateTimeSpan dts = General.DateTimeSpan.CompareDates(AtDate, LDD);
-                        Days = dts.Years == 0 ? dts.Months : dts.Months + (dts.Years * 12);
+                        Months = dts.Years == 0 ? dts.Months : dts.Months + (dts.Years * 12);
                         break;
                         }
                     case PaymentTerms.STATEMENT:
@@ -210,7 +209,7 @@ namespace EldaRia
                         DateTime SD = General.GetTheLastDayOfMonth(AtDate);
 
                         General.DateTimeSpan dts = General.DateTimeSpan.CompareDates(LDD, SD);
-                        Days = dts.Years == 0 ? dts.Months : dts.Months + (dts.Years * 12);
+                        Months = dts.Years == 0 ? dts.Months : dts.Months + (dts.Years * 12);
                         break;
                         }
                     default:
@@ -219,10 +218,10 @@ namespace EldaRia
                         }
                     }
 
-                if (Days > 4)
+                if (Months > 4)
                     Retval = 4;
                 else
-                    Retval = Days;
+                    Retval = Months;
                 }
             catch (Exception)
                 {
