@@ -53,7 +53,7 @@ namespace EldaRia
             {
                 // A lone branch is Anded onto a True seed; two or more are Ored onto a False seed,
                 // so only their rows match. An empty array leaves True and returns every branch.
-                System.Linq.Expressions.Expression<Func<Payment, bool>> predicate1 = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
+                System.Linq.Expressions.Expression<Func<Payment, bool>> branchPredicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
 
                 foreach (var item in SelectedBranches)
                 {
@@ -62,21 +62,21 @@ namespace EldaRia
                         // Each lambda captures the loop variable item; under C# 5 and later
                         // foreach gives a fresh variable per pass, so every clause keeps its own
                         // branch code.
-                        predicate1 = predicate1.Or(I => I.BranchCode == item.ToString());
+                        branchPredicate = branchPredicate.Or(I => I.BranchCode == item.ToString());
                     }
                     else
                     {
-                        predicate1 = predicate1.And(I => I.BranchCode == item.ToString());
+                        branchPredicate = branchPredicate.And(I => I.BranchCode == item.ToString());
                     }
                 }
 
                 using (MelvinixDataContext FDC = new MelvinixDataContext())
                 {
 
-                    List<Payment> TMP = (from PMT in FDC.Payments.Where(predicate1) where PMT.Cashed_Up == false select PMT).ToList();
+                    List<Payment> TMP = (from PMT in FDC.Payments.Where(branchPredicate) where PMT.Cashed_Up == false select PMT).ToList();
                     if (TMP.Count > 0)
                     {
-                        lPayments = (from PMT in FDC.Payments.Where(predicate1) where PMT.Cashed_Up == false select PMT).ToList();
+                        lPayments = (from PMT in FDC.Payments.Where(branchPredicate) where PMT.Cashed_Up == false select PMT).ToList();
                     }
                 }
 
@@ -158,27 +158,27 @@ namespace EldaRia
                 // Same predicate rule as the not-cashed-up lookup: one branch narrows with And,
                 // two or more are Ored onto a False seed, and an empty array applies no branch
                 // filter.
-                System.Linq.Expressions.Expression<Func<Payment, bool>> predicate1 = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
+                System.Linq.Expressions.Expression<Func<Payment, bool>> branchPredicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
 
                 foreach (var item in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1)
                     {
-                        predicate1 = predicate1.Or(I => I.BranchCode == item.ToString());
+                        branchPredicate = branchPredicate.Or(I => I.BranchCode == item.ToString());
                     }
                     else
                     {
-                        predicate1 = predicate1.And(I => I.BranchCode == item.ToString());
+                        branchPredicate = branchPredicate.And(I => I.BranchCode == item.ToString());
                     }
                 }
 
 
                 using (MelvinixDataContext FDC = new MelvinixDataContext())
                 {
-                    List<Payment> TMP = (from PMT in FDC.Payments.Where(predicate1) where PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate select PMT).ToList();
+                    List<Payment> TMP = (from PMT in FDC.Payments.Where(branchPredicate) where PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate select PMT).ToList();
                     if (TMP.Count > 0)
                     {
-                        lPayments = (from PMT in FDC.Payments.Where(predicate1) where PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate select PMT).ToList();
+                        lPayments = (from PMT in FDC.Payments.Where(branchPredicate) where PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate select PMT).ToList();
                     }
                 }
 
@@ -203,27 +203,27 @@ namespace EldaRia
             {
                 // Same predicate rule as the other by-branch lookups; the Recon filter on payment
                 // type is added in the query below, not in this predicate.
-                System.Linq.Expressions.Expression<Func<Payment, bool>> predicate1 = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
+                System.Linq.Expressions.Expression<Func<Payment, bool>> branchPredicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
 
                 foreach (var item in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1)
                     {
-                        predicate1 = predicate1.Or(I => I.BranchCode == item.ToString());
+                        branchPredicate = branchPredicate.Or(I => I.BranchCode == item.ToString());
                     }
                     else
                     {
-                        predicate1 = predicate1.And(I => I.BranchCode == item.ToString());
+                        branchPredicate = branchPredicate.And(I => I.BranchCode == item.ToString());
                     }
                 }
 
 
                 using (MelvinixDataContext FDC = new MelvinixDataContext())
                 {
-                    List<Payment> TMP = (from PMT in FDC.Payments.Where(predicate1) where PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Payment_Type != "Account" && PMT.Payment_Type != "Acc Credit Note" select PMT).ToList();
+                    List<Payment> TMP = (from PMT in FDC.Payments.Where(branchPredicate) where PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Payment_Type != "Account" && PMT.Payment_Type != "Acc Credit Note" select PMT).ToList();
                     if (TMP.Count > 0)
                     {
-                        lPayments = (from PMT in FDC.Payments.Where(predicate1) where PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Payment_Type != "Account" && PMT.Payment_Type != "Acc Credit Note" select PMT).ToList();
+                        lPayments = (from PMT in FDC.Payments.Where(branchPredicate) where PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Payment_Type != "Account" && PMT.Payment_Type != "Acc Credit Note" select PMT).ToList();
                     }
                 }
 
