@@ -243,7 +243,7 @@ namespace EldaRia
                 using (MelvinixDataContext dx = new MelvinixDataContext())
                     {
                     // If several rows match, the first one the database returns wins.
-                    Retval = dx.AccountsPayables.Where(supp => supp.SupplierNumber == _SupplierNumber && supp.SupInvNo == _InvoiceNumber).Select(supp => (DateTime)supp.SupInvDate).FirstOrDefault();
+                    Retval = dx.AccountsPayables.Where(supp => supp.SupplierNumber == _SupplierNumber && supp.SupInvNo == _InvoiceNumber).Select(supp => supp.SupInvDate).FirstOrDefault();
                     }
                 }
             catch (Exception)

@@ -40,7 +40,7 @@ namespace EldaRia
                             .Select(PaymentInfo => new CashUpPaymentInfo
                             {
                                 InvoiceNumber = PaymentInfo.InvoiceNumber,
-                                PaymentDate = Convert.ToDateTime(PaymentInfo.PaymentDate),
+                                PaymentDate = PaymentInfo.PaymentDate,
                                 CustomerNumber = PaymentInfo.CustomerNumber,
                                 CustomerName = PaymentInfo.CustomerName,
                                 User = PaymentInfo.User,
@@ -93,7 +93,7 @@ namespace EldaRia
                         .Select(PaymentInfo => new CashUpPaymentInfo
                         {
                             InvoiceNumber = PaymentInfo.InvoiceNumber,
-                            PaymentDate = Convert.ToDateTime(PaymentInfo.PaymentDate),
+                            PaymentDate = PaymentInfo.PaymentDate,
                             CustomerNumber = PaymentInfo.CustomerNumber,
                             CustomerName = PaymentInfo.CustomerName,
                             User = PaymentInfo.User,
@@ -137,7 +137,7 @@ namespace EldaRia
                             .Select(PaymentInfo => new CashUpPaymentInfo
                             {
                                 InvoiceNumber = PaymentInfo.InvoiceNumber,
-                                PaymentDate = Convert.ToDateTime(PaymentInfo.PaymentDate),
+                                PaymentDate = PaymentInfo.PaymentDate,
                                 CustomerNumber = PaymentInfo.CustomerNumber,
                                 CustomerName = PaymentInfo.CustomerName,
                                 User = PaymentInfo.User,
@@ -182,7 +182,7 @@ namespace EldaRia
                         .Select(PaymentInfo => new CashUpPaymentInfo
                         {
                             InvoiceNumber = PaymentInfo.InvoiceNumber,
-                            PaymentDate = Convert.ToDateTime(PaymentInfo.PaymentDate),
+                            PaymentDate = PaymentInfo.PaymentDate,
                             CustomerNumber = PaymentInfo.CustomerNumber,
                             CustomerName = PaymentInfo.CustomerName,
                             User = PaymentInfo.User,

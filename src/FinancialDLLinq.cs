@@ -586,7 +586,7 @@ namespace EldaRia
                     {
                         foreach (AccountsPayable ap in apList)
                         {
-                            DateTime invDate = Convert.ToDateTime(ap.SupInvDate);
+                            DateTime invDate = ap.SupInvDate;
                             // The returned index picks the bucket, with 0 meaning Ageing01 through
                             // 4 meaning Ageing05; any other value matches no case, and that
                             // payable is left out.
