@@ -67,7 +67,7 @@ namespace EldaRia
                 // AccPaymentsTotal adds the web bank transfers to the five account tenders, while
                 // AccPaymentsTotalExBT below leaves out both bank transfer figures.
                 result.AccPaymentsTotal = result.AccPaymentsCash + result.AccPaymentsCheque + result.AccPaymentsCreditCard +
-                    result.AccPaymentsGiftCard + result.AccPaymentsBankTransfer + +result.WebPaymentsBankTransfer;
+                    result.AccPaymentsGiftCard + result.AccPaymentsBankTransfer + result.WebPaymentsBankTransfer;
 
                 // Refund tender figures match any Payment_Type containing "REFUND" or "CASHOUT"
                 // anywhere in the text, so "EXCH REFUND", "CREDIT REFUND", "REFUND" and "CASHOUT"
