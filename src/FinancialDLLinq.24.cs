@@ -16,7 +16,6 @@ namespace EldaRia
         /// </summary>
         public static void UpdateSupplierJournalAmount(string GRVNumber, double SupInvTotal)
         {
-            SupplierJournal SJ = new SupplierJournal();
             using (MelvinixDataContext db = new MelvinixDataContext())
             {
                 // Reference is matched exactly. A journal keyed by PO number is not found through
