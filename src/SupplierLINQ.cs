@@ -363,7 +363,7 @@ namespace EldaRia
                         {
                             var AccSupplier = new Customers.CustomerAgeingSub1();
 
-                            //Phase 0 - Select Age Period based on Supp Num, Trans Date and Payment Terms
+                            // Select the age period from the supplier number, transaction date and payment terms
                             int ApplyAge = 0;
                             DateTime TransDate = Convert.ToDateTime(AccountSupp.InvDate);
                             // ApplyAge is the period index from FinancialDLLinq, measured from the
