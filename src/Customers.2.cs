@@ -474,7 +474,7 @@ namespace EldaRia
                             {
                                 AgeingPeriod = GetCustAgeingPeriod(CustomerNumber, InvDate);
                             }
-                            double Amount = (double)cj.Amount.Value;
+                            double Amount = cj.Amount.Value;
                             switch (AgeingPeriod)
                             {
                                 case 0:
@@ -529,7 +529,7 @@ namespace EldaRia
                         {
                             DateTime InvDate = Convert.ToDateTime(cj.JournalDate);
                             int AgeingPeriod = GetCustAgeingPeriod(CustomerNumber, InvDate);
-                            double Amount = (double)cj.Amount.Value;
+                            double Amount = cj.Amount.Value;
                             switch (AgeingPeriod)
                             {
                                 case 0:
@@ -594,7 +594,7 @@ namespace EldaRia
                             {
                                 AgeingPeriod = GetCustAgeingPeriodAtDate(CustomerNumber, InvDate, AtDate);
                             }
-                            double Amount = (double)cj.Amount.Value;
+                            double Amount = cj.Amount.Value;
                             switch (AgeingPeriod)
                             {
                                 case 0:
@@ -650,7 +650,7 @@ namespace EldaRia
                         // is Current. A journal on 30 May gives 31 days, which is the 30-day
                         // bucket.
                         int days = (AtDate - InvDate).Days;
-                        double Amount = (double)cj.Amount.Value;
+                        double Amount = cj.Amount.Value;
                         if (days <= 30)
                             Per_0 = Per_0 + Amount;
                         else if (days <= 60)
@@ -1952,7 +1952,7 @@ namespace EldaRia
                 {
                     // A null IsWholesale fails the cast inside the query, and the catch returns
                     // false.
-                    IsWholesale = (bool)dc.Customers.Where(C => C.CustomerNumber == CustNumber).Select(C => (bool)C.IsWholesale).FirstOrDefault();
+                    IsWholesale = dc.Customers.Where(C => C.CustomerNumber == CustNumber).Select(C => (bool)C.IsWholesale).FirstOrDefault();
                 }
             }
             catch (Exception Ex)

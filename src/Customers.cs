@@ -143,7 +143,7 @@ namespace EldaRia
 
                             // A null Amount makes .Value throw. The catch swallows it before any
                             // write, so the columns keep the zeros written by the reset.
-                            double AmountToAgeing = (double)CJ.Amount.Value;
+                            double AmountToAgeing = CJ.Amount.Value;
 
                             // A positive amount lands in exactly one band field, chosen by its
                             // period. Any negative amount goes only to AgeingPayments, whatever
@@ -262,7 +262,7 @@ namespace EldaRia
 
                             // A null Amount throws here. The catch returns the all-zero result,
                             // and the columns keep the reset zeros.
-                            double AmountToAgeing = (double)CJ.Amount.Value;
+                            double AmountToAgeing = CJ.Amount.Value;
 
                             CustomerAgeingSub1.AgeingBal120 = ((CustomerAgeingPeriod == 4) && (AmountToAgeing > 0)) ? AmountToAgeing : 0;
                             CustomerAgeingSub1.AgeingBal90 = ((CustomerAgeingPeriod == 3) && (AmountToAgeing > 0)) ? AmountToAgeing : 0;
@@ -777,7 +777,7 @@ namespace EldaRia
 
                         // A null Amount throws here. The catch then skips all writes, so the
                         // columns stay at the reset zeros.
-                        double amountToAge = (double)cj.Amount.Value;
+                        double amountToAge = cj.Amount.Value;
                         // Guards the array index; GetCustAgeingPeriod returns a value from 0 to 4.
                         if (ageingPeriod >= 0 && ageingPeriod <= 4)
                         {
@@ -1033,7 +1033,7 @@ namespace EldaRia
             {
                 using (MelvinixDataContext DC = new MelvinixDataContext())
                 {
-                    CreditLimit = (double)DC.Customers.Where(x => x.CustomerNumber == CustNumber).Select(x => x.CreditLimit).Single().Value;
+                    CreditLimit = DC.Customers.Where(x => x.CustomerNumber == CustNumber).Select(x => x.CreditLimit).Single().Value;
                 }
             }
             catch (Exception ex)
@@ -1054,7 +1054,7 @@ namespace EldaRia
             {
                 using (MelvinixDataContext DC = new MelvinixDataContext())
                 {
-                    CreditBalance = (double)DC.Customers.Where(x => x.CustomerNumber == CustNumber).Select(x => (double)x.CreditBalance).Single();
+                    CreditBalance = DC.Customers.Where(x => x.CustomerNumber == CustNumber).Select(x => (double)x.CreditBalance).Single();
                 }
             }
             catch (Exception ex)
@@ -1106,7 +1106,7 @@ namespace EldaRia
                 InvoiceHeader = DC.InvoiceHeaders.Where(x => x.Cancelled == false && x.TransactionClosed == true && x.CustomerNumber == CustNumber).OrderByDescending(x => x.ClosedDate).Select(I => I).ToList();
                 if (InvoiceHeader.Count > 0)
                 {
-                    WholesaleFlag = (bool)InvoiceHeader[0].IsWholesale;
+                    WholesaleFlag = InvoiceHeader[0].IsWholesale;
                 }
                 else
                 {
