@@ -904,7 +904,7 @@ namespace EldaRia
                 // This is the statement date of the first financial period. Months below counts
                 // whole months from it to now, and that count places older invoices in last year's
                 // columns.
-                DateTime Dt1 = Convert.ToDateTime(SupplierLINQ.GetStatementDate(FirstM1, MonthEnd));
+                DateTime Dt1 = SupplierLINQ.GetStatementDate(FirstM1, MonthEnd);
 
                 General.DateTimeSpan db = General.DateTimeSpan.CompareDates(Dt4, Dt1);
                 int Months = db.Months;

@@ -376,14 +376,14 @@ namespace EldaRia
                             // positive DaysAmt and lands in exactly one bucket. A positive DaysAmt
                             // with an ApplyAge outside 0 to 4 lands in no bucket, and a zero
                             // amount goes nowhere.
-                            AccSupplier.AgeingBal120 = (ApplyAge == 4 && (double)DaysAmt > 0) ? (double)DaysAmt : 0;
-                            AccSupplier.AgeingBal90 = (ApplyAge == 3 && (double)DaysAmt > 0) ? (double)DaysAmt : 0;
-                            AccSupplier.AgeingBal60 = (ApplyAge == 2 && (double)DaysAmt > 0) ? (double)DaysAmt : 0;
-                            AccSupplier.AgeingBal30 = (ApplyAge == 1 && (double)DaysAmt > 0) ? (double)DaysAmt : 0;
-                            AccSupplier.AgeingBalC = (ApplyAge == 0 && (double)DaysAmt > 0) ? (double)DaysAmt : 0;
+                            AccSupplier.AgeingBal120 = (ApplyAge == 4 && DaysAmt > 0) ? DaysAmt : 0;
+                            AccSupplier.AgeingBal90 = (ApplyAge == 3 && DaysAmt > 0) ? DaysAmt : 0;
+                            AccSupplier.AgeingBal60 = (ApplyAge == 2 && DaysAmt > 0) ? DaysAmt : 0;
+                            AccSupplier.AgeingBal30 = (ApplyAge == 1 && DaysAmt > 0) ? DaysAmt : 0;
+                            AccSupplier.AgeingBalC = (ApplyAge == 0 && DaysAmt > 0) ? DaysAmt : 0;
                             // A positive journal Amount becomes a negative DaysAmt and is kept
                             // apart as a payment, whatever its age.
-                            AccSupplier.AgeingPayments = (double)DaysAmt < 0 ? (double)DaysAmt : 0;
+                            AccSupplier.AgeingPayments = DaysAmt < 0 ? DaysAmt : 0;
 
                             //store
                             AccountsClosing.Add(AccSupplier);
