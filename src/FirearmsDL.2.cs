@@ -143,7 +143,7 @@ namespace EldaRia
                     cmd.Parameters.AddWithValue("@StorageOnly", StorageOnly);
                     // The user name is read from the application's shared PubClass state. A null
                     // name is stored as "".
-                    cmd.Parameters.AddWithValue("@UpdatedBy", (object)AppSession.UserName ?? "");
+                    cmd.Parameters.AddWithValue("@UpdatedBy", AppSession.UserName ?? "");
                     cmd.ExecuteNonQuery();
                     conn.Close();
 
@@ -188,7 +188,7 @@ namespace EldaRia
                     cmd.Parameters.AddWithValue("@Model", Model);
                     cmd.Parameters.AddWithValue("@Calibre", Calibre);
                     cmd.Parameters.AddWithValue("@RegID", RegID ?? "");
-                    cmd.Parameters.AddWithValue("@UpdatedBy", (object)AppSession.UserName ?? "");
+                    cmd.Parameters.AddWithValue("@UpdatedBy", AppSession.UserName ?? "");
                     cmd.Parameters.AddWithValue("@Location", Location ?? "");
                     cmd.ExecuteNonQuery();
                     conn.Close();
@@ -231,7 +231,7 @@ namespace EldaRia
                     cmd.Parameters.AddWithValue("@Model", Model);
                     cmd.Parameters.AddWithValue("@Calibre", Calibre);
                     cmd.Parameters.AddWithValue("@RegID", RegID ?? "");
-                    cmd.Parameters.AddWithValue("@UpdatedBy", (object)AppSession.UserName ?? "");
+                    cmd.Parameters.AddWithValue("@UpdatedBy", AppSession.UserName ?? "");
                     cmd.Parameters.AddWithValue("@Location", Location ?? "");
                     cmd.ExecuteNonQuery();
                     conn.Close();
@@ -273,7 +273,7 @@ namespace EldaRia
                     cmd.Parameters.AddWithValue("@Model", Model);
                     cmd.Parameters.AddWithValue("@Calibre", Calibre);
                     cmd.Parameters.AddWithValue("@RegID", RegID ?? "");
-                    cmd.Parameters.AddWithValue("@UpdatedBy", (object)AppSession.UserName ?? "");
+                    cmd.Parameters.AddWithValue("@UpdatedBy", AppSession.UserName ?? "");
                     cmd.Parameters.AddWithValue("@Location", Location ?? "");
                     cmd.ExecuteNonQuery();
                     conn.Close();

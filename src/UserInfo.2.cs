@@ -99,7 +99,7 @@ namespace EldaRia
                     string sSQL = @"SELECT CommissionPerc from USERS " + " WHERE  [Username] = @UserName";
                     SqlCommand cmd = new SqlCommand(sSQL, cnn);
                     cmd.CommandType = CommandType.Text;
-                    cmd.Parameters.AddWithValue("@UserName", (object)UserName ?? string.Empty);
+                    cmd.Parameters.AddWithValue("@UserName", UserName ?? string.Empty);
                     SqlDataReader rs = cmd.ExecuteReader();
                     while (rs.Read())
                     {
