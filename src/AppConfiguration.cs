@@ -46,8 +46,7 @@ namespace EldaRia
             {
                 // FirstOrDefault turns an empty DMSConfig table into false, so a missing row reads
                 // as disabled.
-                var result = db.ExecuteQuery<bool>("SELECT TOP (1) EnableDMSDatabase FROM dbo.DMSConfig").FirstOrDefault();
-                return result;
+                return db.ExecuteQuery<bool>("SELECT TOP (1) EnableDMSDatabase FROM dbo.DMSConfig").FirstOrDefault();
             }
         }
     }

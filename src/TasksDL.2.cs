@@ -181,11 +181,8 @@ namespace EldaRia
 
             }
 
-            // Converting the int to a string and back yields the same number, so IDKey always
-            // equals value, including 0 when nothing matched.
-            int IDKey = Convert.ToInt32(value.ToString());
-
-            return IDKey;
+            // 0 comes back when nothing matched.
+            return value;
 
         }
 
@@ -515,9 +512,7 @@ namespace EldaRia
 
             // When no row has this IdKey, value is null and ToString throws. A row whose
             // PersonalNotes is null throws the same way.
-            string Pers = value.ToString();
-
-            return Pers;
+            return value.ToString();
 
         }
 
@@ -538,9 +533,7 @@ namespace EldaRia
 
             }
 
-            string Pers = value;
-
-            return Pers;
+            return value;
 
         }
 
@@ -747,9 +740,7 @@ namespace EldaRia
 
             }
 
-            string Sender = value;
-
-            return Sender;
+            return value;
 
         }
 
