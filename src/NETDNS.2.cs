@@ -162,20 +162,20 @@ namespace EldaRia
 
             // Stripping Data Source
             string[] arrAddress = ConnString.Split(';');
-            string arrAddress2 = arrAddress[0].Substring(12);
-            string[] arrAddress3 = arrAddress2.Split(',');
-            arrAddress2 = arrAddress3[0];
+            string serverAddress = arrAddress[0].Substring(12);
+            string[] serverParts = serverAddress.Split(',');
+            serverAddress = serverParts[0];
             // Requires an explicit ",port" in the data source. Without one this index throws.
-            string arrAddress4 = arrAddress3[1];
+            string serverPort = serverParts[1];
 
             // An ordinal-style comparison of the text, so the same address written differently
             // still counts as a change.
-            int res = arrAddress2.CompareTo(ipAddress);
+            int res = serverAddress.CompareTo(ipAddress);
 
             // Changing Data Source if different
             if (res != 0)
             {
-                string tmpPart = "Data Source=" + ipAddress + "," + arrAddress4 + ";";
+                string tmpPart = "Data Source=" + ipAddress + "," + serverPort + ";";
                 string tmpConString = tmpPart;
 
                 // Rebuilds the remaining segments with ';' between them. A trailing ';' in the
