@@ -140,8 +140,7 @@ namespace EldaRia
                 string[] arrAddress = ConnectionString.Split(';');
                 // Assumes "Data Source=" comes first in the connection string. A "host,port" value
                 // is passed as-is, so the comma stays in the host name.
-                string arrAddress2 = arrAddress[0].Substring(12);
-                ipAddress = arrAddress2;
+                ipAddress = arrAddress[0].Substring(12);
             }
 
             using (Socket testSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp))
@@ -175,8 +174,7 @@ namespace EldaRia
             // Changing Data Source if different
             if (res != 0)
             {
-                string tmpPart = "Data Source=" + ipAddress + "," + serverPort + ";";
-                string tmpConString = tmpPart;
+                string tmpConString = "Data Source=" + ipAddress + "," + serverPort + ";";
 
                 // Rebuilds the remaining segments with ';' between them. A trailing ';' in the
                 // input leaves an empty last segment, so the output also ends in ';'.
