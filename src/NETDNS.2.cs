@@ -182,11 +182,11 @@ namespace EldaRia
                 {
                     if (i == arrAddress.Length - 1)
                     {
-                        tmpConString = tmpConString + arrAddress[i].ToString();
+                        tmpConString = tmpConString + arrAddress[i];
                     }
                     else
                     {
-                        tmpConString = tmpConString + arrAddress[i].ToString() + ";";
+                        tmpConString = tmpConString + arrAddress[i] + ";";
                     }
                 }//END for(int i = 1; i < arrAddress.Length; i++)
 
