@@ -11,7 +11,7 @@ namespace EldaRia
     {
         public static string GetUserEMail(int UserID)
         {
-            string dvUnitCost = "";
+            string strUserEMail = "";
             ConfigurationManager.RefreshSection("connectionStrings");
             string sConnStr = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
             try
@@ -26,13 +26,13 @@ namespace EldaRia
                     SqlDataReader rs = cmd.ExecuteReader();
                     while (rs.Read())
                     {
-                        dvUnitCost = rs.GetValue(0).ToString();
+                        strUserEMail = rs.GetValue(0).ToString();
                     }
                 }
             }
             catch (SqlException ex)
             { throw; }
-            return dvUnitCost;
+            return strUserEMail;
         }
         public static string GetUserDefaultWareHouse(int UserID)
         {
