@@ -145,17 +145,17 @@ namespace EldaRia
         #region UpdateSupplierCurrency
         /// <summary>
         /// Loads the first supplier with this number, sets SCurrency and submits. With no matching
-        /// row Cust is null and the assignment throws NullReferenceException; the header lookups
+        /// row Supp is null and the assignment throws NullReferenceException; the header lookups
         /// only call this after they have found the row.
         /// </summary>
         public static void UpdateSupplierCurrency(string SupplierNumber, string Currency)
         {
             using (MelvinixDataContext context = new MelvinixDataContext())
             {
-                var Cust = (from x in context.Suppliers
+                var Supp = (from x in context.Suppliers
                             where x.SupplierNumber == SupplierNumber
                             select x).FirstOrDefault();
-                Cust.SCurrency = Currency;
+                Supp.SCurrency = Currency;
 
                 context.SubmitChanges();
             }
@@ -183,10 +183,10 @@ namespace EldaRia
         {
             using (MelvinixDataContext context = new MelvinixDataContext())
             {
-                var Cust = (from x in context.Suppliers
+                var Supp = (from x in context.Suppliers
                             where x.ID == ID
                             select x).FirstOrDefault();
-                Cust.SCurrency = Currency;
+                Supp.SCurrency = Currency;
 
                 context.SubmitChanges();
             }
