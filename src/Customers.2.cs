@@ -41,10 +41,10 @@ namespace EldaRia
                     {
                         using (MelvinixDataContext dc = new MelvinixDataContext())
                         {
-                            var SuppStat = dc.Customers.Where(x => x.CustomerNumber == CustNo).FirstOrDefault();
+                            var CustStat = dc.Customers.Where(x => x.CustomerNumber == CustNo).FirstOrDefault();
                             // The opening balance goes into BalanceLast01, so the period walk
                             // builds on it when journals fall in last year's first period.
-                            SuppStat.BalanceLast01 = BalBf;
+                            CustStat.BalanceLast01 = BalBf;
                             dc.SubmitChanges();
                         }
                     }
@@ -99,8 +99,8 @@ namespace EldaRia
                 {
                     using (MelvinixDataContext dc = new MelvinixDataContext())
                     {
-                        var SuppStat = dc.Customers.Where(x => x.CustomerNumber == CustomerNumber).FirstOrDefault();
-                        SuppStat.BalanceLast01 = BalBf;
+                        var CustStat = dc.Customers.Where(x => x.CustomerNumber == CustomerNumber).FirstOrDefault();
+                        CustStat.BalanceLast01 = BalBf;
                         dc.SubmitChanges();
                     }
                 }
@@ -454,12 +454,12 @@ namespace EldaRia
                 double Per_2 = 0;
                 double Per_3 = 0;
                 double Per_4 = 0;
-                using (MelvinixDataContext dbLinq2 = new MelvinixDataContext())
+                using (MelvinixDataContext dc = new MelvinixDataContext())
                 {
                     // This setting is read once per refresh, so every journal in this run is
                     // bucketed the same way.
                     bool IsCustByStmtDay = FinancialDLLinq.EnableCustAgeingByStatementDate();
-                    List<Journal> Journals = dbLinq2.Journals.Where(CJ => CJ.Client == CustomerNumber).OrderBy(x => x.JournalDate).ToList();
+                    List<Journal> Journals = dc.Journals.Where(CJ => CJ.Client == CustomerNumber).OrderBy(x => x.JournalDate).ToList();
                     if (Journals.Count > 0)
                     {
                         foreach (Journal cj in Journals)
@@ -576,10 +576,10 @@ namespace EldaRia
                 double Per_2 = 0;
                 double Per_3 = 0;
                 double Per_4 = 0;
-                using (MelvinixDataContext dbLinq2 = new MelvinixDataContext())
+                using (MelvinixDataContext dc = new MelvinixDataContext())
                 {
                     bool IsCustByStmtDay = FinancialDLLinq.EnableCustAgeingByStatementDate();
-                    List<Journal> Journals = dbLinq2.Journals.Where(CJ => CJ.Client == CustomerNumber && CJ.JournalDate <= AtDate).OrderBy(x => x.JournalDate).ToList();
+                    List<Journal> Journals = dc.Journals.Where(CJ => CJ.Client == CustomerNumber && CJ.JournalDate <= AtDate).OrderBy(x => x.JournalDate).ToList();
                     if (Journals.Count > 0)
                     {
                         foreach (Journal cj in Journals)
@@ -1818,8 +1818,8 @@ namespace EldaRia
             {
                 using (MelvinixDataContext dc = new MelvinixDataContext())
                 {
-                    var Supplier = dc.Customers.Where(x => x.CustomerNumber == CustomerNumber).ToList();
-                    foreach (var j in Supplier)
+                    var CustRows = dc.Customers.Where(x => x.CustomerNumber == CustomerNumber).ToList();
+                    foreach (var j in CustRows)
                     {
                         for (int i = 0; i < 12; i++)
                         {
