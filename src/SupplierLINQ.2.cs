@@ -338,10 +338,7 @@ namespace EldaRia
                 {
                     case PaymentTerms.INVOICE:
 
-                        DateTime Dt1 = DateTime.Now;
-                        DateTime Dt2 = _InvDate;
-
-                        Period = General.DateTimeSpan.CompareDates(Dt1, Dt2).Months;
+                        Period = General.DateTimeSpan.CompareDates(DateTime.Now, _InvDate).Months;
 
                         break;
                     case PaymentTerms.STATEMENT:
@@ -349,13 +346,12 @@ namespace EldaRia
                         int MonthEnd = SupplierLINQ.GetSupplierMonthEnd(SupplierNumber);
                         DateTime Dt3 = SupplierLINQ.GetStatementDate(_InvDate, MonthEnd);
                         DateTime Dt4 = DateTime.Now;
-                        DateTime Dt5 = Dt3;
 
                         // The +1 puts an invoice whose statement date has just passed into bucket
                         // 1. A statement date still in the future is forced back to bucket 0 on
                         // the next line.
-                        Period = General.DateTimeSpan.CompareDates(Dt4, Dt5).Months + 1;
-                        if (Dt5 > Dt4) { Period = 0; }
+                        Period = General.DateTimeSpan.CompareDates(Dt4, Dt3).Months + 1;
+                        if (Dt3 > Dt4) { Period = 0; }
 
                         break;
                 }
@@ -900,7 +896,6 @@ namespace EldaRia
                 DateTime Dt3 = SupplierLINQ.GetStatementDate(_InvDate, MonthEnd);
                 DateTime FirstM1 = FinancialDLLinq.GetFirstFinancialPeriodThis();
                 DateTime Dt4 = DateTime.Now;
-                DateTime Dt5 = Dt3;
                 // This is the statement date of the first financial period. Months below counts
                 // whole months from it to now, and that count places older invoices in last year's
                 // columns.
@@ -910,7 +905,7 @@ namespace EldaRia
                 int Months = db.Months;
                 int Days = db.Days;
 
-                General.DateTimeSpan da = General.DateTimeSpan.CompareDates(Dt4, Dt5);
+                General.DateTimeSpan da = General.DateTimeSpan.CompareDates(Dt4, Dt3);
                 int YearsCom = da.Years;
                 // Years are folded into months so that an invoice statement more than a year old
                 // gives 12 or more here.
