@@ -344,14 +344,14 @@ namespace EldaRia
                     case PaymentTerms.STATEMENT:
 
                         int MonthEnd = SupplierLINQ.GetSupplierMonthEnd(SupplierNumber);
-                        DateTime Dt3 = SupplierLINQ.GetStatementDate(_InvDate, MonthEnd);
-                        DateTime Dt4 = DateTime.Now;
+                        DateTime StatementDate = SupplierLINQ.GetStatementDate(_InvDate, MonthEnd);
+                        DateTime NowDate = DateTime.Now;
 
                         // The +1 puts an invoice whose statement date has just passed into bucket
                         // 1. A statement date still in the future is forced back to bucket 0 on
                         // the next line.
-                        Period = General.DateTimeSpan.CompareDates(Dt4, Dt3).Months + 1;
-                        if (Dt3 > Dt4) { Period = 0; }
+                        Period = General.DateTimeSpan.CompareDates(NowDate, StatementDate).Months + 1;
+                        if (StatementDate > NowDate) { Period = 0; }
 
                         break;
                 }
@@ -893,24 +893,24 @@ namespace EldaRia
             {
                 DateTime _InvDate = InvDate;
                 int MonthEnd = SupplierLINQ.GetSupplierMonthEnd(SupplierNumber);
-                DateTime Dt3 = SupplierLINQ.GetStatementDate(_InvDate, MonthEnd);
+                DateTime InvStatementDate = SupplierLINQ.GetStatementDate(_InvDate, MonthEnd);
                 DateTime FirstM1 = FinancialDLLinq.GetFirstFinancialPeriodThis();
-                DateTime Dt4 = DateTime.Now;
+                DateTime NowDate = DateTime.Now;
                 // This is the statement date of the first financial period. Months below counts
                 // whole months from it to now, and that count places older invoices in last year's
                 // columns.
-                DateTime Dt1 = SupplierLINQ.GetStatementDate(FirstM1, MonthEnd);
+                DateTime FirstStatementDate = SupplierLINQ.GetStatementDate(FirstM1, MonthEnd);
 
-                General.DateTimeSpan db = General.DateTimeSpan.CompareDates(Dt4, Dt1);
-                int Months = db.Months;
-                int Days = db.Days;
+                General.DateTimeSpan SinceFirstStatement = General.DateTimeSpan.CompareDates(NowDate, FirstStatementDate);
+                int Months = SinceFirstStatement.Months;
+                int Days = SinceFirstStatement.Days;
 
-                General.DateTimeSpan da = General.DateTimeSpan.CompareDates(Dt4, Dt3);
-                int YearsCom = da.Years;
+                General.DateTimeSpan SinceInvStatement = General.DateTimeSpan.CompareDates(NowDate, InvStatementDate);
+                int YearsCom = SinceInvStatement.Years;
                 // Years are folded into months so that an invoice statement more than a year old
                 // gives 12 or more here.
-                int MonthsCom = da.Months + (YearsCom * 12);
-                int DaysCom = da.Days;
+                int MonthsCom = SinceInvStatement.Months + (YearsCom * 12);
+                int DaysCom = SinceInvStatement.Days;
 
                 // An invoice after the start of the financial year goes to this year's column. Its
                 // statement date 0 months back gives column 1, and 3 months back gives column 4.
