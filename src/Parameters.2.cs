@@ -29,9 +29,9 @@ namespace EldaRia
                 using (SqlConnection myConnection = new SqlConnection(connectionString))
                 {
                     myConnection.Open();
-                    string myReader = "SELECT CashCustAccount FROM Parameters";
+                    string strSQL = "SELECT CashCustAccount FROM Parameters";
 
-                    SqlCommand myCommand = new SqlCommand(myReader, myConnection);
+                    SqlCommand myCommand = new SqlCommand(strSQL, myConnection);
                     myCommand.CommandType = System.Data.CommandType.Text;
 
                     SqlDataReader dr = myCommand.ExecuteReader();
@@ -66,9 +66,9 @@ namespace EldaRia
                 {
                     myConnection.Open();
 
-                    string myReader = "SELECT PerStartLast01 FROM Parameters";
+                    string strSQL = "SELECT PerStartLast01 FROM Parameters";
 
-                    SqlCommand myCommand = new SqlCommand(myReader, myConnection);
+                    SqlCommand myCommand = new SqlCommand(strSQL, myConnection);
                     myCommand.CommandType = System.Data.CommandType.Text;
 
                     SqlDataReader dr = myCommand.ExecuteReader();
@@ -100,9 +100,9 @@ namespace EldaRia
                 using (SqlConnection myConnection = new SqlConnection(connectionString))
                 {
                     myConnection.Open();
-                    string myReader = "SELECT SMSAPIID FROM Parameters";
+                    string strSQL = "SELECT SMSAPIID FROM Parameters";
 
-                    SqlCommand myCommand = new SqlCommand(myReader, myConnection);
+                    SqlCommand myCommand = new SqlCommand(strSQL, myConnection);
                     myCommand.CommandType = System.Data.CommandType.Text;
 
                     SqlDataReader dr = myCommand.ExecuteReader();
@@ -130,9 +130,9 @@ namespace EldaRia
                 using (SqlConnection myConnection = new SqlConnection(connectionString))
                 {
                     myConnection.Open();
-                    string myReader = "SELECT SMSUserName FROM Parameters";
+                    string strSQL = "SELECT SMSUserName FROM Parameters";
 
-                    SqlCommand myCommand = new SqlCommand(myReader, myConnection);
+                    SqlCommand myCommand = new SqlCommand(strSQL, myConnection);
                     myCommand.CommandType = System.Data.CommandType.Text;
 
                     SqlDataReader dr = myCommand.ExecuteReader();
@@ -160,9 +160,9 @@ namespace EldaRia
                 using (SqlConnection myConnection = new SqlConnection(connectionString))
                 {
                     myConnection.Open();
-                    string myReader = "SELECT SMSPassWord FROM Parameters";
+                    string strSQL = "SELECT SMSPassWord FROM Parameters";
 
-                    SqlCommand myCommand = new SqlCommand(myReader, myConnection);
+                    SqlCommand myCommand = new SqlCommand(strSQL, myConnection);
                     myCommand.CommandType = System.Data.CommandType.Text;
 
                     SqlDataReader dr = myCommand.ExecuteReader();
@@ -200,9 +200,9 @@ namespace EldaRia
                 using (SqlConnection myConnection = new SqlConnection(connectionString))
                 {
                     myConnection.Open();
-                    string myReader = "SELECT InterestRunDate FROM Parameters";
+                    string strSQL = "SELECT InterestRunDate FROM Parameters";
 
-                    SqlCommand myCommand = new SqlCommand(myReader, myConnection);
+                    SqlCommand myCommand = new SqlCommand(strSQL, myConnection);
                     myCommand.CommandType = System.Data.CommandType.Text;
 
                     SqlDataReader dr = myCommand.ExecuteReader();
@@ -253,10 +253,10 @@ namespace EldaRia
                         // With no WHERE clause, this sets InterestRunDate on every row of
                         // Parameters. GetInterestRunDate returns the value from the last row read,
                         // so after this update every row agrees with what it will return.
-                        string myReader = "UPDATE Parameters " +
+                        string strSQL = "UPDATE Parameters " +
                                             "SET InterestRunDate = @InterestRunDate";
 
-                        SqlCommand myCommand = new SqlCommand(myReader, MyConnection);
+                        SqlCommand myCommand = new SqlCommand(strSQL, MyConnection);
                         myCommand.CommandType = System.Data.CommandType.Text;
                         // The parameter is typed as SqlDbType.DateTime. That type stores times
                         // rounded to about 1/300 second and accepts only years 1753 to 9999, so a
@@ -287,9 +287,9 @@ namespace EldaRia
                 using (SqlConnection myConnection = new SqlConnection(connectionString))
                 {
                     myConnection.Open();
-                    string myReader = "SELECT InternalSupplier FROM Parameters";
+                    string strSQL = "SELECT InternalSupplier FROM Parameters";
 
-                    SqlCommand myCommand = new SqlCommand(myReader, myConnection);
+                    SqlCommand myCommand = new SqlCommand(strSQL, myConnection);
                     myCommand.CommandType = System.Data.CommandType.Text;
 
                     SqlDataReader dr = myCommand.ExecuteReader();
@@ -323,9 +323,9 @@ namespace EldaRia
                 using (SqlConnection myConnection = new SqlConnection(strConnString))
                 {
                     myConnection.Open();
-                    string myReader = "SELECT TradingName FROM Parameters";
+                    string strSQL = "SELECT TradingName FROM Parameters";
 
-                    SqlCommand myCommand = new SqlCommand(myReader, myConnection);
+                    SqlCommand myCommand = new SqlCommand(strSQL, myConnection);
                     myCommand.CommandType = System.Data.CommandType.Text;
 
                     SqlDataReader dr = myCommand.ExecuteReader();
@@ -351,9 +351,9 @@ namespace EldaRia
                 using (SqlConnection myConnection = new SqlConnection(strConnString))
                 {
                     myConnection.Open();
-                    string myReader = "SELECT RegisteredName FROM Parameters";
+                    string strSQL = "SELECT RegisteredName FROM Parameters";
 
-                    SqlCommand myCommand = new SqlCommand(myReader, myConnection);
+                    SqlCommand myCommand = new SqlCommand(strSQL, myConnection);
                     myCommand.CommandType = System.Data.CommandType.Text;
 
                     SqlDataReader dr = myCommand.ExecuteReader();
@@ -371,16 +371,16 @@ namespace EldaRia
 
         public static string GetCompanyTelNoEXT(string strConnString)
         {
-            string name = "";
+            string TelNo = "";
 
             try
             {
                 using (SqlConnection myConnection = new SqlConnection(strConnString))
                 {
                     myConnection.Open();
-                    string myReader = "SELECT TelWorkCode, TelWorkNumber FROM Parameters";
+                    string strSQL = "SELECT TelWorkCode, TelWorkNumber FROM Parameters";
 
-                    SqlCommand myCommand = new SqlCommand(myReader, myConnection);
+                    SqlCommand myCommand = new SqlCommand(strSQL, myConnection);
                     myCommand.CommandType = System.Data.CommandType.Text;
 
                     SqlDataReader dr = myCommand.ExecuteReader();
@@ -389,15 +389,15 @@ namespace EldaRia
                         // The code and the number are joined with no separator, the same way as in
                         // GetCompanyTelNo, so both methods give identical strings for identical
                         // rows.
-                        name = dr.GetValue(0).ToString();
-                        name += dr.GetValue(1).ToString();
+                        TelNo = dr.GetValue(0).ToString();
+                        TelNo += dr.GetValue(1).ToString();
                     }
                 }
             }
             catch (SqlException)
             {
             }
-            return name;
+            return TelNo;
         }
 
 
