@@ -14,13 +14,13 @@ namespace EldaRia
     {
         public static void InsertTrainingType(string ItemCode, string Description)
         {
-            Training_Type RatePar = new Training_Type();
+            Training_Type NewType = new Training_Type();
 
             using (MelvinixDataContext db = new MelvinixDataContext())
             {
-                RatePar.TrainingType = ItemCode;
-                RatePar.Description = Description;
-                db.Training_Types.InsertOnSubmit(RatePar);
+                NewType.TrainingType = ItemCode;
+                NewType.Description = Description;
+                db.Training_Types.InsertOnSubmit(NewType);
                 db.SubmitChanges();
             }
         }
@@ -31,14 +31,14 @@ namespace EldaRia
         /// </summary>
         public static void InsertTrainingCourses(string ItemCode, string Description, int ID)
         {
-            Training_Course RatePar = new Training_Course();
+            Training_Course NewCourse = new Training_Course();
 
             using (MelvinixDataContext db = new MelvinixDataContext())
             {
-                RatePar.TrainingCourse = ItemCode;
-                RatePar.TrainingType_ID = ID;
-                RatePar.Description = Description;
-                db.Training_Courses.InsertOnSubmit(RatePar);
+                NewCourse.TrainingCourse = ItemCode;
+                NewCourse.TrainingType_ID = ID;
+                NewCourse.Description = Description;
+                db.Training_Courses.InsertOnSubmit(NewCourse);
                 db.SubmitChanges();
             }
         }
@@ -49,16 +49,16 @@ namespace EldaRia
         /// </summary>
         public static void InsertTrainingBook(string ItemCode, string Description, bool IsSerial, int ID)
         {
-            Training_Book RatePar = new Training_Book();
+            Training_Book NewBook = new Training_Book();
 
             using (MelvinixDataContext db = new MelvinixDataContext())
             {
-                RatePar.TrainingBook = ItemCode;
-                RatePar.Description = Description;
-                RatePar.Serialized = IsSerial;
-                RatePar.Course_ID = ID;
+                NewBook.TrainingBook = ItemCode;
+                NewBook.Description = Description;
+                NewBook.Serialized = IsSerial;
+                NewBook.Course_ID = ID;
 
-                db.Training_Books.InsertOnSubmit(RatePar);
+                db.Training_Books.InsertOnSubmit(NewBook);
                 db.SubmitChanges();
             }
         }
