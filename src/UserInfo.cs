@@ -62,7 +62,6 @@ namespace EldaRia
             // The key is the two session values joined with no separator, so processor ID "P1" on
             // till "T2" is looked up as "P1T2".
             string CPUID = AppSession.ProcessorID + AppSession.TillName; 
-            new UserPrinters();
 
             try
             {
@@ -96,7 +95,6 @@ namespace EldaRia
         {
             string ReceiptPrinter = "";
             string CPUID = AppSession.ProcessorID + AppSession.TillName;
-            new UserPrinters();
 
             try
             {
@@ -127,7 +125,6 @@ namespace EldaRia
         {
             string DefaultPrinter = "";
             string CPUID = AppSession.ProcessorID + AppSession.TillName;
-            new UserPrinters();
 
             try
             {
