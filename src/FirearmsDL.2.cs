@@ -141,7 +141,7 @@ namespace EldaRia
                     cmd.Parameters.AddWithValue("@InvGroup2", InvGroup2);
                     cmd.Parameters.AddWithValue("@SerialNumber", SerialNumber);
                     cmd.Parameters.AddWithValue("@StorageOnly", StorageOnly);
-                    // The user name is read from the application's shared PubClass state. A null
+                    // The user name is read from the shared AppSession state. A null
                     // name is stored as "".
                     cmd.Parameters.AddWithValue("@UpdatedBy", AppSession.UserName ?? "");
                     cmd.ExecuteNonQuery();
