@@ -1141,7 +1141,7 @@ namespace EldaRia
                     CurrBalance = GetCurrentBalancePeriodValue(CustomerNumber, FinPeriod);
                     double CurrSalesBalance = 0;
                     CurrSalesBalance = GetCurrentSalesPeriodValue(CustomerNumber, FinPeriod);
-                    var Supplier = dc.Customers.Where(x => x.CustomerNumber == CustomerNumber).FirstOrDefault();
+                    var Customer = dc.Customers.Where(x => x.CustomerNumber == CustomerNumber).FirstOrDefault();
                     switch (FinPeriod)
                     {
                         case -1:
@@ -1150,312 +1150,312 @@ namespace EldaRia
                             // sales.
                             if (Amount < 0)
                             {
-                                Supplier.BalanceLast01 = CurrBalance + Amount;
+                                Customer.BalanceLast01 = CurrBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceLast01 = CurrBalance + Amount;
-                                Supplier.SalesLast01 = CurrSalesBalance + Amount;
+                                Customer.BalanceLast01 = CurrBalance + Amount;
+                                Customer.SalesLast01 = CurrSalesBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case -2:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceLast02 = CurrBalance + Amount;
+                                Customer.BalanceLast02 = CurrBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceLast02 = CurrBalance + Amount;
-                                Supplier.SalesLast02 = CurrSalesBalance + Amount;
+                                Customer.BalanceLast02 = CurrBalance + Amount;
+                                Customer.SalesLast02 = CurrSalesBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case -3:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceLast03 = CurrBalance + Amount;
+                                Customer.BalanceLast03 = CurrBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceLast03 = CurrBalance + Amount;
-                                Supplier.SalesLast03 = CurrSalesBalance + Amount;
+                                Customer.BalanceLast03 = CurrBalance + Amount;
+                                Customer.SalesLast03 = CurrSalesBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case -4:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceLast04 = CurrBalance + Amount;
+                                Customer.BalanceLast04 = CurrBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceLast04 = CurrBalance + Amount;
-                                Supplier.SalesLast04 = CurrSalesBalance + Amount;
+                                Customer.BalanceLast04 = CurrBalance + Amount;
+                                Customer.SalesLast04 = CurrSalesBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case -5:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceLast05 = CurrBalance + Amount;
+                                Customer.BalanceLast05 = CurrBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceLast05 = CurrBalance + Amount;
-                                Supplier.SalesLast05 = CurrSalesBalance + Amount;
+                                Customer.BalanceLast05 = CurrBalance + Amount;
+                                Customer.SalesLast05 = CurrSalesBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case -6:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceLast06 = CurrBalance + Amount;
+                                Customer.BalanceLast06 = CurrBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceLast06 = CurrBalance + Amount;
-                                Supplier.SalesLast06 = CurrSalesBalance + Amount;
+                                Customer.BalanceLast06 = CurrBalance + Amount;
+                                Customer.SalesLast06 = CurrSalesBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case -7:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceLast07 = CurrBalance + Amount;
+                                Customer.BalanceLast07 = CurrBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceLast07 = CurrBalance + Amount;
-                                Supplier.SalesLast07 = CurrSalesBalance + Amount;
+                                Customer.BalanceLast07 = CurrBalance + Amount;
+                                Customer.SalesLast07 = CurrSalesBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case -8:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceLast08 = CurrBalance + Amount;
+                                Customer.BalanceLast08 = CurrBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceLast08 = CurrBalance + Amount;
-                                Supplier.SalesLast08 = CurrSalesBalance + Amount;
+                                Customer.BalanceLast08 = CurrBalance + Amount;
+                                Customer.SalesLast08 = CurrSalesBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case -9:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceLast09 = CurrBalance + Amount;
+                                Customer.BalanceLast09 = CurrBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceLast09 = CurrBalance + Amount;
-                                Supplier.SalesLast09 = CurrSalesBalance + Amount;
+                                Customer.BalanceLast09 = CurrBalance + Amount;
+                                Customer.SalesLast09 = CurrSalesBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case -10:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceLast10 = CurrBalance + Amount;
+                                Customer.BalanceLast10 = CurrBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceLast10 = CurrBalance + Amount;
-                                Supplier.SalesLast10 = CurrSalesBalance + Amount;
+                                Customer.BalanceLast10 = CurrBalance + Amount;
+                                Customer.SalesLast10 = CurrSalesBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case -11:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceLast11 = CurrBalance + Amount;
+                                Customer.BalanceLast11 = CurrBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceLast11 = CurrBalance + Amount;
-                                Supplier.SalesLast11 = CurrSalesBalance + Amount;
+                                Customer.BalanceLast11 = CurrBalance + Amount;
+                                Customer.SalesLast11 = CurrSalesBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case -12:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceLast12 = CurrBalance + Amount;
+                                Customer.BalanceLast12 = CurrBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceLast12 = CurrBalance + Amount;
-                                Supplier.SalesLast12 = CurrSalesBalance + Amount;
+                                Customer.BalanceLast12 = CurrBalance + Amount;
+                                Customer.SalesLast12 = CurrSalesBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case 1:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceThis01 = CurrBalance + Amount;
+                                Customer.BalanceThis01 = CurrBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceThis01 = CurrBalance + Amount;
-                                Supplier.SalesThis01 = CurrSalesBalance + Amount;
+                                Customer.BalanceThis01 = CurrBalance + Amount;
+                                Customer.SalesThis01 = CurrSalesBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case 2:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceThis02 = CurrBalance + Amount;
+                                Customer.BalanceThis02 = CurrBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceThis02 = CurrBalance + Amount;
-                                Supplier.SalesThis02 = CurrSalesBalance + Amount;
+                                Customer.BalanceThis02 = CurrBalance + Amount;
+                                Customer.SalesThis02 = CurrSalesBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case 3:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceThis03 = CurrBalance + Amount;
+                                Customer.BalanceThis03 = CurrBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceThis03 = CurrBalance + Amount;
-                                Supplier.SalesThis03 = CurrSalesBalance + Amount;
+                                Customer.BalanceThis03 = CurrBalance + Amount;
+                                Customer.SalesThis03 = CurrSalesBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case 4:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceThis04 = CurrBalance + Amount;
+                                Customer.BalanceThis04 = CurrBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceThis04 = CurrBalance + Amount;
-                                Supplier.SalesThis04 = CurrSalesBalance + Amount;
+                                Customer.BalanceThis04 = CurrBalance + Amount;
+                                Customer.SalesThis04 = CurrSalesBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case 5:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceThis05 = CurrBalance + Amount;
+                                Customer.BalanceThis05 = CurrBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceThis05 = CurrBalance + Amount;
-                                Supplier.SalesThis05 = CurrSalesBalance + Amount;
+                                Customer.BalanceThis05 = CurrBalance + Amount;
+                                Customer.SalesThis05 = CurrSalesBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case 6:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceThis06 = CurrBalance + Amount;
+                                Customer.BalanceThis06 = CurrBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceThis06 = CurrBalance + Amount;
-                                Supplier.SalesThis06 = CurrSalesBalance + Amount;
+                                Customer.BalanceThis06 = CurrBalance + Amount;
+                                Customer.SalesThis06 = CurrSalesBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case 7:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceThis07 = CurrBalance + Amount;
+                                Customer.BalanceThis07 = CurrBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceThis07 = CurrBalance + Amount;
-                                Supplier.SalesThis07 = CurrSalesBalance + Amount;
+                                Customer.BalanceThis07 = CurrBalance + Amount;
+                                Customer.SalesThis07 = CurrSalesBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case 8:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceThis08 = CurrBalance + Amount;
+                                Customer.BalanceThis08 = CurrBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceThis08 = CurrBalance + Amount;
-                                Supplier.SalesThis08 = CurrSalesBalance + Amount;
+                                Customer.BalanceThis08 = CurrBalance + Amount;
+                                Customer.SalesThis08 = CurrSalesBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case 9:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceThis09 = CurrBalance + Amount;
+                                Customer.BalanceThis09 = CurrBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceThis09 = CurrBalance + Amount;
-                                Supplier.SalesThis09 = CurrSalesBalance + Amount;
+                                Customer.BalanceThis09 = CurrBalance + Amount;
+                                Customer.SalesThis09 = CurrSalesBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case 10:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceThis10 = CurrBalance + Amount;
+                                Customer.BalanceThis10 = CurrBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceThis10 = CurrBalance + Amount;
-                                Supplier.SalesThis10 = CurrSalesBalance + Amount;
+                                Customer.BalanceThis10 = CurrBalance + Amount;
+                                Customer.SalesThis10 = CurrSalesBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case 11:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceThis11 = CurrBalance + Amount;
+                                Customer.BalanceThis11 = CurrBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceThis11 = CurrBalance + Amount;
-                                Supplier.SalesThis11 = CurrSalesBalance + Amount;
+                                Customer.BalanceThis11 = CurrBalance + Amount;
+                                Customer.SalesThis11 = CurrSalesBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case 12:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceThis12 = CurrBalance + Amount;
+                                Customer.BalanceThis12 = CurrBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceThis12 = CurrBalance + Amount;
-                                Supplier.SalesThis12 = CurrSalesBalance + Amount;
+                                Customer.BalanceThis12 = CurrBalance + Amount;
+                                Customer.SalesThis12 = CurrSalesBalance + Amount;
                                 dc.SubmitChanges();
                             }
                             break;
@@ -1483,294 +1483,294 @@ namespace EldaRia
                     // This reads the column for the same period that the switch below writes. A
                     // period with no case leaves the balance as it was.
                     CurrBalance = GetCurrentBalancePeriodValue(CustomerNumber, FinPeriod);
-                    var Supplier = dc.Customers.Where(x => x.CustomerNumber == CustomerNumber).FirstOrDefault();
+                    var Customer = dc.Customers.Where(x => x.CustomerNumber == CustomerNumber).FirstOrDefault();
                     switch (FinPeriod)
                     {
                         case -1:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceLast01 = CurrBalance + (Amount * -1);
+                                Customer.BalanceLast01 = CurrBalance + (Amount * -1);
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceLast01 = CurrBalance - Amount;
+                                Customer.BalanceLast01 = CurrBalance - Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case -2:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceLast02 = CurrBalance + (Amount * -1);
+                                Customer.BalanceLast02 = CurrBalance + (Amount * -1);
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceLast02 = CurrBalance - Amount;
+                                Customer.BalanceLast02 = CurrBalance - Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case -3:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceLast03 = CurrBalance + (Amount * -1);
+                                Customer.BalanceLast03 = CurrBalance + (Amount * -1);
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceLast03 = CurrBalance - Amount;
+                                Customer.BalanceLast03 = CurrBalance - Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case -4:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceLast04 = CurrBalance + (Amount * -1);
+                                Customer.BalanceLast04 = CurrBalance + (Amount * -1);
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceLast04 = CurrBalance - Amount;
+                                Customer.BalanceLast04 = CurrBalance - Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case -5:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceLast05 = CurrBalance + (Amount * -1);
+                                Customer.BalanceLast05 = CurrBalance + (Amount * -1);
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceLast05 = CurrBalance - Amount;
+                                Customer.BalanceLast05 = CurrBalance - Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case -6:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceLast06 = CurrBalance + (Amount * -1);
+                                Customer.BalanceLast06 = CurrBalance + (Amount * -1);
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceLast06 = CurrBalance - Amount;
+                                Customer.BalanceLast06 = CurrBalance - Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case -7:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceLast07 = CurrBalance + (Amount * -1);
+                                Customer.BalanceLast07 = CurrBalance + (Amount * -1);
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceLast07 = CurrBalance - Amount;
+                                Customer.BalanceLast07 = CurrBalance - Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case -8:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceLast08 = CurrBalance + (Amount * -1);
+                                Customer.BalanceLast08 = CurrBalance + (Amount * -1);
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceLast08 = CurrBalance - Amount;
+                                Customer.BalanceLast08 = CurrBalance - Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case -9:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceLast09 = CurrBalance + (Amount * -1);
+                                Customer.BalanceLast09 = CurrBalance + (Amount * -1);
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceLast09 = CurrBalance - Amount;
+                                Customer.BalanceLast09 = CurrBalance - Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case -10:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceLast10 = CurrBalance + (Amount * -1);
+                                Customer.BalanceLast10 = CurrBalance + (Amount * -1);
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceLast10 = CurrBalance - Amount;
+                                Customer.BalanceLast10 = CurrBalance - Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case -11:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceLast11 = CurrBalance + (Amount * -1);
+                                Customer.BalanceLast11 = CurrBalance + (Amount * -1);
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceLast11 = CurrBalance - Amount;
+                                Customer.BalanceLast11 = CurrBalance - Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case -12:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceLast12 = CurrBalance + (Amount * -1);
+                                Customer.BalanceLast12 = CurrBalance + (Amount * -1);
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceLast12 = CurrBalance - Amount;
+                                Customer.BalanceLast12 = CurrBalance - Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case 1:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceThis01 = CurrBalance + (Amount * -1);
+                                Customer.BalanceThis01 = CurrBalance + (Amount * -1);
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceThis01 = CurrBalance - Amount;
+                                Customer.BalanceThis01 = CurrBalance - Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case 2:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceThis02 = CurrBalance + (Amount * -1);
+                                Customer.BalanceThis02 = CurrBalance + (Amount * -1);
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceThis02 = CurrBalance - Amount;
+                                Customer.BalanceThis02 = CurrBalance - Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case 3:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceThis03 = CurrBalance + (Amount * -1);
+                                Customer.BalanceThis03 = CurrBalance + (Amount * -1);
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceThis03 = CurrBalance - Amount;
+                                Customer.BalanceThis03 = CurrBalance - Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case 4:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceThis04 = CurrBalance + (Amount * -1);
+                                Customer.BalanceThis04 = CurrBalance + (Amount * -1);
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceThis04 = CurrBalance - Amount;
+                                Customer.BalanceThis04 = CurrBalance - Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case 5:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceThis05 = CurrBalance + (Amount * -1);
+                                Customer.BalanceThis05 = CurrBalance + (Amount * -1);
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceThis05 = CurrBalance - Amount;
+                                Customer.BalanceThis05 = CurrBalance - Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case 6:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceThis06 = CurrBalance + (Amount * -1);
+                                Customer.BalanceThis06 = CurrBalance + (Amount * -1);
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceThis06 = CurrBalance - Amount;
+                                Customer.BalanceThis06 = CurrBalance - Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case 7:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceThis07 = CurrBalance + (Amount * -1);
+                                Customer.BalanceThis07 = CurrBalance + (Amount * -1);
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceThis07 = CurrBalance - Amount;
+                                Customer.BalanceThis07 = CurrBalance - Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case 8:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceThis08 = CurrBalance + (Amount * -1);
+                                Customer.BalanceThis08 = CurrBalance + (Amount * -1);
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceThis08 = CurrBalance - Amount;
+                                Customer.BalanceThis08 = CurrBalance - Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case 9:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceThis09 = CurrBalance + (Amount * -1);
+                                Customer.BalanceThis09 = CurrBalance + (Amount * -1);
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceThis09 = CurrBalance - Amount;
+                                Customer.BalanceThis09 = CurrBalance - Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case 10:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceThis10 = CurrBalance + (Amount * -1);
+                                Customer.BalanceThis10 = CurrBalance + (Amount * -1);
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceThis10 = CurrBalance - Amount;
+                                Customer.BalanceThis10 = CurrBalance - Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case 11:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceThis11 = CurrBalance + (Amount * -1);
+                                Customer.BalanceThis11 = CurrBalance + (Amount * -1);
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceThis11 = CurrBalance - Amount;
+                                Customer.BalanceThis11 = CurrBalance - Amount;
                                 dc.SubmitChanges();
                             }
                             break;
                         case 12:
                             if (Amount < 0)
                             {
-                                Supplier.BalanceThis12 = CurrBalance + (Amount * -1);
+                                Customer.BalanceThis12 = CurrBalance + (Amount * -1);
                                 dc.SubmitChanges();
                             }
                             else
                             {
-                                Supplier.BalanceThis12 = CurrBalance - Amount;
+                                Customer.BalanceThis12 = CurrBalance - Amount;
                                 dc.SubmitChanges();
                             }
                             break;
