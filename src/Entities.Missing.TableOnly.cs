@@ -1,7 +1,7 @@
 #pragma warning disable 1591
-// LINQ to SQL entities that MelvinixDataContext maps and no file of the library defined, that nothing but
-// their Table<> property uses: mapping and key only (the view-like ones without a key).
-// Written from the members their callers use and the columns their SQL names.
+// LINQ to SQL entities that MelvinixDataContext maps and that nothing but their Table<> property uses:
+// mapping and key only (the view-like ones without a key).
+// Each maps the columns its SQL names.
 
 namespace EldaRia
 {

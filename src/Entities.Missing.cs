@@ -1,6 +1,6 @@
 #pragma warning disable 1591
-// LINQ to SQL entities that MelvinixDataContext maps and no file of the library defined.
-// Written from the members their callers use and the columns their SQL names.
+// LINQ to SQL entities that MelvinixDataContext maps.
+// Each maps the members its callers use and the columns its SQL names.
 
 namespace EldaRia
 {
