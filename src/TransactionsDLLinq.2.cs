@@ -16,8 +16,8 @@ namespace EldaRia
         double total = 0.0;
         // Sum over no rows throws, so the count check first returns 0.0 for a customer with no
         // matching invoices. This makes two trips to the database.
-        if (melvinixDataContext.InvoiceHeaders.Where<InvoiceHeader>((System.Linq.Expressions.Expression<Func<InvoiceHeader, bool>>) (InvH => InvH.CustomerNumber == CustNumber && InvH.TransactionClosed == TransClosed && InvH.Cancelled == Cancelled)).Select<InvoiceHeader, string>((System.Linq.Expressions.Expression<Func<InvoiceHeader, string>>) (InvH => InvH.InvoiceNumber)).ToList<string>().Count > 0)
-          total = (double) melvinixDataContext.InvoiceHeaders.Where<InvoiceHeader>((System.Linq.Expressions.Expression<Func<InvoiceHeader, bool>>) (InvH => InvH.CustomerNumber == CustNumber && InvH.TransactionClosed == TransClosed && InvH.Cancelled == Cancelled)).Select<InvoiceHeader, double>((System.Linq.Expressions.Expression<Func<InvoiceHeader, double>>) (InvH => (double) InvH.Inclusive)).Sum();
+        if (melvinixDataContext.InvoiceHeaders.Where<InvoiceHeader>(InvH => InvH.CustomerNumber == CustNumber && InvH.TransactionClosed == TransClosed && InvH.Cancelled == Cancelled).Select<InvoiceHeader, string>(InvH => InvH.InvoiceNumber).ToList<string>().Count > 0)
+          total = melvinixDataContext.InvoiceHeaders.Where<InvoiceHeader>(InvH => InvH.CustomerNumber == CustNumber && InvH.TransactionClosed == TransClosed && InvH.Cancelled == Cancelled).Select<InvoiceHeader, double>(InvH => (double) InvH.Inclusive).Sum();
         return total;
       }
     }
@@ -27,8 +27,8 @@ namespace EldaRia
       using (MelvinixDataContext melvinixDataContext = new MelvinixDataContext())
       {
         double total = 0.0;
-        if (melvinixDataContext.InvoiceHeaders.Where<InvoiceHeader>((System.Linq.Expressions.Expression<Func<InvoiceHeader, bool>>) (InvH => InvH.CustomerNumber == CustNumber)).Select<InvoiceHeader, string>((System.Linq.Expressions.Expression<Func<InvoiceHeader, string>>) (InvH => InvH.InvoiceNumber)).ToList<string>().Count > 0)
-          total = (double) melvinixDataContext.InvoiceHeaders.Where<InvoiceHeader>((System.Linq.Expressions.Expression<Func<InvoiceHeader, bool>>) (InvH => InvH.CustomerNumber == CustNumber)).Select<InvoiceHeader, double>((System.Linq.Expressions.Expression<Func<InvoiceHeader, double>>) (InvH => (double) InvH.Inclusive)).Sum();
+        if (melvinixDataContext.InvoiceHeaders.Where<InvoiceHeader>(InvH => InvH.CustomerNumber == CustNumber).Select<InvoiceHeader, string>(InvH => InvH.InvoiceNumber).ToList<string>().Count > 0)
+          total = melvinixDataContext.InvoiceHeaders.Where<InvoiceHeader>(InvH => InvH.CustomerNumber == CustNumber).Select<InvoiceHeader, double>(InvH => (double) InvH.Inclusive).Sum();
         return total;
       }
     }
@@ -38,8 +38,8 @@ namespace EldaRia
       using (MelvinixDataContext melvinixDataContext = new MelvinixDataContext())
       {
         double total = 0.0;
-        if (melvinixDataContext.CreditNoteHeaders.Where<CreditNoteHeader>((System.Linq.Expressions.Expression<Func<CreditNoteHeader, bool>>) (CredH => CredH.CustomerNumber == CustNumber)).Select<CreditNoteHeader, string>((System.Linq.Expressions.Expression<Func<CreditNoteHeader, string>>) (CredH => CredH.CreditNoteNumber)).ToList<string>().Count > 0)
-          total = melvinixDataContext.CreditNoteHeaders.Where<CreditNoteHeader>((System.Linq.Expressions.Expression<Func<CreditNoteHeader, bool>>) (CredH => CredH.CustomerNumber == CustNumber)).Select<CreditNoteHeader, double>((System.Linq.Expressions.Expression<Func<CreditNoteHeader, double>>) (CredH => (double) CredH.Inclusive)).Sum();
+        if (melvinixDataContext.CreditNoteHeaders.Where<CreditNoteHeader>(CredH => CredH.CustomerNumber == CustNumber).Select<CreditNoteHeader, string>(CredH => CredH.CreditNoteNumber).ToList<string>().Count > 0)
+          total = melvinixDataContext.CreditNoteHeaders.Where<CreditNoteHeader>(CredH => CredH.CustomerNumber == CustNumber).Select<CreditNoteHeader, double>(CredH => (double) CredH.Inclusive).Sum();
         return total;
       }
     }
@@ -49,8 +49,8 @@ namespace EldaRia
       using (MelvinixDataContext melvinixDataContext = new MelvinixDataContext())
       {
         double total = 0.0;
-        if (melvinixDataContext.QuoteHeaders.Where<QuoteHeader>((System.Linq.Expressions.Expression<Func<QuoteHeader, bool>>) (QuoteH => QuoteH.CustomerNumber == CustNumber)).Select<QuoteHeader, string>((System.Linq.Expressions.Expression<Func<QuoteHeader, string>>) (QuoteH => QuoteH.QuoteNumber)).ToList<string>().Count > 0)
-          total = (double) melvinixDataContext.QuoteHeaders.Where<QuoteHeader>((System.Linq.Expressions.Expression<Func<QuoteHeader, bool>>) (QuoteH => QuoteH.CustomerNumber == CustNumber)).Select<QuoteHeader, double>((System.Linq.Expressions.Expression<Func<QuoteHeader, double>>) (QuoteH => (double) QuoteH.Inclusive)).Sum();
+        if (melvinixDataContext.QuoteHeaders.Where<QuoteHeader>(QuoteH => QuoteH.CustomerNumber == CustNumber).Select<QuoteHeader, string>(QuoteH => QuoteH.QuoteNumber).ToList<string>().Count > 0)
+          total = melvinixDataContext.QuoteHeaders.Where<QuoteHeader>(QuoteH => QuoteH.CustomerNumber == CustNumber).Select<QuoteHeader, double>(QuoteH => (double) QuoteH.Inclusive).Sum();
         return total;
       }
     }
@@ -60,8 +60,8 @@ namespace EldaRia
       using (MelvinixDataContext melvinixDataContext = new MelvinixDataContext())
       {
         double total = 0.0;
-        if (melvinixDataContext.InventoryBackOrders.Where<InventoryBackOrder>((System.Linq.Expressions.Expression<Func<InventoryBackOrder, bool>>) (BackOrderH => BackOrderH.CustomerNumber == CustNumber)).Select<InventoryBackOrder, string>((System.Linq.Expressions.Expression<Func<InventoryBackOrder, string>>) (BackOrderH => BackOrderH.BONumber)).ToList<string>().Count > 0)
-          total = melvinixDataContext.InventoryBackOrders.Where<InventoryBackOrder>((System.Linq.Expressions.Expression<Func<InventoryBackOrder, bool>>) (BackOrderH => BackOrderH.CustomerNumber == CustNumber)).Select<InventoryBackOrder, double>((System.Linq.Expressions.Expression<Func<InventoryBackOrder, double>>) (BackOrderH => (double) BackOrderH.Inclusive)).Sum();
+        if (melvinixDataContext.InventoryBackOrders.Where<InventoryBackOrder>(BackOrderH => BackOrderH.CustomerNumber == CustNumber).Select<InventoryBackOrder, string>(BackOrderH => BackOrderH.BONumber).ToList<string>().Count > 0)
+          total = melvinixDataContext.InventoryBackOrders.Where<InventoryBackOrder>(BackOrderH => BackOrderH.CustomerNumber == CustNumber).Select<InventoryBackOrder, double>(BackOrderH => (double) BackOrderH.Inclusive).Sum();
         return total;
       }
     }
@@ -73,7 +73,7 @@ namespace EldaRia
       try
       {
         using (MelvinixDataContext melvinixDataContext = new MelvinixDataContext())
-          return melvinixDataContext.InvoiceHeaders.Where<InvoiceHeader>((System.Linq.Expressions.Expression<Func<InvoiceHeader, bool>>) (CustInfo => CustInfo.InvoiceNumber == InvoiceNumber)).Select<InvoiceHeader, string>((System.Linq.Expressions.Expression<Func<InvoiceHeader, string>>) (CustInfo => CustInfo.OrderNumber)).FirstOrDefault<string>();
+          return melvinixDataContext.InvoiceHeaders.Where<InvoiceHeader>(CustInfo => CustInfo.InvoiceNumber == InvoiceNumber).Select<InvoiceHeader, string>(CustInfo => CustInfo.OrderNumber).FirstOrDefault<string>();
       }
       catch (Exception ex)
       {
@@ -88,7 +88,7 @@ namespace EldaRia
       {
         // The data context is not disposed here, so the returned entity stays attached to it and
         // can still load related data.
-        return new MelvinixDataContext().CreditExchangeHeaders.Where<CreditExchangeHeader>((System.Linq.Expressions.Expression<Func<CreditExchangeHeader, bool>>) (CredExchH => CredExchH.CreditExchangeNumber == CreditExchangeNumber)).FirstOrDefault<CreditExchangeHeader>();
+        return new MelvinixDataContext().CreditExchangeHeaders.Where<CreditExchangeHeader>(CredExchH => CredExchH.CreditExchangeNumber == CreditExchangeNumber).FirstOrDefault<CreditExchangeHeader>();
       }
       catch (Exception ex)
       {
@@ -103,7 +103,7 @@ namespace EldaRia
         // Both ends of the date range are included. A DateTo with no time part leaves out records
         // later on that day.
         using (MelvinixDataContext melvinixDataContext = new MelvinixDataContext())
-          return melvinixDataContext.CreditExchangeHeaders.Where<CreditExchangeHeader>((System.Linq.Expressions.Expression<Func<CreditExchangeHeader, bool>>) (CredExchH => CredExchH.CreditExchangeDate >= (DateTime?) DateFrom && CredExchH.CreditExchangeDate <= (DateTime?) DateTo)).ToList<CreditExchangeHeader>();
+          return melvinixDataContext.CreditExchangeHeaders.Where<CreditExchangeHeader>(CredExchH => CredExchH.CreditExchangeDate >= (DateTime?) DateFrom && CredExchH.CreditExchangeDate <= (DateTime?) DateTo).ToList<CreditExchangeHeader>();
       }
       catch (Exception ex)
       {
@@ -116,7 +116,7 @@ namespace EldaRia
       try
       {
         using (MelvinixDataContext melvinixDataContext = new MelvinixDataContext())
-          return melvinixDataContext.CreditExchangeHeaders.Where<CreditExchangeHeader>((System.Linq.Expressions.Expression<Func<CreditExchangeHeader, bool>>) (CredExchH => CredExchH.CreditExchangeDate >= (DateTime?) DateFrom && CredExchH.CreditExchangeDate <= (DateTime?) DateTo && CredExchH.Salesman == Salesperson)).ToList<CreditExchangeHeader>();
+          return melvinixDataContext.CreditExchangeHeaders.Where<CreditExchangeHeader>(CredExchH => CredExchH.CreditExchangeDate >= (DateTime?) DateFrom && CredExchH.CreditExchangeDate <= (DateTime?) DateTo && CredExchH.Salesman == Salesperson).ToList<CreditExchangeHeader>();
       }
       catch (Exception ex)
       {
@@ -129,7 +129,7 @@ namespace EldaRia
       try
       {
         using (MelvinixDataContext melvinixDataContext = new MelvinixDataContext())
-          return melvinixDataContext.CreditExchangeHeaders.Where<CreditExchangeHeader>((System.Linq.Expressions.Expression<Func<CreditExchangeHeader, bool>>) (CredExchH => CredExchH.CreditExchangeDate >= (DateTime?) DateFrom && CredExchH.CreditExchangeDate <= (DateTime?) DateTo && CredExchH.Salesman == Salesperson && CredExchH.UserName == UserName)).ToList<CreditExchangeHeader>();
+          return melvinixDataContext.CreditExchangeHeaders.Where<CreditExchangeHeader>(CredExchH => CredExchH.CreditExchangeDate >= (DateTime?) DateFrom && CredExchH.CreditExchangeDate <= (DateTime?) DateTo && CredExchH.Salesman == Salesperson && CredExchH.UserName == UserName).ToList<CreditExchangeHeader>();
       }
       catch (Exception ex)
       {
@@ -142,7 +142,7 @@ namespace EldaRia
       try
       {
         using (MelvinixDataContext melvinixDataContext = new MelvinixDataContext())
-          return melvinixDataContext.CreditExchangeHeaders.Where<CreditExchangeHeader>((System.Linq.Expressions.Expression<Func<CreditExchangeHeader, bool>>) (CredExchH => CredExchH.CreditExchangeDate >= (DateTime?) DateFrom && CredExchH.CreditExchangeDate <= (DateTime?) DateTo && CredExchH.UserName == UserName)).ToList<CreditExchangeHeader>();
+          return melvinixDataContext.CreditExchangeHeaders.Where<CreditExchangeHeader>(CredExchH => CredExchH.CreditExchangeDate >= (DateTime?) DateFrom && CredExchH.CreditExchangeDate <= (DateTime?) DateTo && CredExchH.UserName == UserName).ToList<CreditExchangeHeader>();
       }
       catch (Exception ex)
       {
@@ -155,7 +155,7 @@ namespace EldaRia
       try
       {
         using (MelvinixDataContext melvinixDataContext = new MelvinixDataContext())
-          return melvinixDataContext.CreditExchangeHeaders.Where<CreditExchangeHeader>((System.Linq.Expressions.Expression<Func<CreditExchangeHeader, bool>>) (CredExchH => CredExchH.Salesman == Salesperson)).ToList<CreditExchangeHeader>();
+          return melvinixDataContext.CreditExchangeHeaders.Where<CreditExchangeHeader>(CredExchH => CredExchH.Salesman == Salesperson).ToList<CreditExchangeHeader>();
       }
       catch (Exception ex)
       {
@@ -171,7 +171,7 @@ namespace EldaRia
         using (MelvinixDataContext melvinixDataContext = new MelvinixDataContext())
         {
           // Throws when no header has this number, since the result is used without a null check.
-          CreditExchangeHeader exchangeHeader = melvinixDataContext.CreditExchangeHeaders.Where<CreditExchangeHeader>((System.Linq.Expressions.Expression<Func<CreditExchangeHeader, bool>>) (CredExchH => CredExchH.CreditExchangeNumber == CreditExchangeNumber)).FirstOrDefault<CreditExchangeHeader>();
+          CreditExchangeHeader exchangeHeader = melvinixDataContext.CreditExchangeHeaders.Where<CreditExchangeHeader>(CredExchH => CredExchH.CreditExchangeNumber == CreditExchangeNumber).FirstOrDefault<CreditExchangeHeader>();
           exchangeHeader.ExclusiveCred = ExclusiveCred;
           exchangeHeader.VATCred = VATCred;
           exchangeHeader.InclusiveCred = InclusiveCred;
@@ -239,7 +239,7 @@ namespace EldaRia
         {
           // Adds to the first invoice line with this part number. If the invoice has the same part
           // on several lines, the others are not touched; if none match, this throws.
-          InvoiceLine invoiceLine = melvinixDataContext.InvoiceLines.Where<InvoiceLine>((System.Linq.Expressions.Expression<Func<InvoiceLine, bool>>) (Inv => Inv.PartNumber == ItemCode && Inv.InvoiceNumber == InvoiceNumber)).FirstOrDefault<InvoiceLine>();
+          InvoiceLine invoiceLine = melvinixDataContext.InvoiceLines.Where<InvoiceLine>(Inv => Inv.PartNumber == ItemCode && Inv.InvoiceNumber == InvoiceNumber).FirstOrDefault<InvoiceLine>();
           invoiceLine.CreditQty += (decimal) CredQty;
           melvinixDataContext.SubmitChanges();
         }
@@ -348,7 +348,7 @@ namespace EldaRia
           // Lines are grouped by exchange number and TAX rate, but only the first group is
           // returned, so when lines carry different TAX rates the totals cover one rate only.
           // Returns null when the exchange has no credit lines.
-          return melvinixDataContext.CreditExchangeCreditLines.Where<CreditExchangeCreditLine>((System.Linq.Expressions.Expression<Func<CreditExchangeCreditLine, bool>>) (ExchangeCreditLines => ExchangeCreditLines.CreditExchangeNumber == CreditExchangeNumber)).GroupBy(ExchangeCreditLines => new
+          return melvinixDataContext.CreditExchangeCreditLines.Where<CreditExchangeCreditLine>(ExchangeCreditLines => ExchangeCreditLines.CreditExchangeNumber == CreditExchangeNumber).GroupBy(ExchangeCreditLines => new
           {
             CreditExchangeNumber = ExchangeCreditLines.CreditExchangeNumber,
             TAX = ExchangeCreditLines.TAX
@@ -454,7 +454,7 @@ namespace EldaRia
           // Uses the one VAT percentage from FinancialDLLinq for every line, not each line's TAX.
           // Grouping by exchange number alone gives at most one group, so this returns null when
           // the exchange has no invoice lines.
-          return melvinixDataContext.CreditExchangeInvoiceLines.Where<CreditExchangeInvoiceLine>((System.Linq.Expressions.Expression<Func<CreditExchangeInvoiceLine, bool>>) (ExchangeInvLines => ExchangeInvLines.CreditExchangeNumber == CreditExchangeNumber)).GroupBy(ExchangeInvLines => new
+          return melvinixDataContext.CreditExchangeInvoiceLines.Where<CreditExchangeInvoiceLine>(ExchangeInvLines => ExchangeInvLines.CreditExchangeNumber == CreditExchangeNumber).GroupBy(ExchangeInvLines => new
           {
             CreditExchangeNumber = ExchangeInvLines.CreditExchangeNumber
           }).Select(ExchangeInvoiceLinesGRP => new TransactionsDLLinq.ExclVATInl()
