@@ -254,8 +254,8 @@ namespace EldaRia
         /// <summary>
         /// Returns the header fields of the invoice with this number, or null when none matches,
         /// since FirstOrDefault yields null for a reference type. The projection runs in SQL, so
-        /// only these columns are fetched. The casts to DateTime and bool need ClosedDate, NoVat
-        /// and IsWholesale to be non-null on the matching row. If any of them is NULL,
+        /// only these columns are fetched. ClosedDate is cast to DateTime and NoVat and IsWholesale
+        /// are read as bool, so all three must be non-null on the matching row. If any is NULL,
         /// materialising the row throws and the exception is rethrown to the caller.
         /// </summary>
         public static CreditExchangeInvoiceInfo GetCredExchCustInfo(String InvoiceNumber)
@@ -283,9 +283,9 @@ namespace EldaRia
                            ,
                            SalesPerson = CustInfo.Salesman
                            ,
-                           VAT = (bool)CustInfo.NoVat
+                           VAT = CustInfo.NoVat
                            ,
-                           IsWholesale = (bool)CustInfo.IsWholesale
+                           IsWholesale = CustInfo.IsWholesale
                            ,
                            CustNumber = CustInfo.CustomerNumber
                            ,
@@ -459,7 +459,7 @@ namespace EldaRia
                            Warehouse = InvoiceLineInfo.Warehouse,
                            CreditQty = (double)InvoiceLineInfo.CreditQty,
                            Serialnumber = InvoiceLineInfo.Serialnumber,
-                           TAX = (double)InvoiceLineInfo.TAX
+                           TAX = InvoiceLineInfo.TAX
 
                        }).ToList();
 
@@ -656,11 +656,11 @@ namespace EldaRia
                         // Each .Value throws if its column is NULL. That happens before
                         // PaymentType is assigned, and the empty catch absorbs it, so the method
                         // then returns CASH.
-                        Cash = (double)PaymentInfo.Cash.Value;
-                        Cheque = (double)PaymentInfo.Cheque.Value;
-                        CCard = (double)PaymentInfo.CreditCard.Value;
-                        Voucher = (double)PaymentInfo.Voucher.Value;
-                        BTR = (double)PaymentInfo.BankTransfer.Value;
+                        Cash = PaymentInfo.Cash.Value;
+                        Cheque = PaymentInfo.Cheque.Value;
+                        CCard = PaymentInfo.CreditCard.Value;
+                        Voucher = PaymentInfo.Voucher.Value;
+                        BTR = PaymentInfo.BankTransfer.Value;
 
                         if (PaymentInfo.Payment_Type == "Account")
                         {
@@ -1198,9 +1198,9 @@ namespace EldaRia
 
 
 
-                    SumAmount = Convert.ToDouble(dbAdapter.InvoiceHeaders
+                    SumAmount = dbAdapter.InvoiceHeaders
                           .Where(IH => IH.CustomerNumber == CustomerNumber && IH.CustPaidInFull == 0 && IH.TransactionClosed == true && IH.Cancelled == false)
-                        .Select(IH => (double)IH.Inclusive).Sum());
+                        .Select(IH => (double)IH.Inclusive).Sum();
                 }
             }
             catch (Exception ex)
