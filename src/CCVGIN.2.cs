@@ -36,11 +36,11 @@ namespace EldaRia
                 {
                     cnn.Open();
 
-                    string test = "INSERT INTO CCVLine  (CCVNumber, PartNumber,Description,POQty,GRVQty, UnitPrice,";
-                    test = test + " Warehouse, InventoryType) VALUES (@CCVNumber, @ItemCode, ";
-                    test = test + "@Description, @POQty, @GRVQty, @Price, @Warehouse, @Type)";
+                    string sqlText = "INSERT INTO CCVLine  (CCVNumber, PartNumber,Description,POQty,GRVQty, UnitPrice,";
+                    sqlText = sqlText + " Warehouse, InventoryType) VALUES (@CCVNumber, @ItemCode, ";
+                    sqlText = sqlText + "@Description, @POQty, @GRVQty, @Price, @Warehouse, @Type)";
 
-                    SqlCommand cmd = new SqlCommand(test, cnn);
+                    SqlCommand cmd = new SqlCommand(sqlText, cnn);
                     cmd.CommandType = CommandType.Text;
                     // A null string argument is stored as an empty string, never as NULL. Lookups
                     // that pass null therefore match rows stored with an empty value.
@@ -83,14 +83,14 @@ namespace EldaRia
                    {
                        cnn.Open();
 
-                       string test = "INSERT INTO CCVLine  (CCVNumber, PartNumber,Description,GRVQty, Quantity, UnitPrice, Total,";
-                       test = test + " Warehouse,GINNumber,Dispatched,Received, InventoryType,POQty, SerialNumber ) VALUES (@CCVNumber, @ItemCode, ";
+                       string sqlText = "INSERT INTO CCVLine  (CCVNumber, PartNumber,Description,GRVQty, Quantity, UnitPrice, Total,";
+                       sqlText = sqlText + " Warehouse,GINNumber,Dispatched,Received, InventoryType,POQty, SerialNumber ) VALUES (@CCVNumber, @ItemCode, ";
                        // GINNumber starts empty and both the Dispatched and Received flags start
                        // at 0. CCVLineUpdateDispatched and CCVLineUpdateReceived later set these
                        // flags to 1.
-                       test = test + "@Description, 0,1,@Price,@Total,@Warehouse,'',0,0,@Type,0,@SerialNumber)";
+                       sqlText = sqlText + "@Description, 0,1,@Price,@Total,@Warehouse,'',0,0,@Type,0,@SerialNumber)";
 
-                       SqlCommand cmd = new SqlCommand(test, cnn);
+                       SqlCommand cmd = new SqlCommand(sqlText, cnn);
                        cmd.CommandType = CommandType.Text;
                        cmd.Parameters.AddWithValue("@CCVNumber", CCVNumber ?? "");
                        cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
@@ -299,10 +299,10 @@ namespace EldaRia
                     // There is no column list, so the values must match the CCVSerials column
                     // order exactly: part, warehouse, serial, document, FARegID. Adding or
                     // reordering columns in the table breaks this insert.
-                    string test = "INSERT INTO CCVSerials VALUES (@ItemCode, @Warehouse, @SerialNumber";
-                    test = test + ", @CCVNumber, @FARegID)";
+                    string sqlText = "INSERT INTO CCVSerials VALUES (@ItemCode, @Warehouse, @SerialNumber";
+                    sqlText = sqlText + ", @CCVNumber, @FARegID)";
 
-                    SqlCommand cmd = new SqlCommand(test, cnn);
+                    SqlCommand cmd = new SqlCommand(sqlText, cnn);
                     cmd.CommandType = CommandType.Text;
                     cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
                     cmd.Parameters.AddWithValue("@Warehouse", Warehouse ?? "");
@@ -337,8 +337,8 @@ namespace EldaRia
                    {
                        cnn.Open();
 
-                       string test = "SELECT PartNumber FROM CCVLine WHERE  CCVNumber = @CCVNumber AND PartNumber = @ItemCode";
-                       SqlCommand cmd = new SqlCommand(test, cnn);
+                       string sqlText = "SELECT PartNumber FROM CCVLine WHERE  CCVNumber = @CCVNumber AND PartNumber = @ItemCode";
+                       SqlCommand cmd = new SqlCommand(sqlText, cnn);
                        cmd.CommandType = CommandType.Text;
                        cmd.Parameters.AddWithValue("@CCVNumber", CCVNumber ?? "");
                        cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
@@ -379,8 +379,8 @@ namespace EldaRia
                    {
                        cnn.Open();
 
-                       string test = "SELECT PartNumber FROM CCVSerials WHERE  CCVNumber = @CCVNumber AND PartNumber = @ItemCode AND SerialNumber = @SerialNumber";
-                       SqlCommand cmd = new SqlCommand(test, cnn);
+                       string sqlText = "SELECT PartNumber FROM CCVSerials WHERE  CCVNumber = @CCVNumber AND PartNumber = @ItemCode AND SerialNumber = @SerialNumber";
+                       SqlCommand cmd = new SqlCommand(sqlText, cnn);
                        cmd.CommandType = CommandType.Text;
                        cmd.Parameters.AddWithValue("@CCVNumber", CCVNumber ?? "");
                        cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? "");
