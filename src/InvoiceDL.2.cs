@@ -300,7 +300,7 @@ namespace EldaRia
         /// </summary>
         public static double GetInvoiceInclusive(string InvoiceNumber)
         {
-            double strAccNo = 0;
+            double inclusive = 0;
 
             ConfigurationManager.RefreshSection("connectionStrings");
 
@@ -324,7 +324,7 @@ namespace EldaRia
                     {
                         // The value goes through a string, so parsing follows the current
                         // culture's decimal separator.
-                        strAccNo = Convert.ToDouble(rdr.GetValue(0).ToString());
+                        inclusive = Convert.ToDouble(rdr.GetValue(0).ToString());
 
                     }
 
@@ -335,7 +335,7 @@ namespace EldaRia
             {
               
             }
-            return strAccNo;
+            return inclusive;
 
         }
 
@@ -624,7 +624,7 @@ namespace EldaRia
         /// </summary>
         public static string GetInvoiceSalesPerson(string InvoiceNumber)
         {
-            string strAccNo = "";
+            string salesPerson = "";
 
 
             ConfigurationManager.RefreshSection("connectionStrings");
@@ -647,7 +647,7 @@ namespace EldaRia
                     SqlDataReader rdr = cmd.ExecuteReader();
                     while (rdr.Read())
                     {
-                        strAccNo = rdr.GetValue(0).ToString();
+                        salesPerson = rdr.GetValue(0).ToString();
 
                     }
 
@@ -659,7 +659,7 @@ namespace EldaRia
             {
               
             }
-            return strAccNo;
+            return salesPerson;
 
         }
 
@@ -1340,7 +1340,7 @@ namespace EldaRia
 
         public static string GetReceiptTermsCond()
         {
-            string strAccNo = "";
+            string termsText = "";
 
             ConfigurationManager.RefreshSection("connectionStrings");
 
@@ -1363,7 +1363,7 @@ namespace EldaRia
                     SqlDataReader rdr = cmd.ExecuteReader();
                     while (rdr.Read())
                     {
-                        strAccNo = rdr.GetValue(0).ToString();
+                        termsText = rdr.GetValue(0).ToString();
 
                     }
 
@@ -1375,7 +1375,7 @@ namespace EldaRia
                
             }
 
-            return strAccNo;
+            return termsText;
 
         }
 
