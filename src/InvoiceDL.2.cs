@@ -886,7 +886,7 @@ namespace EldaRia
                                     if (!isWholesale)
                                     {
                                         //calc and remove vat
-                                        double vatAmt = calcInvAmt * Convert.ToDouble(VATRate) / 100;
+                                        double vatAmt = calcInvAmt * VATRate / 100;
                                         calcInvAmt = calcInvAmt - vatAmt;
                                        
                                     }
@@ -1044,7 +1044,7 @@ namespace EldaRia
                             if (!isWholesale)
                             {
                                 //calc and remove vat
-                                double vatAmt = calcInvAmt * Convert.ToDouble(VATRate) / 100;
+                                double vatAmt = calcInvAmt * VATRate / 100;
                                 calcInvAmt = calcInvAmt - vatAmt;
 
                             }
