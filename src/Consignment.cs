@@ -126,7 +126,7 @@ namespace EldaRia
         /// </summary>
         public static string GetItemSupplierNumber(string itemCode, SqlConnection externalConn = null)
         {
-            string str = "";
+            string supplierNumber = "";
             SqlConnection conn = externalConn;
             bool opened = false;
             try
@@ -147,7 +147,7 @@ namespace EldaRia
                     {
                         while (reader.Read())
                         {
-                            str = reader.GetString(0);
+                            supplierNumber = reader.GetString(0);
                         }
                     }
                 }
@@ -160,7 +160,7 @@ namespace EldaRia
             {
                 if (opened && conn != null) conn.Dispose();
             }
-            return str;
+            return supplierNumber;
         }
 
         /// <summary>
@@ -361,9 +361,9 @@ namespace EldaRia
         public static List<ConsignmentReport> GetConsignmentUsageInfoNew(string SupplierNumber, DocType DT, bool Paid)
         {
             List<ConsignmentReport> list = new List<ConsignmentReport>();
-            List<TaxType> list2 = new List<TaxType>();
+            List<TaxType> taxTypes = new List<TaxType>();
             // The session tax types are read once and passed to each per-item tax lookup below.
-            list2 = AppSession.TaxTypes;
+            taxTypes = AppSession.TaxTypes;
 
             try
             {
@@ -420,7 +420,7 @@ namespace EldaRia
                             // because it needs the tax lookup.
                             foreach (ConsignmentReport x in list)
                             {
-                                double TAX = (double)InventoryDLLINQ.GetItemTAXPercentage(x.Itemcode, list2);
+                                double TAX = (double)InventoryDLLINQ.GetItemTAXPercentage(x.Itemcode, taxTypes);
                                 // When the item is taxed, tax is first removed from the selling
                                 // price. With selling price 115, tax 15 and cost 80, the price
                                 // before tax is 100 and the markup is (100-80)/80*100 = 25.00.
@@ -452,8 +452,8 @@ namespace EldaRia
         public static List<ConsignmentReport> GetConsignmentUsageInfoLinesNew(string ConsInvNumber)
         {
             List<ConsignmentReport> list = new List<ConsignmentReport>();
-            List<TaxType> list2 = new List<TaxType>();
-            list2 = AppSession.TaxTypes;
+            List<TaxType> taxTypes = new List<TaxType>();
+            taxTypes = AppSession.TaxTypes;
 
             try
             {
@@ -495,7 +495,7 @@ namespace EldaRia
                     // tax when tax applies.
                     foreach (ConsignmentReport x in list)
                     {
-                        double TAX = (double)InventoryDLLINQ.GetItemTAXPercentage(x.Itemcode, list2);
+                        double TAX = (double)InventoryDLLINQ.GetItemTAXPercentage(x.Itemcode, taxTypes);
                         x.CurrentMarkUp = TAX > 0 ? Math.Round((((x.CurrentSelling / ((TAX / 100) + 1)) - Convert.ToDouble(x.ItemCost)) / Convert.ToDouble(x.ItemCost) * 100), 2) :
                             Math.Round(((x.CurrentSelling - Convert.ToDouble(x.ItemCost)) / Convert.ToDouble(x.ItemCost) * 100), 2);
                         x.UnitCost = Math.Round(x.UnitCost, 2);
