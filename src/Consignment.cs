@@ -192,7 +192,7 @@ namespace EldaRia
                                     {
                                         PartNumber = C.PartNumber,
                                         ConsOHQty = I.ConsOHQty,
-                                        LastReceivedCost = (double)C.UnitCostPrice
+                                        LastReceivedCost = C.UnitCostPrice
                                     }).ToList();
 
                     // The grouping runs in memory after ToList and keeps the first row per part as
@@ -426,8 +426,8 @@ namespace EldaRia
                                 // before tax is 100 and the markup is (100-80)/80*100 = 25.00.
                                 // Untaxed items use (selling price - cost)/cost*100. A cost of 0
                                 // gives infinity or NaN.
-                                x.CurrentMarkUp = TAX > 0 ? Math.Round((((x.CurrentSelling / ((TAX / 100) + 1)) - Convert.ToDouble(x.ItemCost)) / Convert.ToDouble(x.ItemCost) * 100), 2) :
-                                    Math.Round(((x.CurrentSelling - Convert.ToDouble(x.ItemCost)) / Convert.ToDouble(x.ItemCost) * 100), 2);
+                                x.CurrentMarkUp = TAX > 0 ? Math.Round((((x.CurrentSelling / ((TAX / 100) + 1)) - x.ItemCost) / x.ItemCost * 100), 2) :
+                                    Math.Round(((x.CurrentSelling - x.ItemCost) / x.ItemCost * 100), 2);
                                 // UnitCost is rounded to two places only now, after the query has
                                 // used the full value.
                                 x.UnitCost = Math.Round(x.UnitCost, 2);
@@ -496,8 +496,8 @@ namespace EldaRia
                     foreach (ConsignmentReport x in list)
                     {
                         double TAX = (double)InventoryDLLINQ.GetItemTAXPercentage(x.Itemcode, taxTypes);
-                        x.CurrentMarkUp = TAX > 0 ? Math.Round((((x.CurrentSelling / ((TAX / 100) + 1)) - Convert.ToDouble(x.ItemCost)) / Convert.ToDouble(x.ItemCost) * 100), 2) :
-                            Math.Round(((x.CurrentSelling - Convert.ToDouble(x.ItemCost)) / Convert.ToDouble(x.ItemCost) * 100), 2);
+                        x.CurrentMarkUp = TAX > 0 ? Math.Round((((x.CurrentSelling / ((TAX / 100) + 1)) - x.ItemCost) / x.ItemCost * 100), 2) :
+                            Math.Round(((x.CurrentSelling - x.ItemCost) / x.ItemCost * 100), 2);
                         x.UnitCost = Math.Round(x.UnitCost, 2);
                     }
                 }
