@@ -32,10 +32,10 @@ namespace EldaRia
                 {
                     conn.Open();
                     string sqlsc = "DELETE FROM Consignments WHERE DocumentNo = @DocumentNo";
-                    SqlCommand nd = new SqlCommand(sqlsc, conn);
-                    nd.CommandType = CommandType.Text;
-                    nd.Parameters.AddWithValue("@DocumentNo", InvoiceNo ?? string.Empty);
-                    nd.ExecuteNonQuery();
+                    SqlCommand cmd = new SqlCommand(sqlsc, conn);
+                    cmd.CommandType = CommandType.Text;
+                    cmd.Parameters.AddWithValue("@DocumentNo", InvoiceNo ?? string.Empty);
+                    cmd.ExecuteNonQuery();
                     conn.Close();
                 }
             }
@@ -69,12 +69,12 @@ namespace EldaRia
                     conn.Open();
                     string sqlsc = "UPDATE InvoiceLine SET IsConsignment = @IsConsignment " +
                                    "WHERE PartNumber = @PartNumber AND InvoiceNumber = @InvoiceNumber";
-                    SqlCommand nd = new SqlCommand(sqlsc, conn);
-                    nd.CommandType = CommandType.Text;
-                    nd.Parameters.AddWithValue("@IsConsignment", IsConsignment);
-                    nd.Parameters.AddWithValue("@PartNumber", PNumber ?? string.Empty);
-                    nd.Parameters.AddWithValue("@InvoiceNumber", InvoiceNumber ?? string.Empty);
-                    nd.ExecuteNonQuery();
+                    SqlCommand cmd = new SqlCommand(sqlsc, conn);
+                    cmd.CommandType = CommandType.Text;
+                    cmd.Parameters.AddWithValue("@IsConsignment", IsConsignment);
+                    cmd.Parameters.AddWithValue("@PartNumber", PNumber ?? string.Empty);
+                    cmd.Parameters.AddWithValue("@InvoiceNumber", InvoiceNumber ?? string.Empty);
+                    cmd.ExecuteNonQuery();
                     conn.Close();
                 }
             }
@@ -103,13 +103,13 @@ namespace EldaRia
                     string sqlsc = "UPDATE InvoiceLine " +
                                    "SET InvQty = @InvQty , ConsQty = @ConsQty " +
                                    "WHERE PartNumber = @PartNumber AND InvoiceNumber = @InvoiceNumber";
-                    SqlCommand nd = new SqlCommand(sqlsc, conn);
-                    nd.CommandType = CommandType.Text;
-                    nd.Parameters.AddWithValue("@InvQty", InvQty);
-                    nd.Parameters.AddWithValue("@ConsQty", ConsQty);
-                    nd.Parameters.AddWithValue("@PartNumber", PNumber ?? string.Empty);
-                    nd.Parameters.AddWithValue("@InvoiceNumber", InvoiceNumber ?? string.Empty);
-                    nd.ExecuteNonQuery();
+                    SqlCommand cmd = new SqlCommand(sqlsc, conn);
+                    cmd.CommandType = CommandType.Text;
+                    cmd.Parameters.AddWithValue("@InvQty", InvQty);
+                    cmd.Parameters.AddWithValue("@ConsQty", ConsQty);
+                    cmd.Parameters.AddWithValue("@PartNumber", PNumber ?? string.Empty);
+                    cmd.Parameters.AddWithValue("@InvoiceNumber", InvoiceNumber ?? string.Empty);
+                    cmd.ExecuteNonQuery();
                     conn.Close();
                 }
             }
@@ -135,13 +135,13 @@ namespace EldaRia
                 {
                     conn.Open();
                     // Create a SqlCommand object and pass the constructor the connection string and the query string.
-                    string joinsc = "SELECT IsConsignment " + "FROM InvoiceLine " +
+                    string sqlsc = "SELECT IsConsignment " + "FROM InvoiceLine " +
                                                               "WHERE  InvoiceNumber = @InvoiceNumber AND PartNumber  = @PartNumber";
-                    SqlCommand nd = new SqlCommand(joinsc, conn);
-                    nd.CommandType = CommandType.Text;
-                    nd.Parameters.AddWithValue("@InvoiceNumber", InvoiceNumber ?? string.Empty);
-                    nd.Parameters.AddWithValue("@PartNumber", ItemCode ?? string.Empty);
-                    SqlDataReader rd = nd.ExecuteReader();
+                    SqlCommand cmd = new SqlCommand(sqlsc, conn);
+                    cmd.CommandType = CommandType.Text;
+                    cmd.Parameters.AddWithValue("@InvoiceNumber", InvoiceNumber ?? string.Empty);
+                    cmd.Parameters.AddWithValue("@PartNumber", ItemCode ?? string.Empty);
+                    SqlDataReader rd = cmd.ExecuteReader();
                     // If there are several matching lines, the last one read decides; a NULL flag
                     // leaves the result false. SQL errors also give false.
                     while (rd.Read())
@@ -179,13 +179,13 @@ namespace EldaRia
                 {
                     conn.Open();
                     // Create a SqlCommand object and pass the constructor the connection string and the query string.
-                    string joinsc = "SELECT ConsQty " + "FROM InvoiceLine " +
+                    string sqlsc = "SELECT ConsQty " + "FROM InvoiceLine " +
                                                               "WHERE  InvoiceNumber = @InvoiceNumber AND PartNumber  = @PartNumber";
-                    SqlCommand nd = new SqlCommand(joinsc, conn);
-                    nd.CommandType = CommandType.Text;
-                    nd.Parameters.AddWithValue("@InvoiceNumber", InvoiceNumber ?? string.Empty);
-                    nd.Parameters.AddWithValue("@PartNumber", ItemCode ?? string.Empty);
-                    SqlDataReader rd = nd.ExecuteReader();
+                    SqlCommand cmd = new SqlCommand(sqlsc, conn);
+                    cmd.CommandType = CommandType.Text;
+                    cmd.Parameters.AddWithValue("@InvoiceNumber", InvoiceNumber ?? string.Empty);
+                    cmd.Parameters.AddWithValue("@PartNumber", ItemCode ?? string.Empty);
+                    SqlDataReader rd = cmd.ExecuteReader();
                     while (rd.Read())
                     {
                         ConsQty = Convert.ToDouble(rd.GetValue(0).ToString());
@@ -218,13 +218,13 @@ namespace EldaRia
                 {
                     conn.Open();
                     // Create a SqlCommand object and pass the constructor the connection string and the query string.
-                    string joinsc = "SELECT InvQty " + "FROM InvoiceLine " +
+                    string sqlsc = "SELECT InvQty " + "FROM InvoiceLine " +
                                                               "WHERE  InvoiceNumber = @InvoiceNumber AND PartNumber  = @PartNumber";
-                    SqlCommand nd = new SqlCommand(joinsc, conn);
-                    nd.CommandType = CommandType.Text;
-                    nd.Parameters.AddWithValue("@InvoiceNumber", InvoiceNumber ?? string.Empty);
-                    nd.Parameters.AddWithValue("@PartNumber", ItemCode ?? string.Empty);
-                    SqlDataReader rd = nd.ExecuteReader();
+                    SqlCommand cmd = new SqlCommand(sqlsc, conn);
+                    cmd.CommandType = CommandType.Text;
+                    cmd.Parameters.AddWithValue("@InvoiceNumber", InvoiceNumber ?? string.Empty);
+                    cmd.Parameters.AddWithValue("@PartNumber", ItemCode ?? string.Empty);
+                    SqlDataReader rd = cmd.ExecuteReader();
                     while (rd.Read())
                     {
                         // As with ConsQty, a NULL InvQty throws FormatException here; only a
@@ -256,13 +256,13 @@ namespace EldaRia
                     // TransQty of zero makes SQL Server raise a divide-by-zero error; that
                     // SqlException is swallowed and 0 is returned. If more than one row matches,
                     // the last one read wins.
-                    string joinsc = "SELECT InvCost/TransQty FROM Consignments " + "WHERE  DocumentNo = @DocumentNo AND PartNumber  = @PartNumber " +
+                    string sqlsc = "SELECT InvCost/TransQty FROM Consignments " + "WHERE  DocumentNo = @DocumentNo AND PartNumber  = @PartNumber " +
                                                                                     "AND DocType = 'INVOICE'";
-                    SqlCommand nd = new SqlCommand(joinsc, conn);
-                    nd.CommandType = CommandType.Text;
-                    nd.Parameters.AddWithValue("@DocumentNo", InvoiceNumber ?? string.Empty);
-                    nd.Parameters.AddWithValue("@PartNumber", ItemCode ?? string.Empty);
-                    SqlDataReader rd = nd.ExecuteReader();
+                    SqlCommand cmd = new SqlCommand(sqlsc, conn);
+                    cmd.CommandType = CommandType.Text;
+                    cmd.Parameters.AddWithValue("@DocumentNo", InvoiceNumber ?? string.Empty);
+                    cmd.Parameters.AddWithValue("@PartNumber", ItemCode ?? string.Empty);
+                    SqlDataReader rd = cmd.ExecuteReader();
                     while (rd.Read())
                     {
                         InvoiceCost = Convert.ToDouble(rd.GetValue(0).ToString());
