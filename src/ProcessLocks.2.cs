@@ -17,7 +17,7 @@ namespace EldaRia
             {
                 // Returns false when the table has no row, because FirstOrDefault gives the
                 // default bool.
-                return db.ProcessingLocks.Select<ProcessingLock, bool>(PLocks => (Boolean)PLocks.SupplierRefresh).FirstOrDefault();
+                return db.ProcessingLocks.Select<ProcessingLock, bool>(PLocks => PLocks.SupplierRefresh).FirstOrDefault();
             }
         }
 
@@ -25,7 +25,7 @@ namespace EldaRia
         {
             using (var db = new MelvinixDataContext())
             {
-                return db.ProcessingLocks.Select<ProcessingLock, bool>(PLocks => (Boolean)PLocks.CustomerRefresh).FirstOrDefault();
+                return db.ProcessingLocks.Select<ProcessingLock, bool>(PLocks => PLocks.CustomerRefresh).FirstOrDefault();
             }
         }
 
@@ -33,7 +33,7 @@ namespace EldaRia
         {
             using (var db = new MelvinixDataContext())
             {
-                return db.ProcessingLocks.Select<ProcessingLock, bool>(PLocks => (Boolean)PLocks.StatementRun).FirstOrDefault();
+                return db.ProcessingLocks.Select<ProcessingLock, bool>(PLocks => PLocks.StatementRun).FirstOrDefault();
             }
         }
 
