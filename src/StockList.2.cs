@@ -43,7 +43,7 @@ namespace EldaRia {
                     while (rdr.Read())
                     {
                         if (i == 0)
-                        { sResult = (String)rdr.GetValue(0).ToString(); }
+                        { sResult = rdr.GetValue(0).ToString(); }
 
                         i += 1;
                     }
@@ -82,7 +82,7 @@ namespace EldaRia {
                     while (rdr.Read())
                     {
                         if (i == 0)
-                        { sResult = (String)rdr.GetValue(0).ToString(); }
+                        { sResult = rdr.GetValue(0).ToString(); }
 
                         i += 1;
                     }
@@ -494,7 +494,7 @@ namespace EldaRia {
             //Do nothing
         }
         // Returns 0 for no sales, a NULL sum, or a SqlException alike.
-        return (int)iResult;
+        return iResult;
     }
 
     /// <summary>
