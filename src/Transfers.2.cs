@@ -21,7 +21,7 @@ namespace EldaRia
 
                     SqlCommand cmd = new SqlCommand(sSQL, cnn);
                     cmd.CommandType = CommandType.Text;
-                    cmd.Parameters.AddWithValue("@IWTNumber", (object)IWTNumber ?? string.Empty);
+                    cmd.Parameters.AddWithValue("@IWTNumber", IWTNumber ?? string.Empty);
                     cmd.ExecuteNonQuery();
 
                     cnn.Close();
@@ -47,8 +47,8 @@ namespace EldaRia
                     cmd.CommandType = CommandType.Text;
                     cmd.Parameters.AddWithValue("@InvQty", InvQty);
                     cmd.Parameters.AddWithValue("@ConsQty", ConsQty);
-                    cmd.Parameters.AddWithValue("@IWTNumber", (object)IWTNumber ?? string.Empty);
-                    cmd.Parameters.AddWithValue("@ItemCode", (object)ItemCode ?? string.Empty);
+                    cmd.Parameters.AddWithValue("@IWTNumber", IWTNumber ?? string.Empty);
+                    cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? string.Empty);
                     cmd.ExecuteNonQuery();
 
                     cnn.Close();
@@ -71,7 +71,7 @@ namespace EldaRia
                     string sSQL = "SELECT StandardCost from Inventory where Partnumber = @ItemCode";
                     SqlCommand cmd = new SqlCommand(sSQL, cnn);
                     cmd.CommandType = CommandType.Text;
-                    cmd.Parameters.AddWithValue("@ItemCode", (object)ItemCode ?? string.Empty);
+                    cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? string.Empty);
                     SqlDataReader rs = cmd.ExecuteReader();
                     while (rs.Read())
                     {
@@ -98,7 +98,7 @@ namespace EldaRia
 
                         SqlCommand cmd = new SqlCommand(sSQL, cnn);
                         cmd.CommandType = CommandType.Text;
-                        cmd.Parameters.AddWithValue("@IWTNumber", (object)strIWTNumber ?? string.Empty);
+                        cmd.Parameters.AddWithValue("@IWTNumber", strIWTNumber ?? string.Empty);
                         cmd.ExecuteNonQuery();
 
                         cnn.Close();
@@ -123,8 +123,8 @@ namespace EldaRia
                     string sSQL = "SELECT PartNumber FROM IWTLine WHERE  IWTNumber = @IWTNumber AND PartNumber = @ItemCode";
                     SqlCommand cmd = new SqlCommand(sSQL, cnn);
                     cmd.CommandType = CommandType.Text;
-                    cmd.Parameters.AddWithValue("@IWTNumber", (object)IWTNumber ?? string.Empty);
-                    cmd.Parameters.AddWithValue("@ItemCode", (object)ItemCode ?? string.Empty);
+                    cmd.Parameters.AddWithValue("@IWTNumber", IWTNumber ?? string.Empty);
+                    cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? string.Empty);
                     SqlDataReader rs = cmd.ExecuteReader();
                     blnRetVal = false;
                     while (rs.Read())
@@ -150,9 +150,9 @@ namespace EldaRia
                     string sSQL = "SELECT PartNumber FROM IWTSerials WHERE  IWTNumber = @IWTNumber AND PartNumber = @ItemCode AND SerialNumber = @SerialNumber";
                     SqlCommand cmd = new SqlCommand(sSQL, cnn);
                     cmd.CommandType = CommandType.Text;
-                    cmd.Parameters.AddWithValue("@IWTNumber", (object)IWTNumber ?? string.Empty);
-                    cmd.Parameters.AddWithValue("@ItemCode", (object)ItemCode ?? string.Empty);
-                    cmd.Parameters.AddWithValue("@SerialNumber", (object)SerialNumber ?? string.Empty);
+                    cmd.Parameters.AddWithValue("@IWTNumber", IWTNumber ?? string.Empty);
+                    cmd.Parameters.AddWithValue("@ItemCode", ItemCode ?? string.Empty);
+                    cmd.Parameters.AddWithValue("@SerialNumber", SerialNumber ?? string.Empty);
                     SqlDataReader rs = cmd.ExecuteReader();
                     blnRetVal = false;
                     while (rs.Read())
