@@ -62,11 +62,11 @@ namespace EldaRia
             {
                 // An invoice that does not exist counts 0 here, so the update and deletes below
                 // simply touch no rows.
-                int success = db.ExecuteQuery<int>(
+                int closedCount = db.ExecuteQuery<int>(
                     "SELECT COUNT(*) FROM InvoiceHeader WHERE InvoiceNumber = {0} AND TransactionClosed = 1",
                     invoiceNumber).Single();
 
-                if (success > 0)
+                if (closedCount > 0)
                 {
                     // Throwing inside the work skips tx.Complete, so nothing is changed.
                     throw new InvalidOperationException("Invoice " + invoiceNumber +
