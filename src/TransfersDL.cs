@@ -465,11 +465,11 @@ namespace EldaRia
             var receiptNo = NumberPool.GetNextItemNumber(NumberPool.NumberType.RECEIPT, externalConn);
             // The pool value holds two parts separated by a comma: for example "R100,17" gives the
             // receipt number "R100" and the pool entry 17, which is marked as used after the
-            // inserts. A value without a comma makes receiptNum[1] throw, which rolls the posting
+            // inserts. A value without a comma makes receiptParts[1] throw, which rolls the posting
             // back.
-            var receiptNum = receiptNo.Split(',');
-            receiptNo = receiptNum[0];
-            var receiptNumber = Convert.ToInt32(receiptNum[1]);
+            var receiptParts = receiptNo.Split(',');
+            receiptNo = receiptParts[0];
+            var poolSlot = Convert.ToInt32(receiptParts[1]);
 
             // Create payment and journal
             if (ibtHeader.IsConsignment)
@@ -504,7 +504,7 @@ namespace EldaRia
 
             // The receipt number is marked as used only after the payment and journal rows are
             // written, and all three share externalConn, so a rollback undoes them together.
-            NumberPool.SetAsUsedPoolNumber(receiptNumber, NumberPool.NumberType.RECEIPT, externalConn);
+            NumberPool.SetAsUsedPoolNumber(poolSlot, NumberPool.NumberType.RECEIPT, externalConn);
 
             // Audit trail
             Loging.Log(DateTime.Now, AppSession.UserName
