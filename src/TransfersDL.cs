@@ -27,9 +27,7 @@ namespace EldaRia
         {
             using (MelvinixDataContext db = new MelvinixDataContext())
             {
-                var parameter = db.InventoryParameters.Select(x => x.AllowInterBranch).FirstOrDefault();
-
-                return parameter;
+                return db.InventoryParameters.Select(x => x.AllowInterBranch).FirstOrDefault();
             }
         }
 
@@ -45,11 +43,9 @@ namespace EldaRia
         {
             using (MelvinixDataContext db = new MelvinixDataContext())
             {
-                var result = db.Customers
+                return db.Customers
                     .Where(x => x.RefNo == refNo)
                     .FirstOrDefault();
-
-                return result;
             }
         }
 
@@ -57,11 +53,9 @@ namespace EldaRia
         {
             using (MelvinixDataContext db = new MelvinixDataContext())
             {
-                var result = db.Customers
+                return db.Customers
                     .Where(x => x.CustID == custId)
                     .FirstOrDefault();
-
-                return result;
             }
         }
 
@@ -69,11 +63,9 @@ namespace EldaRia
         {
             using (MelvinixDataContext db = new MelvinixDataContext())
             {
-                var result = db.GRVHeaders
+                return db.GRVHeaders
                     .Where(x => x.GRVNumber == grvNumber)
                     .FirstOrDefault();
-
-                return result;
             }
         }
 
@@ -84,11 +76,9 @@ namespace EldaRia
         {
             using (MelvinixDataContext db = new MelvinixDataContext())
             {
-                var results = db.GRVLines
+                return db.GRVLines
                     .Where(x => x.GRVNumber == grvNumber)
                     .ToList();
-
-                return results;
             }
         }
 
@@ -155,11 +145,9 @@ namespace EldaRia
             {
                 // COUNT(*) always yields exactly one row, which Single requires; any count above
                 // zero means at least one serial on this IBT is dispatched.
-                var result = db.ExecuteQuery<Int32>("SELECT COUNT(*) FROM TransfersIBTSerialNumbers WHERE IBTNumber = {0} AND Dispatched = 1",
+                return db.ExecuteQuery<Int32>("SELECT COUNT(*) FROM TransfersIBTSerialNumbers WHERE IBTNumber = {0} AND Dispatched = 1",
                     ibtNumber.Trim())
                     .Single() > 0;
-
-                return result;
             }
         }
 
