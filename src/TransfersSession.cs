@@ -84,11 +84,9 @@ namespace EldaRia
 
         public TransferRequestHeader GetTransferRequest(String trNumber, String fromBranchCode)
         {
-            var result = _db.TransferRequestHeaders
+            return _db.TransferRequestHeaders
                 .Where(x => x.TRNumber == trNumber && x.FromBranchCode == fromBranchCode)
                 .FirstOrDefault();
-
-            return result;
         }
 
         /// <summary>
@@ -97,29 +95,23 @@ namespace EldaRia
         /// </summary>
         public TransferRequestHeader GetTransferRequestTrimmed(String trNumber, String fromBranchCode)
         {
-            var result = _db.TransferRequestHeaders
+            return _db.TransferRequestHeaders
                 .Where(x => x.TRNumber == trNumber && x.FromBranchCode.Trim() == fromBranchCode.Trim())
                 .FirstOrDefault();
-
-            return result;
         }
 
         public List<TransferRequestLine> GetTransferRequestLines(String trNumber, String branchCode)
         {
-            var result = _db.TransferRequestLines
+            return _db.TransferRequestLines
                 .Where(x => x.TRNumber == trNumber && x.BranchCode == branchCode)
                 .ToList();
-
-            return result;
         }
 
         public List<TransferRequestLine> GetTransferRequestLinesTrimmed(String trNumber, String branchCode)
         {
-            var result = _db.TransferRequestLines
+            return _db.TransferRequestLines
                 .Where(x => x.TRNumber == trNumber && x.BranchCode.Trim() == branchCode.Trim())
                 .ToList();
-
-            return result;
         }
 
         /// <summary>
@@ -181,29 +173,23 @@ namespace EldaRia
 
         public TransfersIBTHeader GetIBT(String ibtNumber)
         {
-            var result = _db.TransfersIBTHeaders
+            return _db.TransfersIBTHeaders
                 .Where(x => x.IBTNumber == ibtNumber)
                 .FirstOrDefault();
-
-            return result;
         }
 
         public List<TransfersIBTLine> GetIBTLines(String ibtNumber)
         {
-            var result = _db.TransfersIBTLines
+            return _db.TransfersIBTLines
                 .Where(x => x.IBTNumber == ibtNumber)
                 .ToList();
-
-            return result;
         }
 
         public List<TransfersIBTSerialNumber> GetIBTSerials(String ibtNumber)
         {
-            var result = _db.TransfersIBTSerialNumbers
+            return _db.TransfersIBTSerialNumbers
                 .Where(x => x.IBTNumber == ibtNumber)
                 .ToList();
-
-            return result;
         }
 
         /// <summary>
@@ -237,29 +223,23 @@ namespace EldaRia
 
         public IWTHeader GetIWT(String iwtNumber)
         {
-            var result = _db.IWTHeaders
+            return _db.IWTHeaders
                 .Where(x => x.IWTNumber == iwtNumber)
                 .FirstOrDefault();
-
-            return result;
         }
 
         public List<IWTLine> GetIWTLines(String iwtNumber)
         {
-            var result = _db.IWTLines
+            return _db.IWTLines
                 .Where(x => x.IWTNumber == iwtNumber)
                 .ToList();
-
-            return result;
         }
 
         public List<IWTSerial> GetIWTSerials(String iwtNumber)
         {
-            var result = _db.IWTSerials
+            return _db.IWTSerials
                 .Where(x => x.IWTNumber == iwtNumber)
                 .ToList();
-
-            return result;
         }
 
         public Boolean IWTExists(String iwtNumber)
@@ -293,24 +273,18 @@ namespace EldaRia
 
         public List<StockListInfo> GetStockLists()
         {
-            var result = _db.StockListInfos.ToList();
-
-            return result;
+            return _db.StockListInfos.ToList();
         }
 
         public List<StockListInfo> GetOpenStockLists()
         {
-            var result = _db.StockListInfos.Where(x => x.Imported == false).ToList();
-
-            return result;
+            return _db.StockListInfos.Where(x => x.Imported == false).ToList();
         }
 
         public List<StockListInfo> GetOpenStockListsByName()
         {
-            var result = _db.StockListInfos.Where(x => x.Imported == false)
+            return _db.StockListInfos.Where(x => x.Imported == false)
                 .OrderBy(x => x.StockList).ToList();
-
-            return result;
         }
 
         /// <summary>
@@ -319,11 +293,9 @@ namespace EldaRia
         /// </summary>
         public List<StockTakeTransfer> GetStockTakeTransfers(String stockList)
         {
-            var result = _db.StockTakeTransfers
+            return _db.StockTakeTransfers
                 .Where(x => x.StockList.Trim().ToUpper() == stockList.Trim().ToUpper())
                 .ToList();
-
-            return result;
         }
 
         public Boolean StockTakeTransferExists(Int32 id)
