@@ -47,15 +47,15 @@ namespace EldaRia
 
         /// <summary>
         /// Finds the lowest free number for the type and returns it with its prefix. The out
-        /// parameter X receives the 1-based slot index. Any exception leaves X at 0 and returns "".
+        /// parameter slot receives the 1-based slot index. Any exception leaves it at 0 and returns "".
         /// </summary>
-        private static string GetNumber(NumberType ThisNumberType, out int X)
+        private static string GetNumber(NumberType ThisNumberType, out int slot)
         {
             string retNumber = "";
             string number = "";
             int startNumIndex = 0;
             string headLetter = "";
-            X = 0;
+            slot = 0;
 
             // Holds thirty entries, one per NumN slot, in property order.
             int[] thisvals = new int[30];
@@ -139,7 +139,7 @@ namespace EldaRia
                     // Substring call above throws first in that case.
                     number = headLetter + values[1].ToString().Trim();
 
-                    X = newstartNumIndex;
+                    slot = newstartNumIndex;
 
                     retNumber = number;
                 }
@@ -155,10 +155,10 @@ namespace EldaRia
 
         /// <summary>
         /// Returns true when the number already exists on an invoice header (for INVOICE) or on a
-        /// customer (for CUST), and then marks slot x as used through NumberPool. Any other type
+        /// customer (for CUST), and then marks that slot as used through NumberPool. Any other type
         /// always returns false and changes nothing.
         /// </summary>
-        private static bool CheckIsInUse(NumberType ThisNumberType, string ThisNumber, int x)
+        private static bool CheckIsInUse(NumberType ThisNumberType, string ThisNumber, int slot)
         {
             bool wasAssigned = false;
 
@@ -174,7 +174,7 @@ namespace EldaRia
 
                     if (isInUse)
                     {
-                        NumberPool.SetAsUsedPoolNumber(x, NumberPool.NumberType.INVOICE);
+                        NumberPool.SetAsUsedPoolNumber(slot, NumberPool.NumberType.INVOICE);
                     }
                 }
             }
@@ -189,7 +189,7 @@ namespace EldaRia
 
                     if (isInUse)
                     {
-                        NumberPool.SetAsUsedPoolNumber(x, NumberPool.NumberType.CUST);
+                        NumberPool.SetAsUsedPoolNumber(slot, NumberPool.NumberType.CUST);
                     }
                 }
             }
