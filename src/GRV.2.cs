@@ -23,18 +23,18 @@ namespace EldaRia
             // Rereading the connectionStrings section on every call means an edited config file
             // takes effect without restarting the process.
             System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-            String connZ = System.Configuration.ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            String connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
             try
             {
-                using (SqlConnection con = new SqlConnection(connZ))
+                using (SqlConnection con = new SqlConnection(connectionString))
                 {
                     //Insert
                     con.Open();
-                    string queryString1 = "INSERT INTO GRVLine " +
+                    string queryString = "INSERT INTO GRVLine " +
                         " (GRVNumber, PartNumber,Description,BackOrder, Price, Warehouse, InventoryType, BOQty, BONumber, Discount, DiscountedTotal) " +
                         "VALUES (@GRVNumber, @PartNumber,@Description,@BackOrder, @Price, @Warehouse, @InventoryType, @BOQty, @BONumber, @Discount, @DiscountedTotal)";
 
-                    SqlCommand command = new SqlCommand(queryString1, con);
+                    SqlCommand command = new SqlCommand(queryString, con);
 
                     command.CommandType = System.Data.CommandType.Text;
 
@@ -77,19 +77,19 @@ namespace EldaRia
             var supID = 0;
 
             System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
-            String connZ = System.Configuration.ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+            String connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
 
 
             try
             {
-                using (SqlConnection con = new SqlConnection(connZ))
+                using (SqlConnection con = new SqlConnection(connectionString))
                 {
 
                     //Select
                     con.Open();
-                    string queryString1 = "SELECT ID FROM Supplier WHERE SupplierNumber = @SupplierNumber";
+                    string queryString = "SELECT ID FROM Supplier WHERE SupplierNumber = @SupplierNumber";
 
-                    SqlCommand command = new SqlCommand(queryString1, con);
+                    SqlCommand command = new SqlCommand(queryString, con);
 
                     command.CommandType = System.Data.CommandType.Text;
 
