@@ -216,14 +216,13 @@ namespace EldaRia
             {
                 // The user name is read from AppSession at call time and passed unchanged, null
                 // included, on the shared-connection path.
-                string Usrname = AppSession.UserName;
                 SharedConnection.Execute(externalConn, "IF NOT EXISTS (SELECT 1 FROM OrderHeader WHERE OrderNumber = @OrderNumber) INSERT INTO OrderHeader (OrderNumber, SupplierNumber, SupplierName, [User], OrderDate, SubTotal, Discount, Exclusive, VAT, Inclusive, Notes, GRV, Closed, NoVat, PPO, EDDate, Cancelled, IsInternational, SCurrency, Completed, ExchRate, POPO, GRVCount) VALUES (@OrderNumber, @SupplierNumber, @SupplierName, @UserName, GETDATE(), 0, 0, 0, 0, 0, 'CCV', 0, 0, 0, 0, GETDATE(), 0, @IsInternational, 'R', 0, 0, 0, 0)",
                     new
                     {
                         OrderNumber = OrderNumber,
                         SupplierNumber = SupplierNumber,
                         SupplierName = SupplierName,
-                        UserName = Usrname,
+                        UserName = AppSession.UserName,
                         IsInternational = IsInternational
                     });
             }

@@ -120,10 +120,9 @@ namespace EldaRia
 		{
 			if (externalConn != null)
 			{
-				string transType = TransT.ToString();
 				SharedConnection.Execute(externalConn,
 					"DELETE FROM SerialTransaction WHERE SerialNumber = @SerialNumber AND Warehouse = @Warehouse AND TransactionType = @TransactionType",
-					new { SerialNumber, Warehouse, TransactionType = transType });
+					new { SerialNumber, Warehouse, TransactionType = TransT.ToString() });
 				return;
 			}
 			string connStr = DbConfig.MainConnectionString;
