@@ -354,10 +354,10 @@ namespace EldaRia
             TAX = ExchangeCreditLines.TAX
           }).Select(ExchangeCreditLinesGRP => new TransactionsDLLinq.ExclVATInl()
           {
-            ExclVAT = IsWholeSale ? Convert.ToDouble((object) ExchangeCreditLinesGRP.Sum(x => x.Total)) : Convert.ToDouble((object) ExchangeCreditLinesGRP.Sum(x => x.Total / (Convert.ToDouble(ExchangeCreditLinesGRP.Key.TAX) / 100.0 + 1.0))),
-            VAT = IsWholeSale ? Convert.ToDouble((object) ExchangeCreditLinesGRP.Sum(x => x.Total * (Convert.ToDouble(ExchangeCreditLinesGRP.Key.TAX) / 100.0 + 1.0))) - Convert.ToDouble((object) ExchangeCreditLinesGRP.Sum(x => x.Total)) : Convert.ToDouble((object) ExchangeCreditLinesGRP.Sum(x => x.Total)) - Convert.ToDouble((object) ExchangeCreditLinesGRP.Sum(x => x.Total / (Convert.ToDouble(ExchangeCreditLinesGRP.Key.TAX) / 100.0 + 1.0))),
-            InclVAT = IsWholeSale ? Convert.ToDouble((object) ExchangeCreditLinesGRP.Sum(x => x.Total * (Convert.ToDouble(ExchangeCreditLinesGRP.Key.TAX) / 100.0 + 1.0))) : Convert.ToDouble((object) ExchangeCreditLinesGRP.Sum(x => x.Total)),
-            Qty = Convert.ToDouble((object) ExchangeCreditLinesGRP.Sum(x => x.Quantity))
+            ExclVAT = IsWholeSale ? Convert.ToDouble(ExchangeCreditLinesGRP.Sum(x => x.Total)) : Convert.ToDouble(ExchangeCreditLinesGRP.Sum(x => x.Total / (Convert.ToDouble(ExchangeCreditLinesGRP.Key.TAX) / 100.0 + 1.0))),
+            VAT = IsWholeSale ? Convert.ToDouble(ExchangeCreditLinesGRP.Sum(x => x.Total * (Convert.ToDouble(ExchangeCreditLinesGRP.Key.TAX) / 100.0 + 1.0))) - Convert.ToDouble(ExchangeCreditLinesGRP.Sum(x => x.Total)) : Convert.ToDouble(ExchangeCreditLinesGRP.Sum(x => x.Total)) - Convert.ToDouble(ExchangeCreditLinesGRP.Sum(x => x.Total / (Convert.ToDouble(ExchangeCreditLinesGRP.Key.TAX) / 100.0 + 1.0))),
+            InclVAT = IsWholeSale ? Convert.ToDouble(ExchangeCreditLinesGRP.Sum(x => x.Total * (Convert.ToDouble(ExchangeCreditLinesGRP.Key.TAX) / 100.0 + 1.0))) : Convert.ToDouble(ExchangeCreditLinesGRP.Sum(x => x.Total)),
+            Qty = Convert.ToDouble(ExchangeCreditLinesGRP.Sum(x => x.Quantity))
           }).FirstOrDefault<TransactionsDLLinq.ExclVATInl>();
         }
       }
@@ -459,10 +459,10 @@ namespace EldaRia
             CreditExchangeNumber = ExchangeInvLines.CreditExchangeNumber
           }).Select(ExchangeInvoiceLinesGRP => new TransactionsDLLinq.ExclVATInl()
           {
-            ExclVAT = IsWholeSale ? Convert.ToDouble((object) ExchangeInvoiceLinesGRP.Sum(x => x.DiscountedTotal)) : Convert.ToDouble((object) ExchangeInvoiceLinesGRP.Sum(x => x.DiscountedTotal / (Convert.ToDouble(VAT) / 100.0 + 1.0))),
-            VAT = IsWholeSale ? Convert.ToDouble((object) ExchangeInvoiceLinesGRP.Sum(x => x.DiscountedTotal * (Convert.ToDouble(VAT) / 100.0 + 1.0))) - Convert.ToDouble((object) ExchangeInvoiceLinesGRP.Sum(x => x.DiscountedTotal)) : Convert.ToDouble((object) ExchangeInvoiceLinesGRP.Sum(x => x.DiscountedTotal)) - Convert.ToDouble((object) ExchangeInvoiceLinesGRP.Sum(x => x.DiscountedTotal / (Convert.ToDouble(VAT) / 100.0 + 1.0))),
-            InclVAT = IsWholeSale ? Convert.ToDouble((object) ExchangeInvoiceLinesGRP.Sum(x => x.DiscountedTotal * (Convert.ToDouble(VAT) / 100.0 + 1.0))) : Convert.ToDouble((object) ExchangeInvoiceLinesGRP.Sum(x => x.DiscountedTotal)),
-            Qty = Convert.ToDouble((object) ExchangeInvoiceLinesGRP.Sum(x => x.Quantity))
+            ExclVAT = IsWholeSale ? Convert.ToDouble(ExchangeInvoiceLinesGRP.Sum(x => x.DiscountedTotal)) : Convert.ToDouble(ExchangeInvoiceLinesGRP.Sum(x => x.DiscountedTotal / (Convert.ToDouble(VAT) / 100.0 + 1.0))),
+            VAT = IsWholeSale ? Convert.ToDouble(ExchangeInvoiceLinesGRP.Sum(x => x.DiscountedTotal * (Convert.ToDouble(VAT) / 100.0 + 1.0))) - Convert.ToDouble(ExchangeInvoiceLinesGRP.Sum(x => x.DiscountedTotal)) : Convert.ToDouble(ExchangeInvoiceLinesGRP.Sum(x => x.DiscountedTotal)) - Convert.ToDouble(ExchangeInvoiceLinesGRP.Sum(x => x.DiscountedTotal / (Convert.ToDouble(VAT) / 100.0 + 1.0))),
+            InclVAT = IsWholeSale ? Convert.ToDouble(ExchangeInvoiceLinesGRP.Sum(x => x.DiscountedTotal * (Convert.ToDouble(VAT) / 100.0 + 1.0))) : Convert.ToDouble(ExchangeInvoiceLinesGRP.Sum(x => x.DiscountedTotal)),
+            Qty = Convert.ToDouble(ExchangeInvoiceLinesGRP.Sum(x => x.Quantity))
           }).FirstOrDefault<TransactionsDLLinq.ExclVATInl>();
         }
       }
