@@ -57,7 +57,7 @@ namespace EldaRia
                     conn.Open();
                     opened = true;
                 }
-                using (SqlCommand command1 = new SqlCommand(
+                using (SqlCommand command = new SqlCommand(
                     @"INSERT INTO Consignments 
                        (DocumentNo, DocType, TransDate, PartNumber, TransQty, UnitCostPrice, TransTotal, 
                         Destination, SupplierNumber, Warehouse, InvCost, ConsInvNo, ConsInvDate, 
@@ -67,26 +67,26 @@ namespace EldaRia
                         @Destination, @SupplierNumber, @Warehouse, @InvCost, @ConsInvNo, GETDATE(), 
                         @IsInterBranch, @BranchCodeFrom, @BranchCodeTo, @AliasItemcode)", conn))
                 {
-                    command1.Parameters.AddWithValue("@DocumentNo", documentNo);
+                    command.Parameters.AddWithValue("@DocumentNo", documentNo);
                     // Stores the enum name, e.g. DocType.GRV becomes "GRV", which is the text
                     // every query in this class compares against.
-                    command1.Parameters.AddWithValue("@DocType", docT.ToString());
-                    command1.Parameters.AddWithValue("@PartNumber", partNumber);
-                    command1.Parameters.AddWithValue("@TransQty", transQty);
-                    command1.Parameters.AddWithValue("@UnitCostPrice", unitCostPrice);
-                    command1.Parameters.AddWithValue("@TransTotal", transTotal);
+                    command.Parameters.AddWithValue("@DocType", docT.ToString());
+                    command.Parameters.AddWithValue("@PartNumber", partNumber);
+                    command.Parameters.AddWithValue("@TransQty", transQty);
+                    command.Parameters.AddWithValue("@UnitCostPrice", unitCostPrice);
+                    command.Parameters.AddWithValue("@TransTotal", transTotal);
                     // Optional text fields that are null are written as empty strings.
-                    command1.Parameters.AddWithValue("@Destination", destination ?? string.Empty);
-                    command1.Parameters.AddWithValue("@SupplierNumber", supplierNumber ?? string.Empty);
-                    command1.Parameters.AddWithValue("@Warehouse", warehouse ?? string.Empty);
-                    command1.Parameters.AddWithValue("@InvCost", invCost);
-                    command1.Parameters.AddWithValue("@ConsInvNo", consInvNo ?? string.Empty);
+                    command.Parameters.AddWithValue("@Destination", destination ?? string.Empty);
+                    command.Parameters.AddWithValue("@SupplierNumber", supplierNumber ?? string.Empty);
+                    command.Parameters.AddWithValue("@Warehouse", warehouse ?? string.Empty);
+                    command.Parameters.AddWithValue("@InvCost", invCost);
+                    command.Parameters.AddWithValue("@ConsInvNo", consInvNo ?? string.Empty);
                     // The flag is sent as the integer 1 or 0.
-                    command1.Parameters.AddWithValue("@IsInterBranch", isInterBranch ? 1 : 0);
-                    command1.Parameters.AddWithValue("@BranchCodeFrom", branchCodeFrom ?? string.Empty);
-                    command1.Parameters.AddWithValue("@BranchCodeTo", branchCodeTo ?? string.Empty);
-                    command1.Parameters.AddWithValue("@AliasItemcode", aliasItemcode ?? string.Empty);
-                    command1.ExecuteNonQuery();
+                    command.Parameters.AddWithValue("@IsInterBranch", isInterBranch ? 1 : 0);
+                    command.Parameters.AddWithValue("@BranchCodeFrom", branchCodeFrom ?? string.Empty);
+                    command.Parameters.AddWithValue("@BranchCodeTo", branchCodeTo ?? string.Empty);
+                    command.Parameters.AddWithValue("@AliasItemcode", aliasItemcode ?? string.Empty);
+                    command.ExecuteNonQuery();
                 }
             }
             catch (SqlException)
@@ -137,13 +137,13 @@ namespace EldaRia
                     conn.Open();
                     opened = true;
                 }
-                using (SqlCommand command1 = new SqlCommand(
+                using (SqlCommand command = new SqlCommand(
                     @"SELECT SupplierNumber 
                        FROM Consignments 
                        WHERE PartNumber = @ItemCode AND DocType = 'GRV'", conn))
                 {
-                    command1.Parameters.AddWithValue("@ItemCode", itemCode);
-                    using (SqlDataReader reader = command1.ExecuteReader())
+                    command.Parameters.AddWithValue("@ItemCode", itemCode);
+                    using (SqlDataReader reader = command.ExecuteReader())
                     {
                         while (reader.Read())
                         {
