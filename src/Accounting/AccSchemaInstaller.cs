@@ -40,7 +40,7 @@ CREATE TABLE dbo.AccSchemaVersion (
     InstalledOn DATETIME NOT NULL CONSTRAINT DF_AccSchemaVersion_On DEFAULT (GETDATE()));";
 
         // Applied in order, each in its own batch, inside one transaction.
-        internal static readonly string[] Phase5 = new[]
+        internal static readonly string[] InterBranchCostBatches = new[]
         {
             // The config setting that names the account for the cost of inter-branch sales.
             @"
@@ -59,7 +59,7 @@ UPDATE dbo.AccConfig SET InterBranchCost = '2050/000' WHERE InterBranchCost = ''
         };
 
         // Applied in order, each in its own batch, inside one transaction.
-        internal static readonly string[] Phase6 = new[]
+        internal static readonly string[] GiftCardExpiredBatches = new[]
         {
             // The config setting that names the account for expired gift cards.
             @"
@@ -190,20 +190,20 @@ WHERE GiftCardExpired = '' AND EXISTS (SELECT 1 FROM dbo.AccAccount WHERE accoun
                 return Convert.ToInt32(cmd.ExecuteScalar());
         }
 
-        // Phases 0 and 4 come from AccSchemaScripts.
+        // PostingEngineBatches and BankReconBatches come from AccSchemaScripts.
         internal static IEnumerable<string> AllBatches()
         {
-            // Order matters here. BaseBatches first build and seed the tables, then come
-            // AccSchemaScripts.Phase0 and Phase4, then Phase5 and Phase6, and VersionTable comes
-            // last. Phase5 and Phase6 rely on AccConfig, account types 1 and 2, and report
-            // category 2 from the base seeds. Of the categories the base batches seed, only
-            // Revenue (id 1) is INC, so without an 'Other Income' row Phase6 puts 2760/000 under
-            // Revenue. A new phase belongs before VersionTable and must tolerate rerunning.
+            // Order matters here. BaseBatches first build and seed the tables, then come AccSchemaScripts'
+            // PostingEngineBatches and BankReconBatches, then InterBranchCostBatches and
+            // GiftCardExpiredBatches, and VersionTable comes last. The last two rely on AccConfig, account
+            // types 1 and 2, and report category 2 from the base seeds. Of the categories the base batches
+            // seed, only Revenue (id 1) is INC, so without an 'Other Income' row GiftCardExpiredBatches puts
+            // 2760/000 under Revenue. New batches belong before VersionTable and must tolerate rerunning.
             return BaseBatches
-                .Concat(AccSchemaScripts.Phase0)
-                .Concat(AccSchemaScripts.Phase4)
-                .Concat(Phase5)
-                .Concat(Phase6)
+                .Concat(AccSchemaScripts.PostingEngineBatches)
+                .Concat(AccSchemaScripts.BankReconBatches)
+                .Concat(InterBranchCostBatches)
+                .Concat(GiftCardExpiredBatches)
                 .Concat(new[] { VersionTable });
         }
 

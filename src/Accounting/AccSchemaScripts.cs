@@ -9,9 +9,9 @@ namespace EldaRia.Accounting
     internal static class AccSchemaScripts
     {
         /// <summary>
-        /// SQL for the Phase 0 posting-engine schema.
+        /// SQL for the posting-engine schema: periods, batches, ledger lines and the chart of accounts.
         /// </summary>
-        internal static readonly string[] Phase0 = new[]
+        internal static readonly string[] PostingEngineBatches = new[]
         {
 @"---------------------------------------------------------------------------------------------------------------------
 -- 1. Columns on existing tables
@@ -351,9 +351,9 @@ END"
         };
 
         /// <summary>
-        /// SQL for the Phase 4 schema: bank statements, bank reconciliations and the general-ledger indexes.
+        /// SQL for the bank schema: bank statements, bank reconciliations and the general-ledger indexes.
         /// </summary>
-        internal static readonly string[] Phase4 = new[]
+        internal static readonly string[] BankReconBatches = new[]
         {
 @"---------------------------------------------------------------------------------------------------------------------
 -- 1. Statement lines remember the batch they were processed into
