@@ -41,7 +41,7 @@ namespace EldaRia.Accounting
         public string ControlType { get; set; }
     }
 
-    /// <summary>One account type (spec §2.3).</summary>
+    /// <summary>One account type.</summary>
     public sealed class AccAccountTypeRow
     {
         public int Id { get; set; }
@@ -50,7 +50,7 @@ namespace EldaRia.Accounting
         public string FinancialCategory { get; set; }
     }
 
-    /// <summary>One node of the report-category tree (spec §2.4).</summary>
+    /// <summary>One node of the report-category tree.</summary>
     public sealed class AccReportCategoryRow
     {
         public int Id { get; set; }
@@ -68,7 +68,7 @@ namespace EldaRia.Accounting
         public int Level { get; set; }
     }
 
-    /// <summary>One financial year (spec §3).</summary>
+    /// <summary>One financial year.</summary>
     public sealed class AccFinYearRow
     {
         public int Id { get; set; }

@@ -18,7 +18,7 @@ using System.Transactions;
 namespace EldaRia.Accounting
 {
     /// <summary>
-    /// Posts a batch into the ledger (spec §4).
+    /// Posts a batch into the ledger.
     ///
     /// If the batch is unbalanced, hits a closed period, or references an unknown account,
     /// AccPostingException is thrown before the batch is written. Posting a document marks its open
@@ -151,7 +151,7 @@ namespace EldaRia.Accounting
             return ids;
         }
 
-        /// <summary>Reverses a posted batch in its own transaction (spec §4.3). Returns the reversal batch id.</summary>
+        /// <summary>Reverses a posted batch in its own transaction. Returns the reversal batch id.</summary>
         public static int Reverse(int batchId, DateTime? reversalDate, string user, string reason, bool canPostLocked)
         {
             // The connection is opened inside the scope so that it enlists in it. The reversal
@@ -175,7 +175,7 @@ namespace EldaRia.Accounting
             return reversalId;
         }
 
-        /// <summary>Reverses a posted batch via a caller-owned connection/transaction (spec §4.3).</summary>
+        /// <summary>Reverses a posted batch via a caller-owned connection/transaction.</summary>
         public static int Reverse(SqlConnection conn, int batchId, DateTime? reversalDate, string user,
             string reason, bool canPostLocked)
         {
@@ -215,7 +215,7 @@ namespace EldaRia.Accounting
         }
 
         /// <summary>
-        /// Builds the reversal batch for the posting recorded against a document (spec §4.3 rule 3), without
+        /// Builds the reversal batch for the posting recorded against a document, without
         /// inserting it — Post the result in the caller's transaction. The reversal swaps the debits and
         /// credits of the original lines and is tagged with the cancel document type.
         /// </summary>
