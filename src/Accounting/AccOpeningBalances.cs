@@ -145,9 +145,9 @@ namespace EldaRia.Accounting
                         notes.Add(string.Format("Line {0} ({1}): {2}", i + 1, acct, error));
                         continue;
                     }
-                    if (!TryParseAmount(Cell(cells, cCredit), out cr, out string error2))
+                    if (!TryParseAmount(Cell(cells, cCredit), out cr, out string creditError))
                     {
-                        notes.Add(string.Format("Line {0} ({1}): {2}", i + 1, acct, error2));
+                        notes.Add(string.Format("Line {0} ({1}): {2}", i + 1, acct, creditError));
                         continue;
                     }
                     // A negative debit is just a credit balance: re-bucket it rather than

@@ -100,9 +100,9 @@ namespace EldaRia.Accounting
                 IList<string> keys;
                 // The whole key list is built before posting begins, so documents that become
                 // unposted during the run wait for the next run.
-                using (var career = AccSql.Open())
+                using (var conn = AccSql.Open())
                 {
-                    keys = rule.FindUnposted(career, from.Date, to.Date);
+                    keys = rule.FindUnposted(conn, from.Date, to.Date);
                 }
                 if (progress != null)
                 {
