@@ -827,7 +827,7 @@ DROP TABLE #Map;";
             using (cmd) cmd.ExecuteNonQuery();
         }
 
-        static object Value(SqlConnection conn, string sql, object parameters = null) { return AccSql.Scalar(conn, sql, (object)parameters); }
+        static object Value(SqlConnection conn, string sql, object parameters = null) { return AccSql.Scalar(conn, sql, parameters); }
         /// <summary>
         /// Returns an empty string for a missing row or null value, which Prepare's
         /// IsNullOrWhiteSpace checks treat as unset.
