@@ -327,7 +327,7 @@ namespace EldaRia.Accounting
                     // Types 1 and 2 are the accounts BuildBatch leaves out and sends to retained
                     // earnings, so they are summed here whether or not they are active or
                     // postable.
-                    if (acct.AccountTypeId == 1 || acct.AccountTypeId == 2)
+                    if (acct.AccountTypeId == AccReports.IncomeType || acct.AccountTypeId == AccReports.ExpenseType)
                     {
                         plNet += tb.Balance;
                     }
@@ -403,7 +403,7 @@ namespace EldaRia.Accounting
             // The control accounts are built from the sub-ledgers below.
             var skip = new HashSet<string>(
                 AccSetupDL.ListAccounts()
-                    .Where(a => a.AccountTypeId == 1 || a.AccountTypeId == 2)
+                    .Where(a => a.AccountTypeId == AccReports.IncomeType || a.AccountTypeId == AccReports.ExpenseType)
                     .Select(a => a.AccountNumber), StringComparer.OrdinalIgnoreCase);
 
             // Reads the chart again for the skip set, so a change made since Prepare affects which

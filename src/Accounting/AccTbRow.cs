@@ -27,7 +27,7 @@ namespace EldaRia.Accounting
         /// <summary>
         /// Ids 1 and 2 are the Income and Expenses cases of TypeHeading.
         /// </summary>
-        public bool IsIncomeStatement => AccountTypeId == 1 || AccountTypeId == 2;
+        public bool IsIncomeStatement => AccountTypeId == AccReports.IncomeType || AccountTypeId == AccReports.ExpenseType;
 
         public string TypeHeading
         {
@@ -35,11 +35,11 @@ namespace EldaRia.Accounting
             {
                 switch (AccountTypeId)
                 {
-                    case 1: return "Income";
-                    case 2: return "Expenses";
-                    case 3: return "Assets";
-                    case 4: return "Equity";
-                    case 5: return "Liabilities";
+                    case AccReports.IncomeType: return "Income";
+                    case AccReports.ExpenseType: return "Expenses";
+                    case AccReports.AssetType: return "Assets";
+                    case AccReports.EquityType: return "Equity";
+                    case AccReports.LiabilityType: return "Liabilities";
                     // Ids outside 1 to 5 fall back to the AccountType text, or to "Other" when
                     // that is null, empty or whitespace.
                     default: return string.IsNullOrWhiteSpace(AccountType) ? "Other" : AccountType;
