@@ -172,12 +172,12 @@ namespace EldaRia.Accounting
                 b.Add(c.Debtors, incl, "Consignment invoice " + key, blockType: "C", blockCode: customer);
                 // There is no loyalty check here, so a document with value but no VAT is always
                 // coded zero-rated.
-                int? ctaxTypeId = AddVat(b, c, date, -vat, excl);
+                int? salesTaxTypeId = AddVat(b, c, date, -vat, excl);
 
                 AddSplit(b, -excl, lines.Select(l =>
                         new KeyValuePair<string, decimal>(c.SalesAccount(Text(l, "PartNumber"), Text(l, "Warehouse")),
                                                           (decimal)Num(l, "Total"))).ToList(),
-                         c.Account(c.Config.DefaultSales, "default sales"), "Sales", ctaxTypeId);
+                         c.Account(c.Config.DefaultSales, "default sales"), "Sales", salesTaxTypeId);
 
                 foreach (Dictionary<string, object> l in lines)
                 {
@@ -237,13 +237,13 @@ namespace EldaRia.Accounting
                 // Every leg mirrors the invoice: debtors are credited, while VAT and sales
                 // returned are debited with the signs of the header.
                 b.Add(c.Debtors, -incl, "Credit note " + key, blockType: "C", blockCode: customer);
-                int? cntaxTypeId = OutsideVat(vat, lines) ? null : AddVat(b, c, date, vat, excl);
+                int? salesTaxTypeId = OutsideVat(vat, lines) ? null : AddVat(b, c, date, vat, excl);
 
                 AddSplit(b, excl, lines.Select(l =>
                         new KeyValuePair<string, decimal>(c.SalesAccount(Text(l, "PartNumber"),
                                                                           Text(l, "Warehouse") ?? Text(h, "Warehouse")),
                                                           (decimal)Num(l, "Total"))).ToList(),
-                         c.Account(c.Config.DefaultSales, "default sales"), "Sales returned", cntaxTypeId);
+                         c.Account(c.Config.DefaultSales, "default sales"), "Sales returned", salesTaxTypeId);
 
                 foreach (Dictionary<string, object> l in lines)
                 {
