@@ -478,8 +478,8 @@ DROP TABLE #Map;";
                 // no line was staged.
                 SqlCommand dateQuery = new SqlCommand("SELECT COUNT(DISTINCT Trace), MIN(TxDate), MAX(TxDate) FROM dbo.AccTormemexStage;", conn);
                 dateQuery.CommandTimeout = 0;
-                using (SqlCommand q = dateQuery)
-                using (SqlDataReader r = q.ExecuteReader()) {
+                using (dateQuery)
+                using (SqlDataReader r = dateQuery.ExecuteReader()) {
                     r.Read();
                     result.Traces = r.GetInt32(0);
                     result.FirstDate = r.IsDBNull(1) ? (DateTime?)null : r.GetDateTime(1);
@@ -576,8 +576,8 @@ DROP TABLE #Map;";
 
                 SqlCommand dateQuery = new SqlCommand("SELECT COUNT_BIG(*), MIN(TxDate), MAX(TxDate) FROM dbo.AccTormemexStage;", conn);
                 dateQuery.CommandTimeout = 0;
-                using (SqlCommand q = dateQuery)
-                using (SqlDataReader r = q.ExecuteReader()) {
+                using (dateQuery)
+                using (SqlDataReader r = dateQuery.ExecuteReader()) {
                     r.Read();
                     plan.StagedLines = r.GetInt64(0);
                     plan.FirstDate = r.IsDBNull(1) ? (DateTime?)null : r.GetDateTime(1);
@@ -618,8 +618,8 @@ DROP TABLE #Map;";
                           HAVING SUM(CASE WHEN ROUND(s.Amount, 2) <> 0 THEN 1 ELSE 0 END) > 0) t;", conn);
                 perTrace.CommandTimeout = 0;
                 perTrace.Parameters.Add("@UpTo", SqlDbType.Date).Value = plan.UpTo;
-                using (SqlCommand q = perTrace)
-                using (SqlDataReader r = q.ExecuteReader()) {
+                using (perTrace)
+                using (SqlDataReader r = perTrace.ExecuteReader()) {
                     r.Read();
                     // Traces is a COUNT read as int and widened to long for the subtraction.
                     long traces = r.GetInt32(0);
