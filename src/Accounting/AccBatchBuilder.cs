@@ -41,24 +41,23 @@ namespace EldaRia.Accounting
         public AccBatchBuilder Add(string account, decimal signedAmount, string description,
             string blockType = null, string blockCode = null, int? tax = null, decimal? taxExclusive = null)
         {
-            string entityType = blockType, entityCode = blockCode; int? taxTypeId = tax; decimal? taxBase = taxExclusive;
             // A zero amount is ignored unless it carries a tax base, so tax-only items can still
             // be recorded.
-            if (signedAmount == 0 && taxBase == null) return this;
+            if (signedAmount == 0 && taxExclusive == null) return this;
             // Account is matched without regard to case, but entity type, entity code and tax type
             // must match exactly.
             Item existing = items.FirstOrDefault(i =>
                 string.Equals(i.Account, account, StringComparison.OrdinalIgnoreCase) &&
-                i.EntityType == entityType && i.EntityCode == entityCode && i.TaxTypeId == taxTypeId);
+                i.EntityType == blockType && i.EntityCode == blockCode && i.TaxTypeId == tax);
             if (existing == null)
             {
-                existing = new Item { Account = account, EntityType = entityType, EntityCode = entityCode, TaxTypeId = taxTypeId, Description = description };
+                existing = new Item { Account = account, EntityType = blockType, EntityCode = blockCode, TaxTypeId = tax, Description = description };
                 items.Add(existing);
             }
             existing.Amount += signedAmount;
             // A tax base starts at zero on its first Add and then keeps its sign while
             // accumulating; BuildInto posts its absolute value.
-            if (taxBase != null) existing.TaxBase = (existing.TaxBase ?? 0) + taxBase.Value;
+            if (taxExclusive != null) existing.TaxBase = (existing.TaxBase ?? 0) + taxExclusive.Value;
             return this;
         }
 
