@@ -114,8 +114,8 @@ namespace EldaRia.Mail
             {
                 // Holds the whole reference, letter and digits, upper-cased, so "i4648, I4648"
                 // yields one entry, I4648.
-                string docType = (match.Groups[1].Value + match.Groups[2].Value).ToUpperInvariant();
-                if (!found.Contains(docType)) found.Add(docType);
+                string number = (match.Groups[1].Value + match.Groups[2].Value).ToUpperInvariant();
+                if (!found.Contains(number)) found.Add(number);
             }
             return found;
         }
