@@ -86,9 +86,9 @@ namespace EldaRia.Accounting
                     throw new AccPostingException($"Document type '{batch.DocType}' (at most 20 characters) or key '{batch.DocKey}' (at most 100) is too long.");
                 // This early duplicate check gives a message that names the batch already holding
                 // the document.
-                int? poster = FindPostedDocument(conn, batch.DocType, batch.DocKey);
-                if (poster != null)
-                    throw new AccPostingException($"{batch.DocType} {batch.DocKey} is already posted in batch {poster.Value}.");
+                int? postedBatchId = FindPostedDocument(conn, batch.DocType, batch.DocKey);
+                if (postedBatchId != null)
+                    throw new AccPostingException($"{batch.DocType} {batch.DocKey} is already posted in batch {postedBatchId.Value}.");
             }
 
             // For a reversal the header records the batch it reverses; for a normal batch
