@@ -677,18 +677,18 @@ DROP TABLE #Map;";
                     // same calendar year; an earlier month belongs to the year that started the
                     // calendar year before. With start month 3, month 1 maps to the year that
                     // began in month 3 of the previous calendar year.
-                    DateTime years = new DateTime(month.Month >= firstMonth ? month.Year : month.Year - 1, firstMonth, 1);
-                    if (!plan.YearsToCreate.Contains(years)) plan.YearsToCreate.Add(years);
+                    DateTime yearStart = new DateTime(month.Month >= firstMonth ? month.Year : month.Year - 1, firstMonth, 1);
+                    if (!plan.YearsToCreate.Contains(yearStart)) plan.YearsToCreate.Add(yearStart);
                 }
                 plan.YearsToCreate.Sort();
                 // A year to create that overlaps an existing year means that year lacks periods
                 // for some staged months. It is removed from the list and reported, since it
                 // cannot be created alongside the existing one.
-                foreach (DateTime years in plan.YearsToCreate.ToList())
+                foreach (DateTime yearStart in plan.YearsToCreate.ToList())
                     if (Value(conn, "SELECT TOP 1 Name FROM dbo.AccFinYear WHERE StartDate <= @End AND EndDate >= @Start;",
-                            new { Start = years, End = years.AddYears(1).AddDays(-1) }) != null) {
-                        plan.YearsToCreate.Remove(years);
-                        checks.Add(Error(string.Format("Financial year {0} overlaps an existing year that does not have periods for every Tormemex month. Fix the financial periods first.", AccSetupDL.FinYearName(years))));
+                            new { Start = yearStart, End = yearStart.AddYears(1).AddDays(-1) }) != null) {
+                        plan.YearsToCreate.Remove(yearStart);
+                        checks.Add(Error(string.Format("Financial year {0} overlaps an existing year that does not have periods for every Tormemex month. Fix the financial periods first.", AccSetupDL.FinYearName(yearStart))));
                     }
                 if (plan.YearsToCreate.Count > 0) checks.Add(Note(string.Format("Financial years {0} are created first, with open periods.", string.Join(", ", plan.YearsToCreate.Select(AccSetupDL.FinYearName)))));
 
@@ -723,9 +723,9 @@ DROP TABLE #Map;";
             AccTormemexPlan plan = Prepare(upTo, canPostLocked);
             if (plan.HasErrors) throw new AccPostingException(plan.Checks.Where(c => c.Level == "Error").Select(c => c.Message).ToList());
 
-            foreach (DateTime years in plan.YearsToCreate) {
-                progress("Creating financial year " + AccSetupDL.FinYearName(years) + "...");
-                AccSetupDL.CreateYear(years);
+            foreach (DateTime yearStart in plan.YearsToCreate) {
+                progress("Creating financial year " + AccSetupDL.FinYearName(yearStart) + "...");
+                AccSetupDL.CreateYear(yearStart);
             }
             // Only periods that start by UpTo and hold staged lines are listed, in date order;
             // ImportPeriod caps the last period's end at UpTo.
