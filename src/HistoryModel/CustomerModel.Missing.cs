@@ -1,6 +1,6 @@
 #pragma warning disable 1591
-// LINQ to SQL entities that HistoryDCDataContext maps and no file of the library defined.
-// Written from the members their callers use and the columns their SQL names.
+// LINQ to SQL entities for the further history tables that HistoryDCDataContext maps.
+// Each class maps only the columns its callers use.
 
 namespace EldaRia.HistoryModel
 {
