@@ -659,12 +659,12 @@ namespace EldaRia
         /// </summary>
         public static String GetItemBarcodeSerial(String PartNumber)
         {
-            String IS = "NOT FOUND";
+            String Barcode = "NOT FOUND";
             try
             {
                 using (MelvinixDataContext FDX = new MelvinixDataContext())
                 {
-                    IS = (from ItemWHS in FDX.Inventories
+                    Barcode = (from ItemWHS in FDX.Inventories
                           where ItemWHS.PartNumber.ToUpper() == PartNumber.ToUpper()
                           select ItemWHS.Barcode).FirstOrDefault();
                 }
@@ -672,19 +672,19 @@ namespace EldaRia
             catch (Exception)
             {
             }
-            return IS;
+            return Barcode;
         }
 
         public static Boolean GetInventoryIsInInv(String ItemCode)
         {
-            Boolean _NonStock = false;
+            Boolean InInventory = false;
             try
             {
                 using (MelvinixDataContext FDX = new MelvinixDataContext())
                 {
                     // Only the stored part number is upper-cased, so the caller must pass ItemCode
                     // in upper case for a match.
-                    _NonStock = (from Item in FDX.Inventories
+                    InInventory = (from Item in FDX.Inventories
                                  where Item.PartNumber.ToUpper() == ItemCode
                                  select Item.PartNumber).FirstOrDefault() != null;
                 }
@@ -692,7 +692,7 @@ namespace EldaRia
             catch (Exception)
             { // ignored
             }
-            return _NonStock;
+            return InInventory;
         }
         /// <summary>
         /// A barcode equal to the given one counts as present. Because this is a plain SQL
@@ -701,12 +701,12 @@ namespace EldaRia
         /// </summary>
         public static Boolean GetInventoryIsBarcodeInInv(String Barcode)
         {
-            Boolean _NonStock = false;
+            Boolean BarcodeInInventory = false;
             try
             {
                 using (MelvinixDataContext FDX = new MelvinixDataContext())
                 {
-                    _NonStock = (from Item in FDX.Inventories
+                    BarcodeInInventory = (from Item in FDX.Inventories
                                  where Item.Barcode == Barcode
                                  select Item.Barcode).FirstOrDefault() != null;
                 }
@@ -714,7 +714,7 @@ namespace EldaRia
             catch (Exception)
             { // ignored
             }
-            return _NonStock;
+            return BarcodeInInventory;
         }
         #endregion
     }
