@@ -93,25 +93,25 @@ namespace EldaRia
                 if (IsWholeSale)
                 {
 
-                    if (Convert.ToBoolean(result.IsWholesale))
+                    if (result.IsWholesale)
                     {
-                        if (Convert.ToBoolean(result.IsWholesale))
+                        if (result.IsWholesale)
                         {
                             // The wholesale price is used as stored, with no tax taken out. This
                             // is the only branch that copies CustDiscount into the result.
-                            InvPrices.UnitPrice = Convert.ToDouble(result.WholesalePrice);
-                            InvPrices.Discount = Convert.ToDouble(CustDiscount);
+                            InvPrices.UnitPrice = result.WholesalePrice;
+                            InvPrices.Discount = CustDiscount;
                             if (IsInternational)
                             {
                                 // The foreign price is the local price divided by the rate; for
                                 // example, 1150 with ExcRate 15 gives 76.67 (unrounded).
-                                InvPrices.IntUnitPrice = (Convert.ToDouble(result.WholesalePrice) / ExcRate);
+                                InvPrices.IntUnitPrice = (result.WholesalePrice / ExcRate);
                             }
                         }
                         else
                         {
                            
-                            InvPrices.UnitPrice = Convert.ToDouble(result.UnitPrice);
+                            InvPrices.UnitPrice = result.UnitPrice;
 
                             // Removes tax included in the price: price - price/(1 + rate/100). For
                             // example, 115 at 15 percent gives 115/1.15 = 100, so 15 is taken out
@@ -121,7 +121,7 @@ namespace EldaRia
 
                             if (IsInternational)
                             {
-                                InvPrices.IntUnitPrice = (Convert.ToDouble(result.UnitPrice) / ExcRate);
+                                InvPrices.IntUnitPrice = (result.UnitPrice / ExcRate);
 
                                 double IntTaxExtracted = InvPrices.IntUnitPrice - (InvPrices.IntUnitPrice / ((Convert.ToDouble(TaxPercentage) / 100) + 1));
                                 InvPrices.IntUnitPrice = InvPrices.IntUnitPrice - IntTaxExtracted;
@@ -132,7 +132,7 @@ namespace EldaRia
                     {
                         // Items not flagged wholesale are sold to wholesale customers at the
                         // retail UnitPrice, less tax.
-                        InvPrices.UnitPrice = Convert.ToDouble(result.UnitPrice);
+                        InvPrices.UnitPrice = result.UnitPrice;
 
                         double TaxExtracted = InvPrices.UnitPrice - (InvPrices.UnitPrice / ((Convert.ToDouble(TaxPercentage) / 100) + 1));
                         InvPrices.UnitPrice = InvPrices.UnitPrice - TaxExtracted;
@@ -141,7 +141,7 @@ namespace EldaRia
                         {
                             // The foreign price starts from the tax-inclusive UnitPrice and then
                             // has tax removed the same way as the local price.
-                            InvPrices.IntUnitPrice = (Convert.ToDouble(result.UnitPrice) / ExcRate);
+                            InvPrices.IntUnitPrice = (result.UnitPrice / ExcRate);
 
                             double IntTaxExtracted = InvPrices.IntUnitPrice - (InvPrices.IntUnitPrice / ((Convert.ToDouble(TaxPercentage) / 100) + 1));
                             InvPrices.IntUnitPrice = InvPrices.IntUnitPrice - IntTaxExtracted;
@@ -150,8 +150,8 @@ namespace EldaRia
 
                     // Wholesale pricing never uses alias costs; both costs come straight from the
                     // item row.
-                    _LastReceivedCost = (double)result.LastReceivedCost;
-                    _StandardCost = (double)result.StandardCost;
+                    _LastReceivedCost = result.LastReceivedCost;
+                    _StandardCost = result.StandardCost;
                 }
                 else
                 {
@@ -162,7 +162,7 @@ namespace EldaRia
                     {
                         // Special prices are stored tax-inclusive; tax is removed only for
                         // customers who are not VAT-able.
-                        InvPrices.UnitPrice = Convert.ToDouble(result.SpecialPrice);
+                        InvPrices.UnitPrice = result.SpecialPrice;
 
                         if (!CustVatable)
                         {
@@ -190,14 +190,14 @@ namespace EldaRia
                             // ExcRate, so it carries the same tax handling as the local price.
                             InvPrices.IntUnitPrice = (InvPrices.UnitPrice / ExcRate);
                         }
-                        _LastReceivedCost = (double)result.LastReceivedCost;
-                        _StandardCost = (double)result.StandardCost;
+                        _LastReceivedCost = result.LastReceivedCost;
+                        _StandardCost = result.StandardCost;
                     }
-                    else if (Convert.ToBoolean(result.Clearance))
+                    else if (result.Clearance)
                     {
                         // Clearance items outside a special window are also sold at SpecialPrice,
                         // with the same tax handling as the special branch.
-                        InvPrices.UnitPrice = Convert.ToDouble(result.SpecialPrice);
+                        InvPrices.UnitPrice = result.SpecialPrice;
 
                         if (!CustVatable)
                         {
@@ -223,8 +223,8 @@ namespace EldaRia
                             InvPrices.IntUnitPrice = (InvPrices.UnitPrice / ExcRate);
                         }
 
-                        _LastReceivedCost = (double)result.LastReceivedCost;
-                        _StandardCost = (double)result.StandardCost;
+                        _LastReceivedCost = result.LastReceivedCost;
+                        _StandardCost = result.StandardCost;
                     }
                     else
                     {
@@ -235,17 +235,17 @@ namespace EldaRia
                         {
                             double[] itemcost = new double[2];
                             itemcost = GetAliasCostAndSelling(AliasItemcode);
-                            InvPrices.UnitPrice = (itemcost[1] == 0) ? Convert.ToDouble(result.UnitPrice) : itemcost[1];
-                            _LastReceivedCost = (itemcost[0] == 0) ? (double)result.LastReceivedCost : itemcost[0];
+                            InvPrices.UnitPrice = (itemcost[1] == 0) ? result.UnitPrice : itemcost[1];
+                            _LastReceivedCost = (itemcost[0] == 0) ? result.LastReceivedCost : itemcost[0];
                             // Both costs take the alias cost when it is nonzero. Otherwise each
                             // takes the item's own matching cost.
-                            _StandardCost = (itemcost[0] == 0) ? (double)result.StandardCost : itemcost[0];
+                            _StandardCost = (itemcost[0] == 0) ? result.StandardCost : itemcost[0];
                         }
                         else
                         {
-                            InvPrices.UnitPrice = Convert.ToDouble(result.UnitPrice);
-                            _LastReceivedCost = (double)result.LastReceivedCost;
-                            _StandardCost = (double)result.StandardCost;
+                            InvPrices.UnitPrice = result.UnitPrice;
+                            _LastReceivedCost = result.LastReceivedCost;
+                            _StandardCost = result.StandardCost;
                         }
 
                         if (!CustVatable)
