@@ -20,9 +20,9 @@ namespace EldaRia
                 {
                     double OnHand = 0;
                     if (IsConsignment)
-                        OnHand = (double)Fdc.Inventories.Where(x => x.PartNumber == ItemCode).Select(x => x.ConsOHQty).FirstOrDefault();
+                        OnHand = Fdc.Inventories.Where(x => x.PartNumber == ItemCode).Select(x => x.ConsOHQty).FirstOrDefault();
                     else
-                        OnHand = (double)(Fdc.Inventories.Where(x => x.PartNumber == ItemCode).Select(x => x.OnHandQty).FirstOrDefault() ?? 0);
+                        OnHand = Fdc.Inventories.Where(x => x.PartNumber == ItemCode).Select(x => x.OnHandQty).FirstOrDefault() ?? 0;
 
                     // A non-positive quantity of the chosen stock type falls back to the last
                     // received cost.
@@ -53,8 +53,8 @@ namespace EldaRia
                         {
                             var wcgrv = new WCList();
                             wcgrv.Index = i;
-                            wcgrv.LineCost = itm.LineDisc > 0 ? Math.Round((double)itm.Price, 2) / ((itm.LineDisc / 100) + 1) : itm.TotalDisc > 0 ? Math.Round((double)itm.Price, 2) / ((itm.TotalDisc / 100) + 1) : Math.Round((double)itm.Price, 2);
-                            wcgrv.LineQty = QtySum < (double)itm.Qty ? QtySum : (double)itm.Qty;
+                            wcgrv.LineCost = itm.LineDisc > 0 ? Math.Round(itm.Price, 2) / ((itm.LineDisc / 100) + 1) : itm.TotalDisc > 0 ? Math.Round(itm.Price, 2) / ((itm.TotalDisc / 100) + 1) : Math.Round(itm.Price, 2);
+                            wcgrv.LineQty = QtySum < itm.Qty ? QtySum : itm.Qty;
                             if (QtySum == 0)
                                 break;
 
@@ -65,7 +65,7 @@ namespace EldaRia
 
                         //Backward (Reverse List) Calculation
                         double TotalCost = 0;
-                        double NewInvQty = (double)OnHand;
+                        double NewInvQty = OnHand;
                         WeightedCostGRVList = WeightedCostGRVList.OrderByDescending(x => x.Index).ToList();
 
                         foreach (var itm in WeightedCostGRVList)
@@ -84,7 +84,7 @@ namespace EldaRia
 
                         // Only the units the layers cover are averaged; with no layers the last
                         // received cost is used.
-                        var Qty = (double)OnHand - QtySum;
+                        var Qty = OnHand - QtySum;
                         WeightedCost = Qty > 0 ? Math.Round((TotalCost / Qty), 2) : InventoryDLLINQ.GetLastReceivedCostInventory(ItemCode);
                     }
                 }

@@ -494,7 +494,7 @@ namespace EldaRia
             if (item == null) return 0.0;
 
             // calculate on-hand qty
-            double onHand = (double)(item?.OnHandQty ?? 0) + (item?.ConsOHQty ?? 0);
+            double onHand = (item?.OnHandQty ?? 0) + (item?.ConsOHQty ?? 0);
 
             // fetch GRV lines, latest delivery first
             var GRVLines = db.GRVLines.Where(x => x.PartNumber == ItemCode)

@@ -85,15 +85,15 @@ namespace EldaRia
                                 // rounded price is treated as discount-inclusive and the discount
                                 // is divided out: for example, 115.00 at 15% gives 115 / 1.15 =
                                 // 100.00, not 97.75.
-                                wclist.LineCost = Math.Round((double)grv.Price, 2) / ((grv.LineDisc / 100) + 1);
+                                wclist.LineCost = Math.Round(grv.Price, 2) / ((grv.LineDisc / 100) + 1);
                             }
                             else if (grv.TotalDisc > 0)
                             {
-                                wclist.LineCost = Math.Round((double)grv.Price, 2) / ((grv.TotalDisc / 100) + 1);
+                                wclist.LineCost = Math.Round(grv.Price, 2) / ((grv.TotalDisc / 100) + 1);
                             }
                             else
                             {
-                                wclist.LineCost = Math.Round((double)grv.Price, 2);
+                                wclist.LineCost = Math.Round(grv.Price, 2);
                             }
 
                             // Now, be it from a sale adjustment or rel adjustment sheet
@@ -217,15 +217,15 @@ namespace EldaRia
                         // I.E Removing the Discount % and calculating the rand for that percentage
                         if (grv.LineDisc > 0)
                         {
-                            wclist.LineCost = Math.Round((double)grv.Price, 2) / ((grv.LineDisc / 100) + 1);
+                            wclist.LineCost = Math.Round(grv.Price, 2) / ((grv.LineDisc / 100) + 1);
                         }
                         else if (grv.TotalDisc > 0)
                         {
-                            wclist.LineCost = Math.Round((double)grv.Price, 2) / ((grv.TotalDisc / 100) + 1);
+                            wclist.LineCost = Math.Round(grv.Price, 2) / ((grv.TotalDisc / 100) + 1);
                         }
                         else
                         {
-                            wclist.LineCost = Math.Round((double)grv.Price, 2);
+                            wclist.LineCost = Math.Round(grv.Price, 2);
                         }
 
                         // Now, be it from a sale adjustment or rel adjustment sheet
@@ -382,7 +382,7 @@ namespace EldaRia
                     // Last received cost fallback
                     if (result.WeightedCost == 0)
                     {
-                        result.WeightedCost = (double)(item?.LastReceivedCost ?? 0);
+                        result.WeightedCost = item?.LastReceivedCost ?? 0;
                     }
                 }
             }
