@@ -381,8 +381,8 @@ namespace EldaRia
                         // and with SDCost 80 the mark-up is (100 - 80) / 80 * 100 = 25.00. With no
                         // tax the gross price is used directly, so UnitPrice 100 and SDCost 80
                         // also give 25.00.
-                        items.CurrentMarkUp = vTaxAmount > 0 ? Math.Round((((double)items.UnitPrice / ((vTaxAmount / 100) + 1) - Convert.ToDouble(items.SDCost)) / Convert.ToDouble(items.SDCost)) * 100, 2) :
-                                                              Math.Round((((double)items.UnitPrice - Convert.ToDouble(items.SDCost)) / Convert.ToDouble(items.SDCost)) * 100, 2);
+                        items.CurrentMarkUp = vTaxAmount > 0 ? Math.Round(((items.UnitPrice / ((vTaxAmount / 100) + 1) - items.SDCost) / items.SDCost) * 100, 2) :
+                                                              Math.Round(((items.UnitPrice - items.SDCost) / items.SDCost) * 100, 2);
                         // UnitCost is rounded to two places only when pricing is shown; otherwise
                         // it keeps the unrounded quotient from the projection.
                         items.UnitCost = Math.Round(items.UnitCost, 2);
@@ -490,8 +490,8 @@ namespace EldaRia
                         decimal? vTax = GetItemTAXPercentage(items.ItemCode, vTaxList);
 
                         double vTaxAmount = (double)vTax;
-                        items.CurrentMarkUp = vTaxAmount > 0 ? Math.Round((((double)items.UnitPrice / ((vTaxAmount / 100) + 1) - Convert.ToDouble(items.SDCost)) / Convert.ToDouble(items.SDCost)) * 100, 2) :
-                                                              Math.Round((((double)items.UnitPrice - Convert.ToDouble(items.SDCost)) / Convert.ToDouble(items.SDCost)) * 100, 2);
+                        items.CurrentMarkUp = vTaxAmount > 0 ? Math.Round(((items.UnitPrice / ((vTaxAmount / 100) + 1) - items.SDCost) / items.SDCost) * 100, 2) :
+                                                              Math.Round(((items.UnitPrice - items.SDCost) / items.SDCost) * 100, 2);
                         items.UnitCost = Math.Round(items.UnitCost, 2);
                     }
                 }

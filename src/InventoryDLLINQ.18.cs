@@ -46,9 +46,9 @@ namespace EldaRia
                         Snap.InvType = Inv.InventoryType;
                         Snap.InvCategory = Inv.InventoryCategory;
                         Snap.ConsOHQty = item.ConsOnHandQty;
-                        Snap.OHQty = (double)item.OnHandQty;
-                        Snap.LRCost = (double)Inv.LRCost;
-                        Snap.UnitPrice = (double)Inv.SellingPrice;
+                        Snap.OHQty = item.OnHandQty;
+                        Snap.LRCost = Inv.LRCost;
+                        Snap.UnitPrice = Inv.SellingPrice;
                         ResultList.Add(Snap);
                     }
                 }

@@ -221,8 +221,8 @@ namespace EldaRia
                     // With tax, the selling price is first stripped of it: price 115, tax 15, cost
                     // 80 gives 115 / 1.15 = 100, then (100 − 80) / 80 × 100 = 25.00; with no tax
                     // the price is used as it is.
-                    si.CurrentMarkUp = ((fxRate > 0) ? Math.Round(((double)si.CurrentSelling / ((fxRate/100) + 1) - Convert.ToDouble(si.LastRecCost)) / Convert.ToDouble(si.LastRecCost) * 100, 2) :
-                                                       Math.Round(((double)si.CurrentSelling - Convert.ToDouble(si.LastRecCost)) / Convert.ToDouble(si.LastRecCost) * 100, 2));
+                    si.CurrentMarkUp = ((fxRate > 0) ? Math.Round((si.CurrentSelling / ((fxRate/100) + 1) - si.LastRecCost) / si.LastRecCost * 100, 2) :
+                                                       Math.Round((si.CurrentSelling - si.LastRecCost) / si.LastRecCost * 100, 2));
                     // Unit cost is rounded only after the SQL projection, to two decimals for
                     // display.
                     si.UnitCost = Math.Round(si.UnitCost, 2);
@@ -322,7 +322,7 @@ namespace EldaRia
                                 {
                                     LastRecCost = (double)Inv.LastReceivedCost,
                                     UnitPrice = (double)Inv.UnitPrice,
-                                    TaxType = (string)Inv.TaxType
+                                    TaxType = Inv.TaxType
                                 }).ToList();
 
                     foreach (AvgMarkupList avg in AvgList)
@@ -351,7 +351,7 @@ namespace EldaRia
 
                     // E.g. tax-inclusive prices 115 and 230 at 15% average 150, costs 100 and 140
                     // average 120, giving (150 − 120) / 120 × 100 = 25.00.
-                    AvgMarkup = Math.Round((UntPrice - Convert.ToDouble(LastRecCost)) / Convert.ToDouble(LastRecCost) * 100, 2);
+                    AvgMarkup = Math.Round((UntPrice - LastRecCost) / LastRecCost * 100, 2);
                 }
             }
             catch (Exception)
@@ -683,7 +683,7 @@ namespace EldaRia
                     if (CurInvItem == null || !CurInvItem.LastReceivedCost.HasValue) return;
 
                     double WSP = CurInvItem.WholesalePrice.GetValueOrDefault();
-                    double LastCost = (double)CurInvItem.LastReceivedCost.Value;
+                    double LastCost = CurInvItem.LastReceivedCost.Value;
 
                     if (WSP > 0 && OrigCost > 0)
                     {

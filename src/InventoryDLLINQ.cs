@@ -86,7 +86,7 @@ using System.Data.Linq;
 
 					// The part-number filter is added after the warehouse filter. Any failure,
 					// including in the sum, is caught and returns 0.
-					Qty = (double)(Ctx.InventoryWarehouses.Where(predicate).Where(ItemWHS => ItemWHS.PartNumber == ItemCode).Select(ItemWHS => ItemWHS.OnHandQty).Sum(x => x.Value));
+					Qty = Ctx.InventoryWarehouses.Where(predicate).Where(ItemWHS => ItemWHS.PartNumber == ItemCode).Select(ItemWHS => ItemWHS.OnHandQty).Sum(x => x.Value);
 
 				}
 			}
