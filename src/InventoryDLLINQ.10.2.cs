@@ -45,10 +45,10 @@ namespace EldaRia
         {
             using (var db = new MelvinixDataContext())
             {
-                var obj = db.InventoryAssemblies.Where(CEI => CEI.PartNumber == ItemCode && CEI.AssPartNumber == AssPartNumber).FirstOrDefault();
+                var AssemblyLine = db.InventoryAssemblies.Where(CEI => CEI.PartNumber == ItemCode && CEI.AssPartNumber == AssPartNumber).FirstOrDefault();
 
                 // The result is true when at least one matching assembly line exists.
-                return obj == null ? false : true;
+                return AssemblyLine == null ? false : true;
             }
         }
 

@@ -139,10 +139,10 @@ namespace EldaRia
                     
                     foreach (InventoryCodesWH WH in LWHS)
                     {
-                        string EmptyWH  = WH.PartNumber;
+                        string ItemCode = WH.PartNumber;
                         string NewWH    = WH.CodeText;
                         
-                        UpdateInvoiceLineWareHouse(EmptyWH, NewWH);
+                        UpdateInvoiceLineWareHouse(ItemCode, NewWH);
                     }
                 }
             }
@@ -162,7 +162,7 @@ namespace EldaRia
 
                     foreach (InventoryCodesWH WH in LWHS)
                     {
-                        string EmptyWH = WH.PartNumber;
+                        string ItemCode = WH.PartNumber;
                         string NewWH2 = WH.CodeText;
 
                         // Header and warehouse-level updates are keyed on CurrentWH, not on the
@@ -170,12 +170,12 @@ namespace EldaRia
                         // none left to change. Line and transaction updates are keyed on the part
                         // alone and move all of its lines whatever their current warehouse.
                         UpdateInvoiceHeaderWareHouse(NewWH, CurrentWH);
-                        UpdateInvoiceLineWareHouse(EmptyWH, NewWH2);
-                        UpdateCCVLineWareHouse(EmptyWH, NewWH2);
-                        UpdateInvWareHouseWH(EmptyWH, NewWH, CurrentWH);
+                        UpdateInvoiceLineWareHouse(ItemCode, NewWH2);
+                        UpdateCCVLineWareHouse(ItemCode, NewWH2);
+                        UpdateInvWareHouseWH(ItemCode, NewWH, CurrentWH);
                         UpdateGRVHeaderWareHouse(NewWH, CurrentWH);
-                        UpdateGRVLineWareHouse(EmptyWH, NewWH2);
-                        UpdateInventoryTransactionWareHouse(EmptyWH, NewWH2);
+                        UpdateGRVLineWareHouse(ItemCode, NewWH2);
+                        UpdateInventoryTransactionWareHouse(ItemCode, NewWH2);
                     }
                 }
             }

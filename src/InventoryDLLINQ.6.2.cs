@@ -13,7 +13,7 @@ namespace EldaRia
         /// Checks only the inventory Barcode column, with no part-number, alt-number or alias
         /// fallback.
         /// </summary>
-        private static ItemLookup TryLookupO(string barcode)
+        private static ItemLookup TryLookupBarcodeOnly(string barcode)
         {
             ItemLookup ReturnValue = new ItemLookup();
             string itemCode = "";
