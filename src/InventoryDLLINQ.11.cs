@@ -278,7 +278,7 @@ SELECT TOP 1 Kind, Owner FROM (
         /// </summary>
         public static bool CheckForInventoryDuplicate(string ItemCode, string Barcode)
         {
-            bool TF = false;
+            bool HasDuplicate = false;
 
             try
             {
@@ -287,13 +287,13 @@ SELECT TOP 1 Kind, Owner FROM (
                     // Both lookups run as two separate queries, even when the first already
                     // finds a match, but the barcode lookup is skipped when Barcode is null.
                     // Example: ItemCode "abc" matches a stored PartNumber "ABC ",
-                    // so Found is true.
-                    bool Found = (dc.Inventories.Where(I => I.PartNumber.Trim().ToUpper() == ItemCode.Trim().ToUpper()).FirstOrDefault() != null);
-                    bool Found2 = Barcode != null && (dc.Inventories.Where(I => I.Barcode.Trim().ToUpper() == Barcode.Trim().ToUpper()).FirstOrDefault() != null);
+                    // so ItemCodeFound is true.
+                    bool ItemCodeFound = (dc.Inventories.Where(I => I.PartNumber.Trim().ToUpper() == ItemCode.Trim().ToUpper()).FirstOrDefault() != null);
+                    bool BarcodeFound = Barcode != null && (dc.Inventories.Where(I => I.Barcode.Trim().ToUpper() == Barcode.Trim().ToUpper()).FirstOrDefault() != null);
 
-                    if (Found || Found2)
+                    if (ItemCodeFound || BarcodeFound)
                     {
-                        TF = true; //has duplicate
+                        HasDuplicate = true; //has duplicate
                     }
                 }
             }
@@ -303,7 +303,7 @@ SELECT TOP 1 Kind, Owner FROM (
             }
 
 
-            return TF;
+            return HasDuplicate;
         }
 
         /// <summary>

@@ -19,7 +19,7 @@ namespace EldaRia
 		{
 			// Slots are 0 invoiced sales, 1 CCV lines, 2 goods received, 3 credit notes, 4
 			// transfers. If a query throws, the exception reaches the caller.
-			double[] array = new double[5];
+			double[] results = new double[5];
 			try
 			{
 				using (MelvinixDataContext melvinixDataContext = new MelvinixDataContext())
@@ -29,33 +29,33 @@ namespace EldaRia
 					// counts Quantity minus ConsQty, so 10 with 3 on consignment gives 7.
 					// Consignment counts only ConsQty. The cast to double? makes Sum give null on
 					// no rows, which becomes 0.
-					array[0] = melvinixDataContext.InvoiceLines.Join(melvinixDataContext.InvoiceHeaders, (InvoiceLine l) => l.InvoiceNumber, (InvoiceHeader h) => h.InvoiceNumber, (InvoiceLine l, InvoiceHeader h) => new
+					results[0] = melvinixDataContext.InvoiceLines.Join(melvinixDataContext.InvoiceHeaders, (InvoiceLine l) => l.InvoiceNumber, (InvoiceHeader h) => h.InvoiceNumber, (InvoiceLine l, InvoiceHeader h) => new
 					{
 						l = l,
 						h = h
 					}).Where(h => h.h.ClosedDate >= startDate && h.h.ClosedDate <= endDate && h.h.TransactionClosed == true && h.h.Cancelled == false && ((!isAlias) ? (h.l.PartNumber == itemCode) : (h.l.AliasItemcode == aliasItemCode)) && (!byDivision || h.l.Warehouse == division) && ((isConsignment ? (h.h.IsConsignment == true) : (h.h.IsConsignment == false)))).Select(h => (double?)((!isConsignment) ? (h.l.Quantity - h.l.ConsQty) : h.l.ConsQty)).Sum().GetValueOrDefault();
-					array[1] = melvinixDataContext.CCVLines.Join(melvinixDataContext.CCVHeaders, (CCVLine l) => l.CCVNumber, (CCVHeader h) => h.CCVNumber, (CCVLine l, CCVHeader h) => new
+					results[1] = melvinixDataContext.CCVLines.Join(melvinixDataContext.CCVHeaders, (CCVLine l) => l.CCVNumber, (CCVHeader h) => h.CCVNumber, (CCVLine l, CCVHeader h) => new
 					{
 						l = l,
 						h = h
 					}).Where(h => h.h.CCVDate >= startDate && h.h.CCVDate <= endDate && ((!isAlias) ? (h.l.PartNumber == itemCode) : (h.l.AliasItemcode == aliasItemCode)) && (!byDivision || h.l.WareHouse == division) && ((isConsignment ? (h.h.IsConsignment == true) : (h.h.IsConsignment == false)))).Select(h => (double?)h.l.Quantity).Sum().GetValueOrDefault();
 					// Lines with zero or negative quantity or price are left out of the received
 					// total.
-					array[2] = melvinixDataContext.GRVHeaders.Join(melvinixDataContext.GRVLines, (GRVHeader h) => h.GRVNumber, (GRVLine l) => l.GRVNumber, (GRVHeader h, GRVLine l) => new
+					results[2] = melvinixDataContext.GRVHeaders.Join(melvinixDataContext.GRVLines, (GRVHeader h) => h.GRVNumber, (GRVLine l) => l.GRVNumber, (GRVHeader h, GRVLine l) => new
 					{
 						h = h,
 						l = l
 					}).Where(h => h.h.DeliveryDate >= startDate && h.h.DeliveryDate <= endDate && h.l.Qty > 0 && h.l.Price > 0 && ((!isAlias) ? (h.l.PartNumber == itemCode) : (h.l.AliasItemcode == aliasItemCode)) && (!byDivision || h.l.Warehouse == division) && ((isConsignment ? (h.h.IsConsignment == true) : (h.h.IsConsignment == false)))).Select(h => (double?)h.l.Qty).Sum().GetValueOrDefault();
 					// With isConsignment false, credit notes are not filtered on consignment, so
 					// both kinds are summed.
-					array[3] = melvinixDataContext.CreditNoteLines.Join(melvinixDataContext.CreditNoteHeaders, (CreditNoteLine l) => l.CreditNoteNumber, (CreditNoteHeader h) => h.CreditNoteNumber, (CreditNoteLine l, CreditNoteHeader h) => new
+					results[3] = melvinixDataContext.CreditNoteLines.Join(melvinixDataContext.CreditNoteHeaders, (CreditNoteLine l) => l.CreditNoteNumber, (CreditNoteHeader h) => h.CreditNoteNumber, (CreditNoteLine l, CreditNoteHeader h) => new
 					{
 						l = l,
 						h = h
 					}).Where(h => h.h.CreditNoteDate >= startDate && h.h.CreditNoteDate <= endDate && ((!isAlias) ? (h.l.PartNumber == itemCode) : (h.l.AliasItemcode == aliasItemCode)) && (!byDivision || h.l.Warehouse == division) && (!isConsignment || h.h.IsConsignment == true)).Select(h => (double?)h.l.Quantity).Sum().GetValueOrDefault();
 					// Transfers have no header consignment test; the flag only picks OHTransQty or
 					// ConsTransQty.
-					array[4] = melvinixDataContext.TransfersIBTLines.Join(melvinixDataContext.TransfersIBTHeaders, (TransfersIBTLine l) => l.IBTNumber, (TransfersIBTHeader h) => h.IBTNumber, (TransfersIBTLine l, TransfersIBTHeader h) => new
+					results[4] = melvinixDataContext.TransfersIBTLines.Join(melvinixDataContext.TransfersIBTHeaders, (TransfersIBTLine l) => l.IBTNumber, (TransfersIBTHeader h) => h.IBTNumber, (TransfersIBTLine l, TransfersIBTHeader h) => new
 					{
 						l = l,
 						h = h
@@ -63,7 +63,7 @@ namespace EldaRia
 				}
 			}
 			catch (Exception) { throw; }
-			return array;
+			return results;
 		}
 
 		/// <summary>
