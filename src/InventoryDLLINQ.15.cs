@@ -18,21 +18,21 @@ namespace EldaRia
             // z = sqrt(2*ln(GM*own/LT/hs/sqrt(2*pi)))
             System.Double GM3 = 0;
             GM3 = GrossMargin * 3;
-            System.Double Log;
+            System.Double LeadTimeFraction;
             // Worked number: a LeadTime of 30 gives 30 / 30 / 365 = 1/365, about 0.00274. With a
             // GrossMargin of 0.4, GM3 = 1.2 and the ratio is 1.2 * 365 / 2.5066, about 174.7.
             // ln(174.7) is about 5.16, sqrt(10.33) is about 3.21, and NORMSDIST of that is about
             // 0.9993.
-            Log = LeadTime / 30 / 365;
-            System.Double SquareRoot;
+            LeadTimeFraction = LeadTime / 30 / 365;
+            System.Double Ratio;
             System.Double constant = 2.50662827;
-            // 2.50662827 is sqrt(2*pi). If GM3 / Log / constant is at most 1, its log is zero or
+            // 2.50662827 is sqrt(2*pi). If GM3 / LeadTimeFraction / constant is at most 1, its log is zero or
             // negative and Math.Sqrt returns NaN, so the service level comes back as NaN. A
-            // LeadTime of 0 makes Log zero and the ratio infinite, which gives NORMSDIST(infinity)
+            // LeadTime of 0 makes LeadTimeFraction zero and the ratio infinite, which gives NORMSDIST(infinity)
             // = 1.
-            SquareRoot = GM3 / Log / constant;
+            Ratio = GM3 / LeadTimeFraction / constant;
 
-            return NORMSDIST(Math.Sqrt(2 * Math.Log(SquareRoot)));
+            return NORMSDIST(Math.Sqrt(2 * Math.Log(Ratio)));
         }
 
 

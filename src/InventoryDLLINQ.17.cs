@@ -16,7 +16,7 @@ namespace EldaRia
             {
                 using (MelvinixDataContext c = new MelvinixDataContext())
                 {
-                    var Guide = new List<GroupWarehouse>
+                    var Warehouses = new List<GroupWarehouse>
                             {
 
                             };
@@ -24,7 +24,7 @@ namespace EldaRia
                     // WareHouses by short name. A code entry with no matching warehouse is
                     // dropped. Nothing removes duplicates, so two code entries with the same text
                     // give two rows.
-                    Guide = (from C in c.Codes
+                    Warehouses = (from C in c.Codes
                              join W in c.WareHouses on C.CodeText.Trim().ToUpper() equals W.WarehouseShortName.Trim().ToUpper()
                              where C.Code1.Trim().ToUpper() == Group.Trim().ToUpper()
                              select new GroupWarehouse
@@ -33,7 +33,7 @@ namespace EldaRia
                                  BranchCode = W.AccountNumber,
                              }).OrderBy(x => x.Warehouse).ToList<GroupWarehouse>();
 
-                    return Guide;
+                    return Warehouses;
 
                 }
 
@@ -50,11 +50,11 @@ namespace EldaRia
             {
                 using (MelvinixDataContext c = new MelvinixDataContext())
                 {
-                    var Guide = new List<GroupWarehouse>
+                    var Warehouses = new List<GroupWarehouse>
                             {
 
                             };
-                    Guide = (from C in c.Codes
+                    Warehouses = (from C in c.Codes
                              join W in c.WareHouses on C.CodeText.Trim().ToUpper() equals W.WarehouseShortName.Trim().ToUpper()
                              where C.Code1.Trim().ToUpper() == Type.Trim().ToUpper()
                              select new GroupWarehouse
@@ -63,7 +63,7 @@ namespace EldaRia
                                  BranchCode = W.AccountNumber,
                              }).OrderBy(x => x.Warehouse).ToList<GroupWarehouse>();
 
-                    return Guide;
+                    return Warehouses;
 
                 }
 
@@ -80,11 +80,11 @@ namespace EldaRia
             {
                 using (MelvinixDataContext c = new MelvinixDataContext())
                 {
-                    var Guide = new List<GroupWarehouse>
+                    var Warehouses = new List<GroupWarehouse>
                             {
 
                             };
-                    Guide = (from C in c.Codes
+                    Warehouses = (from C in c.Codes
                              join W in c.WareHouses on C.CodeText.Trim().ToUpper() equals W.WarehouseShortName.Trim().ToUpper()
                              where C.Code1.Trim().ToUpper() == Brand.Trim().ToUpper()
                              select new GroupWarehouse
@@ -93,7 +93,7 @@ namespace EldaRia
                                  BranchCode = W.AccountNumber,
                              }).OrderBy(x => x.Warehouse).ToList<GroupWarehouse>();
 
-                    return Guide;
+                    return Warehouses;
 
                 }
 
