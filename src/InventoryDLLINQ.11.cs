@@ -203,10 +203,8 @@ namespace EldaRia
         {
             using (MelvinixDataContext dc = new MelvinixDataContext())
             {
-                var Data = (from InvP in dc.InventoryParameters
+                return (from InvP in dc.InventoryParameters
                             select InvP.InternalCostVariance).FirstOrDefault();
-
-                return Data;
             }
         }
 

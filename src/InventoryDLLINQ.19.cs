@@ -19,7 +19,6 @@ namespace EldaRia
         {
             var reslt = new List<ThreeSuggestions>();
             var multiple = new List<ThreeSuggestions>();
-            var Three = new List<ThreeSuggestions>();
 
             using (var db = new MelvinixDataContext())
             {
@@ -70,9 +69,7 @@ namespace EldaRia
 
                 // Take never fails on a short list, so fewer than five candidates are returned as
                 // they are.
-                Three = multiple.Take(5).ToList();
-
-                return Three;
+                return multiple.Take(5).ToList();
             }
         }
 

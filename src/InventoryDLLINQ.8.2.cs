@@ -49,12 +49,11 @@ namespace EldaRia
                     // Each word is matched as a case-sensitive substring in memory, so "Bolt" will
                     // not find "bolt". A null word or a null Description on any row throws, and
                     // the catch then returns an empty list.
-                    var DescriptionArr = Description;
                     // ToList() loads the whole Inventories table before filtering. That is needed
                     // because the Any over a local array with Contains runs as LINQ to Objects,
                     // not SQL, but it reads every row on each call.
                     query = from c in DB.Inventories.ToList()
-                            where DescriptionArr.Any(w => c.Description.Contains(w))
+                            where Description.Any(w => c.Description.Contains(w))
                             select c;
                     Items.Clear();
 
@@ -87,12 +86,11 @@ namespace EldaRia
             {
                 using (var DB = new MelvinixDataContext())
                 {
-                    var DescriptionArr = Description;
                     // This is an in-memory scan of the full table, like GetDescriptionMatchItems.
                     // A row must contain at least one word and match Group, Type and Brand
                     // exactly, so an empty word array returns nothing.
                     query = from c in DB.Inventories.ToList()
-                            where DescriptionArr.Any(w => c.Description.Contains(w)) && c.InventoryGroup == Group && c.InventoryType == Type && c.InventoryCategory == Brand
+                            where Description.Any(w => c.Description.Contains(w)) && c.InventoryGroup == Group && c.InventoryType == Type && c.InventoryCategory == Brand
                             select c;
                     Items.Clear();
 

@@ -277,7 +277,7 @@ namespace EldaRia
 
                     // The inner join returns one row per matching warehouse record, so an item
                     // stocked in several matching warehouses is listed once for each.
-                    var _List = _tblInv.Join(_tblIW, InvNumberII, InvNumberII2, (Inv, InvWH) => new { Inv, InvWH })
+                    return _tblInv.Join(_tblIW, InvNumberII, InvNumberII2, (Inv, InvWH) => new { Inv, InvWH })
                                  .Where(x => x.Inv.Deleted == Deleted && x.Inv.Discontinued == Discontinued && x.Inv.WebActive == false)
                                  .Select(x => new InventoryList
                                  {
@@ -285,7 +285,6 @@ namespace EldaRia
                                      Barcode = x.Inv.Barcode,
                                      Desc = x.Inv.Description
                                  }).OrderBy(x => x.PartNumber).ToList();
-                    return _List;
                 }
             }
             catch (Exception)
