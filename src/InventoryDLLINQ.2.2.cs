@@ -31,40 +31,40 @@ namespace EldaRia
                             // Single throws when no row matches and also when several rows share
                             // this item and warehouse. The catch turns both cases into 0, so
                             // duplicate rows read as 0 rather than as either row's value.
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => (double)invWH.QtySellLast01).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast01).Single();
                             break;
                         case -2:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => (double)invWH.QtySellLast02).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast02).Single();
                             break;
                         case -3:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => (double)invWH.QtySellLast03).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast03).Single();
                             break;
                         case -4:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => (double)invWH.QtySellLast04).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast04).Single();
                             break;
                         case -5:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => (double)invWH.QtySellLast05).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast05).Single();
                             break;
                         case -6:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => (double)invWH.QtySellLast06).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast06).Single();
                             break;
                         case -7:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => (double)invWH.QtySellLast07).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast07).Single();
                             break;
                         case -8:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => (double)invWH.QtySellLast08).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast08).Single();
                             break;
                         case -9:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => (double)invWH.QtySellLast09).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast09).Single();
                             break;
                         case -10:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => (double)invWH.QtySellLast10).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast10).Single();
                             break;
                         case -11:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => (double)invWH.QtySellLast11).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast11).Single();
                             break;
                         case -12:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => (double)invWH.QtySellLast12).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast12).Single();
                             break;
 
 
@@ -72,40 +72,40 @@ namespace EldaRia
                         // Positive periods map straight to the month suffix. For example, 12 reads
                         // QtySellThis12.
                         case 1:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => (double)invWH.QtySellThis01).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis01).Single();
                             break;
                         case 2:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => (double)invWH.QtySellThis02).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis02).Single();
                             break;
                         case 3:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => (double)invWH.QtySellThis03).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis03).Single();
                             break;
                         case 4:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => (double)invWH.QtySellThis04).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis04).Single();
                             break;
                         case 5:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => (double)invWH.QtySellThis05).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis05).Single();
                             break;
                         case 6:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => (double)invWH.QtySellThis06).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis06).Single();
                             break;
                         case 7:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => (double)invWH.QtySellThis07).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis07).Single();
                             break;
                         case 8:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => (double)invWH.QtySellThis08).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis08).Single();
                             break;
                         case 9:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => (double)invWH.QtySellThis09).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis09).Single();
                             break;
                         case 10:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => (double)invWH.QtySellThis10).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis10).Single();
                             break;
                         case 11:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => (double)invWH.QtySellThis11).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis11).Single();
                             break;
                         case 12:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => (double)invWH.QtySellThis12).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis12).Single();
                             break;
                         // An out-of-range Period falls through here and leaves return_value at 0.
                         default:

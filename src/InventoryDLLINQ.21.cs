@@ -82,124 +82,124 @@ namespace EldaRia {
 						case -1:
 							QtyBuyPeriodValue = DB.InventoryWarehouses
 							                      .Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse && invWH.WareHouse == WareHouse)
-							                      .Select(invWH => (double) invWH.QtyBuyLast01).Single();
+							                      .Select(invWH => invWH.QtyBuyLast01).Single();
 							break;
 						case -2:
 							QtyBuyPeriodValue = DB.InventoryWarehouses
 							                      .Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse)
-							                      .Select(invWH => (double) invWH.QtyBuyLast02).Single();
+							                      .Select(invWH => invWH.QtyBuyLast02).Single();
 							break;
 						case -3:
 							QtyBuyPeriodValue = DB.InventoryWarehouses
 							                      .Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse)
-							                      .Select(invWH => (double) invWH.QtyBuyLast03).Single();
+							                      .Select(invWH => invWH.QtyBuyLast03).Single();
 							break;
 						case -4:
 							QtyBuyPeriodValue = DB.InventoryWarehouses
 							                      .Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse)
-							                      .Select(invWH => (double) invWH.QtyBuyLast04).Single();
+							                      .Select(invWH => invWH.QtyBuyLast04).Single();
 							break;
 						case -5:
 							QtyBuyPeriodValue = DB.InventoryWarehouses
 							                      .Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse)
-							                      .Select(invWH => (double) invWH.QtyBuyLast05).Single();
+							                      .Select(invWH => invWH.QtyBuyLast05).Single();
 							break;
 						case -6:
 							QtyBuyPeriodValue = DB.InventoryWarehouses
 							                      .Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse)
-							                      .Select(invWH => (double) invWH.QtyBuyLast06).Single();
+							                      .Select(invWH => invWH.QtyBuyLast06).Single();
 							break;
 						case -7:
 							QtyBuyPeriodValue = DB.InventoryWarehouses
 							                      .Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse)
-							                      .Select(invWH => (double) invWH.QtyBuyLast07).Single();
+							                      .Select(invWH => invWH.QtyBuyLast07).Single();
 							break;
 						case -8:
 							QtyBuyPeriodValue = DB.InventoryWarehouses
 							                      .Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse)
-							                      .Select(invWH => (double) invWH.QtyBuyLast08).Single();
+							                      .Select(invWH => invWH.QtyBuyLast08).Single();
 							break;
 						case -9:
 							QtyBuyPeriodValue = DB.InventoryWarehouses
 							                      .Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse)
-							                      .Select(invWH => (double) invWH.QtyBuyLast09).Single();
+							                      .Select(invWH => invWH.QtyBuyLast09).Single();
 							break;
 						case -10:
 							QtyBuyPeriodValue = DB.InventoryWarehouses
 							                      .Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse)
-							                      .Select(invWH => (double) invWH.QtyBuyLast10).Single();
+							                      .Select(invWH => invWH.QtyBuyLast10).Single();
 							break;
 						case -11:
 							QtyBuyPeriodValue = DB.InventoryWarehouses
 							                      .Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse)
-							                      .Select(invWH => (double) invWH.QtyBuyLast11).Single();
+							                      .Select(invWH => invWH.QtyBuyLast11).Single();
 							break;
 						case -12:
 							QtyBuyPeriodValue = DB.InventoryWarehouses
 							                      .Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse)
-							                      .Select(invWH => (double) invWH.QtyBuyLast12).Single();
+							                      .Select(invWH => invWH.QtyBuyLast12).Single();
 							break;
 						#endregion
 						#region "This year current period"
 						case 1:
 							QtyBuyPeriodValue = DB.InventoryWarehouses
 							                      .Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse)
-							                      .Select(invWH => (double) invWH.QtyBuyThis01).Single();
+							                      .Select(invWH => invWH.QtyBuyThis01).Single();
 							break;
 						case 2:
 							QtyBuyPeriodValue = DB.InventoryWarehouses
 							                      .Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse)
-							                      .Select(invWH => (double) invWH.QtyBuyThis02).Single();
+							                      .Select(invWH => invWH.QtyBuyThis02).Single();
 							break;
 						case 3:
 							QtyBuyPeriodValue = DB.InventoryWarehouses
 							                      .Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse)
-							                      .Select(invWH => (double) invWH.QtyBuyThis03).Single();
+							                      .Select(invWH => invWH.QtyBuyThis03).Single();
 							break;
 						case 4:
 							QtyBuyPeriodValue = DB.InventoryWarehouses
 							                      .Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse)
-							                      .Select(invWH => (double) invWH.QtyBuyThis04).Single();
+							                      .Select(invWH => invWH.QtyBuyThis04).Single();
 							break;
 						case 5:
 							QtyBuyPeriodValue = DB.InventoryWarehouses
 							                      .Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse)
-							                      .Select(invWH => (double) invWH.QtyBuyThis05).Single();
+							                      .Select(invWH => invWH.QtyBuyThis05).Single();
 							break;
 						case 6:
 							QtyBuyPeriodValue = DB.InventoryWarehouses
 							                      .Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse)
-							                      .Select(invWH => (double) invWH.QtyBuyThis06).Single();
+							                      .Select(invWH => invWH.QtyBuyThis06).Single();
 							break;
 						case 7:
 							QtyBuyPeriodValue = DB.InventoryWarehouses
 							                      .Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse)
-							                      .Select(invWH => (double) invWH.QtyBuyThis07).Single();
+							                      .Select(invWH => invWH.QtyBuyThis07).Single();
 							break;
 						case 8:
 							QtyBuyPeriodValue = DB.InventoryWarehouses
 							                      .Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse)
-							                      .Select(invWH => (double) invWH.QtyBuyThis08).Single();
+							                      .Select(invWH => invWH.QtyBuyThis08).Single();
 							break;
 						case 9:
 							QtyBuyPeriodValue = DB.InventoryWarehouses
 							                      .Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse)
-							                      .Select(invWH => (double) invWH.QtyBuyThis09).Single();
+							                      .Select(invWH => invWH.QtyBuyThis09).Single();
 							break;
 						case 10:
 							QtyBuyPeriodValue = DB.InventoryWarehouses
 							                      .Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse)
-							                      .Select(invWH => (double) invWH.QtyBuyThis10).Single();
+							                      .Select(invWH => invWH.QtyBuyThis10).Single();
 							break;
 						case 11:
 							QtyBuyPeriodValue = DB.InventoryWarehouses
 							                      .Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse)
-							                      .Select(invWH => (double) invWH.QtyBuyThis11).Single();
+							                      .Select(invWH => invWH.QtyBuyThis11).Single();
 							break;
 						case 12:
 							QtyBuyPeriodValue = DB.InventoryWarehouses
 							                      .Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse)
-							                      .Select(invWH => (double) invWH.QtyBuyThis12).Single();
+							                      .Select(invWH => invWH.QtyBuyThis12).Single();
 							break;
 						#endregion
 					}
