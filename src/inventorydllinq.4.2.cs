@@ -311,8 +311,8 @@ namespace EldaRia
             // last-year cost columns are read.
             double result = 0;
 
-            // As with received values, a missing or duplicate row, or a null cost, makes Single or
-            // the cast throw, and 0 is returned in its place.
+            // As with received values, a missing or duplicate row makes Single throw, and 0 is
+            // returned in its place.
             try
             {
                 using (MelvinixDataContext db = new MelvinixDataContext())
@@ -323,40 +323,40 @@ namespace EldaRia
                     {
 
                         case 1:
-                            result = (from invWH in db.InventoryWarehouses where invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse select (double)invWH.CostThis01).Single();
+                            result = (from invWH in db.InventoryWarehouses where invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse select invWH.CostThis01).Single();
                             break;
                         case 2:
-                            result = (from invWH in db.InventoryWarehouses where invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse select (double)invWH.CostThis02).Single();
+                            result = (from invWH in db.InventoryWarehouses where invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse select invWH.CostThis02).Single();
                             break;
                         case 3:
-                            result = (from invWH in db.InventoryWarehouses where invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse select (double)invWH.CostThis03).Single();
+                            result = (from invWH in db.InventoryWarehouses where invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse select invWH.CostThis03).Single();
                             break;
                         case 4:
-                            result = (from invWH in db.InventoryWarehouses where invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse select (double)invWH.CostThis04).Single();
+                            result = (from invWH in db.InventoryWarehouses where invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse select invWH.CostThis04).Single();
                             break;
                         case 5:
-                            result = (from invWH in db.InventoryWarehouses where invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse select (double)invWH.CostThis05).Single();
+                            result = (from invWH in db.InventoryWarehouses where invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse select invWH.CostThis05).Single();
                             break;
                         case 6:
-                            result = (from invWH in db.InventoryWarehouses where invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse select (double)invWH.CostThis06).Single();
+                            result = (from invWH in db.InventoryWarehouses where invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse select invWH.CostThis06).Single();
                             break;
                         case 7:
-                            result = (from invWH in db.InventoryWarehouses where invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse select (double)invWH.CostThis07).Single();
+                            result = (from invWH in db.InventoryWarehouses where invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse select invWH.CostThis07).Single();
                             break;
                         case 8:
-                            result = (from invWH in db.InventoryWarehouses where invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse select (double)invWH.CostThis08).Single();
+                            result = (from invWH in db.InventoryWarehouses where invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse select invWH.CostThis08).Single();
                             break;
                         case 9:
-                            result = (from invWH in db.InventoryWarehouses where invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse select (double)invWH.CostThis09).Single();
+                            result = (from invWH in db.InventoryWarehouses where invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse select invWH.CostThis09).Single();
                             break;
                         case 10:
-                            result = (from invWH in db.InventoryWarehouses where invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse select (double)invWH.CostThis10).Single();
+                            result = (from invWH in db.InventoryWarehouses where invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse select invWH.CostThis10).Single();
                             break;
                         case 11:
-                            result = (from invWH in db.InventoryWarehouses where invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse select (double)invWH.CostThis11).Single();
+                            result = (from invWH in db.InventoryWarehouses where invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse select invWH.CostThis11).Single();
                             break;
                         case 12:
-                            result = (from invWH in db.InventoryWarehouses where invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse select (double)invWH.CostThis12).Single();
+                            result = (from invWH in db.InventoryWarehouses where invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse select invWH.CostThis12).Single();
                             break;
                     }
                 }
