@@ -108,7 +108,7 @@ namespace EldaRia
             {
                 using (MelvinixDataContext db = new MelvinixDataContext())
                 {
-                    result = db.InventoryParameters.Select(IP => (double)IP.MinMarkUpPerc).Single();
+                    result = db.InventoryParameters.Select(IP => IP.MinMarkUpPerc).Single();
                 }
             }
             catch (Exception)

@@ -387,7 +387,7 @@ namespace EldaRia
                 {
                     // Single requires exactly one parameter row, otherwise the exception is
                     // rethrown.
-                    MinGP = dbContext.InventoryParameters.Select(IP => (double)IP.MinGPPerc).Single();
+                    MinGP = dbContext.InventoryParameters.Select(IP => IP.MinGPPerc).Single();
                 }
             }
             catch (Exception)
