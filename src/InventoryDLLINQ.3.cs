@@ -352,7 +352,7 @@ namespace EldaRia
         public static decimal GetItemTAXPercentage(string ItemCode, List<TaxType> TaxTypeList)
         {
             string TAX = "VAT";
-            decimal TaxType1_Rate =-1;
+            decimal TaxRate =-1;
             using (MelvinixDataContext DB = new MelvinixDataContext())
             {
                 var result = DB.Inventories.Where(InvItem => InvItem.PartNumber == ItemCode).Select(InvItem => new InventoryPricingData
@@ -385,19 +385,19 @@ namespace EldaRia
                 {
                     if (DateTime.Now >= Convert.ToDateTime("01/04/2018 00:00:01"))
                     {
-                        TaxType1_Rate = Convert.ToDecimal(TaxTypeList.Where(x => x.TType.ToUpper().Trim() == "VAT").Select(x => x.Percentage).Single());
+                        TaxRate = Convert.ToDecimal(TaxTypeList.Where(x => x.TType.ToUpper().Trim() == "VAT").Select(x => x.Percentage).Single());
                     }
                     else
                     {
-                        TaxType1_Rate = Convert.ToDecimal(TaxTypeList.Where(x => x.TType.ToUpper().Trim() == "VAT14").Select(x => x.Percentage).Single());
+                        TaxRate = Convert.ToDecimal(TaxTypeList.Where(x => x.TType.ToUpper().Trim() == "VAT14").Select(x => x.Percentage).Single());
                     }
                 }
                 else
                 {
-                    TaxType1_Rate = Convert.ToDecimal(TaxTypeList.Where(x => x.TType == TAX).Select(x => x.Percentage).Single());
+                    TaxRate = Convert.ToDecimal(TaxTypeList.Where(x => x.TType == TAX).Select(x => x.Percentage).Single());
                 }
             }
-            return TaxType1_Rate;
+            return TaxRate;
         }
 
         /// <summary>
