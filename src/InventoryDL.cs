@@ -1174,7 +1174,7 @@ namespace EldaRia
             [System.ComponentModel.Description("UserFieldN14")]
             QtySellLast,
 
-            //Period value fields for UpdateInventoryWHValuesPeriod (InventoryDL.3.cs)
+            //Period value fields for UpdateInventoryWHValuesPeriod (InventoryDL.ItemAndSupplierFlags.cs)
             TransactionsInPeriod,
             GrossQty,
             GrossValue,
