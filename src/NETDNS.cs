@@ -1,9 +1,3 @@
-/*
- * Network helpers with no shared state: resolving a host to one address, asking Windows whether
- * the machine is online, and testing whether a TCP port answers. BuildConnectionString rewrites a
- * connection string's data source to an IP. GetResolvedConnecionIPAddress can supply the address
- * that BuildConnectionString writes in.
- */
 using System;
 using System.Net;
 using System.Net.Sockets;
@@ -11,196 +5,226 @@ using System.Runtime.InteropServices;
 
 namespace EldaRia
 {
+    // This is a static class for private network functions
+    // that are not vendor-specific.
     public static class NETDNS
     {
+        #region WIN_I_NET_GET_CONNECTED_STATE
+        [DllImport("wininet.dll")]
+        private extern static bool InternetGetConnectedState(out int Description, int ReservedValue);
+        #endregion
+
+        #region DOT NET DNS FUNCTIONS
         /// <summary>
-        /// Returns a boolean value to indicate if the IP is a valid IP based on the serverNameOrURL
-        /// Returns the resolved IP address in resolvedIPAddress
-        /// LAN hosts must be resolved with serverNameOrURL as input and resolvedIPAddress will provide the resolved IP address
-        /// Internet URLs to be resolved with serverNameOrURL and resolvedIPAddress will provide the resolved IP address
+        /// Returns true with the address when the input is already an IP literal, or when DNS
+        /// yields a usable address. A single DNS result is returned whatever its family. With
+        /// several results, only an IPv4 address is accepted, so an IPv6-only list returns false
+        /// with a null address.
         /// </summary>
-        /// <param name="serverNameOrURL"></param>
-        /// <returns></returns>
         public static bool GetResolvedConnecionIPAddress(string serverNameOrURL, out IPAddress resolvedIPAddress)
         {
-            //create bool variable to hold result
-            bool isValidIP = false;
-            //Check first if this is an IP address or hostname
-            //create IP variable to hold IP from server
-            //Set to null so if there's an error
-            //It will be passed back as null
-            IPHostEntry IPHost = null;
-            IPAddress ip = null;
+            bool retVal = false;
+            IPHostEntry retServerIPEntry = null;
+            IPAddress retResolvedServerIPAddress = null;
 
             try
             {
-                // An address literal is accepted as is, with no DNS lookup. TryParse returns false
-                // for null, so null goes on to the lookup, whose exception is caught below.
-                if (!IPAddress.TryParse(serverNameOrURL, out ip))
+                // If a parse of the IP address for the serverNameOrURL fails,
+                // then it is safe to assume that string is a server-name, which
+                // has to be resolved through DNS to obtain an IP address.
+                if (!IPAddress.TryParse(serverNameOrURL, out retResolvedServerIPAddress))
                 {
-                    IPHost = Dns.GetHostEntry(serverNameOrURL);
+                    retServerIPEntry = System.Net.Dns.GetHostEntry(serverNameOrURL);
 
-                    //ensure you can resolve it to the IP address
-                    if ((IPHost != null) && (IPHost.AddressList != null) && (IPHost.AddressList.Length != 0))
+                    if (null != retServerIPEntry && null != retServerIPEntry.AddressList &&
+                        0 < retServerIPEntry.AddressList.Length)
                     {
-                        //a single address is used as is
-                        if (IPHost.AddressList.Length == 1)
+                        if (1 == retServerIPEntry.AddressList.Length)
                         {
-                            //alls good, we have the our IP address
-                            ip = IPHost.AddressList[0];
-                            //set our result to true, so we know that a required LAN IP was provided
-                            isValidIP = true;
+                            // Only one address: return it.
+                            retResolvedServerIPAddress = retServerIPEntry.AddressList[0];
+                            retVal = true;
                         }
-                        else //there's multiple address lists and bindings
+                        // Several addresses: take the first IPv4 address.
+                        else
                         {
-                            foreach (IPAddress hostIP in IPHost.AddressList)
+                            foreach (IPAddress ipAddressItem in retServerIPEntry.AddressList)
                             {
-                                if (hostIP.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork)
+                                if (AddressFamily.InterNetwork == ipAddressItem.AddressFamily)
                                 {
-                                    ip = hostIP;
-                                    //set our result to true, so we know that a required LAN IP was provided
-                                    isValidIP = true;
-                                    break; //exit the loop in case of multiple IPv4 addresses
+                                    retResolvedServerIPAddress = ipAddressItem;
+                                    retVal = true;
+                                    break;
                                 }
                             }
                         }
                     }
                 }
-                else //it's an IP address
+                else
                 {
-                    isValidIP = true;
+                    retVal = true;
                 }
             }
-            catch (Exception)
+            catch (System.Exception)
             {
-                // Any failure, such as an unknown host, reports false with a null address instead
-                // of throwing.
-                isValidIP = false;
-                ip = null;
+                retVal = false;
+                retResolvedServerIPAddress = null;
             }
             finally
             {
-                //ensure out provides the Local IP address
-                resolvedIPAddress = ip;
+                // The out value is set in finally, so the caller always gets null on failure.
+                resolvedIPAddress = retResolvedServerIPAddress;
             }
 
-            return isValidIP;
+            return retVal;
         }
+        #endregion
 
-        [DllImport("wininet.dll")]
-        private extern static bool InternetGetConnectedState(out int Description, int ReservedValue);
-
+        #region NET CHECK INTERNET CONNECTION
+        /// <summary>
+        /// Any failure of the native call, such as the DLL being unavailable, is reported as not
+        /// connected.
+        /// </summary>
         public static bool CheckInternetConnection()
         {
+            int Desc;
             try
             {
-                int Desc;
-                // The flags written to Desc are ignored; only the return value counts.
                 return InternetGetConnectedState(out Desc, 0);
             }
             catch
             {
-                // Also reached when wininet.dll or its entry point can't be loaded.
                 return false;
             }
         }
+        #endregion
 
+        #region CONNECTION IP SERVER OPEN
         /// <summary>
-        /// Returns true if the specified Host and Port are responding
+        /// True only if the TCP connect completes within 5 seconds. Errors from BeginConnect, such
+        /// as an unresolvable name, are thrown to the caller, not returned as false.
         /// </summary>
-        /// <param name="HostName"></param>
-        /// <param name="Port"></param>
-        /// <returns></returns>
         public static bool IsServerOpen(string HostName, int Port)
         {
-            bool success = false;
-            using (Socket s = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp))
+            bool returnVal = false;
+
+            using (Socket testSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp))
             {
-                // The IPv4 connection attempt is given up to 5 seconds. Disposing the socket at
-                // the end of the using closes whatever was opened, and exceptions from
-                // BeginConnect are not caught here.
-                success = s.BeginConnect(HostName, Port, null, null).AsyncWaitHandle.WaitOne(5000, true) && s.Connected;
+                IAsyncResult asyncRes = testSocket.BeginConnect(HostName, Port, null, null);
+                returnVal = asyncRes.AsyncWaitHandle.WaitOne(5000, true) && testSocket.Connected;
             }
 
-            return success;
+            return returnVal;
         }
+        #endregion
 
+        #region CONNECTION IP STILL OPEN
         /// <summary>
-        /// This function checks the incomming connection string data source with the connecton string
-        /// if they differ then the connection string will be up dated with the IP through the IP parameter passed in
+        /// An empty DNSUrl means the host is taken from the first connection-string segment after
+        /// its first 12 characters, the length of "Data Source=". A null DNSUrl is not empty, so it
+        /// is passed to BeginConnect.
         /// </summary>
-        /// <param name="ConnString"></param>
-        /// <param name="ip"></param>
-        /// <returns></returns>
+        public static bool IsConnectionStillOpen(string ConnectionString, string DNSUrl, int Port)
+        {
+            bool returnVal = false;
+            string ipAddress = "";
+
+            // User cannot always connect to the Database, therefore, use a DNSUrl/IpAddress if they cannot find the database server 
+            if (DNSUrl != "")
+            {
+                ipAddress = DNSUrl;
+            }
+            else
+            {
+                // Stripping Data Source
+                string[] arrAddress = ConnectionString.Split(';');
+                // Assumes "Data Source=" comes first in the connection string. A "host,port" value
+                // is passed as-is, so the comma stays in the host name.
+                ipAddress = arrAddress[0].Substring(12);
+            }
+
+            using (Socket testSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp))
+            {
+                IAsyncResult asyncRes = testSocket.BeginConnect(ipAddress, Port, null, null);
+                returnVal = asyncRes.AsyncWaitHandle.WaitOne(5000, true) && testSocket.Connected;
+            }
+
+            return returnVal;
+        }
+        #endregion
+
+        #region BUILD CONNECTION STRING FOR IP ADDRESS
         public static string BuildConnectionString(string ConnString, IPAddress ip)
         {
-            //create a string to hold our new connection string
-            string _ConnString = ConnString;
-            //create temp string to hold input IP address
-            string _IPString = ip.ToString();
-            // The first segment must read exactly Data Source=host,port: the 12 characters of
-            // "Data Source=" are cut off and the rest is split at the comma. A first segment
-            // without a port therefore throws IndexOutOfRangeException.
-            string[] sArray = ConnString.Split(';'); //split the connection string into array
-            //capture our data source from the connection string and split it
-            string _cstData = sArray[0].Substring(12);
-            string[] _csData = _cstData.Split(',');
-            _cstData = _csData[0];
-            //split the connection string by the "," so we get the Data Source and the port
-            string _Port = _csData[1];
+            string returnVal = ConnString;
+            string ipAddress = ip.ToString();
 
-            //check if the IP providedatches the connection string 
-            //if they matches the there is no need to update it with the same IP
-            if (_cstData.CompareTo(_IPString) != 0)
+            // Stripping Data Source
+            string[] arrAddress = ConnString.Split(';');
+            string serverAddress = arrAddress[0].Substring(12);
+            string[] serverParts = serverAddress.Split(',');
+            serverAddress = serverParts[0];
+            // Requires an explicit ",port" in the data source. Without one this index throws.
+            string serverPort = serverParts[1];
+
+            // An ordinal-style comparison of the text, so the same address written differently
+            // still counts as a change.
+            int res = serverAddress.CompareTo(ipAddress);
+
+            // Changing Data Source if different
+            if (res != 0)
             {
-                //formulate the updated connection string
-                string updatedConnectionString = "Data Source=" + _IPString + "," + _Port + ";";
-                //break the parameters of the connection string 
-                for (int i = 1; i < sArray.Length; i++)
+                string tmpConString = "Data Source=" + ipAddress + "," + serverPort + ";";
+
+                // Rebuilds the remaining segments with ';' between them. A trailing ';' in the
+                // input leaves an empty last segment, so the output also ends in ';'.
+                for (int i = 1; i < arrAddress.Length; i++)
                 {
-                    //start building our string
-                    if (i == (sArray.Length - 1))
+                    if (i == arrAddress.Length - 1)
                     {
-                        updatedConnectionString += sArray[i].ToString();
+                        tmpConString = tmpConString + arrAddress[i];
                     }
                     else
                     {
-                        updatedConnectionString = updatedConnectionString + sArray[i].ToString() + ";";
+                        tmpConString = tmpConString + arrAddress[i] + ";";
                     }
-                }
+                }//END for(int i = 1; i < arrAddress.Length; i++)
 
-                _ConnString = updatedConnectionString;
+                returnVal = tmpConString;
             }
-            // When the host text already equals the IP text, the input string is returned
-            // unchanged.
-            return _ConnString;
-        }
+            return returnVal;
+        }//END public static string BuildConnectionString(string ConnString, IPAddress ip)
+        #endregion
 
+        #region Misc Functions
+
+
+        /// <summary>
+        /// Waits at most 2 seconds. The TcpClient is disposed on every path.
+        /// </summary>
         public static bool PingHost(string _HostURI, int _PortNumber)
         {
             try
             {
                 using (TcpClient client = new TcpClient())
                 {
-                IAsyncResult result = client.BeginConnect(_HostURI, _PortNumber, null, null);
-                result.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(2));
-                // The wait lasts at most 2 seconds; whether or not the attempt has finished,
-                // Connected alone decides the result.
-                if (!client.Connected)
-                {
-                    return false;
-                }
-                // we have connected
-                client.EndConnect(result);
-                return true;
+                    IAsyncResult result = client.BeginConnect(_HostURI, _PortNumber, null, null);
+                    result.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(2));
+                    if (!client.Connected)
+                    {
+                        return false;
+                    }
+                    // we have connected
+                    client.EndConnect(result);
+                    return true;
                 }
             }
             catch (Exception)
             {
-                // Covers bad host names, refused connections and errors raised by EndConnect
-                // alike.
                 return false;
             }
         }
+
+        #endregion
     }
 }
