@@ -1,11 +1,3 @@
-/*
- * Maps one row of dbo.DepositParametersInv to an object that LINQ to SQL can load, track and save.
- * The row holds an identity key, a minimum-deposit switch with its percentage, and three on/off
- * flags. Every setter follows the same path: it compares the new value with the stored one, and
- * only if they differ raises PropertyChanging, writes the backing field, then raises
- * PropertyChanged with the property name. A change-tracking listener such as a DataContext relies
- * on this order to capture the old value before it is overwritten.
- */
 using System;
 using System.ComponentModel;
 using System.Data.Linq;
@@ -13,13 +5,16 @@ using System.Data.Linq.Mapping;
 
 namespace EldaRia
 {
+    /// <summary>
+    /// Maps one row of the deposit parameters table; every setter raises changing then changed only
+    /// when the value actually differs.
+    /// </summary>
     [Table(Name = "dbo.DepositParametersInv")]
     public class DepositParametersInv : INotifyPropertyChanging, INotifyPropertyChanged
     {
         /// <summary>
-        /// One shared instance with an empty property name is reused for every changing
-        /// notification, so no object is allocated per set. Listeners learn only that something on
-        /// this object is about to change, not which property.
+        /// A single shared instance serves every change; the empty property name tells listeners
+        /// that any property of this object may be about to change.
         /// </summary>
         private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
 
@@ -30,133 +25,144 @@ namespace EldaRia
         private bool _EnableAccInvoiceEmail;
         private bool _EnableMoolahMemberComms;
 
-        public event PropertyChangingEventHandler PropertyChanging;
-        public event PropertyChangedEventHandler PropertyChanged;
 
-        public DepositParametersInv() { }
+        public DepositParametersInv() {}
+
+
 
         /// <summary>
-        /// The database generates this key. AutoSync.OnInsert copies the generated value back into
-        /// _ID after an insert, so a new object holds 0 until it has been submitted.
+        /// The database generates this key on insert and AutoSync copies it back afterwards, so its
+        /// value is only meaningful once the record has been saved.
         /// </summary>
-        [Column(Storage = "_ID", AutoSync = AutoSync.OnInsert, DbType = "Int NOT NULL IDENTITY", IsPrimaryKey = true, IsDbGenerated = true)]
+        [Column(Storage = "_ID", AutoSync = AutoSync.OnInsert, DbType = "Int NOT NULL IDENTITY",
+            IsPrimaryKey = true, IsDbGenerated = true)]
         public int ID
         {
-            get { return this._ID; }
             set
             {
-                // Skips both events when the value is unchanged, so assigning the same value is
-                // not recorded as an edit.
-                if (this._ID != value)
+                // Equal values return early, so assigning the same value raises no events and the
+                // record is not marked as edited.
+                if (_ID != value)
                 {
-                    this.SendPropertyChanging();
-                    this._ID = value;
-                    this.SendPropertyChanged("ID");
+                    // The changing event must fire before the field is written so the data layer
+                    // can capture the original values for change tracking.
+                    SendPropertyChanging();
+                    _ID = value;
+                    SendPropertyChanged("ID");
                 }
             }
+            get { return _ID; }
         }
 
         [Column(Storage = "_EnableMinimumDeposit", DbType = "Bit NOT NULL")]
         public bool EnableMinimumDeposit
         {
-            get { return this._EnableMinimumDeposit; }
             set
             {
-                if (this._EnableMinimumDeposit != value)
+                if (_EnableMinimumDeposit != value)
                 {
-                    this.SendPropertyChanging();
-                    this._EnableMinimumDeposit = value;
-                    this.SendPropertyChanged("EnableMinimumDeposit");
+                    SendPropertyChanging();
+                    _EnableMinimumDeposit = value;
+                    SendPropertyChanged("EnableMinimumDeposit");
                 }
             }
+            get { return _EnableMinimumDeposit; }
         }
 
         /// <summary>
-        /// Stored as a SQL float. Because the setter compares with !=, assigning NaN always raises
-        /// both events, since NaN never equals itself.
+        /// Stored as a float with no range check here; nothing in this class limits it to any
+        /// range.
         /// </summary>
         [Column(Storage = "_MinimumDepositPerc", DbType = "Float NOT NULL")]
         public double MinimumDepositPerc
         {
-            get { return this._MinimumDepositPerc; }
             set
             {
-                if (this._MinimumDepositPerc != value)
+                if (_MinimumDepositPerc != value)
                 {
-                    this.SendPropertyChanging();
-                    this._MinimumDepositPerc = value;
-                    this.SendPropertyChanged("MinimumDepositPerc");
+                    SendPropertyChanging();
+                    _MinimumDepositPerc = value;
+                    SendPropertyChanged("MinimumDepositPerc");
                 }
             }
+            get { return _MinimumDepositPerc; }
         }
 
         [Column(Storage = "_AllAccInvoices", DbType = "Bit NOT NULL")]
         public bool AllAccInvoices
         {
-            get { return this._AllAccInvoices; }
             set
             {
-                if (this._AllAccInvoices != value)
+                if (_AllAccInvoices != value)
                 {
-                    this.SendPropertyChanging();
-                    this._AllAccInvoices = value;
-                    this.SendPropertyChanged("AllAccInvoices");
+                    SendPropertyChanging();
+                    _AllAccInvoices = value;
+                    SendPropertyChanged("AllAccInvoices");
                 }
             }
+            get { return _AllAccInvoices; }
         }
 
         [Column(Storage = "_EnableAccInvoiceEmail", DbType = "BIT NOT NULL")]
         public bool EnableAccInvoiceEmail
         {
-            get { return this._EnableAccInvoiceEmail; }
             set
             {
-                if (this._EnableAccInvoiceEmail != value)
+                if (_EnableAccInvoiceEmail != value)
                 {
-                    this.SendPropertyChanging();
-                    this._EnableAccInvoiceEmail = value;
-                    this.SendPropertyChanged("EnableAccInvoiceEmail");
+                    SendPropertyChanging();
+                    _EnableAccInvoiceEmail = value;
+                    SendPropertyChanged("EnableAccInvoiceEmail");
                 }
             }
+            get { return _EnableAccInvoiceEmail; }
         }
 
         [Column(Storage = "_EnableMoolahMemberComms", DbType = "BIT NOT NULL")]
         public bool EnableMoolahMemberComms
         {
-            get { return this._EnableMoolahMemberComms; }
             set
             {
-                if (this._EnableMoolahMemberComms != value)
+                if (_EnableMoolahMemberComms != value)
                 {
-                    this.SendPropertyChanging();
-                    this._EnableMoolahMemberComms = value;
-                    this.SendPropertyChanged("EnableMoolahMemberComms");
+                    SendPropertyChanging();
+                    _EnableMoolahMemberComms = value;
+                    SendPropertyChanged("EnableMoolahMemberComms");
                 }
             }
+            get { return _EnableMoolahMemberComms; }
         }
 
+
+        #region INotifyPropertyChanging and INotifyPropertyChanged Members
+
+        public event PropertyChangingEventHandler PropertyChanging;
+        public event PropertyChangedEventHandler PropertyChanged;
+
         /// <summary>
-        /// Called before the field is written, so listeners can still read the old value. The null
-        /// test is needed because the event has no handler until something subscribes.
+        /// Raised with the shared empty-name arguments rather than the property name.
         /// </summary>
         protected virtual void SendPropertyChanging()
         {
-            if ((this.PropertyChanging != null))
+            if (PropertyChanging != null)
             {
-                this.PropertyChanging(this, emptyChangingEventArgs);
+                PropertyChanging(this, emptyChangingEventArgs);
             }
         }
 
         /// <summary>
-        /// Called after the write with the property's name, for example "MinimumDepositPerc", so a
-        /// listener that reads that property sees the new value.
+        /// A new arguments object is created each time because it carries the specific property
+        /// name.
         /// </summary>
         protected virtual void SendPropertyChanged(String propertyName)
         {
-            if ((this.PropertyChanged != null))
+            if (PropertyChanged != null)
             {
-                this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+                PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
             }
         }
+
+        #endregion
     }
+
 }
