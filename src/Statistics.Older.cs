@@ -37,56 +37,56 @@ namespace EldaRia
         /// </summary>
         public static double InverseNormalDistribution(double probability, double min, double max)
         {
-            double num1 = 0.0;
-            double num2 = 0.0;
-            double num3 = 1.0;
-            double num4 = Math.Pow(10.0, -3.0);
-            while (num3 - num2 > num4)
+            double result = 0.0;
+            double low = 0.0;
+            double high = 1.0;
+            double precision = Math.Pow(10.0, -3.0);
+            while (high - low > precision)
             {
-                num1 = (num2 + num3) / 2.0;
-                if (EldaRia.Statistics.NormInv(num1) > probability)
-                    num3 = num1;
+                result = (low + high) / 2.0;
+                if (EldaRia.Statistics.NormInv(result) > probability)
+                    high = result;
                 else
-                    num2 = num1;
+                    low = result;
             }
             if (max > 0.0 && min > 0.0)
-                num1 = num1 * (max - min) + min;
-            return num1;
+                result = result * (max - min) + min;
+            return result;
         }
 
         public static double NormInv(double probability)
         {
-            double num1;
+            double q;
             // Inputs at or below 0 and at or above 1 are clamped to the edges of the central
             // region, so the logarithms below never see 0.
             if (probability <= 0.0)
                 probability = 0.02425;
             if (probability >= 1.0)
                 probability = 0.97575;
-            double num2 = 0.0;
+            double result = 0.0;
             // Below 0.02425 a tail formula in sqrt(-2 ln p) is used. Up to 0.97575 a rational
             // formula in p - 0.5 applies, and above that the lower-tail formula is mirrored with 1
             // - p and a flipped sign. NormInv(0.5) is 0 because the central formula is multiplied
             // by p - 0.5.
             if (probability < 0.02425)
             {
-                num1 = Math.Sqrt(-2.0 * Math.Log(probability));
-                num2 = (((((-0.00778489400243029 * num1 + -0.322396458041136) * num1 + -2.40075827716184) * num1 + -2.54973253934373) * num1 + 4.37466414146497) * num1 + 2.93816398269878) / ((((0.00778469570904146 * num1 + 0.32246712907004) * num1 + 2.445134137143) * num1 + 3.75440866190742) * num1 + 1.0);
+                q = Math.Sqrt(-2.0 * Math.Log(probability));
+                result = (((((-0.00778489400243029 * q + -0.322396458041136) * q + -2.40075827716184) * q + -2.54973253934373) * q + 4.37466414146497) * q + 2.93816398269878) / ((((0.00778469570904146 * q + 0.32246712907004) * q + 2.445134137143) * q + 3.75440866190742) * q + 1.0);
             }
             else if (probability <= 0.97575)
             {
-                num1 = probability - 0.5;
-                double num3 = num1 * num1;
-                num2 = (((((-39.6968302866538 * num3 + 220.946098424521) * num3 + -275.928510446969) * num3 + 138.357751867269) * num3 + -30.6647980661472) * num3 + 2.50662827745924) * num1 / (((((-54.4760987982241 * num3 + 161.585836858041) * num3 + -155.698979859887) * num3 + 66.8013118877197) * num3 + -13.2806815528857) * num3 + 1.0);
+                q = probability - 0.5;
+                double r = q * q;
+                result = (((((-39.6968302866538 * r + 220.946098424521) * r + -275.928510446969) * r + 138.357751867269) * r + -30.6647980661472) * r + 2.50662827745924) * q / (((((-54.4760987982241 * r + 161.585836858041) * r + -155.698979859887) * r + 66.8013118877197) * r + -13.2806815528857) * r + 1.0);
             }
             else
             {
                 if (probability >= 1.0)
-                    return num2;
-                num1 = Math.Sqrt(-2.0 * Math.Log(1.0 - probability));
-                num2 = -(((((-0.00778489400243029 * num1 + -0.322396458041136) * num1 + -2.40075827716184) * num1 + -2.54973253934373) * num1 + 4.37466414146497) * num1 + 2.93816398269878) / ((((0.00778469570904146 * num1 + 0.32246712907004) * num1 + 2.445134137143) * num1 + 3.75440866190742) * num1 + 1.0);
+                    return result;
+                q = Math.Sqrt(-2.0 * Math.Log(1.0 - probability));
+                result = -(((((-0.00778489400243029 * q + -0.322396458041136) * q + -2.40075827716184) * q + -2.54973253934373) * q + 4.37466414146497) * q + 2.93816398269878) / ((((0.00778469570904146 * q + 0.32246712907004) * q + 2.445134137143) * q + 3.75440866190742) * q + 1.0);
             }
-            return num2;
+            return result;
         }
 
         /// <summary>
@@ -144,32 +144,30 @@ namespace EldaRia
         /// </summary>
         public static void QuickSort(IComparable[] sortArray, int leftIndex, int rightIndex)
         {
-            int index1 = leftIndex;
-            int num1 = rightIndex;
-            IComparable comparable1 = sortArray[(leftIndex + rightIndex) / 2];
-            while (index1 <= num1)
+            int i = leftIndex;
+            int j = rightIndex;
+            IComparable pivot = sortArray[(leftIndex + rightIndex) / 2];
+            while (i <= j)
             {
-                while (sortArray[index1].CompareTo(comparable1) < 0)
-                    ++index1;
-                for (; sortArray[num1].CompareTo(comparable1) > 0; --num1)
+                while (sortArray[i].CompareTo(pivot) < 0)
+                    ++i;
+                for (; sortArray[j].CompareTo(pivot) > 0; --j)
                 {
                 }
-                if (index1 <= num1)
+                if (i <= j)
                 {
-                    IComparable comparable2 = sortArray[index1];
-                    sortArray[index1] = sortArray[num1];
-                    sortArray[num1] = comparable2;
-                    int num2 = index1 + 1;
-                    int num3 = num1 - 1;
-                    index1 = num2;
-                    num1 = num3;
+                    IComparable temp = sortArray[i];
+                    sortArray[i] = sortArray[j];
+                    sortArray[j] = temp;
+                    ++i;
+                    --j;
                 }
             }
-            if (leftIndex < num1)
-                EldaRia.Statistics.QuickSort(sortArray, leftIndex, num1);
-            if (index1 >= rightIndex)
+            if (leftIndex < j)
+                EldaRia.Statistics.QuickSort(sortArray, leftIndex, j);
+            if (i >= rightIndex)
                 return;
-            EldaRia.Statistics.QuickSort(sortArray, index1, rightIndex);
+            EldaRia.Statistics.QuickSort(sortArray, i, rightIndex);
         }
     }
 }
