@@ -14,7 +14,7 @@ namespace EldaRia
         /// </summary>
         public static double GetLoyaltyAcc()
         {
-            double num1 = 0.0;
+            double retValue = 0.0;
             try
             {
                 using (var db = new MelvinixDataContext())
@@ -26,7 +26,7 @@ namespace EldaRia
                     // a non-nullable double throws. Running the query first and summing only when
                     // it returned rows avoids this, so an empty result gives 0.
                     if (list.Count > 0)
-                        num1 = (from PMT in (db.Payments)
+                        retValue = (from PMT in (db.Payments)
                                 where PMT.Cashed_Up == false && PMT.Payment_Type == "Acc Payment" select (double)(PMT.Loyalty)).Sum();
                 }
             }
@@ -35,7 +35,7 @@ namespace EldaRia
             }
             // Only the loyalty totals are rounded, to two places, so 10.456 becomes 10.46. The
             // other totals return the raw double sum.
-            return Math.Round(num1, 2);
+            return Math.Round(retValue, 2);
         }
 
         /// <summary>
@@ -43,7 +43,7 @@ namespace EldaRia
         /// </summary>
         public static double GetLoyaltyAccByBranch(string[] SelectedBranches)
         {
-            double num1 = 0.0;
+            double retValue = 0.0;
             try
             {
                 // The predicate starts as true, or as false when several branches are ORed. With an
@@ -75,14 +75,14 @@ namespace EldaRia
                                          where PMT.Cashed_Up == false && PMT.Payment_Type == "Acc Payment" && PMT.Loyalty > 0
                                          select (double)(PMT.Loyalty)).ToList<double>();
                     if (list.Count > 0)
-                        num1 = (from PMT in (db.Payments).Where(predicatePayment)
+                        retValue = (from PMT in (db.Payments).Where(predicatePayment)
                                 where PMT.Cashed_Up == false && PMT.Payment_Type == "Acc Payment" select (double)(PMT.Loyalty)).Sum();
                 }
             }
             catch (Exception ex)
             {
             }
-            return Math.Round(num1, 2);
+            return Math.Round(retValue, 2);
         }
 
         /// <summary>
@@ -91,7 +91,7 @@ namespace EldaRia
         /// </summary>
         public static double GetCashSalesCashByBranch(DateTime FromDate, DateTime ToDate, string[] SelectedBranches)
         {
-            double num1 = 0.0;
+            double retValue = 0.0;
             try
             {
                 Expression<Func<Payment, bool>> predicatePayment = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
@@ -115,7 +115,7 @@ namespace EldaRia
                                          where PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Payment_Type == "Cash"
                                          select (double)(PMT.Cash)).ToList<double>();
                     if (list.Count > 0)
-                        num1 = (from PMT in (db.Payments).Where(predicatePayment)
+                        retValue = (from PMT in (db.Payments).Where(predicatePayment)
                                 where PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Payment_Type == "Cash" select (double)(PMT.Cash) - (double)(PMT.Change)).Sum();
                 }
             }
@@ -123,7 +123,7 @@ namespace EldaRia
             {
             }
             // Not rounded, so repeated double addition can leave tails such as 16.499999999.
-            return num1;
+            return retValue;
         }
 
         /// <summary>
@@ -133,7 +133,7 @@ namespace EldaRia
         /// </summary>
         public static double GetCashSalesCheque()
         {
-            double num1 = 0.0;
+            double retValue = 0.0;
             try
             {
                 using (var db = new MelvinixDataContext())
@@ -142,14 +142,14 @@ namespace EldaRia
                                          where PMT.Cashed_Up == false && PMT.Payment_Type == "Cash"
                                          select (double)(PMT.Cheque)).ToList<double>();
                     if (list.Count > 0)
-                        num1 = (from PMT in (db.Payments)
+                        retValue = (from PMT in (db.Payments)
                                 where PMT.Cashed_Up == false && PMT.Payment_Type == "Cash" select (double)(PMT.Cheque)).Sum();
                 }
             }
             catch (Exception ex)
             {
             }
-            return num1;
+            return retValue;
         }
 
         /// <summary>
@@ -158,7 +158,7 @@ namespace EldaRia
         /// </summary>
         public static double GetCashSalesChequeByBranch(string[] SelectedBranches)
         {
-            double num1 = 0.0;
+            double retValue = 0.0;
             try
             {
                 Expression<Func<Payment, bool>> predicatePayment = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
@@ -180,14 +180,14 @@ namespace EldaRia
                                          where PMT.Cashed_Up == false && PMT.Payment_Type == "Cash"
                                          select (double)(PMT.Cheque)).ToList<double>();
                     if (list.Count > 0)
-                        num1 = (from PMT in (db.Payments).Where(predicatePayment)
+                        retValue = (from PMT in (db.Payments).Where(predicatePayment)
                                 where PMT.Cashed_Up == false && PMT.Payment_Type == "Cash" select (double)(PMT.Cheque)).Sum();
                 }
             }
             catch (Exception ex)
             {
             }
-            return num1;
+            return retValue;
         }
 
         /// <summary>
@@ -195,7 +195,7 @@ namespace EldaRia
         /// </summary>
         public static double GetCashSalesCheque(DateTime FromDate, DateTime ToDate)
         {
-            double num1 = 0.0;
+            double retValue = 0.0;
             try
             {
                 using (var db = new MelvinixDataContext())
@@ -204,14 +204,14 @@ namespace EldaRia
                                          where PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Payment_Type == "Cash"
                                          select (double)(PMT.Cheque)).ToList<double>();
                     if (list.Count > 0)
-                        num1 = (from PMT in (db.Payments)
+                        retValue = (from PMT in (db.Payments)
                                 where PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Payment_Type == "Cash" select (double)(PMT.Cheque)).Sum();
                 }
             }
             catch (Exception ex)
             {
             }
-            return num1;
+            return retValue;
         }
 
         /// <summary>
@@ -219,7 +219,7 @@ namespace EldaRia
         /// </summary>
         public static double GetCashSalesChequeByBranch(DateTime FromDate, DateTime ToDate, string[] SelectedBranches)
         {
-            double num1 = 0.0;
+            double retValue = 0.0;
             try
             {
                 Expression<Func<Payment, bool>> predicatePayment = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
@@ -241,14 +241,14 @@ namespace EldaRia
                                          where PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Payment_Type == "Cash"
                                          select (double)(PMT.Cheque)).ToList<double>();
                     if (list.Count > 0)
-                        num1 = (from PMT in (db.Payments).Where(predicatePayment)
+                        retValue = (from PMT in (db.Payments).Where(predicatePayment)
                                 where PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Payment_Type == "Cash" select (double)(PMT.Cheque)).Sum();
                 }
             }
             catch (Exception ex)
             {
             }
-            return num1;
+            return retValue;
         }
 
         /// <summary>
@@ -257,7 +257,7 @@ namespace EldaRia
         /// </summary>
         public static double GetCashSalesCreditCard()
         {
-            double num1 = 0.0;
+            double retValue = 0.0;
             try
             {
                 using (var db = new MelvinixDataContext())
@@ -266,14 +266,14 @@ namespace EldaRia
                                          where PMT.Cashed_Up == false && PMT.Payment_Type == "Cash"
                                          select (double)(PMT.CreditCard)).ToList<double>();
                     if (list.Count > 0)
-                        num1 = (from PMT in (db.Payments)
+                        retValue = (from PMT in (db.Payments)
                                 where PMT.Cashed_Up == false && PMT.Payment_Type == "Cash" select (double)(PMT.CreditCard)).Sum();
                 }
             }
             catch (Exception ex)
             {
             }
-            return num1;
+            return retValue;
         }
 
         /// <summary>
@@ -281,7 +281,7 @@ namespace EldaRia
         /// </summary>
         public static double GetCashSalesCreditCardByBranch(string[] SelectedBranches)
         {
-            double num1 = 0.0;
+            double retValue = 0.0;
             try
             {
                 Expression<Func<Payment, bool>> predicatePayment = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
@@ -303,14 +303,14 @@ namespace EldaRia
                                          where PMT.Cashed_Up == false && PMT.Payment_Type == "Cash"
                                          select (double)(PMT.CreditCard)).ToList<double>();
                     if (list.Count > 0)
-                        num1 = (from PMT in (db.Payments).Where(predicatePayment)
+                        retValue = (from PMT in (db.Payments).Where(predicatePayment)
                                 where PMT.Cashed_Up == false && PMT.Payment_Type == "Cash" select (double)(PMT.CreditCard)).Sum();
                 }
             }
             catch (Exception ex)
             {
             }
-            return num1;
+            return retValue;
         }
 
         /// <summary>
@@ -318,7 +318,7 @@ namespace EldaRia
         /// </summary>
         public static double GetCashSalesCreditCard(DateTime FromDate, DateTime ToDate)
         {
-            double num1 = 0.0;
+            double retValue = 0.0;
             try
             {
                 using (var db = new MelvinixDataContext())
@@ -327,14 +327,14 @@ namespace EldaRia
                                          where PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Payment_Type == "Cash"
                                          select (double)(PMT.CreditCard)).ToList<double>();
                     if (list.Count > 0)
-                        num1 = (from PMT in (db.Payments)
+                        retValue = (from PMT in (db.Payments)
                                 where PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Payment_Type == "Cash" select (double)(PMT.CreditCard)).Sum();
                 }
             }
             catch (Exception ex)
             {
             }
-            return num1;
+            return retValue;
         }
 
         /// <summary>
@@ -343,7 +343,7 @@ namespace EldaRia
         /// </summary>
         public static double GetCashSalesCreditCard(DateTime FromDate, DateTime ToDate, string CashDrawer)
         {
-            double num1 = 0.0;
+            double retValue = 0.0;
             try
             {
                 using (var db = new MelvinixDataContext())
@@ -354,14 +354,14 @@ namespace EldaRia
                                          where PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Payment_Type == "Cash" && PMT.CashDrawer.ToUpper() == CashDrawer.ToUpper()
                                          select (double)(PMT.CreditCard)).ToList<double>();
                     if (list.Count > 0)
-                        num1 = (from PMT in (db.Payments)
+                        retValue = (from PMT in (db.Payments)
                                 where PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Payment_Type == "Cash" && PMT.CashDrawer.ToUpper() == CashDrawer.ToUpper() select (double)(PMT.CreditCard)).Sum();
                 }
             }
             catch (Exception ex)
             {
             }
-            return num1;
+            return retValue;
         }
 
         /// <summary>
@@ -369,7 +369,7 @@ namespace EldaRia
         /// </summary>
         public static double GetCashSalesCreditCardByBranch(DateTime FromDate, DateTime ToDate, string[] SelectedBranches)
         {
-            double num1 = 0.0;
+            double retValue = 0.0;
             try
             {
                 Expression<Func<Payment, bool>> predicatePayment = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
@@ -391,14 +391,14 @@ namespace EldaRia
                                          where PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Payment_Type == "Cash"
                                          select (double)(PMT.CreditCard)).ToList<double>();
                     if (list.Count > 0)
-                        num1 = (from PMT in (db.Payments).Where(predicatePayment)
+                        retValue = (from PMT in (db.Payments).Where(predicatePayment)
                                 where PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Payment_Type == "Cash" select (double)(PMT.CreditCard)).Sum();
                 }
             }
             catch (Exception ex)
             {
             }
-            return num1;
+            return retValue;
         }
 
         /// <summary>
@@ -407,7 +407,7 @@ namespace EldaRia
         /// </summary>
         public static double GetCashSalesGiftCard()
         {
-            double num1 = 0.0;
+            double retValue = 0.0;
             try
             {
                 using (var db = new MelvinixDataContext())
@@ -416,14 +416,14 @@ namespace EldaRia
                                          where PMT.Cashed_Up == false && PMT.Payment_Type == "Cash"
                                          select (double)(PMT.Voucher)).ToList<double>();
                     if (list.Count > 0)
-                        num1 = (from PMT in (db.Payments)
+                        retValue = (from PMT in (db.Payments)
                                 where PMT.Cashed_Up == false && PMT.Payment_Type == "Cash" select (double)(PMT.Voucher)).Sum();
                 }
             }
             catch (Exception ex)
             {
             }
-            return num1;
+            return retValue;
         }
 
         /// <summary>
@@ -431,7 +431,7 @@ namespace EldaRia
         /// </summary>
         public static double GetCashSalesGiftCardByBranch(string[] SelectedBranches)
         {
-            double num1 = 0.0;
+            double retValue = 0.0;
             try
             {
                 Expression<Func<Payment, bool>> predicatePayment = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
@@ -453,14 +453,14 @@ namespace EldaRia
                                          where PMT.Cashed_Up == false && PMT.Payment_Type == "Cash"
                                          select (double)(PMT.Voucher)).ToList<double>();
                     if (list.Count > 0)
-                        num1 = (from PMT in (db.Payments).Where(predicatePayment)
+                        retValue = (from PMT in (db.Payments).Where(predicatePayment)
                                 where PMT.Cashed_Up == false && PMT.Payment_Type == "Cash" select (double)(PMT.Voucher)).Sum();
                 }
             }
             catch (Exception ex)
             {
             }
-            return num1;
+            return retValue;
         }
 
         /// <summary>
@@ -468,7 +468,7 @@ namespace EldaRia
         /// </summary>
         public static double GetCashSalesGiftCard(DateTime FromDate, DateTime ToDate)
         {
-            double num1 = 0.0;
+            double retValue = 0.0;
             try
             {
                 using (var db = new MelvinixDataContext())
@@ -477,14 +477,14 @@ namespace EldaRia
                                          where PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Payment_Type == "Cash"
                                          select (double)(PMT.Voucher)).ToList<double>();
                     if (list.Count > 0)
-                        num1 = (from PMT in (db.Payments)
+                        retValue = (from PMT in (db.Payments)
                                 where PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Payment_Type == "Cash" select (double)(PMT.Voucher)).Sum();
                 }
             }
             catch (Exception ex)
             {
             }
-            return num1;
+            return retValue;
         }
 
         /// <summary>
@@ -492,7 +492,7 @@ namespace EldaRia
         /// </summary>
         public static double GetCashSalesGiftCardByBranch(DateTime FromDate, DateTime ToDate, string[] SelectedBranches)
         {
-            double num1 = 0.0;
+            double retValue = 0.0;
             try
             {
                 Expression<Func<Payment, bool>> predicatePayment = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
@@ -514,14 +514,14 @@ namespace EldaRia
                                          where PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Payment_Type == "Cash"
                                          select (double)(PMT.Voucher)).ToList<double>();
                     if (list.Count > 0)
-                        num1 = (from PMT in (db.Payments).Where(predicatePayment)
+                        retValue = (from PMT in (db.Payments).Where(predicatePayment)
                                 where PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Payment_Type == "Cash" select (double)(PMT.Voucher)).Sum();
                 }
             }
             catch (Exception ex)
             {
             }
-            return num1;
+            return retValue;
         }
 
         /// <summary>
@@ -530,7 +530,7 @@ namespace EldaRia
         /// </summary>
         public static double GetCashSalesBankTransfer()
         {
-            double num1 = 0.0;
+            double retValue = 0.0;
             try
             {
                 using (var db = new MelvinixDataContext())
@@ -539,14 +539,14 @@ namespace EldaRia
                     // empty set.
                     List<double> list = (from PMT in (db.Payments) where PMT.Cashed_Up == false && PMT.Payment_Type == "Cash" select (double)(PMT.BankTransfer)).ToList<double>();
                     if (list.Count > 0)
-                        num1 = (from PMT in (db.Payments)
+                        retValue = (from PMT in (db.Payments)
                                 where PMT.Cashed_Up == false && PMT.Payment_Type == "Cash" select (double)(PMT.BankTransfer)).Sum();
                 }
             }
             catch (Exception ex)
             {
             }
-            return num1;
+            return retValue;
         }
     }
 }
