@@ -802,146 +802,146 @@ namespace EldaRia
                     {
                         case -1:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.BalanceLast01)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.BalanceLast01)
                                 .Single();
                             break;
                         case -2:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.BalanceLast02)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.BalanceLast02)
                                 .Single();
                             break;
                         case -3:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.BalanceLast03)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.BalanceLast03)
                                 .Single();
                             break;
                         case -4:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.BalanceLast04)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.BalanceLast04)
                                 .Single();
                             break;
                         case -5:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.BalanceLast05)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.BalanceLast05)
                                 .Single();
                             break;
                         case -6:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.BalanceLast06)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.BalanceLast06)
                                 .Single();
                             break;
                         case -7:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.BalanceLast07)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.BalanceLast07)
                                 .Single();
                             break;
                         case -8:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.BalanceLast08)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.BalanceLast08)
                                 .Single();
                             break;
                         case -9:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.BalanceLast09)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.BalanceLast09)
                                 .Single();
                             break;
                         case -10:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.BalanceLast10)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.BalanceLast10)
                                 .Single();
                             break;
                         case -11:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.BalanceLast11)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.BalanceLast11)
                                 .Single();
                             break;
                         case -12:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.BalanceLast12)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.BalanceLast12)
                                 .Single();
                             break;
                         case 1:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.BalanceThis01)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.BalanceThis01)
                                 .Single();
                             break;
                         case 2:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.BalanceThis02)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.BalanceThis02)
                                 .Single();
                             break;
                         case 3:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.BalanceThis03)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.BalanceThis03)
                                 .Single();
                             break;
                         case 4:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.BalanceThis04)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.BalanceThis04)
                                 .Single();
                             break;
                         case 5:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.BalanceThis05)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.BalanceThis05)
                                 .Single();
                             break;
                         case 6:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.BalanceThis06)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.BalanceThis06)
                                 .Single();
                             break;
                         case 7:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.BalanceThis07)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.BalanceThis07)
                                 .Single();
                             break;
                         case 8:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.BalanceThis08)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.BalanceThis08)
                                 .Single();
                             break;
                         case 9:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.BalanceThis09)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.BalanceThis09)
                                 .Single();
                             break;
                         case 10:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.BalanceThis10)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.BalanceThis10)
                                 .Single();
                             break;
                         case 11:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.BalanceThis11)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.BalanceThis11)
                                 .Single();
                             break;
                         case 12:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.BalanceThis12)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.BalanceThis12)
                                 .Single();
                             break;
                     }
@@ -968,146 +968,146 @@ namespace EldaRia
                     {
                         case -1:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.SalesLast01)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.SalesLast01)
                                 .Single();
                             break;
                         case -2:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.SalesLast02)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.SalesLast02)
                                 .Single();
                             break;
                         case -3:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.SalesLast03)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.SalesLast03)
                                 .Single();
                             break;
                         case -4:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.SalesLast04)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.SalesLast04)
                                 .Single();
                             break;
                         case -5:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.SalesLast05)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.SalesLast05)
                                 .Single();
                             break;
                         case -6:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.SalesLast06)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.SalesLast06)
                                 .Single();
                             break;
                         case -7:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.SalesLast07)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.SalesLast07)
                                 .Single();
                             break;
                         case -8:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.SalesLast08)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.SalesLast08)
                                 .Single();
                             break;
                         case -9:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.SalesLast09)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.SalesLast09)
                                 .Single();
                             break;
                         case -10:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.SalesLast10)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.SalesLast10)
                                 .Single();
                             break;
                         case -11:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.SalesLast11)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.SalesLast11)
                                 .Single();
                             break;
                         case -12:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.SalesLast12)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.SalesLast12)
                                 .Single();
                             break;
                         case 1:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.SalesThis01)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.SalesThis01)
                                 .Single();
                             break;
                         case 2:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.SalesThis02)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.SalesThis02)
                                 .Single();
                             break;
                         case 3:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.SalesThis03)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.SalesThis03)
                                 .Single();
                             break;
                         case 4:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.SalesThis04)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.SalesThis04)
                                 .Single();
                             break;
                         case 5:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.SalesThis05)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.SalesThis05)
                                 .Single();
                             break;
                         case 6:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.SalesThis06)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.SalesThis06)
                                 .Single();
                             break;
                         case 7:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.SalesThis07)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.SalesThis07)
                                 .Single();
                             break;
                         case 8:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.SalesThis08)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.SalesThis08)
                                 .Single();
                             break;
                         case 9:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.SalesThis09)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.SalesThis09)
                                 .Single();
                             break;
                         case 10:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.SalesThis10)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.SalesThis10)
                                 .Single();
                             break;
                         case 11:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.SalesThis11)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.SalesThis11)
                                 .Single();
                             break;
                         case 12:
                             dblRt = dc.Customers
-                                .Where(supp => supp.CustomerNumber == _CustomerNumber)
-                                .Select(supp => (double)supp.SalesThis12)
+                                .Where(cust => cust.CustomerNumber == _CustomerNumber)
+                                .Select(cust => (double)cust.SalesThis12)
                                 .Single();
                             break;
                     }
