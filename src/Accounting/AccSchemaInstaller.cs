@@ -193,12 +193,13 @@ WHERE GiftCardExpired = '' AND EXISTS (SELECT 1 FROM dbo.AccAccount WHERE accoun
         // PostingEngineBatches and BankReconBatches come from AccSchemaScripts.
         internal static IEnumerable<string> AllBatches()
         {
-            // Order matters here. BaseBatches first build and seed the tables, then come AccSchemaScripts'
-            // PostingEngineBatches and BankReconBatches, then InterBranchCostBatches and
-            // GiftCardExpiredBatches, and VersionTable comes last. The last two rely on AccConfig, account
-            // types 1 and 2, and report category 2 from the base seeds. Of the categories the base batches
-            // seed, only Revenue (id 1) is INC, so without an 'Other Income' row GiftCardExpiredBatches puts
-            // 2760/000 under Revenue. New batches belong before VersionTable and must tolerate rerunning.
+            // Order matters here. BaseBatches first build and seed the tables, then come
+            // AccSchemaScripts' PostingEngineBatches and BankReconBatches, then
+            // InterBranchCostBatches and GiftCardExpiredBatches, and VersionTable comes last. The
+            // last two rely on AccConfig, account types 1 and 2, and report category 2 from the
+            // base seeds. Of the categories the base batches seed, only Revenue (id 1) is INC, so
+            // without an 'Other Income' row GiftCardExpiredBatches puts 2760/000 under Revenue. New
+            // batches belong before VersionTable and must tolerate rerunning.
             return BaseBatches
                 .Concat(AccSchemaScripts.PostingEngineBatches)
                 .Concat(AccSchemaScripts.BankReconBatches)
