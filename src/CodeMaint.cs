@@ -10,9 +10,9 @@ namespace EldaRia
     public static class CodeMaint
     {
         /// <summary>
-        /// Writes to the current period taken from AppSession.ThisPeriod. Only a SqlException
-        /// is caught, so a null period or a missing connection string entry still reaches the
-        /// caller as an exception.
+        /// Writes to the current period taken from AppSession.ThisPeriod. A SqlException is
+        /// caught and rethrown, so it reaches the caller as a null period or a missing
+        /// connection string entry does.
         /// </summary>
         public static void UpdateCodeTypeValues(string TypeName, double FieldValue, CodeTypeFieldName TypeFieldName, string AddOrMinus)
         {
@@ -56,10 +56,12 @@ namespace EldaRia
                 }
                 catch (System.Data.SqlClient.SqlException)
                 {
+                    throw;
                 }
             }
             catch (System.Data.SqlClient.SqlException)
             {
+                throw;
             }
         }
 
@@ -100,10 +102,12 @@ namespace EldaRia
                 }
                 catch (System.Data.SqlClient.SqlException)
                 {
+                    throw;
                 }
             }
             catch (System.Data.SqlClient.SqlException)
             {
+                throw;
             }
         }
 
@@ -143,10 +147,12 @@ namespace EldaRia
                 }
                 catch (System.Data.SqlClient.SqlException)
                 {
+                    throw;
                 }
             }
             catch (System.Data.SqlClient.SqlException)
             {
+                throw;
             }
         }
 
@@ -182,10 +188,12 @@ namespace EldaRia
                 }
                 catch (System.Data.SqlClient.SqlException)
                 {
+                    throw;
                 }
             }
             catch (System.Data.SqlClient.SqlException)
             {
+                throw;
             }
         }
 
@@ -224,10 +232,12 @@ namespace EldaRia
                 }
                 catch (System.Data.SqlClient.SqlException)
                 {
+                    throw;
                 }
             }
             catch (System.Data.SqlClient.SqlException)
             {
+                throw;
             }
         }
 
@@ -262,10 +272,12 @@ namespace EldaRia
                 }
                 catch (System.Data.SqlClient.SqlException)
                 {
+                    throw;
                 }
             }
             catch (System.Data.SqlClient.SqlException)
             {
+                throw;
             }
         }
 
@@ -304,10 +316,12 @@ namespace EldaRia
                 }
                 catch (System.Data.SqlClient.SqlException)
                 {
+                    throw;
                 }
             }
             catch (System.Data.SqlClient.SqlException)
             {
+                throw;
             }
         }
 
@@ -344,10 +358,12 @@ namespace EldaRia
                 }
                 catch (System.Data.SqlClient.SqlException)
                 {
+                    throw;
                 }
             }
             catch (System.Data.SqlClient.SqlException)
             {
+                throw;
             }
         }
 
@@ -383,10 +399,12 @@ namespace EldaRia
                 }
                 catch (System.Data.SqlClient.SqlException)
                 {
+                    throw;
                 }
             }
             catch (System.Data.SqlClient.SqlException)
             {
+                throw;
             }
         }
 
@@ -423,10 +441,12 @@ namespace EldaRia
                 }
                 catch (System.Data.SqlClient.SqlException)
                 {
+                    throw;
                 }
             }
             catch (System.Data.SqlClient.SqlException)
             {
+                throw;
             }
         }
 
@@ -462,10 +482,12 @@ namespace EldaRia
                 }
                 catch (System.Data.SqlClient.SqlException)
                 {
+                    throw;
                 }
             }
             catch (System.Data.SqlClient.SqlException)
             {
+                throw;
             }
         }
 
@@ -501,10 +523,12 @@ namespace EldaRia
                 }
                 catch (System.Data.SqlClient.SqlException)
                 {
+                    throw;
                 }
             }
             catch (System.Data.SqlClient.SqlException)
             {
+                throw;
             }
         }
 

@@ -302,6 +302,9 @@ namespace EldaRia.Tests
                 cmd.Parameters.AddWithValue("@c", type);
                 Assert.Equal(11.5, (double)cmd.ExecuteScalar());
             }
+            AppSession.ThisPeriod = "99"; // no PurchaseThis99 column: the error reaches the caller
+            Assert.Throws<SqlException>(() => CodeMaint.UpdateCodeTypeValues(type, 1, CodeMaint.CodeTypeFieldName.PurchaseThis, "+"));
+            AppSession.ThisPeriod = "3";
         }
 
         [Fact]
