@@ -29,8 +29,8 @@ namespace EldaRia
         #region "Payments - Web - Bank Transfer - All Branches"
         public static double GetWebPaymentsBankTransfer()
         {
-            // Any exception, including a failed connection or a null array, is swallowed and the
-            // caller gets this zero, so zero can mean either no unpaid transfers or a failure.
+            // Any exception, including a failed connection or a null array, is passed on to the
+            // caller, so this zero means only that there are no unpaid transfers.
             double BankTransfer = 0;
 
             try
@@ -60,7 +60,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
-
+                throw;
             }
 
             return BankTransfer;
@@ -164,7 +164,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
-
+                throw;
             }
 
             return BankTransfer;
@@ -221,7 +221,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
-
+                throw;
             }
 
             return BankTransfer;
@@ -275,7 +275,7 @@ namespace EldaRia
 
         /// <summary>
         /// Net refund and cash-out cash, not yet cashed up, for the chosen branches, with the same
-        /// branch rule and the same zero on failure as the transfer totals.
+        /// branch rule as the transfer totals; a failure reaches the caller.
         /// </summary>
         public static double GetRefundsCashByBranch(string[] SelectedBranches)
         {
@@ -321,7 +321,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
-
+                throw;
             }
 
             return Cash;
@@ -357,7 +357,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
-
+                throw;
             }
 
             return Cash;
@@ -454,7 +454,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
-
+                throw;
             }
 
             return Cash;
@@ -498,7 +498,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
-
+                throw;
             }
 
             return Cheque;
@@ -552,7 +552,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
-
+                throw;
             }
 
             return Cheque;
@@ -587,7 +587,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
-
+                throw;
             }
 
             return Cheque;
@@ -645,7 +645,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
-
+                throw;
             }
 
             return Cheque;
@@ -665,7 +665,7 @@ namespace EldaRia
         public static double GetRefundsCreditCard()
         {
             // Card refunds and cash-outs not yet cashed up, across all branches, with no change
-            // subtracted. Any error gives zero.
+            // subtracted. Any error reaches the caller.
             double CreditCard = 0;
 
             try
@@ -689,7 +689,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
-
+                throw;
             }
 
             return CreditCard;
