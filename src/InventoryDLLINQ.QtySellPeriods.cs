@@ -12,8 +12,7 @@ namespace EldaRia
         /// </summary>
         public static double GetCurrentQtySellPeriodValue(string ItemCode, string WareHouse, int Period)
         {
-            // A zero result cannot be told apart from a real zero, from no matching row, or from a
-            // swallowed exception.
+            // A zero result means a real zero or no matching row; a failure reaches the caller.
             double return_value = 0;
             try
             {
@@ -28,43 +27,43 @@ namespace EldaRia
                     switch (Period)// จำนวน Qty ที่ทำการ Sell
                     {
                         case -1:
-                            // Single throws when no row matches and also when several rows share
-                            // this item and warehouse. The catch turns both cases into 0, so
-                            // duplicate rows read as 0 rather than as either row's value.
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast01).Single();
+                            // SingleOrDefault gives 0 when no row matches and throws when several
+                            // rows share this item and warehouse, and the catch passes that on, so
+                            // duplicate rows do not read as 0.
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast01).SingleOrDefault();
                             break;
                         case -2:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast02).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast02).SingleOrDefault();
                             break;
                         case -3:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast03).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast03).SingleOrDefault();
                             break;
                         case -4:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast04).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast04).SingleOrDefault();
                             break;
                         case -5:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast05).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast05).SingleOrDefault();
                             break;
                         case -6:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast06).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast06).SingleOrDefault();
                             break;
                         case -7:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast07).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast07).SingleOrDefault();
                             break;
                         case -8:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast08).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast08).SingleOrDefault();
                             break;
                         case -9:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast09).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast09).SingleOrDefault();
                             break;
                         case -10:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast10).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast10).SingleOrDefault();
                             break;
                         case -11:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast11).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast11).SingleOrDefault();
                             break;
                         case -12:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast12).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast12).SingleOrDefault();
                             break;
 
 
@@ -72,40 +71,40 @@ namespace EldaRia
                         // Positive periods map straight to the month suffix. For example, 12 reads
                         // QtySellThis12.
                         case 1:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis01).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis01).SingleOrDefault();
                             break;
                         case 2:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis02).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis02).SingleOrDefault();
                             break;
                         case 3:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis03).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis03).SingleOrDefault();
                             break;
                         case 4:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis04).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis04).SingleOrDefault();
                             break;
                         case 5:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis05).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis05).SingleOrDefault();
                             break;
                         case 6:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis06).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis06).SingleOrDefault();
                             break;
                         case 7:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis07).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis07).SingleOrDefault();
                             break;
                         case 8:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis08).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis08).SingleOrDefault();
                             break;
                         case 9:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis09).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis09).SingleOrDefault();
                             break;
                         case 10:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis10).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis10).SingleOrDefault();
                             break;
                         case 11:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis11).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis11).SingleOrDefault();
                             break;
                         case 12:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis12).Single();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis12).SingleOrDefault();
                             break;
                         // An out-of-range Period falls through here and leaves return_value at 0.
                         default:
@@ -116,6 +115,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
 
             return return_value;

@@ -317,6 +317,9 @@ namespace EldaRia.Tests
             Assert.Equal(0, InventoryDLLINQ.GetCurrentQtyBuyPeriodValue(code, "MAIN", 1));
             // no row for the item in that warehouse: the amount can't be stored, so the caller hears of it
             Assert.ThrowsAny<Exception>(() => InventoryDLLINQ.UpdateQtyBuyPeriodValue(code, "BRANCH", 1, 6));
+            Assert.Equal(0, InventoryDLLINQ.GetCurrentQtySellPeriodValue(code, "BRANCH", 3)); // nothing sold there
+            Warehouse(code, "MAIN", 1); // two rows for one item and warehouse: an error, not a 0
+            Assert.Throws<InvalidOperationException>(() => InventoryDLLINQ.GetCurrentQtySellPeriodValue(code, "MAIN", 3));
         }
 
         [Fact]
