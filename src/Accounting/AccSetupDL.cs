@@ -722,7 +722,15 @@ namespace EldaRia.Accounting
                 return false;
             object stored = AccSql.Scalar("SELECT Password FROM dbo.AccUserRights WHERE UserName = @UserName AND IsActive = 1;",
                                           new { UserName = (userName ?? "").Trim() });
-            return stored != null && string.Equals((string)stored, password, StringComparison.Ordinal);
+            if (PasswordHash.IsHash(stored as string))
+                return PasswordHash.Verify(password, (string)stored);
+            // A password that an older version stored as plain text is compared as it is, and
+            // stored hashed once it matches.
+            bool matches = stored != null && string.Equals((string)stored, password, StringComparison.Ordinal);
+            if (matches)
+                AccSql.Execute("UPDATE dbo.AccUserRights SET Password = @Password WHERE UserName = @UserName;",
+                               new { Password = PasswordHash.Hash(password), UserName = userName.Trim() });
+            return matches;
         }
 
         /// <summary>Changes a user's own password after checking the current one.</summary>
@@ -735,7 +743,7 @@ namespace EldaRia.Accounting
             if (newPassword.Length > 50)
                 throw new AccSetupException("The new password can be at most 50 characters.");
             AccSql.Execute("UPDATE dbo.AccUserRights SET Password = @Password WHERE UserName = @UserName;",
-                           new { Password = newPassword, UserName = userName.Trim() });
+                           new { Password = PasswordHash.Hash(newPassword), UserName = userName.Trim() });
         }
 
         /// <summary>
@@ -779,7 +787,7 @@ namespace EldaRia.Accounting
                     cmd.Parameters.AddWithValue("@Id", user.ID);
                     if (user.ID == 0)
                     {
-                        cmd.Parameters.AddWithValue("@Password", newPassword);
+                        cmd.Parameters.AddWithValue("@Password", PasswordHash.Hash(newPassword));
                         cmd.CommandText = "INSERT dbo.AccUserRights (UserName, Password, " + string.Join(", ", AccUserRightsInfo.RightColumns)
                                         + ") VALUES (@UserName, @Password, " + string.Join(", ", AccUserRightsInfo.RightColumns.Select(c => "@" + c)) + ");";
                     }

@@ -331,6 +331,13 @@ namespace EldaRia.Tests
             Assert.False(AccSetupDL.CheckPassword(name, "wrong"));
             AccSetupDL.ChangePassword(name, "secret1", "secret2");
             Assert.True(AccSetupDL.CheckPassword(name, "secret2"));
+            // Stored hashed; a password an older version stored as plain text still logs in and is then stored hashed.
+            Func<object> stored = () => Scalar("SELECT Password FROM dbo.AccUserRights WHERE UserName = @p0", name);
+            Assert.NotEqual("secret2", stored());
+            Scalar("UPDATE dbo.AccUserRights SET Password = @p1 WHERE UserName = @p0", name, "secret4");
+            Assert.True(AccSetupDL.CheckPassword(name, "secret4"));
+            Assert.NotEqual("secret4", stored());
+            Assert.True(AccSetupDL.CheckPassword(name, "secret4"));
             Assert.True(AccSetupDL.GetUser(name).GLView);
             Assert.Throws<AccSetupException>(() => AccSetupDL.SaveUser(new AccUserRightsInfo { UserName = name }, "secret3"));
         }
