@@ -8,8 +8,8 @@ namespace EldaRia
 {
     /// <summary>
     /// Each method opens its own connection, runs one aggregate query filtered by inventory group
-    /// and brand, and returns the value as a double. A SqlException is swallowed, so a database
-    /// failure and an empty result both come back as 0.
+    /// and brand, and returns the value as a double. A SqlException is rethrown, so only an
+    /// empty result comes back as 0.
     /// </summary>
     public static class MSP
     {
@@ -62,7 +62,7 @@ namespace EldaRia
 
                 }//END using (SqlConnection con = new SqlConnection(tmpStr))
             }//END try
-            catch (SqlException) { }
+            catch (SqlException) { throw; }
 
             return returnVal;
         }//END  public static double GetSOHGRVAfter(DateTime ToDate, string Group, string Brand)
@@ -101,7 +101,7 @@ namespace EldaRia
 
                 }//END using (SqlConnection con = new SqlConnection(tmpStr))
             }//END try
-            catch (SqlException) { }
+            catch (SqlException) { throw; }
 
             return returnVal;
         }//END  public static double GetSOHCreditAfter(DateTime ToDate, string Group, string Brand)
@@ -141,7 +141,7 @@ namespace EldaRia
 
                 }//END using (SqlConnection con = new SqlConnection(tmpStr))
             }//END try
-            catch (SqlException) { }
+            catch (SqlException) { throw; }
 
             return returnVal;
         }//END  public static double GetSOHInvoiceAfter(DateTime ToDate, string Group, string Brand)
@@ -181,7 +181,7 @@ namespace EldaRia
 
                 }//END using (SqlConnection con = new SqlConnection(tmpStr))
             }//END try
-            catch (SqlException) { }
+            catch (SqlException) { throw; }
 
             return returnVal;
         }//END  public static double GetCurrentSOH(string Group, string Brand)
@@ -232,7 +232,7 @@ namespace EldaRia
 
                 }//END using (SqlConnection con = new SqlConnection(tmpStr))
             }//END try
-            catch (SqlException) { }
+            catch (SqlException) { throw; }
 
             return returnVal;
         }//END  public static double GetAnnualSales(DateTime ToDate, string Group, string Brand)
@@ -279,7 +279,7 @@ namespace EldaRia
 
                 }//END using (SqlConnection con = new SqlConnection(tmpStr))
             }//END try
-            catch (SqlException) { }
+            catch (SqlException) { throw; }
 
             return returnVal;
         }//END  public static double GetPYSales(DateTime FromDate, DateTime ToDate, string Group, string Brand, int IsWS)
@@ -324,7 +324,7 @@ namespace EldaRia
 
                 }//END using (SqlConnection con = new SqlConnection(tmpStr))
             }//END try
-            catch (SqlException) { }
+            catch (SqlException) { throw; }
 
             return returnVal;
         }//END  public static double GetAnnualCostOfSales(DateTime ToDate, string Group, string Brand)

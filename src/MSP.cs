@@ -5,7 +5,7 @@
  * and invoice cost for records dated on or after a moment. The annual methods cover the year
  * ending at a date, and GetPYSales covers the same window a year earlier. Each method runs one
  * aggregate query and returns a double, with no shared state, so they may be called in any order;
- * those that open their own connection return 0 on a SqlException.
+ * those that open their own connection pass a SqlException on to the caller.
  */
 using System;
 using System.Data.SqlClient;
@@ -67,9 +67,10 @@ namespace EldaRia
             }
             catch (SqlException)
             {
+                throw;
             }
-            // Still 0 when opening, querying or reading raised a SqlException, so a database
-            // failure looks the same as a group with no receipts.
+            // A SqlException from opening, querying or reading has reached the caller, so 0
+            // here means a group with no receipts.
             return GRVValue;
         }
 
@@ -117,6 +118,7 @@ namespace EldaRia
             }
             catch (SqlException)
             {
+                throw;
             }
             return CreditValue;
         }
@@ -165,6 +167,7 @@ namespace EldaRia
             }
             catch (SqlException)
             {
+                throw;
             }
             return invoiceCost;
         }
@@ -244,6 +247,7 @@ namespace EldaRia
             }
             catch (SqlException)
             {
+                throw;
             }
             return AnnualSales;
         }
@@ -296,6 +300,7 @@ namespace EldaRia
             }
             catch (SqlException)
             {
+                throw;
             }
             return PYSales;
         }
@@ -347,6 +352,7 @@ namespace EldaRia
             }
             catch (SqlException)
             {
+                throw;
             }
             return CostSales;
         }
