@@ -7,6 +7,7 @@
  * type is first used.
  */
 using System;
+using System.Configuration;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
@@ -29,8 +30,9 @@ namespace EldaRia
         private const int IvLength = 16;
         private const int MacLength = 32;
 
-        // Key material placeholder: supply the real 64-byte secret.
-        private static readonly byte[] KeyMaterial = new byte[64];
+        // Key material: the 64-byte secret, base64, of the BranchSecretKey setting (appSettings);
+        // null when it is not set, and then Encrypt and Decrypt throw.
+        private static readonly byte[] KeyMaterial = ReadKeyMaterial();
         /// <summary>
         /// Static fields initialise in textual order, so KeyMaterial must stay declared above these
         /// two or Derive would see it null. Each key is HMAC-SHA256 of its label keyed by the key
@@ -116,7 +118,7 @@ namespace EldaRia
             byte[] plainBytes = System.Text.Encoding.UTF8.GetBytes(plain);
             using (Aes aes = Aes.Create())
             {
-                aes.Key = EncKey;
+                aes.Key = EncKey ?? throw NoKey();
                 aes.Mode = CipherMode.CBC;
                 aes.Padding = PaddingMode.PKCS7;
                 // A fresh random IV per call makes the same password encrypt to a different token
@@ -168,12 +170,25 @@ namespace EldaRia
 
         private static byte[] Mac(byte[] body)
         {
-            using (HMACSHA256 mac = new HMACSHA256(MacKey))
+            using (HMACSHA256 mac = new HMACSHA256(MacKey ?? throw NoKey()))
                 return mac.ComputeHash(body);
+        }
+
+        private static Exception NoKey()
+        {
+            return new InvalidOperationException(
+                "No key is set for branch connection passwords. Add the BranchSecretKey setting (64 random bytes, base64) to the application's config file.");
+        }
+
+        private static byte[] ReadKeyMaterial()
+        {
+            string key = ConfigurationManager.AppSettings.Get("BranchSecretKey");
+            return string.IsNullOrWhiteSpace(key) ? null : Convert.FromBase64String(key.Trim());
         }
 
         private static byte[] Derive(string label)
         {
+            if (KeyMaterial == null) return null;
             using (HMACSHA256 prf = new HMACSHA256(KeyMaterial))
                 return prf.ComputeHash(System.Text.Encoding.UTF8.GetBytes(label));
         }

@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
 using EldaRia.Mail;
 using Xunit;
 
@@ -844,6 +847,10 @@ namespace EldaRia.Tests
             Assert.Equal("a;b", new SqlConnectionStringBuilder(BranchSecret.Reveal(stored)).Password);
             Assert.Equal("x", BranchSecret.RevealValue(BranchSecret.ProtectValue("x")));
             Assert.NotEqual(BranchSecret.ProtectValue("x"), BranchSecret.ProtectValue("x"));
+            // The MAC key derives from the BranchSecretKey setting (token: IV 16 + one block 16 + MAC 32 bytes).
+            byte[] token = Convert.FromBase64String(BranchSecret.ProtectValue("x").Substring(BranchSecret.Marker.Length).Replace('-', '+').Replace('_', '/') + "==");
+            byte[] macKey = new HMACSHA256(Convert.FromBase64String(ConfigurationManager.AppSettings["BranchSecretKey"])).ComputeHash(Encoding.UTF8.GetBytes("MelvinixBranchSecret.mac"));
+            Assert.Equal(token.Skip(32).ToArray(), new HMACSHA256(macKey).ComputeHash(token, 0, 32));
 
             string tampered = stored.Substring(0, stored.Length - 2) + (stored.EndsWith("A") ? "BB" : "AA");
             Assert.Throws<InvalidOperationException>(() => BranchSecret.Reveal(tampered));
