@@ -21,12 +21,13 @@ namespace EldaRia
         /// <returns>Received value for the specifed item/wh/period.</returns>
         public static double GetCurrentReceivedPeriodValue(string ItemCode, string WareHouse, int Period)
         {
-            // Stays 0 when Period matches no case (0, below -12 or above 12), and also when the
-            // lookup throws, so callers cannot tell a missing row from a stored zero.
+            // Stays 0 when Period matches no case (0, below -12 or above 12), and also when no
+            // single row is read, so callers cannot tell a missing row from a stored zero.
             double result = 0;
 
             // Single throws when no row matches the item and warehouse, or when more than one
-            // does. The empty catch swallows this, so the method returns 0 in both cases.
+            // does. The catch swallows only this, so the method returns 0 in both cases, while a
+            // database error reaches the caller.
             try
             {
                 // Each call opens its own data context, so this read sees only what is already
@@ -121,12 +122,12 @@ namespace EldaRia
                     }
                 }
             }
-            catch
+            catch (InvalidOperationException)
             {
             }
 
             // Callers get the stored value, or 0 when the row is missing, duplicated or
-            // unreadable, or when the period is out of range.
+            // NULL, or when the period is out of range.
             return result;
         }
 
@@ -141,8 +142,8 @@ namespace EldaRia
         /// <param name="Amount">The value to store.</param>
         public static void UpdateReceivedPeriodValue(string ItemCode, string WareHouse, int Period, double Amount)
         {
-            // Every failure is swallowed here, including a missing row, a database error or a
-            // failed SubmitChanges, so the caller is never told that nothing was written.
+            // Every failure is passed on here, including a missing row, a database error or a
+            // failed SubmitChanges, so the caller is told that nothing was written.
             try
             {
                 // The data context tracks the row fetched below, so SubmitChanges on this same
@@ -150,7 +151,7 @@ namespace EldaRia
                 using (MelvinixDataContext db = new MelvinixDataContext())
                 {
                     // FirstOrDefault gives null when no row exists for the item and warehouse. The
-                    // setter below then throws, and the catch leaves the table unchanged. No row
+                    // setter below then throws, and the table is left unchanged. No row
                     // is ever created here.
                     InventoryWarehouse inv = db.InventoryWarehouses.Where(x => x.PartNumber == ItemCode && x.WareHouse == WareHouse).FirstOrDefault();
 
@@ -293,6 +294,7 @@ namespace EldaRia
             }
             catch
             {
+                throw;
             }
         }
 
@@ -361,12 +363,12 @@ namespace EldaRia
                     }
                 }
             }
-            catch
+            catch (InvalidOperationException)
             {
             }
 
-            // A 0 here can mean a real zero cost or a failed lookup, and both feed the same way
-            // into any calculation that uses this value.
+            // A 0 here can mean a real zero cost or a missing row, and both feed the same way
+            // into any calculation that uses this value; a database error reaches the caller.
             return result;
         }
 
@@ -380,14 +382,14 @@ namespace EldaRia
         /// <param name="Amount">The cost to store.</param>
         public static void UpdateCostPeriodValue(string ItemCode, string WareHouse, int Period, double Amount)
         {
-            // Failures are swallowed, so a missing item or warehouse row or a database error
-            // leaves the cost unchanged with no signal to the caller.
+            // Failures are passed on, so a missing item or warehouse row or a database error
+            // leaves the cost unchanged and the caller is told.
             try
             {
                 using (MelvinixDataContext db = new MelvinixDataContext())
                 {
-                    // A null result when no row exists makes the assignment below throw, and the
-                    // catch then skips the save.
+                    // A null result when no row exists makes the assignment below throw, so the
+                    // save is skipped and the error reaches the caller.
                     InventoryWarehouse inv = db.InventoryWarehouses.Where(x => x.PartNumber == ItemCode && x.WareHouse == WareHouse).FirstOrDefault();
 
                     // Only periods 1 to 12 are written. Negative or zero periods fall through
@@ -461,6 +463,7 @@ namespace EldaRia
             }
             catch
             {
+                throw;
             }
         }
 

@@ -317,6 +317,11 @@ namespace EldaRia.Tests
             Assert.Equal(0, InventoryDLLINQ.GetCurrentQtyBuyPeriodValue(code, "MAIN", 1));
             // no row for the item in that warehouse: the amount can't be stored, so the caller hears of it
             Assert.ThrowsAny<Exception>(() => InventoryDLLINQ.UpdateQtyBuyPeriodValue(code, "BRANCH", 1, 6));
+            InventoryDLLINQ.UpdateReceivedPeriodValue(code, "MAIN", 1, 7);
+            Assert.Equal(7, InventoryDLLINQ.GetCurrentReceivedPeriodValue(code, "MAIN", 1));
+            Assert.Equal(0, InventoryDLLINQ.GetCurrentReceivedPeriodValue(code, "MAIN", -1)); // NULL reads 0
+            Assert.ThrowsAny<Exception>(() => InventoryDLLINQ.UpdateReceivedPeriodValue(code, "BRANCH", 1, 7));
+            Assert.ThrowsAny<Exception>(() => InventoryDLLINQ.UpdateCostPeriodValue(code, "BRANCH", 1, 7));
             Assert.Equal(0, InventoryDLLINQ.GetCurrentQtySellPeriodValue(code, "BRANCH", 3)); // nothing sold there
             Warehouse(code, "MAIN", 1); // two rows for one item and warehouse: an error, not a 0
             Assert.Throws<InvalidOperationException>(() => InventoryDLLINQ.GetCurrentQtySellPeriodValue(code, "MAIN", 3));
