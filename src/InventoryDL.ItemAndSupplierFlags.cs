@@ -30,7 +30,7 @@ namespace EldaRia
 
         /// <summary>
         /// Same as IsSerialInvItem, but reads IsInternational for a supplier. A missing supplier
-        /// gives false, and a NULL value throws.
+        /// or a NULL value gives false.
         /// </summary>
         public static bool IsSupplierInternational(string SuppNumber)
         {
@@ -52,7 +52,7 @@ namespace EldaRia
                     myReader = cmd.ExecuteReader();
                     while (myReader.Read())
                     {
-                        isInternational = myReader.GetBoolean(0);
+                        isInternational = !myReader.IsDBNull(0) && myReader.GetBoolean(0);
                     }
                     cn.Close();
                 }

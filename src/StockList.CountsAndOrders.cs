@@ -562,10 +562,9 @@ namespace EldaRia {
                 System.Data.SqlClient.SqlDataReader rdr = cmd.ExecuteReader();
                 while (rdr.Read())
                 {
-                        // GetBoolean needs a bit column. On NULL it throws a
-                        // SqlNullValueException, which is not a SqlException and so is not caught
-                        // here. With duplicate suppliers, the last row wins.
-                        bResult = rdr.GetBoolean(0);
+                        // GetBoolean needs a bit column; a NULL reads as false. With duplicate
+                        // suppliers, the last row wins.
+                        bResult = !rdr.IsDBNull(0) && rdr.GetBoolean(0);
                 }
             }
         }

@@ -110,7 +110,7 @@ namespace EldaRia
             return MessageValue;
         }    
         /// <summary>
-        /// GetBoolean throws, outside the SqlException catch, when IsInternational is NULL.
+        /// A NULL IsInternational reads as false, as does a supplier that is not found.
         /// </summary>
         public static bool IsSupplierInternational(string SuppNumber)
         {
@@ -135,7 +135,7 @@ namespace EldaRia
                     SqlDataReader dr = cmd.ExecuteReader();
                     while (dr.Read())
                     {
-                        Value = dr.GetBoolean(0);
+                        Value = !dr.IsDBNull(0) && dr.GetBoolean(0);
                     }
                 }
             }
