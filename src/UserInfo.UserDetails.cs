@@ -127,7 +127,8 @@ namespace EldaRia
                 using (SqlConnection cnn = new SqlConnection(strConnString))
                 {
                     cnn.Open();
-                    string sSQL = @"SELECT UserName, UserID, Password from USERS ORDER BY UserName";
+                    // The password stays in the table: the list is for choosing a user.
+                    string sSQL = @"SELECT UserName, UserID from USERS ORDER BY UserName";
                     SqlCommand cmd = new SqlCommand(sSQL, cnn);
                     cmd.CommandType = CommandType.Text;
                     SqlDataReader rs = cmd.ExecuteReader();
@@ -135,8 +136,7 @@ namespace EldaRia
                     {
                         string strUserName = rs["UserName"].ToString();
                         string strUserID = rs["UserID"].ToString();
-                        string strPassword = rs["Password"].ToString();
-                        UserItems.Add(new UserItem { UserName = strUserName, UserID = strUserID, Password = strPassword });
+                        UserItems.Add(new UserItem { UserName = strUserName, UserID = strUserID });
                     }
                 }
             }

@@ -149,6 +149,7 @@ namespace EldaRia
 
         /// <summary>
         /// Holds a user name, user ID and password, all as strings.
+        /// GetUserNamesList fills only the name and ID.
         /// </summary>
         public class UserItem
         {

@@ -403,6 +403,7 @@ namespace EldaRia.Tests
             LegacyUser(name, "pw");
             Assert.Contains(Users.GetUserList(true, false), u => u.Username == name.ToUpper());
             Assert.True(Users.CheckUserName(name));
+            Assert.Null(UserInfo.GetUserNamesList(DbConfig.MainConnectionString).Single(u => u.UserName == name).Password);
             Assert.Equal("pw", Users.GetUserPassword(name));
             Users.UpdateUserPassword(name, "pw2");
             Assert.Equal("pw2", Users.GetUserPassword(name));
