@@ -78,7 +78,8 @@ namespace EldaRia
         /// <summary>
         /// Adds one line with the totals exactly as passed in. Nothing here checks that Total
         /// equals Quantity times Price. UpdatePOLinePricing recomputes both totals from the stored
-        /// columns. The arguments are not null-coalesced as in the other methods.
+        /// columns. A null Description, Warehouse, InventoryType or BONumber is sent as an empty
+        /// string, as in the other methods.
         /// </summary>
         public static void InsertPOLine(string OrderNumber, string ItemCode, string Description, double Quantity, double IntPrice,
                                         double IntTotal, double Price, double Total, double MovementQty, string Warehouse, bool GRVComplete, double GRVQty, string InventoryType, double BOQty, string BONumber)
@@ -100,19 +101,19 @@ namespace EldaRia
                     // that column.
                     Cmd.Parameters.AddWithValue("@OrderNumber", OrderNumber);
                     Cmd.Parameters.AddWithValue("@PartNumber", ItemCode);
-                    Cmd.Parameters.AddWithValue("@Description", Description);
+                    Cmd.Parameters.AddWithValue("@Description", Description ?? string.Empty);
                     Cmd.Parameters.AddWithValue("@Quantity", Quantity);
                     Cmd.Parameters.AddWithValue("@IntPrice", IntPrice);
                     Cmd.Parameters.AddWithValue("@IntTotal", IntTotal);
                     Cmd.Parameters.AddWithValue("@Price", Price);
                     Cmd.Parameters.AddWithValue("@Total", Total);
                     Cmd.Parameters.AddWithValue("@MovementQty", MovementQty);
-                    Cmd.Parameters.AddWithValue("@Warehouse", Warehouse);
+                    Cmd.Parameters.AddWithValue("@Warehouse", Warehouse ?? string.Empty);
                     Cmd.Parameters.AddWithValue("@GRVComplete", GRVComplete);
                     Cmd.Parameters.AddWithValue("@GRVQty", GRVQty);
-                    Cmd.Parameters.AddWithValue("@InventoryType", InventoryType);
+                    Cmd.Parameters.AddWithValue("@InventoryType", InventoryType ?? string.Empty);
                     Cmd.Parameters.AddWithValue("@BOQty", BOQty);
-                    Cmd.Parameters.AddWithValue("@BONumber", BONumber);
+                    Cmd.Parameters.AddWithValue("@BONumber", BONumber ?? string.Empty);
 
 
 
@@ -123,7 +124,7 @@ namespace EldaRia
             }
             catch (SqlException exp)
             {
-
+                throw;
             }
         }
 

@@ -342,6 +342,11 @@ namespace EldaRia.Tests
             Assert.Contains(POrderDL.GetPONumbers(), x => x.PONumbers == po);
             POrderDL.DeleteFromPOLine("P1", po);
             Assert.False(POrderDL.IsInPOLine(po, "P1"));
+            // A line with no description, warehouse, type or back order is stored; one with no
+            // item is refused and the caller hears of it.
+            POrderDL.InsertPOLine(po, "P2", null, 1, 0, 0, 10, 10, 1, null, false, 0, null, 0, null);
+            Assert.True(POrderDL.IsInPOLine(po, "P2"));
+            Assert.Throws<SqlException>(() => POrderDL.InsertPOLine(po, null, "Part", 1, 0, 0, 10, 10, 1, "MAIN", false, 0, "STOCK", 0, ""));
         }
 
         [Fact]
