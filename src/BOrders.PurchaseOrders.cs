@@ -58,14 +58,15 @@ namespace EldaRia
                     cmd.Parameters.AddWithValue("@RequiredDate", RequiredDate);
                     cmd.Parameters.AddWithValue("@SCurrency", SCurrency ?? "");
                     cmd.Parameters.AddWithValue("@StockList", StockList ?? "");
-                    // A SqlException from this insert is swallowed by the catch below, so the
-                    // caller cannot tell whether the header row was written.
+                    // A SqlException from this insert is passed on by the catch below, so the
+                    // caller knows the header row was not written.
                     cmd.ExecuteNonQuery();
                     sqlConnection.Close();
                 }
             }
             catch (SqlException ex)
             {
+                throw;
             }
         }
 
@@ -106,6 +107,7 @@ namespace EldaRia
             }
             catch (SqlException ex)
             {
+                throw;
             }
         }
 

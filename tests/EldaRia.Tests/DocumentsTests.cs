@@ -324,6 +324,8 @@ namespace EldaRia.Tests
             Assert.Equal("L2", Col("OrderHeader", "StockList", "OrderNumber = @p0", bpo));
             Assert.Equal(2, Convert.ToInt32(Col("OrderLine", "COUNT(*)", "OrderNumber = @p0 AND BONumber = 'BO1'", bpo)));
             Assert.Equal(5.0, Convert.ToDouble(Col("OrderLine", "BOQty", "OrderNumber = @p0 AND PartNumber = 'P1'", bpo)));
+            // A header the database refuses (here: no order number) is reported to the caller.
+            Assert.Throws<SqlException>(() => BOrders.InsertPOrderHeader(null, "S1", "Supplier", "ACC", "a1", "a2", "a3", "a4", "0001", "clerk", "BORDER", 50, 0, 50, 7.5, 57.5, "n", "MAIN", 0, "ZAR", "L2", new DateTime(2030, 1, 2)));
         }
 
         [Fact]
