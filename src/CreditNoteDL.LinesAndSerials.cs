@@ -16,8 +16,7 @@ namespace EldaRia
     {
 
         /// <summary>
-        /// Writes one credit-note line; the SQL errors are swallowed, so a failed insert leaves no
-        /// trace for the caller.
+        /// Writes one credit-note line; a failed insert throws its SqlException to the caller.
         /// </summary>
         public static void CreditNoteLineInsert(string CreditNoteNumber, string ItemCode, string Description, double InvoiceQty, double Qty, 
             double UnitPrice, double Total, double CreditQty, string Warehouse, string SerialNumber)
@@ -55,7 +54,7 @@ namespace EldaRia
                     conn.Close();
                 }
             }
-            catch (SqlException) { }
+            catch (SqlException) { throw; }
 
         }
 

@@ -482,6 +482,8 @@ namespace EldaRia.Tests
             CreditNoteDL.UpdateCreditNoteLinsInvoiceNumber(cn, inv);
             Assert.Equal(inv, Col("CreditNoteLine", "InvoiceNumber", "CreditNoteNumber = @p0", cn));
             Assert.Equal("SN1", Col("CreditNoteSerials", "SerialNumber", "CreditNoteNumber = @p0 AND PartNumber = 'P1'", cn));
+            // A line the database refuses (here: no credit note number) is reported to the caller.
+            Assert.Throws<SqlException>(() => CreditNoteDL.CreditNoteLineInsert(null, "P1", "Part", 2, 1, 10, 10, 1, "MAIN", "SN1"));
         }
         [Fact]
         public void UnpaidInvoices_WhatTheCustomerPaidSettlesTheOldestInvoicesFirst()
