@@ -251,7 +251,7 @@ namespace EldaRia
                 }
                 catch (SqlException)
                 {
-
+                    throw;
                 }
             }
         }
