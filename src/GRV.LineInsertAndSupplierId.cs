@@ -15,8 +15,8 @@ namespace EldaRia
         /// <summary>
         /// Qty is stored in the BackOrder column, not a column named for quantity. Discount and
         /// DiscountedTotal are always written as 0, so any discount must be applied later by
-        /// another update. Unlike the other methods here, null strings are passed through without
-        /// being mapped to DBNull.
+        /// another update. A null Description, Warehouse, Type or BONumber is mapped to DBNull, as
+        /// GetSupplierID does.
         /// </summary>
         public static void GRVLineInsert(string GRVNumber, string ItemCode, string Description, double Qty, double Price, string Warehouse, string Type, double BOQty, string BONumber)
         {
@@ -40,15 +40,15 @@ namespace EldaRia
 
                     command.Parameters.AddWithValue("@GRVNumber", GRVNumber);
                     command.Parameters.AddWithValue("@PartNumber", ItemCode);
-                    command.Parameters.AddWithValue("@Description", Description);
+                    command.Parameters.AddWithValue("@Description", (object)Description ?? DBNull.Value);
                     // The received quantity goes into BackOrder; keep this mapping in step with
                     // the code that reads GRVLine.
                     command.Parameters.AddWithValue("@BackOrder", Qty);
                     command.Parameters.AddWithValue("@Price", Price);
-                    command.Parameters.AddWithValue("@Warehouse", Warehouse);
-                    command.Parameters.AddWithValue("@InventoryType", Type);
+                    command.Parameters.AddWithValue("@Warehouse", (object)Warehouse ?? DBNull.Value);
+                    command.Parameters.AddWithValue("@InventoryType", (object)Type ?? DBNull.Value);
                     command.Parameters.AddWithValue("@BOQty", BOQty);
-                    command.Parameters.AddWithValue("@BONumber", BONumber);
+                    command.Parameters.AddWithValue("@BONumber", (object)BONumber ?? DBNull.Value);
                     // A literal 0 passed to AddWithValue is typed as int, which SQL Server
                     // converts to the column's type.
                     command.Parameters.AddWithValue("@Discount", 0);
@@ -62,7 +62,7 @@ namespace EldaRia
             }
             catch (SqlException ex)
             {
-               
+                throw;
             }
 
         }

@@ -389,6 +389,11 @@ namespace EldaRia.Tests
             GRV.GRVLineDeleteAll(grv);
             GRV.GRVHeaderDelete(grv);
             Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM GRVHeader WHERE GRVNumber = @p0", grv)));
+            // A line received with no description, warehouse, type or back order is stored; one
+            // with no item is refused and the caller hears of it.
+            GRV.GRVLineInsert(grv, part, null, 4, 10, null, null, 0, null);
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM GRVLine WHERE GRVNumber = @p0", grv)));
+            Assert.Throws<SqlException>(() => GRV.GRVLineInsert(grv, null, "Part", 4, 10, "MAIN", "STOCK", 0, ""));
         }
 
         [Fact]
