@@ -699,7 +699,7 @@ namespace EldaRia {
         }
         catch (System.Data.SqlClient.SqlException)
         { 
-                //Do nothing 
+                throw;
             }
     }
 
@@ -740,7 +740,7 @@ namespace EldaRia {
         }
         catch (System.Data.SqlClient.SqlException)
         { 
-                //Do nothing 
+                throw;
             }
     }
 
