@@ -2092,8 +2092,7 @@ namespace EldaRia
                 Cust.LegalDocsRequired = false;
                 Cust.Notes = "";
                 Cust.PaymentTerms = 0;
-                // An empty PINQuestion is not "0", so CustomerHasLoyaltyCard reports a card until
-                // the clean-up sets it to "0".
+                // An empty PINQuestion, like "0", is read by CustomerHasLoyaltyCard as no card.
                 Cust.PINQuestion = "";
                 Cust.PostalAddress1 = "";
                 Cust.PostalAddress2 = "";

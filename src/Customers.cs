@@ -1140,9 +1140,9 @@ namespace EldaRia
             }
         }
         /// <summary>
-        /// PINQuestion holds the loyalty card number, and "0" means no card. Any other value counts
-        /// as a card, including null for an absent customer or a NULL column, and the empty string
-        /// that InsertNewCust stores. There is no catch, so query errors propagate.
+        /// PINQuestion holds the loyalty card number, and "0" means no card. So do null, for an
+        /// absent customer or a NULL column, and the empty string that InsertNewCust stores. There
+        /// is no catch, so query errors propagate.
         /// </summary>
         public static bool CustomerHasLoyaltyCard(string CustomerNumber)
         {
@@ -1153,7 +1153,7 @@ namespace EldaRia
             {
                 LoyaltyCardNumber = DC.Customers.Where(C => C.CustomerNumber == CustomerNumber).Select(C => (string)C.PINQuestion).FirstOrDefault();
 
-                HasCard = (LoyaltyCardNumber == "0") ? false : true;
+                HasCard = (string.IsNullOrEmpty(LoyaltyCardNumber) || LoyaltyCardNumber == "0") ? false : true;
             }
             return HasCard;
         }

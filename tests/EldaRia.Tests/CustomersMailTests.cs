@@ -218,6 +218,7 @@ namespace EldaRia.Tests
         {
             string no = NewCustomer();
             Assert.False(Customers.CustomerHasLoyaltyCard(no));
+            Assert.False(Customers.CustomerHasLoyaltyCard(Unique("C")));
             Customers.UpdateCustLoyaltyCardNumber(no, "6007001234");
             Customers.UpdateCustLoyaltyRegistered(no);
             Scalar("UPDATE Customer SET SignPIN = 'FNB' WHERE CustomerNumber = @p0", no);
@@ -278,6 +279,7 @@ namespace EldaRia.Tests
 
             Assert.True(Customers.CheckIfTempCustIsCustomer(temp));
             Assert.Equal(no, Customers.GetCustomerNumberByID(idNo));
+            Assert.False(Customers.CustomerHasLoyaltyCard(no));
             Assert.Equal(no, CustomerCommDL.GetCustNumFromQuotation(quote));
             Assert.Equal(no, CustomerCommDL.GetCustNumFromInvoice(invoice));
             Assert.Equal(99, Customers.GetCurrentBalance(no));
