@@ -177,14 +177,14 @@ namespace EldaRia
         /// <summary>
         /// An empty branch array leaves the predicate as True and returns every customer. A single
         /// branch is combined with And, so only that branch matches. Two or more branches are
-        /// joined with Or onto the True start.
+        /// joined with Or onto a False start, so a customer of any of them matches.
         /// </summary>
         public static List<CustListWithNames> GetCustListWithNamesByBranch(string[] SelectedBranches)
         {
             List<CustListWithNames> lst = new List<CustListWithNames>();
             try
             {
-                var predicate = PredicateBuilder.True<Customer>();
+                var predicate = SelectedBranches.Length > 1 ? PredicateBuilder.False<Customer>() : PredicateBuilder.True<Customer>();
                 foreach (string B in SelectedBranches)
                 {
                     if (SelectedBranches.Length > 1)

@@ -137,6 +137,7 @@ namespace EldaRia.Tests
             Assert.Contains(Customers.GetCustListWithNames(), x => x.CustNumber == a && x.CustName == "Zulu J");
             Assert.Contains(Customers.GetCustListAll(), x => x.CustNo == b);
             Assert.Equal(new[] { a }, Customers.GetCustListWithNamesByBranch(new[] { "PTA" }).Select(x => x.CustNumber).Where(n => n == a || n == b));
+            Assert.Equal(new[] { a }, Customers.GetCustListWithNamesByBranch(new[] { "PTA", "JHB" }).Select(x => x.CustNumber).Where(n => n == a || n == b));
             var alert = Customers.GetAlertCustomers().Single(x => x.CustomerNumber == a);
             Assert.Equal(("COD only", 75.0), (alert.AlertMessage, alert.Balance));
             Assert.DoesNotContain(Customers.GetAlertCustomers(), x => x.CustomerNumber == b);
