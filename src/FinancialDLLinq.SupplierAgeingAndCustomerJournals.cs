@@ -145,8 +145,8 @@ namespace EldaRia
                     case PaymentTerms.INVOICE:
                         {
                         // Under invoice terms the months between the derived start date and the
-                        // invoice date give the bucket.
-                        General.DateTimeSpan dts = General.DateTimeSpan.CompareDates(DD, LDD);
+                        // current time give the bucket.
+                        General.DateTimeSpan dts = General.DateTimeSpan.CompareDates(System.DateTime.Now, DD);
                         Months = dts.Years == 0 ? dts.Months : dts.Months + (dts.Years * 12);
                         break;
                         }
