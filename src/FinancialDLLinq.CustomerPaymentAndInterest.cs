@@ -23,14 +23,14 @@ namespace EldaRia
             try
             {
 
-                // The context uses strConnection, but the duplicate check below opens its own
-                // connection from the configured connection string.
+                // The context uses strConnection, and the duplicate check below runs on the
+                // context's connection, so both read the same database.
                 using (MelvinixDataContext MelvinixDB = new MelvinixDataContext(strConnection))
                 {
                     // A payment counts as a duplicate only when invoice, customer, receipt and
                     // every tender amount match exactly, so a repeat with any single amount
                     // changed is inserted.
-                    if (!IsCustomerPayments(InvoiceNumber, CustomerNumber, AmountDue, Cash, CreditCard, Voucher, BankTransfer, ReceiptNumber))
+                    if (!IsCustomerPayments(InvoiceNumber, CustomerNumber, AmountDue, Cash, CreditCard, Voucher, BankTransfer, ReceiptNumber, (SqlConnection)MelvinixDB.Connection))
                     {
                         Payment pay = new Payment();
                         pay.InvoiceNumber = InvoiceNumber;

@@ -674,7 +674,7 @@ namespace EldaRia
                 {
                 using (MelvinixDataContext dx = new MelvinixDataContext(strConnection))
                     {
-                    if (!IsCustomerJournal(CustomerNumber, Reference, Amount, RefInv, JournalDesc))
+                    if (!IsCustomerJournal(CustomerNumber, Reference, Amount, RefInv, JournalDesc, (SqlConnection)dx.Connection))
                         {
                         Journal J = new Journal();
                         J.Amount = Amount;
