@@ -12,7 +12,7 @@ namespace EldaRia
 
         /// <summary>
         /// Returns the period number of a date within the financial year. Dates on or after the
-        /// year start give a positive month count. Earlier dates within 12 months give a negative
+        /// year start give a positive month count. Earlier dates within last year give a negative
         /// number, and older dates give -1. Any failure gives 1.
         /// </summary>
         public static int GetFinancialPeriod(DateTime _TransDate)
@@ -55,7 +55,7 @@ namespace EldaRia
                 }
                 else //Last Year
                 {
-                    if (diffMonths <= 12)
+                    if (diffMonths - Latestcalculatedmonths <= 12)
                     {
                         // With diffMonths 3 and Latestcalculatedmonths 1, this gives -(12 - (3 -
                         // 2)) = -11.
@@ -111,7 +111,7 @@ namespace EldaRia
                 }
                 else //Last Year
                 {
-                    if (diffMonths <= 12)
+                    if (diffMonths - Latestcalculatedmonths <= 12)
                     {
                         // Negative period for dates in the previous year. See the worked example
                         // in the overload above.

@@ -145,7 +145,7 @@ namespace EldaRia
                 }
                 else
                 {
-                    if (months <= 11)
+                    if (months - resFPPTdMonths <= 11)
                     {
                         // The result counts back from the end of last year using the gap between
                         // the two months values. With months = 8 and resFPPTdMonths = 3, this
@@ -154,8 +154,8 @@ namespace EldaRia
                     }
                     else
                     {
-                        // Anything a year or more old is put in the last period of the previous
-                        // year.
+                        // Anything 12 or more months before the year start is put in the last
+                        // period of the previous year.
                         result = -1;
                     }
                 }

@@ -917,7 +917,7 @@ namespace EldaRia
                 if (_InvDate > FirstM1) { _Return = MonthsCom + 1; }
                 else
                 {
-                    if (MonthsCom <= 11)
+                    if (MonthsCom - Months <= 11)
                     {
                         // This simplifies to MonthsCom - Months - 12. Example: now is 2 months
                         // past the first period's statement, and the invoice statement is 5 months
@@ -927,8 +927,8 @@ namespace EldaRia
                     }
                     else
                     {
-                        // Invoice statements 12 or more months back are all collected in column
-                        // -1.
+                        // Invoice statements 12 or more months before the first period's statement
+                        // are all collected in column -1.
                         _Return = -1;
                     }
                 }

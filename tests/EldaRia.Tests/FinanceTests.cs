@@ -199,6 +199,10 @@ namespace EldaRia.Tests
             Assert.Equal(100, FinancialDLLinq.GetCurrentPurchasePeriodValue(other, 1));
             var first = FinancialDLLinq.GetSuppFinStats(other).First();
             Assert.Equal(("1", 60.0, 100.0), (first.Period, first.BalanceThis, first.SalesThis));
+            // With the year begun five months ago, an invoice 13 months old has its own last-year period, not -1.
+            Settings(p => p.PerStartThis01 = new DateTime(now.Year, now.Month, 1).AddMonths(-5));
+            DateTime lastYear = new DateTime(now.Year, now.Month, 1).AddMonths(-13);
+            Assert.Equal((-4, -4), (FinancialDLLinq.GetSupplierBalPurchPeriodDays(supp, lastYear), SupplierLINQ.GetSupplierBalPurchPeriodDays(supp, lastYear)));
         }
 
         [Fact]
@@ -240,6 +244,7 @@ namespace EldaRia.Tests
             Assert.Equal(3, FinancialDLLinq.GetFinancialPeriod(DateTime.Today, DbConfig.MainConnectionString));
             Assert.Equal(12, FinancialDLLinq.GetFinancialPeriod(start.AddMonths(11)));
             Assert.Equal(12, FinancialDLLinq.GetFinancialPeriod(start.AddMonths(11), DbConfig.MainConnectionString));
+            Assert.Equal((-2, -2), (FinancialDLLinq.GetFinancialPeriod(start.AddMonths(-11)), FinancialDLLinq.GetFinancialPeriod(start.AddMonths(-11), DbConfig.MainConnectionString)));
 
             using (var dc = new MelvinixDataContext())
             {
