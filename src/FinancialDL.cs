@@ -3198,8 +3198,8 @@ namespace EldaRia
 
         /// <summary>
         /// Returns the number of whole months from the invoice's statement date to now, capped at
-        /// 4. Only the Months field of the span is used, so whole years are dropped. For example, a
-        /// span of 1 year and 2 months gives 2.
+        /// 4. Whole years are folded into months, so a span of 1 year and 2 months gives 14, and
+        /// so 4.
         /// </summary>
         public static int GetSupplierAgeingPeriodDays(string SupplierNumber, DateTime InvDate)
         {
@@ -3217,7 +3217,7 @@ namespace EldaRia
                 DateTime date1 = DateTime.Now;
                 DateTime date2 = thestatementdate;
                 FinancialDL.DateTimeSpan ts = FinancialDL.DateTimeSpan.CompareDates(date1, date2);
-                int months = ts.Months;
+                int months = ts.Months + (ts.Years * 12);
 
                 // Any span of more than 4 months is reported as 4, the oldest bucket.
                 if (months > 4)

@@ -338,7 +338,8 @@ namespace EldaRia
                 {
                     case PaymentTerms.INVOICE:
 
-                        Period = General.DateTimeSpan.CompareDates(DateTime.Now, _InvDate).Months;
+                        General.DateTimeSpan SinceInv = General.DateTimeSpan.CompareDates(DateTime.Now, _InvDate);
+                        Period = SinceInv.Months + (SinceInv.Years * 12);
 
                         break;
                     case PaymentTerms.STATEMENT:
@@ -350,7 +351,8 @@ namespace EldaRia
                         // The +1 puts an invoice whose statement date has just passed into bucket
                         // 1. A statement date still in the future is forced back to bucket 0 on
                         // the next line.
-                        Period = General.DateTimeSpan.CompareDates(NowDate, StatementDate).Months + 1;
+                        General.DateTimeSpan SinceStatement = General.DateTimeSpan.CompareDates(NowDate, StatementDate);
+                        Period = SinceStatement.Months + (SinceStatement.Years * 12) + 1;
                         if (StatementDate > NowDate) { Period = 0; }
 
                         break;

@@ -373,6 +373,10 @@ namespace EldaRia.Tests
             // the refresh stops after its reset, and the caller hears of both.
             Assert.Throws<System.Data.SqlTypes.SqlTypeException>(() => SupplierLINQ.InsertSupplierJournal(no, "Invoice", "INV3", -50, "INV3", default(DateTime), false, "", "INV", 600));
             Assert.Throws<System.Data.SqlTypes.SqlTypeException>(() => SupplierLINQ.RefreshSupplierAgeingAtDate(no, default(DateTime)));
+            // An invoice over a year old is in the oldest bucket, on invoice and on statement terms.
+            Assert.Equal(4, SupplierLINQ.GetSupplierAgeingPeriodDays(no, DateTime.Now.AddMonths(-14)));
+            Scalar("UPDATE Supplier SET PaymentTerms2 = 'STATEMENT' WHERE SupplierNumber = @p0", no);
+            Assert.Equal(4, SupplierLINQ.GetSupplierAgeingPeriodDays(no, DateTime.Now.AddMonths(-14)));
         }
 
         [Fact]

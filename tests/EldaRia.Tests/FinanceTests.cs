@@ -216,6 +216,7 @@ namespace EldaRia.Tests
             Assert.Equal(new DateTime(2026, 3, 25), FinancialDLLinq.GetStatementDate(new DateTime(2026, 2, 25), 25));
             Assert.Equal(3, FinancialDLLinq.GetSupplierAgeingPeriodDays(invoiceTerms, DateTime.Now.AddMonths(-3).AddDays(-1)));
             Assert.Equal(4, FinancialDLLinq.GetSupplierAgeingPeriodDays(invoiceTerms, DateTime.Now.AddYears(-2)));
+            Assert.Equal(4, FinancialDL.GetSupplierAgeingPeriodDays(statement, DateTime.Now.AddMonths(-14)));
             DateTime due = DateTime.Now.AddMonths(-1).AddDays(-15);
             Assert.Equal(2, FinancialDLLinq.GetSupplierAgeingPeriodDueDays(invoiceTerms, due.AddDays(-30), due, 30));
         }
