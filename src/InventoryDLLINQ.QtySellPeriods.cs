@@ -12,7 +12,7 @@ namespace EldaRia
         /// </summary>
         public static double GetCurrentQtySellPeriodValue(string ItemCode, string WareHouse, int Period)
         {
-            // A zero result means a real zero or no matching row; a failure reaches the caller.
+            // A zero result means a real zero; no matching row or a failure reaches the caller.
             double return_value = 0;
             try
             {
@@ -27,43 +27,43 @@ namespace EldaRia
                     switch (Period)// จำนวน Qty ที่ทำการ Sell
                     {
                         case -1:
-                            // SingleOrDefault gives 0 when no row matches and throws when several
-                            // rows share this item and warehouse, and the catch passes that on, so
-                            // duplicate rows do not read as 0.
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast01).SingleOrDefault();
+                            // Single throws when no row matches and also when several rows share
+                            // this item and warehouse. The catch passes both cases on to the
+                            // caller, so neither reads as 0.
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast01).Single();
                             break;
                         case -2:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast02).SingleOrDefault();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast02).Single();
                             break;
                         case -3:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast03).SingleOrDefault();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast03).Single();
                             break;
                         case -4:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast04).SingleOrDefault();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast04).Single();
                             break;
                         case -5:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast05).SingleOrDefault();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast05).Single();
                             break;
                         case -6:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast06).SingleOrDefault();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast06).Single();
                             break;
                         case -7:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast07).SingleOrDefault();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast07).Single();
                             break;
                         case -8:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast08).SingleOrDefault();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast08).Single();
                             break;
                         case -9:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast09).SingleOrDefault();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast09).Single();
                             break;
                         case -10:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast10).SingleOrDefault();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast10).Single();
                             break;
                         case -11:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast11).SingleOrDefault();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast11).Single();
                             break;
                         case -12:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast12).SingleOrDefault();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellLast12).Single();
                             break;
 
 
@@ -71,40 +71,40 @@ namespace EldaRia
                         // Positive periods map straight to the month suffix. For example, 12 reads
                         // QtySellThis12.
                         case 1:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis01).SingleOrDefault();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis01).Single();
                             break;
                         case 2:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis02).SingleOrDefault();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis02).Single();
                             break;
                         case 3:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis03).SingleOrDefault();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis03).Single();
                             break;
                         case 4:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis04).SingleOrDefault();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis04).Single();
                             break;
                         case 5:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis05).SingleOrDefault();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis05).Single();
                             break;
                         case 6:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis06).SingleOrDefault();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis06).Single();
                             break;
                         case 7:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis07).SingleOrDefault();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis07).Single();
                             break;
                         case 8:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis08).SingleOrDefault();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis08).Single();
                             break;
                         case 9:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis09).SingleOrDefault();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis09).Single();
                             break;
                         case 10:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis10).SingleOrDefault();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis10).Single();
                             break;
                         case 11:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis11).SingleOrDefault();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis11).Single();
                             break;
                         case 12:
-                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis12).SingleOrDefault();
+                            return_value = sd.InventoryWarehouses.Where(invWH => invWH.PartNumber == ItemCode && invWH.WareHouse == WareHouse).Select(invWH => invWH.QtySellThis12).Single();
                             break;
                         // An out-of-range Period falls through here and leaves return_value at 0.
                         default:

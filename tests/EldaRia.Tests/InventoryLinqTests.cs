@@ -322,7 +322,7 @@ namespace EldaRia.Tests
             Assert.Equal(0, InventoryDLLINQ.GetCurrentReceivedPeriodValue(code, "MAIN", -1)); // NULL reads 0
             Assert.ThrowsAny<Exception>(() => InventoryDLLINQ.UpdateReceivedPeriodValue(code, "BRANCH", 1, 7));
             Assert.ThrowsAny<Exception>(() => InventoryDLLINQ.UpdateCostPeriodValue(code, "BRANCH", 1, 7));
-            Assert.Equal(0, InventoryDLLINQ.GetCurrentQtySellPeriodValue(code, "BRANCH", 3)); // nothing sold there
+            Assert.Throws<InvalidOperationException>(() => InventoryDLLINQ.GetCurrentQtySellPeriodValue(code, "BRANCH", 3)); // no row: not a 0
             Warehouse(code, "MAIN", 1); // two rows for one item and warehouse: an error, not a 0
             Assert.Throws<InvalidOperationException>(() => InventoryDLLINQ.GetCurrentQtySellPeriodValue(code, "MAIN", 3));
         }
