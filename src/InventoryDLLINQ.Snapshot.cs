@@ -61,10 +61,9 @@ namespace EldaRia
 
                 if(ResultList.Count > 0)
                 {
-                    // GetBuffer hands back the stream's whole internal array, which can be longer
-                    // than the serialized Length, so the stored bytes may extend past the XML
+                    // ToArray copies only the serialized Length, so the stored bytes are the XML
                     // itself.
-                    var XMLBytes = stream.GetBuffer();
+                    var XMLBytes = stream.ToArray();
                     var InvSnap = new InvSnapShot();
                     // Only the calendar date is kept, with the time at midnight.
                     // GetInventorySnapshot matches on exact equality, so callers must pass a date

@@ -509,11 +509,16 @@ namespace EldaRia.Tests
         {
             string code = NewItem(cost: 3, price: 7);
             Warehouse(code, "SNAP", 6);
+            string more = NewItem();
+            for (int i = 0; i < 40; i++) Warehouse(more, "SNAP" + i, 1);
             Assert.Contains(InventoryDLLINQ.CreateInventorySnapshot(), s => s.ItemCode == code && s.OHQty == 6);
             var back = InventoryDLLINQ.GetInventorySnapshot(DateTime.Today).Single(s => s.ItemCode == code);
             Assert.Equal("SNAP", back.Warehouse);
             Assert.Equal(3, back.LRCost);
             Assert.Equal(7, back.UnitPrice);
+            // The stored bytes are the XML alone, with nothing past its end.
+            using (var dc = new MelvinixDataContext())
+                Assert.DoesNotContain((byte)0, dc.InvSnapShots.OrderByDescending(x => x.ID).First().StoredData.ToArray());
         }
 
         [Fact]
