@@ -190,7 +190,7 @@ namespace EldaRia
 
 		private string _FAModel;
 
-		private System.DateTime _LastActionDate;
+		private System.Nullable<System.DateTime> _LastActionDate;
 
 		private bool _MasterAction;
 
@@ -1810,7 +1810,7 @@ namespace EldaRia
 		}
 
 		[Column(Storage="_LastActionDate", DbType="DateTime")]
-		public System.DateTime LastActionDate
+		public System.Nullable<System.DateTime> LastActionDate
 		{
 			get
 			{

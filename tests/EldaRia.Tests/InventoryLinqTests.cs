@@ -86,6 +86,8 @@ namespace EldaRia.Tests
             Assert.False(InventoryDLLINQ.InsertInventoryLine(new Inventory { PartNumber = code.ToLower() + " ", Barcode = Unique("X") }));
             Assert.True(InventoryDLLINQ.CheckForInventoryDuplicate(Unique("N"), Item(code).Barcode));
             Assert.False(InventoryDLLINQ.CheckForInventoryDuplicate(Unique("N"), Unique("N")));
+            TestRows.Scalar("UPDATE Inventory SET LastActionDate = NULL WHERE PartNumber = @p0", code);
+            Assert.Equal("Item " + code, Item(code).Description);
         }
 
         [Fact]
