@@ -71,6 +71,10 @@ namespace EldaRia
                                 }
                             }
 
+                            // With every slot checked out or used there is no number to hand out and no
+                            // slot to take the prefix from; CheckPool refills the used ones.
+                            if (OldNumberPosOps1 == "")
+                                throw new InvalidOperationException($"There are no free {thisNumberType} numbers in the number pool. Run CheckPool to refill it.");
                             int OldNumberPosOps1Length = OldNumberPosOps1.Length;
                             int NumberPoseOpsCleanLength = NumberPoseOpsClean.ToString().Length;
                             // Takes the prefix as the text left after cutting the digits of the
