@@ -110,15 +110,15 @@ namespace EldaRia
         }
 
         //Mark a transfer request as having its IBT created
-        public static void SetTransferRequestIBTCreated(String trNumber, String ibtNumber)
+        public static void SetTransferRequestIBTCreated(String trNumber, String fromBranchCode, String ibtNumber)
         {
             using (MelvinixDataContext db = new MelvinixDataContext())
             {
-                // This update matches on TRNumber alone, so every header with that number is
-                // changed, whatever its branch; IBTDate takes the database server's clock through
-                // GETDATE().
-                db.ExecuteCommand("UPDATE TransferRequestHeader SET IBTNumber = {0}, IBTDate = GETDATE(), IBTCreated = 1 WHERE TRNumber = {1}",
-                    ibtNumber, trNumber);
+                // This update matches on number and source branch, so requests with the same number
+                // from other branches are left alone; IBTDate takes the database server's clock
+                // through GETDATE().
+                db.ExecuteCommand("UPDATE TransferRequestHeader SET IBTNumber = {0}, IBTDate = GETDATE(), IBTCreated = 1 WHERE TRNumber = {1} AND FromBranchCode = {2}",
+                    ibtNumber, trNumber, fromBranchCode);
             }
         }
         #endregion

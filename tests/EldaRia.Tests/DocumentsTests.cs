@@ -452,6 +452,15 @@ namespace EldaRia.Tests
                 var cancelled = session.GetTransferRequests(TransfersSession.TransferRequestFilter.Cancelled).Single(x => x.TRNumber == tr);
                 Assert.True(cancelled.RequestSent);
                 Assert.Equal("no stock", cancelled.CancelReason);
+                // An IBT for BR1's request leaves BR2's request with the same number alone.
+                session.Insert(TestRows.Filled(new TransferRequestHeader { TRNumber = tr, FromBranchCode = "BR2" }));
+                session.SaveChanges();
+            }
+            TransfersDL.SetTransferRequestIBTCreated(tr, " BR1", "IBT1");
+            using (var session = new TransfersSession())
+            {
+                Assert.True(session.GetTransferRequestTrimmed(tr, "BR1").IBTCreated);
+                Assert.False(session.GetTransferRequestTrimmed(tr, "BR2").IBTCreated);
             }
 
             // Inter-warehouse transfer lines.
