@@ -4,10 +4,11 @@
  * transaction_numbers table, skips any value reserved in transaction_numbers_temp or stored, and
  * reserves the one it picks. When the document is saved, NumberUsed records the number permanently
  * and releases the reservation. Each method opens its own data context, so the steps do not share
- * a transaction.
+ * a transaction; CreateNewNumber holds a lock on the branch and prefix from check to reservation.
  */
 using System;
 using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Text.RegularExpressions;
 
@@ -157,6 +158,15 @@ namespace EldaRia
         {
             string TransNumber = "";
             int SequenceNumber = 0;
+            // An exclusive lock on this branch and prefix, held by a session of its own from the
+            // free-check to the reservation, so two callers cannot both find and reserve the same
+            // number. The session is not pooled, so closing it at the end releases the lock.
+            using var lockConn = new SqlConnection(new SqlConnectionStringBuilder(DbConfig.MainConnectionString) { Enlist = false, Pooling = false }.ConnectionString);
+            using var lockCmd = new SqlCommand("DECLARE @r int; EXEC @r = sp_getapplock @Resource = @res, @LockMode = N'Exclusive', @LockOwner = N'Session', @LockTimeout = 30000;" +
+                " IF @r < 0 RAISERROR(N'Another user is taking a number for this branch and prefix (status %d).', 16, 1, @r);", lockConn);
+            lockCmd.Parameters.AddWithValue("@res", "Melvinix.NumberSequencing." + PF + "." + BranchCode.ToUpper());
+            lockConn.Open();
+            lockCmd.ExecuteNonQuery();
             TransNumber = CheckNumberSequenceByBranch(PF, BranchCode);
             List<NumberList> stored = GetNumbersByPrefixAndBranch(PF, BranchCode);
            

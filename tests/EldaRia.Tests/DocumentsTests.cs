@@ -170,7 +170,7 @@ namespace EldaRia.Tests
         }
 
         [Fact]
-        public void NumberSequencing_HandsOutBranchNumbersPastThoseUsedOrReserved()
+        public async System.Threading.Tasks.Task NumberSequencing_HandsOutBranchNumbersPastThoseUsedOrReserved()
         {
             string branch = Unique("B");
             int seq;
@@ -185,6 +185,22 @@ namespace EldaRia.Tests
             // Q1000001 is still reserved and Q1000002 was saved first: the number after the reserved gap is not handed out again.
             clsNumberSequencing.NumberUsed(clsNumberSequencing.NumberPrefix.Q, 1000002, "Q1000002", branch);
             Assert.Equal("Q1000003", clsNumberSequencing.CreateNewNumber(clsNumberSequencing.NumberPrefix.Q, branch, out seq));
+
+            // Two users asking at once, both starting while a third writer holds the stand-in's write lock, get different numbers.
+            System.Threading.Tasks.Task<string> a, b;
+            using (var other = new SqlConnection(DbConfig.MainConnectionString))
+            {
+                other.Open();
+                using (var tx = other.BeginTransaction())
+                {
+                    new SqlCommand("UPDATE Parameters SET QuoteNumberStart = QuoteNumberStart", other, tx).ExecuteNonQuery();
+                    a = System.Threading.Tasks.Task.Run(() => clsNumberSequencing.CreateNewNumber(clsNumberSequencing.NumberPrefix.Q, branch, out _));
+                    b = System.Threading.Tasks.Task.Run(() => clsNumberSequencing.CreateNewNumber(clsNumberSequencing.NumberPrefix.Q, branch, out _));
+                    System.Threading.Thread.Sleep(1000);
+                    tx.Commit();
+                }
+            }
+            Assert.NotEqual(await a, await b);
         }
 
         [Fact]
