@@ -10,7 +10,7 @@ namespace EldaRia {
     public static partial class StockList {
         /// <summary>
         /// Returns the WareHouse of the first InventoryWarehouse row for the item. Returns "" when
-        /// there is no row, when the value is NULL, or when the query raises a SqlException.
+        /// there is no row or the value is NULL; a SqlException from the query reaches the caller.
         /// </summary>
         public static string GetItemWarehouse(string ItemCode)
         {
@@ -51,14 +51,14 @@ namespace EldaRia {
             }
             catch (System.Data.SqlClient.SqlException)
             {
-                //Do nothing
+                throw;
             }
             return sResult;
         }
 
         /// <summary>
         /// Same pattern as GetItemWarehouse, reading InventoryType from Inventory. It returns ""
-        /// for no row, NULL, or a SqlException.
+        /// for no row or NULL, and passes a SqlException on.
         /// </summary>
         public static string GetItemType(string ItemCode)
         {
@@ -90,7 +90,7 @@ namespace EldaRia {
             }
             catch (System.Data.SqlClient.SqlException)
             {
-                //Do nothing
+                throw;
             }
             return sResult;
         }
@@ -100,8 +100,8 @@ namespace EldaRia {
         //Stocktake*************************************************
         public static Boolean IsInStockTake(string Barcode, string Warehouse, string Period)
         {
-            // The result stays false if the query fails, so a database error looks the same as
-            // "not in the stock take".
+            // A failed query throws its SqlException to the caller, so false means "not in the
+            // stock take".
             Boolean bResult = false;
 
             //Connect to database
@@ -132,7 +132,7 @@ namespace EldaRia {
             }
             catch (System.Data.SqlClient.SqlException)
             {
-                //Do nothing
+                throw;
             }
             return bResult;
         }
@@ -166,21 +166,20 @@ namespace EldaRia {
                         myCommand.Parameters.AddWithValue("@Barcode", Barcode ?? "");
                         myCommand.Parameters.AddWithValue("@Period", Period ?? "");
                         myCommand.Parameters.AddWithValue("@Warehouse", Warehouse ?? "");
-                        // Only SqlException is caught, by the inner handler. The outer handler
-                        // catches the same type, so it only sees exceptions the inner one does
-                        // not, such as none from this block.
+                        // A SqlException is rethrown by the inner handler and again by the outer
+                        // one, so a failed update reaches the caller.
                         myCommand.ExecuteNonQuery();
                         c.Close();
                     }
                 }
                 catch (System.Data.SqlClient.SqlException)
                 {
-                    //Do nothing 
+                    throw;
                 }
             }
             catch (System.Data.SqlClient.SqlException)
             {
-                //Do nothing 
+                throw;
             }
         }
 
@@ -216,12 +215,12 @@ namespace EldaRia {
                 }
                 catch (System.Data.SqlClient.SqlException)
                 {
-                    //Do nothing 
+                    throw;
                 }
             }
             catch (System.Data.SqlClient.SqlException)
             {
-                //Do nothing 
+                throw;
             }
         }
 
@@ -232,7 +231,7 @@ namespace EldaRia {
         public static Boolean IsInStockListFull(string Barcode, string StockList, string Location)
         {
             // Existence test on StockListFull keyed by barcode, list and location. A query error
-            // gives false.
+            // reaches the caller.
             Boolean bResult = false;
 
             //Connect to database
@@ -259,7 +258,7 @@ namespace EldaRia {
                 }
             }
             catch (System.Data.SqlClient.SqlException)
-            {//Do nothing
+            { throw;
             }
             return bResult;
         }
@@ -295,7 +294,7 @@ namespace EldaRia {
                 }
             }
             catch (System.Data.SqlClient.SqlException)
-            {//Do nothing
+            { throw;
             }
             return bResult;
         }
@@ -330,12 +329,12 @@ namespace EldaRia {
                 }
                 catch (System.Data.SqlClient.SqlException)
                 {
-                    //Do nothing 
+                    throw;
             }
         }
             catch (System.Data.SqlClient.SqlException)
             {
-                //Do nothing 
+                throw;
             }
     }
 
@@ -368,12 +367,12 @@ namespace EldaRia {
                 }
                 catch (System.Data.SqlClient.SqlException)
                 {
-                    //Do nothing 
+                    throw;
             }
         }
             catch (System.Data.SqlClient.SqlException)
             {
-                //Do nothing 
+                throw;
             }
     }
 
@@ -406,12 +405,12 @@ namespace EldaRia {
                 }
                 catch (System.Data.SqlClient.SqlException)
                 {
-                    //Do nothing 
+                    throw;
             }
         }
             catch (System.Data.SqlClient.SqlException)
             {
-                //Do nothing 
+                throw;
             }
     }
 
@@ -442,12 +441,12 @@ namespace EldaRia {
                 }
                 catch (System.Data.SqlClient.SqlException)
                 {
-                    //Do nothing 
+                    throw;
             }
         }
             catch (System.Data.SqlClient.SqlException)
             {
-                //Do nothing 
+                throw;
             }
     }
 
@@ -491,16 +490,16 @@ namespace EldaRia {
         }
         catch (System.Data.SqlClient.SqlException)
         {
-            //Do nothing
+            throw;
         }
-        // Returns 0 for no sales, a NULL sum, or a SqlException alike.
+        // Returns 0 for no sales or a NULL sum; a SqlException has reached the caller.
         return iResult;
     }
 
     /// <summary>
     /// Returns the Supplier of the item as text. The default is "0", not "", both when the value is
-    /// NULL and when there is no row or the query fails. Callers compare against "0" to mean "no
-    /// supplier".
+    /// NULL and when there is no row; a failed query throws. Callers compare against "0" to mean
+    /// "no supplier".
     /// </summary>
     public static string GetSupplier(string ItemCode)
     {
@@ -533,14 +532,14 @@ namespace EldaRia {
         }
         catch (System.Data.SqlClient.SqlException)
         {
-            //Do nothing
+            throw;
         }
         return sResult;
     }
 
     /// <summary>
-    /// Returns IsInternational for the supplier. It is false when the supplier is not found or a
-    /// SqlException occurs.
+    /// Returns IsInternational for the supplier. It is false when the supplier is not found; a
+    /// SqlException reaches the caller.
     /// </summary>
     public static Boolean IsSupplierInternational(string SuppNumber)
     {
@@ -570,7 +569,7 @@ namespace EldaRia {
         }
         catch (System.Data.SqlClient.SqlException)
         {
-            //Do nothing
+            throw;
         }
         return bResult;
     }
@@ -603,12 +602,12 @@ namespace EldaRia {
                 }
                 catch (System.Data.SqlClient.SqlException)
                 {
-                    //Do nothing 
+                    throw;
             }
         }
             catch (System.Data.SqlClient.SqlException)
             {
-                //Do nothing 
+                throw;
             }
     }
 
@@ -640,12 +639,12 @@ namespace EldaRia {
                 }
                 catch (System.Data.SqlClient.SqlException)
                 {
-                    //Do nothing 
+                    throw;
             }
         }
             catch (System.Data.SqlClient.SqlException)
             {
-                //Do nothing 
+                throw;
             }
     }
 
