@@ -411,8 +411,8 @@ namespace EldaRia
 
         /// <summary>
         /// Generates an EAN-13 alias barcode for the given inventory item and color/size combination.
-        /// The barcode uses prefix "901" plus 9 hash-derived digits; on a collision every occurrence of
-        /// the 3rd digit is replaced by a random digit. The 13th digit is a GS1 Modulo-10
+        /// The barcode uses prefix "901" plus 9 hash-derived digits; on a collision the 9 digits move
+        /// one place left and a random digit is added at the end. The 13th digit is a GS1 Modulo-10
         /// check digit calculated from the first 12 digits.
         /// </summary>
         /// <param name="itemCode">The inventory item code (FER_Code).</param>
@@ -438,10 +438,9 @@ namespace EldaRia
                 barcode = barcode.Replace("-", newbaseBarcode);
                 if (collisiondetected)
                 {
-                    // Index 2 first holds the 1 from 901, so the replacement also changes any hash
-                    // digits equal to it; if the random digit matches the old one, the string is
-                    // unchanged and another pass follows.
-                    barcode = barcode.Replace(barcode.Substring(2, 1), newbaseBarcode);
+                    // The 901 prefix stays; the nine hash digits move one place left and the
+                    // random digit goes last, so each retry gives a new candidate.
+                    barcode = countrycode + barcode.Substring(4) + newbaseBarcode;
                     collisiondetected = false;
                 }
 

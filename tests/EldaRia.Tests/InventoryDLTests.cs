@@ -478,6 +478,13 @@ namespace EldaRia.Tests
             string code = CreateBarcodes.GenerateAliasBarcode(p, "RED", "M");
             Assert.Matches("^[0-9]{13}$", code);
             Assert.False(InventoryDL.IsAliasBarcodeInInv(code));
+            // Once a code is taken, the next one keeps the 901 prefix and is another code
+            // (ALIAS-RED-M hashes to a positive number, so its first code is fixed).
+            string taken = CreateBarcodes.GenerateAliasBarcode("ALIAS", "RED", "M");
+            Sql("UPDATE Inventory SET Barcode = @b WHERE PartNumber = @p", "@b", taken, "@p", p);
+            string next = CreateBarcodes.GenerateAliasBarcode("ALIAS", "RED", "M");
+            Assert.Matches("^901[0-9]{10}$", next);
+            Assert.NotEqual(taken, next);
         }
         [Fact]
         public void SizeChecks_CompareTheItemWithItsSizes()
