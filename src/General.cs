@@ -226,8 +226,8 @@ namespace EldaRia
         /// <returns></returns>
         public static DateTime GetDateOfBirthFromIDNumber(string IDNumber, out string Error)
         {
-            // Error keeps its initial value unless an exception is caught. Input that is not 13
-            // characters after trimming returns the current time with no error set.
+            // Error keeps its initial value unless the input is not 13 characters after trimming
+            // or an exception is caught; both return the current time with the error set.
             DateTime DOB = DateTime.Now;
             Error = "Vaild";
             try
@@ -244,6 +244,10 @@ namespace EldaRia
                     var millenium = Convert.ToInt32(year) > 25 ? "19" : "20";
 
                     DOB = Convert.ToDateTime(millenium + year + "-" + month + "-" + day + " 00:00:00");
+                }
+                else
+                {
+                    Error = "Invalid ID Number";
                 }
             }
             catch (Exception ex)

@@ -57,6 +57,8 @@ namespace EldaRia.Tests
             Assert.Equal(new DateTime(2010, 2, 3), General.GetDateOfBirthFromIDNumber("1002035009087", out _));
             General.GetDateOfBirthFromIDNumber("85AB015009087", out var err);
             Assert.Equal("Invalid ID Number", err);
+            General.GetDateOfBirthFromIDNumber("850101500908", out var shortErr);
+            Assert.Equal("Invalid ID Number", shortErr);
         }
 
         [Fact]
