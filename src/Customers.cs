@@ -1000,9 +1000,8 @@ namespace EldaRia
             {
                 using (MelvinixDataContext DC = new MelvinixDataContext())
                 {
-                    // With no journals the SQL sum is null and the cast throws. The catch then
-                    // skips the update, so the stored figures stay as they were.
-                    double newBalance = (double)DC.Journals.Where(x => x.Client == CustNumber).Sum(x => x.Amount);
+                    // With no journals the SQL sum is null, which counts as a balance of 0.
+                    double newBalance = DC.Journals.Where(x => x.Client == CustNumber).Sum(x => x.Amount) ?? 0;
 
                     double newCreditBalance = 0;
 

@@ -212,6 +212,10 @@ namespace EldaRia.Tests
             Assert.Equal(0, Customers.GetCustCreditBalance(no));
             Customers.UpdateCustCreditBalance(no, 50, 60);
             Assert.Equal((60.0, 50.0), (Customers.GetCustCreditLimit(no), Customers.GetCustCreditBalance(no)));
+            // A new customer with no journals gets the whole limit as credit.
+            string fresh = NewCustomer();
+            Customers.CalculateCustCreditBalance(fresh, 500);
+            Assert.Equal((500.0, 500.0), (Customers.GetCustCreditLimit(fresh), Customers.GetCustCreditBalance(fresh)));
         }
 
         [Fact]
