@@ -1,8 +1,8 @@
 /*
  * Reads and writes stock-taking data in the main database. The barcode lookup and the two row
  * inserts open their own SqlConnection from DbConfig.MainConnectionString and catch SqlException.
- * After a database error the barcode lookup returns an empty barcode, and the two inserts pass
- * the SqlException on to the caller.
+ * After a database error the barcode lookup and the two inserts pass the SqlException on to the
+ * caller.
  * Removing queued counts and setting the on-hand quantity go through Db.TryExecute with
  * parameters, and the bin-location check goes through a LINQ to SQL context. The class keeps no
  * state between calls, so the methods can be called in any order.
@@ -50,9 +50,10 @@ namespace EldaRia
             }
             catch (System.Data.SqlClient.SqlException)
             {
+                throw;
             }
-            // An empty string comes back when no row matches, when a SqlException was caught, and
-            // when the Barcode column is null, because DBNull.ToString gives "".
+            // An empty string comes back when no row matches and when the Barcode column is null,
+            // because DBNull.ToString gives "".
             return Barcode;
         }
 
