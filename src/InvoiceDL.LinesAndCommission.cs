@@ -997,6 +997,8 @@ namespace EldaRia
                 cmd.Parameters.AddWithValue("@SalesPerson", SalesPerson ?? "");
 
                 SqlDataReader rdr = cmd.ExecuteReader();
+                // Invoices whose CommCredits this run has already set.
+                HashSet<string> credited = new HashSet<string>();
                 while (rdr.Read())
                 {
 
@@ -1082,9 +1084,16 @@ namespace EldaRia
                             TotalComm = TotalComm + Comm;
                         }
 
-                        // Each credit note replaces the invoice's CommCredits instead of adding to
-                        // it. UpdateInvoiceCommCredits is the variant that adds.
-                        UpdateInvoiceCommCreditsIns(invoicenumber, TotalComm);
+                        // The invoice's first credit note in the range replaces its CommCredits, so
+                        // a rerun does not count twice; each further one adds to it.
+                        if (credited.Add(invoicenumber))
+                        {
+                            UpdateInvoiceCommCreditsIns(invoicenumber, TotalComm);
+                        }
+                        else
+                        {
+                            UpdateInvoiceCommCredits(invoicenumber, TotalComm);
+                        }
 
                         conn1.Close();
                         

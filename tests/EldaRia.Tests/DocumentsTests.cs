@@ -693,6 +693,14 @@ namespace EldaRia.Tests
 
             InvoiceDL.CalcComm(new DateTime(2030, 5, 1), new DateTime(2030, 5, 31), user);
             Assert.Equal(17.0, Convert.ToDouble(Col("InvoiceHeader", "CommPayable", "InvoiceNumber = @p0", inv)));
+            // Two credit notes against the invoice: their commission credits add up (8.50 + 17.00).
+            foreach (var (cn, total) in new[] { (Unique("CN"), 100.0), (Unique("CN"), 200.0) })
+            {
+                InsertRow("CreditNoteHeader", new { CreditNoteNumber = cn, InvoiceNumber = inv, CreditNoteDate = new DateTime(2030, 5, 20) });
+                InsertRow("CreditNoteLine", new { CreditNoteNumber = cn, PartNumber = part, Quantity = 1.0, Total = total });
+            }
+            InvoiceDL.CalcCommCredits(new DateTime(2030, 5, 1), new DateTime(2030, 5, 31), user);
+            Assert.Equal(25.5, Convert.ToDouble(Col("InvoiceHeader", "CommCredits", "InvoiceNumber = @p0", inv)));
         }
         [Fact]
         public void SupplierConsignment_UsageReportGroupsTheSoldItemsWithTheirMarkUp()
