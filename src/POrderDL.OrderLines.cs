@@ -17,8 +17,8 @@ namespace EldaRia
     {
         /// <summary>
         /// Removes the line for one part on one order. A null argument is sent as an empty string,
-        /// so it matches only rows whose column is empty. Any SqlException is swallowed, so a
-        /// caller cannot tell a failed delete from one that matched no rows.
+        /// so it matches only rows whose column is empty. A failed delete throws its SqlException
+        /// to the caller.
         /// </summary>
         public static void DeleteFromPOLine(string ItemCode, string OrderNumber)
         {
@@ -43,7 +43,7 @@ namespace EldaRia
             }
             catch (SqlException exp)
             {
-
+                throw;
             }
         }
 
@@ -71,7 +71,7 @@ namespace EldaRia
             }
             catch (SqlException exp)
             {
-
+                throw;
             }
         }
 
@@ -130,9 +130,8 @@ namespace EldaRia
 
 
         /// <summary>
-        /// Returns true when at least one line exists for the order and part. It also returns false
-        /// when the query fails, because the SqlException is swallowed. A failed lookup is
-        /// therefore indistinguishable from "not present".
+        /// Returns true when at least one line exists for the order and part. A failed query
+        /// throws its SqlException to the caller, so false always means "not present".
         /// </summary>
         public static bool IsInPOLine(string OrderNumber, string ItemCode)
         {
@@ -165,7 +164,7 @@ namespace EldaRia
             }
             catch (SqlException exp)
             {
-
+                throw;
             }
             return Found;
         }
@@ -197,7 +196,7 @@ namespace EldaRia
             }
             catch (SqlException exp)
             {
-
+                throw;
             }
         }
 
@@ -231,12 +230,12 @@ namespace EldaRia
                 }
                 catch (SqlException exp)
                 {
-
+                    throw;
                 }
             }
             catch (SqlException exp)
             {
-
+                throw;
             }
         }
 
@@ -266,12 +265,12 @@ namespace EldaRia
                 }
                 catch (SqlException exp)
                 {
-
+                    throw;
                 }
             }
             catch (SqlException exp)
             {
-
+                throw;
             }
         }
 
