@@ -437,10 +437,12 @@ namespace EldaRia
                 }
                 catch (SqlException ex)
                 {
+                    throw;
                 }
             }
             catch (SqlException ex)
             {
+                throw;
             }
         }
 
@@ -487,10 +489,12 @@ namespace EldaRia
                 }
                 catch (SqlException ex)
                 {
+                    throw;
                 }
             }
             catch (SqlException ex)
             {
+                throw;
             }
         }
 
@@ -524,10 +528,12 @@ namespace EldaRia
                 }
                 catch (SqlException ex)
                 {
+                    throw;
                 }
             }
             catch (SqlException ex)
             {
+                throw;
             }
         }
 
@@ -587,6 +593,7 @@ namespace EldaRia
             }
             catch (SqlException ex)
             {
+                throw;
             }
         }
 
@@ -784,7 +791,7 @@ namespace EldaRia
             }
             catch (Exception ex)
             {
-                // Unlike the ADO.NET methods in this class, failures are rethrown to the caller.
+                // Unlike many of the ADO.NET methods in this class, failures are rethrown to the caller.
                 // In practice the method returns true or throws, never false.
                 throw;
             }
@@ -800,7 +807,7 @@ namespace EldaRia
                 using (MelvinixDataContext db = new MelvinixDataContext())
                 {
                     // Sets the same columns as UpdateInventoryBackOrderClosed, but through the
-                    // data context and with exceptions propagating.
+                    // data context; exceptions propagate in both.
                     db.ExecuteCommand("UPDATE InventoryBackOrder SET Closed = 1, ClosedDate = GETDATE()  WHERE BONumber = {0}", BONumber ?? "");
                 }
                 success = true;
