@@ -2726,10 +2726,12 @@ namespace EldaRia
                 }
                 catch (SqlException )
                 {
+                    throw;
                 }
             }
             catch (SqlException )
             {
+                throw;
             }
         }
 

@@ -39,6 +39,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
