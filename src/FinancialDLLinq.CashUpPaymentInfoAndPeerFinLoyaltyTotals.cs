@@ -366,25 +366,25 @@ namespace EldaRia
         }
 
         /// <summary>
-        /// Unlike the date-only PeerFin overloads, these branch overloads also require Cashed_Up to
-        /// be false. The same date range can therefore give a smaller figure here once rows have
-        /// been cashed up.
+        /// Branch-limited versions of the date-range PeerFin totals. Like the date-only overloads
+        /// and the date-range list, they ignore Cashed_Up, so a past range keeps its figure after a
+        /// cash-up.
         /// </summary>
         public static double GetPeerFinCashByBranch(DateTime FromDate, DateTime ToDate, string[] SelectedBranches)
         {
-            return SumPayments(PMT => PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Cashed_Up == false && (PMT.Payment_Type == "PeerFin Settlement" || PMT.Payment_Type == "Lay-by Payment"),
+            return SumPayments(PMT => PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && (PMT.Payment_Type == "PeerFin Settlement" || PMT.Payment_Type == "Lay-by Payment"),
                 PMT => (double)PMT.Cash - (double)PMT.Change, SelectedBranches);
         }
 
         public static double GetPeerFinCreditCardByBranch(DateTime FromDate, DateTime ToDate, string[] SelectedBranches)
         {
-            return SumPayments(PMT => PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Cashed_Up == false && (PMT.Payment_Type == "PeerFin Settlement" || PMT.Payment_Type == "Lay-by Payment"),
+            return SumPayments(PMT => PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && (PMT.Payment_Type == "PeerFin Settlement" || PMT.Payment_Type == "Lay-by Payment"),
                 PMT => (double)PMT.CreditCard, SelectedBranches);
         }
 
         public static double GetPeerFinBankTransferByBranch(DateTime FromDate, DateTime ToDate, string[] SelectedBranches)
         {
-            return SumPayments(PMT => PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Cashed_Up == false && (PMT.Payment_Type == "PeerFin Settlement" || PMT.Payment_Type == "Lay-by Payment"),
+            return SumPayments(PMT => PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && (PMT.Payment_Type == "PeerFin Settlement" || PMT.Payment_Type == "Lay-by Payment"),
                 PMT => (double)PMT.BankTransfer, SelectedBranches);
         }
 

@@ -217,12 +217,12 @@ namespace EldaRia
                 }
                 using (MelvinixDataContext dc = new MelvinixDataContext())
                 {
-                    // The date range and the not-cashed-up test apply together. A payment must be
-                    // inside the range and still waiting for cash-up to count.
-                    var PMTS = dc.Payments.Where(predicate).Where(PMT => PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Cashed_Up == false && (PMT.Payment_Type == "PeerFin Settlement" || PMT.Payment_Type == "Lay-by Payment")).Select(PMT => (double)PMT.Cash).ToList();
+                    // Only the date range applies, not the cash-up flag, so a past range keeps its
+                    // figure after a cash-up.
+                    var PMTS = dc.Payments.Where(predicate).Where(PMT => PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && (PMT.Payment_Type == "PeerFin Settlement" || PMT.Payment_Type == "Lay-by Payment")).Select(PMT => (double)PMT.Cash).ToList();
                     if (PMTS.Count > 0)
                     {
-                        totalAmountCash = dc.Payments.Where(predicate).Where(PMT => PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Cashed_Up == false && (PMT.Payment_Type == "PeerFin Settlement" || PMT.Payment_Type == "Lay-by Payment")).Select(PMT => (double)PMT.Cash - (double)PMT.Change).Sum();
+                        totalAmountCash = dc.Payments.Where(predicate).Where(PMT => PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && (PMT.Payment_Type == "PeerFin Settlement" || PMT.Payment_Type == "Lay-by Payment")).Select(PMT => (double)PMT.Cash - (double)PMT.Change).Sum();
                     }
                 }
             }
@@ -256,10 +256,10 @@ namespace EldaRia
                 }
                 using (MelvinixDataContext dc = new MelvinixDataContext())
                 {
-                    var PMTS = dc.Payments.Where(predicate).Where(PMT => PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Cashed_Up == false && (PMT.Payment_Type == "PeerFin Settlement" || PMT.Payment_Type == "Lay-by Payment")).Select(PMT => (double)PMT.CreditCard).ToList();
+                    var PMTS = dc.Payments.Where(predicate).Where(PMT => PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && (PMT.Payment_Type == "PeerFin Settlement" || PMT.Payment_Type == "Lay-by Payment")).Select(PMT => (double)PMT.CreditCard).ToList();
                     if (PMTS.Count > 0)
                     {
-                        Total = dc.Payments.Where(predicate).Where(PMT => PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Cashed_Up == false && (PMT.Payment_Type == "PeerFin Settlement" || PMT.Payment_Type == "Lay-by Payment")).Select(PMT => (double)PMT.CreditCard).Sum();
+                        Total = dc.Payments.Where(predicate).Where(PMT => PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && (PMT.Payment_Type == "PeerFin Settlement" || PMT.Payment_Type == "Lay-by Payment")).Select(PMT => (double)PMT.CreditCard).Sum();
                     }
                 }
             }
@@ -292,10 +292,10 @@ namespace EldaRia
                 }
                 using (MelvinixDataContext dc = new MelvinixDataContext())
                 {
-                    var PMTS = dc.Payments.Where(predicate).Where(PMT => PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Cashed_Up == false && (PMT.Payment_Type == "PeerFin Settlement" || PMT.Payment_Type == "Lay-by Payment")).Select(PMT => (double)PMT.BankTransfer).ToList();
+                    var PMTS = dc.Payments.Where(predicate).Where(PMT => PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && (PMT.Payment_Type == "PeerFin Settlement" || PMT.Payment_Type == "Lay-by Payment")).Select(PMT => (double)PMT.BankTransfer).ToList();
                     if (PMTS.Count > 0)
                     {
-                        totalAmountBankTransfer = dc.Payments.Where(predicate).Where(PMT => PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Cashed_Up == false && (PMT.Payment_Type == "PeerFin Settlement" || PMT.Payment_Type == "Lay-by Payment")).Select(PMT => (double)PMT.BankTransfer).Sum();
+                        totalAmountBankTransfer = dc.Payments.Where(predicate).Where(PMT => PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && (PMT.Payment_Type == "PeerFin Settlement" || PMT.Payment_Type == "Lay-by Payment")).Select(PMT => (double)PMT.BankTransfer).Sum();
                     }
                 }
             }

@@ -456,6 +456,10 @@ namespace EldaRia.Tests
             string unreachable = "Data Source=127.0.0.1,1;Initial Catalog=NewDataSQL;Connect Timeout=2";
             Assert.ThrowsAny<Exception>(() => FinancialDLLinq.GetAccPaymentsCreditCardExt(day, day.AddDays(1), unreachable));
             Assert.ThrowsAny<Exception>(() => FinancialDLLinq.GetCashUpSummaryByDateExternal(day, day.AddDays(1), unreachable));
+
+            // A cash-up does not take the branch's PeerFin payments out of its past totals.
+            FinancialDLLinq.UpdateCashedUp();
+            Assert.Equal(12, FinancialDLLinq.GetCashUpSummaryByDateByBranch(day, day.AddDays(1), new[] { branch }).PFPaymentsCreditCard);
         }
 
         [Fact]
