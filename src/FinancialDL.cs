@@ -9,8 +9,10 @@ namespace EldaRia
     /// <summary>
     /// Static data access for the customer and supplier ledgers. Every method opens its own
     /// connection from the NewDataSQLConnectionString entry. SQL errors are caught and ignored,
-    /// except in InsertJournal, which passes them on to the caller, so a failed write elsewhere
-    /// leaves no trace, and a failed read returns its default value.
+    /// except in InsertJournal, UpdateOrderClosed and the reads of a balance, ageing or payables
+    /// amount (customer and supplier period columns, AccountsPayable debit, credit and balance),
+    /// which pass them on to the caller, so a failed write elsewhere leaves no trace, and another
+    /// failed read returns its default value.
     /// </summary>
     public static class FinancialDL
     {
@@ -608,6 +610,7 @@ namespace EldaRia
             }
             catch (SqlException )
             {
+                throw;
             }
 
             return mvalue;
@@ -644,6 +647,7 @@ namespace EldaRia
             }
             catch (SqlException )
             {
+                throw;
             }
 
 
@@ -1482,6 +1486,7 @@ namespace EldaRia
             }
             catch (SqlException )
             {
+                throw;
             }
 
             return mvalue;
@@ -1517,6 +1522,7 @@ namespace EldaRia
             }
             catch (SqlException )
             {
+                throw;
             }
 
             return mvalue;
@@ -1554,6 +1560,7 @@ namespace EldaRia
             }
             catch (SqlException )
             {
+                throw;
             }
 
             return mvalue;
@@ -1591,6 +1598,7 @@ namespace EldaRia
             }
             catch (SqlException )
             {
+                throw;
             }
 
             return mvalue;
@@ -1624,6 +1632,7 @@ namespace EldaRia
             }
             catch (SqlException )
             {
+                throw;
             }
 
             return mvalue;
@@ -1656,6 +1665,7 @@ namespace EldaRia
             }
             catch (SqlException )
             {
+                throw;
             }
 
             return mvalue;
@@ -1689,6 +1699,7 @@ namespace EldaRia
             }
             catch (SqlException )
             {
+                throw;
             }
 
             return mvalue;
@@ -1721,6 +1732,7 @@ namespace EldaRia
             }
             catch (SqlException )
             {
+                throw;
             }
 
             return mvalue;
@@ -2490,6 +2502,7 @@ namespace EldaRia
             }
             catch (SqlException )
             {
+                throw;
             }
 
 
@@ -2522,7 +2535,7 @@ namespace EldaRia
                 }
             }
             catch (SqlException )
-            { }
+            { throw; }
 
             return mvalue;
         }

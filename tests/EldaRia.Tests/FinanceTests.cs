@@ -310,6 +310,9 @@ namespace EldaRia.Tests
             Assert.Equal(90, FinancialDL.GetCustBalancePeriod(cust, "CurrBalanceThis03"));
             Assert.Equal(45, FinancialDL.GetAgeingPeriodAmount(cust, "Ageing02"));
             Assert.Equal(80, FinancialDL.GetCustBalancePeriod(cust, "SalesThis03"));
+            // A column that is not there is reported, not read as a balance of 0.
+            Assert.Throws<System.Data.SqlClient.SqlException>(() => FinancialDL.GetCustBalancePeriod(cust, "BalanceThis99"));
+            Assert.Throws<System.Data.SqlClient.SqlException>(() => FinancialDL.GetAgeingPeriodAmount(cust, "Ageing99"));
 
             // A payment settles the oldest balances first: last year's period 2, then this year's.
             using (var dc = new MelvinixDataContext())
@@ -352,6 +355,8 @@ namespace EldaRia.Tests
             FinancialDL.UpdateSuppCurrentBalance(supp);
             Assert.Equal(115, FinancialDL.GetSuppBalancePeriod(supp, "BalanceThis03"));
             Assert.Equal(65, FinancialDL.GetSuppAgeingPeriodAmount(supp, "Ageing01"));
+            Assert.Throws<System.Data.SqlClient.SqlException>(() => FinancialDL.GetSuppBalancePeriod(supp, "BalanceThis99"));
+            Assert.Throws<System.Data.SqlClient.SqlException>(() => FinancialDL.GetSuppAgeingPeriodAmount(supp, "Ageing99"));
             using (var dc = new MelvinixDataContext())
             {
                 var ap = dc.AccountsPayables.Single(a => a.GRVNumber == grv);
