@@ -15,13 +15,13 @@ namespace EldaRia
 
         /// <summary>
         /// Totals the credit card part of refunds and cash-outs that are not yet cashed up, limited
-        /// by the branch predicate built below. Returns 0 when nothing matches or when any error
-        /// occurs, because every exception is swallowed.
+        /// by the branch predicate built below. Returns 0 when nothing matches; any error reaches
+        /// the caller.
         /// </summary>
         public static double GetRefundsCreditCardByBranch(String[] SelectedBranches)
         {
-            // Stays 0 unless the sum below runs, so an empty result and a failed query both give
-            // 0.
+            // Stays 0 unless the sum below runs, so an empty result gives 0; a failed query
+            // throws.
             double dblAmountPaid = 0;
 
             try
@@ -82,6 +82,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             // Cashed-up payments are never included here. The date-range overloads use a different
             // filter.
@@ -128,6 +129,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return dblAmountPaid;
         }
@@ -156,7 +158,7 @@ namespace EldaRia
                                     .Select(PMT => (double)PMT.CreditCard).ToList();
 
                     // Guards the server-side Sum against an empty match, which would otherwise
-                    // throw and end up returning 0 through the catch.
+                    // throw and reach the caller through the catch.
                     if (lstAmountDue.Count > 0)
                     {
                         dblAmountPaid = context
@@ -169,6 +171,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return dblAmountPaid;
         }
@@ -231,6 +234,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return dblAmountPaid;
         }
@@ -271,6 +275,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return dblAmountPaid;
         }
@@ -333,6 +338,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return dblAmountPaid;
         }
@@ -373,6 +379,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return dblAmountPaid;
         }
@@ -436,6 +443,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return dblAmountPaid;
         }
@@ -475,6 +483,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return dblAmountPaid;
         }
@@ -535,6 +544,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return dblAmountPaid;
         }
@@ -574,6 +584,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return dblAmountPaid;
         }
@@ -612,6 +623,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return dblAmountPaid;
         }
@@ -671,6 +683,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return dblAmountPaid;
         }
