@@ -10,7 +10,7 @@ namespace EldaRia
         /// <summary>
         /// Totals the credit card part of account payments and deposits that are not yet cashed up,
         /// for the given branches. An empty array applies no branch condition, so every branch is
-        /// counted. A null array throws in the loop, and the catch returns 0.
+        /// counted. A null array throws in the loop, and the catch passes it on.
         /// </summary>
         public static double GetAccPaymentsCreditCardByBranch(string[] SelectedBranches)
         {
@@ -55,11 +55,11 @@ namespace EldaRia
             }
             catch (Exception ex)
             {
-
+                throw;
             }
 
-            // Any exception, such as a lost connection or a null argument, is swallowed and gives
-            // 0. Callers cannot tell a failure from a real zero.
+            // Any exception, such as a lost connection or a null argument, is passed on to the
+            // caller, so this 0 means only that no rows matched.
             return PaymentAmount;
         }
 
@@ -90,7 +90,7 @@ namespace EldaRia
             }
             catch (Exception ex)
             {
-
+                throw;
             }
 
             return PaymentAmount;
@@ -98,7 +98,7 @@ namespace EldaRia
 
         /// <summary>
         /// The same as the date-range total, but limited to one cash drawer. A null CashDrawer
-        /// throws on ToUpper and gives 0.
+        /// throws on ToUpper, and the error reaches the caller.
         /// </summary>
         public static double GetAccPaymentsCreditCard(DateTime FromDate, DateTime ToDate, string CashDrawer)
         {
@@ -123,7 +123,7 @@ namespace EldaRia
             }
             catch (Exception ex)
             {
-
+                throw;
             }
 
             return PaymentAmount;
@@ -167,7 +167,7 @@ namespace EldaRia
             }
             catch (Exception ex)
             {
-
+                throw;
             }
 
             return PaymentAmount;
@@ -201,7 +201,7 @@ namespace EldaRia
             }
             catch (Exception ex)
             {
-
+                throw;
             }
 
             return PaymentAmount;
@@ -245,7 +245,7 @@ namespace EldaRia
             }
             catch (Exception ex)
             {
-
+                throw;
             }
 
             return PaymentAmount;
@@ -275,7 +275,7 @@ namespace EldaRia
             }
             catch (Exception ex)
             {
-
+                throw;
             }
 
             return PaymentAmount;
@@ -319,7 +319,7 @@ namespace EldaRia
             }
             catch (Exception ex)
             {
-
+                throw;
             }
 
             return PaymentAmount;
@@ -353,7 +353,7 @@ namespace EldaRia
             }
             catch (Exception ex)
             {
-
+                throw;
             }
 
             return PaymentAmount;
@@ -397,7 +397,7 @@ namespace EldaRia
             }
             catch (Exception ex)
             {
-
+                throw;
             }
 
             return PaymentAmount;
@@ -428,7 +428,7 @@ namespace EldaRia
             }
             catch (Exception ex)
             {
-
+                throw;
             }
 
             return PaymentAmount;
@@ -436,7 +436,7 @@ namespace EldaRia
 
         /// <summary>
         /// Bank transfer total over an inclusive date range for one cash drawer, matched without
-        /// regard to case. A null drawer gives 0.
+        /// regard to case. A null drawer throws to the caller.
         /// </summary>
         public static double GetAccPaymentsBankTransfer(DateTime FromDate, DateTime ToDate, string CashDrawer)
         {
@@ -459,7 +459,7 @@ namespace EldaRia
             }
             catch (Exception ex)
             {
-
+                throw;
             }
 
             return PaymentAmount;
@@ -502,7 +502,7 @@ namespace EldaRia
             }
             catch (Exception ex)
             {
-
+                throw;
             }
 
             return PaymentAmount;
