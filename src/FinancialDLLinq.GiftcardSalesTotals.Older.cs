@@ -11,7 +11,7 @@ namespace EldaRia
     {
         /// <summary>
         /// Totals refunds in the inclusive date range for the given branches. Any exception is
-        /// swallowed and the method returns 0.
+        /// passed on to the caller.
         /// </summary>
         public static double GetStatementRefundTotalByBranch(DateTime FromDate, DateTime ToDate, string[] SelectedBranches)
         {
@@ -55,11 +55,10 @@ namespace EldaRia
             }
             catch (Exception err)
             {
-
+                throw;
             }
 
-            // Returns 0 both when no rows match and when anything fails, so callers cannot tell
-            // these apart.
+            // Returns 0 only when no rows match; a failure reaches the caller.
             return result;
         }
 
@@ -86,6 +85,7 @@ namespace EldaRia
             }
             catch (Exception err)
             {
+                throw;
             }
 
             return result;
@@ -127,6 +127,7 @@ namespace EldaRia
             }
             catch (Exception err)
             {
+                throw;
             }
 
             return result;
@@ -155,6 +156,7 @@ namespace EldaRia
             }
             catch (Exception err)
             {
+                throw;
             }
 
             return result;
@@ -173,7 +175,7 @@ namespace EldaRia
                 using (MelvinixDataContext db = new MelvinixDataContext())
                 {
                     // Both sides are upper-cased, so the drawer match ignores case. A null
-                    // CashDrawer argument throws here, and the method returns 0.
+                    // CashDrawer argument throws here, and the error reaches the caller.
                     var Count = (from PMT in db.Payments where PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Payment_Type == "GiftCard Sale" && PMT.CashDrawer.ToUpper() == CashDrawer.ToUpper() select (double)(PMT.Cash ?? 0)).ToList();
 
                     if (Count.Count > 0)
@@ -182,6 +184,7 @@ namespace EldaRia
             }
             catch (Exception err)
             {
+                throw;
             }
 
             return result;
@@ -219,6 +222,7 @@ namespace EldaRia
             }
             catch (Exception err)
             {
+                throw;
             }
 
             return result;
@@ -247,6 +251,7 @@ namespace EldaRia
             }
             catch (Exception err)
             {
+                throw;
             }
 
             return result;
@@ -284,6 +289,7 @@ namespace EldaRia
             }
             catch (Exception err)
             {
+                throw;
             }
 
             return result;
@@ -309,6 +315,7 @@ namespace EldaRia
             }
             catch (Exception err)
             {
+                throw;
             }
 
             return result;
@@ -346,6 +353,7 @@ namespace EldaRia
             }
             catch (Exception err)
             {
+                throw;
             }
 
             return result;
@@ -371,6 +379,7 @@ namespace EldaRia
             }
             catch (Exception err)
             {
+                throw;
             }
 
             return result;
@@ -408,6 +417,7 @@ namespace EldaRia
             }
             catch (Exception err)
             {
+                throw;
             }
 
             return result;
@@ -433,6 +443,7 @@ namespace EldaRia
             }
             catch (Exception err)
             {
+                throw;
             }
 
             return result;
@@ -459,6 +470,7 @@ namespace EldaRia
             }
             catch (Exception err)
             {
+                throw;
             }
 
             return result;
@@ -496,6 +508,7 @@ namespace EldaRia
             }
             catch (Exception err)
             {
+                throw;
             }
 
             return result;
@@ -523,6 +536,7 @@ namespace EldaRia
             }
             catch (Exception err)
             {
+                throw;
             }
 
             return result;
