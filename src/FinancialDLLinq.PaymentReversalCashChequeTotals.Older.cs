@@ -13,8 +13,8 @@ namespace EldaRia
         #region GetGiftcardSalesBankTransferByBranch
         /// <summary>
         /// Totals the bank-transfer part of gift-card sales that are not yet cashed up, for the
-        /// selected branches. Any exception returns 0, so a failed query looks the same as having
-        /// no sales.
+        /// selected branches. Any exception reaches the caller, so 0 means only that there are no
+        /// sales.
         /// </summary>
         public static double GetGiftcardSalesBankTransferByBranch(string[] SelectedBranches)
         {
@@ -57,6 +57,7 @@ namespace EldaRia
 
             catch (Exception)
             {
+                throw;
             }
             return BankTransfer;
         }
@@ -64,8 +65,8 @@ namespace EldaRia
         #region GetGiftcardSalesBankTransfer
         /// <summary>
         /// Totals the bank-transfer part of gift-card sales whose PaymentDate falls within FromDate
-        /// to ToDate. Both ends are inclusive, and cash-up state is ignored. Any exception returns
-        /// 0.
+        /// to ToDate. Both ends are inclusive, and cash-up state is ignored. Any exception reaches
+        /// the caller.
         /// </summary>
         public static double GetGiftcardSalesBankTransfer(DateTime FromDate, DateTime ToDate)
         {
@@ -86,6 +87,7 @@ namespace EldaRia
 
             catch (Exception)
             {
+                throw;
             }
             return BankTransfer;
         }
@@ -103,7 +105,7 @@ namespace EldaRia
                 {
                     // Both sides are upper-cased so the drawer name matches regardless of letter
                     // case. A null CashDrawer argument throws before the query runs, and the
-                    // method then returns 0.
+                    // error reaches the caller.
                     var Results = context.Payments.Where(PMT => PMT.PaymentDate >= FromDate && PMT.PaymentDate <= ToDate && PMT.Payment_Type == "GiftCard Sale" && PMT.CashDrawer.ToUpper() == CashDrawer.ToUpper()).Select(PMT => (double)PMT.BankTransfer).ToList();
                     if (Results.Count > 0)
                     {
@@ -114,6 +116,7 @@ namespace EldaRia
 
             catch (Exception)
             {
+                throw;
             }
             return BankTransfer;
         }
@@ -155,6 +158,7 @@ namespace EldaRia
 
             catch (Exception)
             {
+                throw;
             }
             return BankTransfer;
         }
@@ -162,7 +166,7 @@ namespace EldaRia
         #region GetPaymentReversalCash
         /// <summary>
         /// Totals net cash on reversal payments that are not yet cashed up, across all branches.
-        /// Any exception returns 0.
+        /// Any exception reaches the caller.
         /// </summary>
         public static double GetPaymentReversalCash()
         {
@@ -186,6 +190,7 @@ namespace EldaRia
 
             catch (Exception)
             {
+                throw;
             }
             return Cash;
         }
@@ -225,6 +230,7 @@ namespace EldaRia
 
             catch (Exception)
             {
+                throw;
             }
             return Cash;
         }
@@ -251,6 +257,7 @@ namespace EldaRia
 
             catch (Exception)
             {
+                throw;
             }
             return Cash;
         }
@@ -279,6 +286,7 @@ namespace EldaRia
 
             catch (Exception)
             {
+                throw;
             }
             return Cash;
         }
@@ -317,6 +325,7 @@ namespace EldaRia
 
             catch (Exception)
             {
+                throw;
             }
             return Cash;
         }
@@ -343,6 +352,7 @@ namespace EldaRia
 
             catch (Exception)
             {
+                throw;
             }
             return Cheque;
         }
@@ -380,6 +390,7 @@ namespace EldaRia
 
             catch (Exception)
             {
+                throw;
             }
             return Cheque;
         }
@@ -406,6 +417,7 @@ namespace EldaRia
 
             catch (Exception)
             {
+                throw;
             }
             return Cheque;
         }
@@ -444,6 +456,7 @@ namespace EldaRia
 
             catch (Exception)
             {
+                throw;
             }
             return Cheque;
         }
@@ -451,7 +464,7 @@ namespace EldaRia
         #region GetPaymentReversalCreditCard
         /// <summary>
         /// Totals the credit-card amounts on reversal payments that are not yet cashed up, across
-        /// all branches. Any exception returns 0.
+        /// all branches. Any exception reaches the caller.
         /// </summary>
         public static double GetPaymentReversalCreditCard()
         {
@@ -470,6 +483,7 @@ namespace EldaRia
 
             catch (Exception)
             {
+                throw;
             }
             return CreditCard;
         }
@@ -509,8 +523,9 @@ namespace EldaRia
 
             catch (Exception)
             {
+                throw;
             }
-            // When there are no matching rows, or on any error, the initial 0 is returned.
+            // When there are no matching rows, the initial 0 is returned; an error reaches the caller.
             return CreditCard;
         }
         #endregion
