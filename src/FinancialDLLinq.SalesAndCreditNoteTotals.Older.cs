@@ -14,8 +14,8 @@ namespace EldaRia
         #region Get Total eComm Sales
         /// <summary>
         /// Sums uncashed "eComm Payment" amounts for the given branch codes. An empty array adds no
-        /// branch filter and covers every branch. A null array throws inside the try and yields
-        /// zero.
+        /// branch filter and covers every branch. A null array throws inside the try, and the
+        /// error reaches the caller.
         /// </summary>
         public static double GetInternetSalesByBranch(string[] SelectedBranches)
         {
@@ -55,9 +55,10 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
-            // Any failure, such as a connection or query error, is swallowed, so callers cannot
-            // tell zero sales from an error.
+            // Any failure, such as a connection or query error, is passed on to the caller, so
+            // zero means only that there are no sales.
             return dReturn;
         }
         /// <summary>
@@ -79,6 +80,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return dReturn;
         }
@@ -115,6 +117,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return dReturn;
         }
@@ -123,7 +126,7 @@ namespace EldaRia
         #region Get Cash Sales
         /// <summary>
         /// Sums every uncashed "Cash" payment across all branches. It returns zero when there are
-        /// none or on any error.
+        /// none; any error reaches the caller.
         /// </summary>
         public static double GetCashSales()
         {
@@ -142,12 +145,13 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return dReturn;
         }
         /// <summary>
         /// Uncashed "Cash" total for the given branch codes. Empty array means all branches, null
-        /// yields zero.
+        /// throws to the caller.
         /// </summary>
         public static double GetCashSalesByBranch(string[] SelectedBranches)
         {
@@ -178,6 +182,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return dReturn;
         }
@@ -199,6 +204,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return dReturn;
         }
@@ -232,6 +238,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return dReturn;
         }
@@ -257,6 +264,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return dReturn;
         }
@@ -290,6 +298,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return dReturn;
         }
@@ -311,6 +320,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return dReturn;
         }
@@ -344,6 +354,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return dReturn;
         }
@@ -371,6 +382,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return dReturn;
         }
@@ -404,6 +416,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return dReturn;
         }
@@ -425,6 +438,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return dReturn;
         }
@@ -458,6 +472,7 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return dReturn;
         }
@@ -484,12 +499,13 @@ namespace EldaRia
             }
             catch (Exception)
             {
+                throw;
             }
             return dReturn;
         }
         /// <summary>
         /// Uncashed "Acc Credit Note" total for the given branch codes. Empty array means all
-        /// branches, null yields zero.
+        /// branches, null throws to the caller.
         /// </summary>
         public static double GetAccCreditNotesByBranch(string[] SelectedBranches)
         {
@@ -514,12 +530,13 @@ namespace EldaRia
                               select (double)PMT.AmountDue).ToList();
 
                     // As in the other totals, Sum is reached only when rows exist. Any error
-                    // leaves the result at zero.
+                    // reaches the caller.
                     if (p1.Count > 0) { dReturn = (from PMT in context.Payments.Where(predicate).Where(PMT => PMT.Cashed_Up == false && PMT.Payment_Type == "Acc Credit Note") select (double)PMT.AmountDue).Sum(); }
                 }
             }
             catch (Exception)
             {
+                throw;
             }
             return dReturn;
         }
