@@ -709,10 +709,12 @@ namespace EldaRia
                 {
                 using (MelvinixDataContext dx = new MelvinixDataContext())
                     {
-                    if (!IsCustomerJournal(CustomerNumber, Reference, Amount, RefInv, JournalDesc))
+                    if (!dx.JournalLegals.Any(J => J.Client.Trim() == CustomerNumber.Trim() &&
+                        J.Amount == Amount && J.JournalDesc == JournalDesc &&
+                        J.Reference == Reference && J.RefInv == RefInv))
                         {
-                        // The insert is skipped when the IsCustomerJournal lookup, the same one
-                        // the other journal inserts use, finds a match.
+                        // The insert is skipped when the legal journal table already holds a row
+                        // matching as IsCustomerJournal matches the regular journal table.
                         JournalLegal J = new JournalLegal();
                         J.Amount = Amount;
                         J.Client = CustomerNumber;

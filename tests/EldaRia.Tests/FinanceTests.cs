@@ -80,13 +80,16 @@ namespace EldaRia.Tests
             FinancialDLLinq.InsertCustJournal(cust, day, "Credit", reference, 12.5, "INV1", "why", 0, "clerk", true);
             FinancialDLLinq.InsertCustJournalPosted(cust, day, "Debit", reference, 3, "INV2", "why", 0, "clerk", true);
             FinancialDLLinq.InsertCustJournalLegal(cust, day, "Legal Fee", reference, 7, "INV3", "why", "clerk", true);
+            // A legal entry matching a regular journal row is written; a repeated legal entry is not.
+            FinancialDLLinq.InsertCustJournalLegal(cust, day, "Credit", reference, 12.5, "INV1", "why", "clerk", true);
+            FinancialDLLinq.InsertCustJournalLegal(cust, day, "Legal Fee", reference, 7, "INV3", "why", "clerk", true);
             FinancialDLLinq.InsertPeerFinPayment(cust, day, "R1", 40, 9, "clerk", "PeerFin Settlement");
             FinancialDLLinq.InsertLayByPayment(cust, day, "R2", 30, 8, "clerk", "Lay-by Payment");
             using (var dc = new MelvinixDataContext())
             {
                 Assert.Equal(new double?[] { 3.0, 12.5 }, dc.Journals.Where(j => j.Client == cust).Select(j => j.Amount).ToList().OrderBy(a => a));
                 Assert.True(dc.Journals.Single(j => j.Client == cust && j.Amount == 3).Posted);
-                Assert.Equal(7, dc.JournalLegals.Single(j => j.Client == cust).Amount);
+                Assert.Equal(new double?[] { 7.0, 12.5 }, dc.JournalLegals.Where(j => j.Client == cust).Select(j => j.Amount).ToList().OrderBy(a => a));
                 Assert.Equal(40, dc.PFPayments.Single(p => p.Client == cust).Amount);
                 Assert.Equal(8, dc.LBPayments.Single(p => p.Client == cust).LayByID);
             }
