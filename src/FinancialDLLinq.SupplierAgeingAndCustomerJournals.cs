@@ -268,13 +268,14 @@ namespace EldaRia
                         {
                         ARec.SupInvDate = NewDate;
                         // Each row is submitted on its own. If a later submit throws, rows already
-                        // submitted keep the new date, and the exception is swallowed.
+                        // submitted keep the new date, and the exception reaches the caller.
                         dx.SubmitChanges();
                         }
                     }
                 }
             catch (Exception)
                 {
+                throw;
                 }
             }
 
@@ -300,6 +301,7 @@ namespace EldaRia
                 }
             catch (Exception)
                 {
+                throw;
                 }
             }
 
@@ -620,8 +622,8 @@ namespace EldaRia
             }
 
         /// <summary>
-        /// Inserts a customer journal already marked as posted. Duplicates and errors are logged,
-        /// and neither is raised to the caller.
+        /// Inserts a customer journal already marked as posted. Duplicates and errors are logged;
+        /// a duplicate is skipped and an error is raised to the caller.
         /// </summary>
         public static void InsertCustJournalPosted(string CustomerNumber, DateTime JournalDate, string JournalDesc, string Reference, double Amount, string RefInv, string Reason, double IntAmount, string User, bool CreatedByUser)
             {
@@ -658,15 +660,16 @@ namespace EldaRia
                 }
             catch (Exception)
                 {
-                // The exception is logged and then swallowed, so the caller cannot tell a failed
+                // The exception is logged and then rethrown, so the caller can tell a failed
                 // insert from a successful one.
                 Loging.Log(DateTime.Now, "", EldaRia.AuditTrail.FunctionType.User, EldaRia.AuditTrail.ActionType.JournalError, Reference, EldaRia.AuditTrail.ObjectType.Journal, CustomerNumber, "", Amount.ToString(), "Journal", null);
+                throw;
                 }
             }
 
         /// <summary>
         /// Inserts a posted journal through a data context built from strConnection. Duplicates are
-        /// skipped without a log entry, and exceptions are swallowed.
+        /// skipped without a log entry, and exceptions reach the caller.
         /// </summary>
         public static void InsertCustJournal(string CustomerNumber, DateTime JournalDate, string JournalDesc, string Reference, double Amount, string RefInv, string Reason, double IntAmount, string strConnection, string User, bool CreatedByUser)
             {
@@ -696,12 +699,13 @@ namespace EldaRia
                 }
             catch (Exception)
                 {
+                throw;
                 }
             }
 
         /// <summary>
-        /// Inserts a posted row into the legal journal table. It has no IntAmount, and duplicates
-        /// and errors pass silently.
+        /// Inserts a posted row into the legal journal table. It has no IntAmount, duplicates are
+        /// skipped silently, and errors reach the caller.
         /// </summary>
         public static void InsertCustJournalLegal(string CustomerNumber, DateTime JournalDate, string JournalDesc, string Reference, double Amount, string RefInv, string Reason, string User, bool CreatedByUser)
             {
@@ -734,6 +738,7 @@ namespace EldaRia
                 }
             catch (Exception)
                 {
+                throw;
                 }
             }
 
@@ -776,7 +781,7 @@ namespace EldaRia
 
         /// <summary>
         /// Records a finance payment row with no duplicate check. Calling it twice with the same
-        /// values stores two rows, and errors are swallowed.
+        /// values stores two rows, and errors reach the caller.
         /// </summary>
         public static void InsertPeerFinPayment(string CustomerNumber, DateTime JournalDate, string ReceiptNumber, double Amount, int LoadAppID, string User, string JournalType)
             {
@@ -799,12 +804,13 @@ namespace EldaRia
                 }
             catch (Exception)
                 {
+                throw;
                 }
             }
 
         /// <summary>
         /// Records a lay-by payment row. Like the finance payment, it has no duplicate check and
-        /// swallows exceptions.
+        /// passes exceptions on to the caller.
         /// </summary>
         public static void InsertLayByPayment(string CustomerNumber, DateTime JournalDate, string ReceiptNumber, double Amount, int LayByID, string User, string JournalType)
             {
@@ -826,6 +832,7 @@ namespace EldaRia
                 }
             catch (Exception)
                 {
+                throw;
                 }
             }
 

@@ -1,4 +1,6 @@
 using System;
+using System.Data.SqlClient;
+using System.Data.SqlTypes;
 using System.Linq;
 using System.Threading;
 using Xunit;
@@ -85,6 +87,12 @@ namespace EldaRia.Tests
             FinancialDLLinq.InsertCustJournalLegal(cust, day, "Legal Fee", reference, 7, "INV3", "why", "clerk", true);
             FinancialDLLinq.InsertPeerFinPayment(cust, day, "R1", 40, 9, "clerk", "PeerFin Settlement");
             FinancialDLLinq.InsertLayByPayment(cust, day, "R2", 30, 8, "clerk", "Lay-by Payment");
+            // A row the database refuses (here: no user, no customer, a date before 1753) is reported to the caller.
+            Assert.Throws<SqlException>(() => FinancialDLLinq.InsertCustJournal(cust, day, "Debit", reference, 4, "INV4", "why", 0, DbConfig.MainConnectionString, null, true));
+            Assert.Throws<SqlException>(() => FinancialDLLinq.InsertCustJournalPosted(cust, day, "Debit", reference, 5, "INV5", "why", 0, null, true));
+            Assert.Throws<SqlException>(() => FinancialDLLinq.InsertCustJournalLegal(cust, day, "Debit", reference, 6, "INV6", "why", null, true));
+            Assert.Throws<SqlException>(() => FinancialDLLinq.InsertPeerFinPayment(null, day, "R3", 41, 9, "clerk", "PeerFin Settlement"));
+            Assert.Throws<SqlTypeException>(() => FinancialDLLinq.InsertLayByPayment(cust, DateTime.MinValue, "R4", 31, 8, "clerk", "Lay-by Payment"));
             using (var dc = new MelvinixDataContext())
             {
                 Assert.Equal(new double?[] { 3.0, 12.5 }, dc.Journals.Where(j => j.Client == cust).Select(j => j.Amount).ToList().OrderBy(a => a));
@@ -176,6 +184,9 @@ namespace EldaRia.Tests
             Assert.Equal(now, FinancialDLLinq.GetCurrentSupInvDate(supp, "SI9"));
             using (var dc = new MelvinixDataContext())
                 Assert.Equal(now, dc.SupplierJournals.Single(j => j.Supplier == supp).InvDate);
+            // A date before 1753, which the database cannot hold, is reported to the caller.
+            Assert.Throws<SqlTypeException>(() => FinancialDLLinq.UpdateAccPayableSuppInvDate(supp, "SI9", DateTime.MinValue));
+            Assert.Throws<SqlTypeException>(() => FinancialDLLinq.UpdateSuppJournalSuppInvDate(supp, "SI9", DateTime.MinValue));
         }
 
         [Fact]
