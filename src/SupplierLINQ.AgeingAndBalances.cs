@@ -44,7 +44,7 @@ namespace EldaRia
         /// <summary>
         /// Adds one payable. The double amounts are converted to decimal for storage. A value that
         /// cannot be converted, such as NaN or one outside the decimal range, throws inside the
-        /// try, so nothing is inserted and the caller is not told.
+        /// try, so nothing is inserted and the exception reaches the caller.
         /// </summary>
         public static void InsertAccPayable(string SupplierNumber, string PONumber, DateTime PODate, string GRVNumber, DateTime GRVDate,
                                             string SupInvNo, DateTime SupInvDate, double SupInvExl, double SupInvVAT, double SupInvTotal,
@@ -92,7 +92,7 @@ namespace EldaRia
                 }
             }
             catch(Exception e)
-            {  }
+            { throw; }
         }
 
 
@@ -183,7 +183,7 @@ namespace EldaRia
                     }
                 }
             }
-            catch (Exception e) { }
+            catch (Exception e) { throw; }
         }
 
 
@@ -276,7 +276,7 @@ namespace EldaRia
                     }
                 }
             }
-            catch (Exception e) { }
+            catch (Exception e) { throw; }
         }
 
         /// <summary>
@@ -398,7 +398,7 @@ namespace EldaRia
                     switch (Period)
                     {
                         // The supplier row must exist. oSupp comes from FirstOrDefault, and any
-                        // failure is swallowed by the outer catch.
+                        // failure is passed on by the outer catch.
                         case -1:
                             if (Amount < 0)
                             {
@@ -690,7 +690,7 @@ namespace EldaRia
                     }
                 }
             }
-            catch (Exception e) { }
+            catch (Exception e) { throw; }
         }
 
         /// <summary>
@@ -1169,7 +1169,7 @@ namespace EldaRia
                     }
                 }
             }
-            catch (Exception e) { }
+            catch (Exception e) { throw; }
         }
 
         /// <summary>
@@ -1192,7 +1192,7 @@ namespace EldaRia
                     }
                 }
             }
-            catch (Exception e) { }
+            catch (Exception e) { throw; }
         }
 
         /// <summary>

@@ -377,6 +377,16 @@ namespace EldaRia.Tests
             // the refresh stops after its reset, and the caller hears of both.
             Assert.Throws<System.Data.SqlTypes.SqlTypeException>(() => SupplierLINQ.InsertSupplierJournal(no, "Invoice", "INV3", -50, "INV3", default(DateTime), false, "", "INV", 600));
             Assert.Throws<System.Data.SqlTypes.SqlTypeException>(() => SupplierLINQ.RefreshSupplierAgeingAtDate(no, default(DateTime)));
+            // So are a payable or invoice re-date with an unset date, and ageing or balance changes for a supplier with no row.
+            DateTime d = DateTime.Today;
+            Action<DateTime> payable = at => SupplierLINQ.InsertAccPayable(no, "", d, Unique("G"), d, "INV1", at, 10, 0, 10, d, d, d, "", false, false, false, 0, 10m, false, 0m, 0m, false, 0, 1, 0, 0, false);
+            payable(d);
+            Assert.Throws<System.Data.SqlTypes.SqlTypeException>(() => payable(default(DateTime)));
+            Assert.Throws<System.Data.SqlTypes.SqlTypeException>(() => SupplierLINQ.UpdateAccPayableSuppInvDate(no, "INV1", default(DateTime)));
+            Assert.Throws<System.Data.SqlTypes.SqlTypeException>(() => SupplierLINQ.UpdateSuppJournalSuppInvDate(no, "INV1", default(DateTime)));
+            Assert.ThrowsAny<Exception>(() => SupplierLINQ.UpdateSupplierAgeing(Unique("S"), 10, "+", DateTime.Now));
+            Assert.ThrowsAny<Exception>(() => SupplierLINQ.UpdateSupplierAgeingPeriod(Unique("S"), 10, "+", 0));
+            Assert.ThrowsAny<Exception>(() => SupplierLINQ.UpdateSupplierBalancePurchases(Unique("S"), -10, DateTime.Now));
             // An invoice over a year old is in the oldest bucket, on invoice and on statement terms.
             Assert.Equal(4, SupplierLINQ.GetSupplierAgeingPeriodDays(no, DateTime.Now.AddMonths(-14)));
             Scalar("UPDATE Supplier SET PaymentTerms2 = 'STATEMENT' WHERE SupplierNumber = @p0", no);
