@@ -387,7 +387,7 @@ namespace EldaRia
                 return;
             }
 
-            // On the default path, the same conversion and insert errors are caught and discarded.
+            // On the default path, the same conversion and insert errors also reach the caller.
             try
             {
                 using (MelvinixDataContext ctx = new MelvinixDataContext())
@@ -427,7 +427,7 @@ namespace EldaRia
                     ctx.SubmitChanges();
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
         }
 
         // ── POPORef ─────────────────────────────────────────────────────────────

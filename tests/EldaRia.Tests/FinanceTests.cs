@@ -134,6 +134,9 @@ namespace EldaRia.Tests
             FinancialDLLinq.InsertSupplierJournal(supp, "Invoice", grv, 115, "SI1", now, false, "", "SPLR", 115, "clerk", true);
             FinancialDLLinq.InsertAccPayable(supp, po, now, grv, now, "SI1", now, 100, 15, 115, now.AddDays(30), now, now, "", false, false, false,
                 0, 115m, false, 0m, 0m, false, 0, 1, 0, 0, false);
+            // A payable with an unset invoice date, which the database cannot hold, is reported to the caller.
+            Assert.Throws<SqlTypeException>(() => FinancialDLLinq.InsertAccPayable(supp, po, now, U("G"), now, "SI1", default(DateTime), 100, 15, 115,
+                now, now, now, "", false, false, false, 0, 115m, false, 0m, 0m, false, 0, 1, 0, 0, false));
             FinancialDLLinq.InsertPOPORef(po, grv, "SI1");
             FinancialDLLinq.UpdateSupplierJournalAmount(grv, 120);
             FinancialDLLinq.InsertSupplierJournalPosted(supp, "Credit", po, -5, "SI1", now, false, "", "SPLR", 110, "clerk", true);
