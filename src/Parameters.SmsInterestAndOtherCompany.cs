@@ -236,9 +236,9 @@ namespace EldaRia
 
         public static void UpdateInterestRunDate(DateTime InterestRunDate)
         {
-            // Both catch blocks handle only SqlException, so the method returns normally even if
-            // the update fails. The config lookup is inside the outer try, but a missing
-            // connection string raises a different exception type and still escapes.
+            // Both catch blocks handle only SqlException and rethrow it, so a failed update reaches
+            // the caller. The config lookup is inside the outer try; a missing connection string
+            // raises a different exception type, which escapes too.
             try
             {
 
@@ -260,8 +260,8 @@ namespace EldaRia
                         myCommand.CommandType = System.Data.CommandType.Text;
                         // The parameter is typed as SqlDbType.DateTime. That type stores times
                         // rounded to about 1/300 second and accepts only years 1753 to 9999, so a
-                        // DateTime.MinValue argument raises a SqlException, which the handler
-                        // below swallows.
+                        // DateTime.MinValue argument raises a SqlTypeException, which reaches the
+                        // caller.
                         myCommand.Parameters.Add("@InterestRunDate", System.Data.SqlDbType.DateTime).Value = InterestRunDate;
                         myCommand.ExecuteNonQuery();
                         MyConnection.Close();
@@ -269,10 +269,12 @@ namespace EldaRia
                 }
                 catch (SqlException)
                 {
+                    throw;
                 }
             }
             catch (System.Data.SqlClient.SqlException)
             {
+                throw;
             }
         }
 
