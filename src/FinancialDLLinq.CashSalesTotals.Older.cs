@@ -10,7 +10,7 @@ namespace EldaRia
     {
         /// <summary>
         /// Returns the total loyalty on "Acc Payment" rows not yet cashed up, across all branches.
-        /// It returns 0 when no row has positive loyalty or when any exception is thrown.
+        /// It returns 0 when no row has positive loyalty; any exception reaches the caller.
         /// </summary>
         public static double GetLoyaltyAcc()
         {
@@ -32,6 +32,7 @@ namespace EldaRia
             }
             catch (Exception ex)
             {
+                throw;
             }
             // Only the loyalty totals are rounded, to two places, so 10.456 becomes 10.46. The
             // other totals return the raw double sum.
@@ -48,8 +49,8 @@ namespace EldaRia
             {
                 // The predicate starts as true, or as false when several branches are ORed. With an
                 // empty SelectedBranches array no clause is
-                // added, so every branch is counted. A null array throws inside the try and
-                // returns 0.
+                // added, so every branch is counted. A null array throws inside the try, and
+                // the error reaches the caller.
                 Expression<Func<Payment, bool>> predicatePayment = SelectedBranches.Length > 1 ? PredicateBuilder.False<Payment>() : PredicateBuilder.True<Payment>();
                 // Since C# 5 each foreach iteration has its own branchcode variable. Each lambda
                 // therefore captures its own code, not the last one in the array.
@@ -81,6 +82,7 @@ namespace EldaRia
             }
             catch (Exception ex)
             {
+                throw;
             }
             return Math.Round(retValue, 2);
         }
@@ -121,6 +123,7 @@ namespace EldaRia
             }
             catch (Exception ex)
             {
+                throw;
             }
             // Not rounded, so repeated double addition can leave tails such as 16.499999999.
             return retValue;
@@ -148,6 +151,7 @@ namespace EldaRia
             }
             catch (Exception ex)
             {
+                throw;
             }
             return retValue;
         }
@@ -186,6 +190,7 @@ namespace EldaRia
             }
             catch (Exception ex)
             {
+                throw;
             }
             return retValue;
         }
@@ -210,6 +215,7 @@ namespace EldaRia
             }
             catch (Exception ex)
             {
+                throw;
             }
             return retValue;
         }
@@ -247,13 +253,14 @@ namespace EldaRia
             }
             catch (Exception ex)
             {
+                throw;
             }
             return retValue;
         }
 
         /// <summary>
         /// Card amount on "Cash" type payments not yet cashed up, all branches. It returns 0 on no
-        /// rows or on any exception.
+        /// rows; any exception reaches the caller.
         /// </summary>
         public static double GetCashSalesCreditCard()
         {
@@ -272,6 +279,7 @@ namespace EldaRia
             }
             catch (Exception ex)
             {
+                throw;
             }
             return retValue;
         }
@@ -309,6 +317,7 @@ namespace EldaRia
             }
             catch (Exception ex)
             {
+                throw;
             }
             return retValue;
         }
@@ -333,6 +342,7 @@ namespace EldaRia
             }
             catch (Exception ex)
             {
+                throw;
             }
             return retValue;
         }
@@ -360,6 +370,7 @@ namespace EldaRia
             }
             catch (Exception ex)
             {
+                throw;
             }
             return retValue;
         }
@@ -397,6 +408,7 @@ namespace EldaRia
             }
             catch (Exception ex)
             {
+                throw;
             }
             return retValue;
         }
@@ -422,6 +434,7 @@ namespace EldaRia
             }
             catch (Exception ex)
             {
+                throw;
             }
             return retValue;
         }
@@ -459,6 +472,7 @@ namespace EldaRia
             }
             catch (Exception ex)
             {
+                throw;
             }
             return retValue;
         }
@@ -483,6 +497,7 @@ namespace EldaRia
             }
             catch (Exception ex)
             {
+                throw;
             }
             return retValue;
         }
@@ -520,13 +535,14 @@ namespace EldaRia
             }
             catch (Exception ex)
             {
+                throw;
             }
             return retValue;
         }
 
         /// <summary>
         /// Bank transfer amount on "Cash" type payments not yet cashed up, all branches. It returns
-        /// 0 on no rows or on any exception.
+        /// 0 on no rows; any exception reaches the caller.
         /// </summary>
         public static double GetCashSalesBankTransfer()
         {
@@ -545,6 +561,7 @@ namespace EldaRia
             }
             catch (Exception ex)
             {
+                throw;
             }
             return retValue;
         }
